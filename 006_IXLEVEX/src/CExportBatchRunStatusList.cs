@@ -1,0 +1,436 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+
+namespace IXLEVEX
+{
+    /// <summary>
+    /// List of export batch run status records with an ID-to-position index for Lookup, built from
+    /// field filters, a parent key and a sort field through CAccess.
+    /// </summary>
+    public class CExportBatchRunStatusList : List<CExportBatchRunStatus>
+    {
+        private CAccess m_objAccess;
+        private List<string> m_strFilters;
+        private CExportBatchRunStatus.Fields m_eOrderBy;
+        private bool m_blnOrderDesc;
+        /// <summary>
+        /// Maps ExportBatchRunStatusID to its position in the list; the first position wins for
+        /// duplicate IDs.
+        /// </summary>
+        private Dictionary<int, int> m_dicIndex;
+        private int m_intID;
+        private FilterBy m_eFilterBy;
+
+        public enum FilterBy
+        {
+            ExportBatchRun,
+            BatchRunStatus,
+            LoggedByLanvatiaUser
+        }
+
+        public CExportBatchRunStatusList()
+        {
+            m_objAccess = new CAccess();
+            m_strFilters = new List<string>();
+            m_dicIndex = new Dictionary<int, int>();
+            m_intID = -1;
+
+            SetSelectSQL();
+            Reload();
+        }
+
+        public CExportBatchRunStatusList(bool blnReload)
+        {
+            m_objAccess = new CAccess();
+            m_strFilters = new List<string>();
+            m_dicIndex = new Dictionary<int, int>();
+            m_intID = -1;
+
+            SetSelectSQL();
+
+            if (blnReload)
+            {
+                Reload();
+            }
+        }
+
+        /// <summary>
+        /// The given query is used as it stands and SetSelectSQL is not called, so this query stays
+        /// in force only until a filter or sort change rebuilds the select.
+        /// </summary>
+        public CExportBatchRunStatusList(string strSelectSQL)
+        {
+            m_objAccess = new CAccess();
+            m_strFilters = new List<string>();
+            m_dicIndex = new Dictionary<int, int>();
+            m_objAccess.SelectSQL = strSelectSQL;
+            m_intID = -1;
+
+            Reload();
+        }
+
+        /// <summary>
+        /// The filter enum name plus "ID" makes the column, so BatchRunStatus with 3 gives "WHERE
+        /// BatchRunStatusID = 3".
+        /// </summary>
+        public CExportBatchRunStatusList(FilterBy eFilterBy, int intID)
+        {
+            m_objAccess = new CAccess();
+            m_strFilters = new List<string>();
+            m_dicIndex = new Dictionary<int, int>();
+            m_intID = intID;
+            m_eFilterBy = eFilterBy;
+
+            SetSelectSQL();
+            Reload();
+        }
+
+        /// <summary>
+        /// Get the first or null.
+        /// </summary>
+        /// <param name="selectQuery">The select query.</param>
+        /// <returns>an IXLEVEX.CExportBatchRunStatus object or null</returns>
+        public static CExportBatchRunStatus FirstOrNull(string selectQuery)
+        {
+            CAccess objAccess = new CAccess();
+            objAccess.ExecuteSelect(selectQuery);
+
+            if (objAccess.RowCount > 0)
+            {
+                var obj = new CExportBatchRunStatus();
+                obj.Load(objAccess.GetDataTable(), 0);
+
+                return obj;
+            }
+
+            return null;
+        }
+
+        /// <summary>
+        /// Get the first or new. This will always return an instance of an IXLEVEX.CExportBatchRunStatus object!
+        /// </summary>
+        /// <param name="selectQuery">The select query.</param>
+        /// <returns>an IXLEVEX.CExportBatchRunStatus object, this is never null</returns>
+        public static CExportBatchRunStatus FirstOrNew(string selectQuery)
+        {
+            var obj = FirstOrNull(selectQuery);
+            if (obj != null)
+            {
+                return obj;
+            }
+
+            return new CExportBatchRunStatus();
+        }
+
+        private void SetSelectSQL()
+        {
+            // Field filters take precedence: once any filter exists, the parent key from the
+            // constructor is left out of the query.
+            if (m_strFilters.Count > 0)
+            {
+                string[] strFilters = new string[m_strFilters.Count];
+                m_strFilters.CopyTo(strFilters);
+                m_objAccess.SelectSQL = "SELECT * FROM [tblExportBatchRunStatus] WHERE " + string.Join(" AND ", strFilters);
+            }
+            else if (m_intID > -1)
+            {
+                m_objAccess.SelectSQL = "SELECT * FROM [tblExportBatchRunStatus] WHERE " + m_eFilterBy + "ID = " + m_intID;
+            }
+            else
+            {
+                m_objAccess.SelectSQL = "SELECT * FROM [tblExportBatchRunStatus]";
+            }
+
+            if (m_eOrderBy != CExportBatchRunStatus.Fields.NULL)
+            {
+                m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
+            }
+
+            // DESC is appended even without ORDER BY, so it only sorts when OrderBy is also set.
+            if (m_blnOrderDesc)
+            {
+                m_objAccess.SelectSQL += " DESC";
+            }
+        }
+
+        /// <summary>
+        /// Add a Filter to sql query.
+        /// </summary>
+        /// <param name="objField">The Field to compare.</param>
+        /// <param name="objCompareMethod">The Compare Method.</param>
+        [DebuggerNonUserCode]
+        public void AddFilter(CExportBatchRunStatus.Fields objField, FieldComparer objCompareMethod)
+        {
+            // The empty string value becomes '' in the query; only IsNull and IsNotNull need no
+            // value.
+            AddFilter(objField, objCompareMethod, "");
+
+            SetSelectSQL();
+        }
+
+        /// <summary>
+        /// Add a Filter to sql query.
+        /// </summary>
+        /// <param name="objField">The Field to compare.</param>
+        /// <param name="objCompareMethod">The Compare Method.</param>
+        /// <param name="objValue">The value to compare.</param>
+        [DebuggerNonUserCode]
+        public void AddFilter(CExportBatchRunStatus.Fields objField, FieldComparer objCompareMethod, object objValue)
+        {
+            string strValue;
+
+            // Exact type checks: long, decimal or short values fall through to the quoted string
+            // branch.
+            if (objValue.GetType() == typeof(System.Int32))
+            {
+                strValue = objValue.ToString();
+            }
+            else if (objValue.GetType() == typeof(System.DateTime))
+            {
+                strValue = string.Format("'{0}'", m_objAccess.GetValidDateTimeString((System.DateTime)objValue));
+            }
+            else if (objValue.GetType() == typeof(System.Boolean))
+            {
+                strValue = string.Format("{0}", CAccess.GetBooleanString((System.Boolean)objValue));
+            }
+            else
+            {
+                switch (objCompareMethod)
+                {
+                    case FieldComparer.StartsWith:
+                        strValue = string.Format("'{0}%'", new CEncoder().Encode(objValue.ToString()));
+                        break;
+                    case FieldComparer.EndsWith:
+                        strValue = string.Format("'%{0}'", new CEncoder().Encode(objValue.ToString()));
+                        break;
+                    case FieldComparer.Contains:
+                        strValue = string.Format("'%{0}%'", new CEncoder().Encode(objValue.ToString()));
+                        break;
+                    default:
+                        strValue = string.Format("'{0}'", new CEncoder().Encode(objValue.ToString()));
+                        break;
+                }
+            }
+
+            // Filters are joined with AND; a comparer with no case here adds no filter.
+            switch (objCompareMethod)
+            {
+                case FieldComparer.Equal:
+                    m_strFilters.Add(objField + " = " + strValue);
+                    break;
+                case FieldComparer.NotEqual:
+                    m_strFilters.Add(objField + " != " + strValue);
+                    break;
+                case FieldComparer.Greater:
+                    m_strFilters.Add(objField + " > " + strValue);
+                    break;
+                case FieldComparer.GreaterOrEqual:
+                    m_strFilters.Add(objField + " >= " + strValue);
+                    break;
+                case FieldComparer.Smaller:
+                    m_strFilters.Add(objField + " < " + strValue);
+                    break;
+                case FieldComparer.SmallerOrEqual:
+                    m_strFilters.Add(objField + " <= " + strValue);
+                    break;
+                case FieldComparer.IsNull:
+                    m_strFilters.Add(objField + " IS NULL");
+                    break;
+                case FieldComparer.IsNotNull:
+                    m_strFilters.Add(objField + " IS NOT NULL");
+                    break;
+                case FieldComparer.StartsWith:
+                    m_strFilters.Add(objField + " LIKE " + strValue);
+                    break;
+                case FieldComparer.EndsWith:
+                    m_strFilters.Add(objField + " LIKE " + strValue);
+                    break;
+                case FieldComparer.Contains:
+                    m_strFilters.Add(objField + " LIKE " + strValue);
+                    break;
+            }
+
+            SetSelectSQL();
+        }
+
+        /// <summary>
+        /// Reload the object with its values saved in the database.
+        /// </summary>
+        [DebuggerNonUserCode]
+        public void Reload()
+        {
+            // The query runs before anything is cleared, so a failing select keeps the old items
+            // and index.
+            m_objAccess.ExecuteSelect();
+
+            this.Clear();
+
+            // The index must be cleared with the list, or the old positions would point at new
+            // items.
+            m_dicIndex.Clear();
+
+            if (m_objAccess.RowCount > 0)
+            {
+                for (int i = 0; i < m_objAccess.RowCount; i++)
+                {
+                    var objExportBatchRunStatus = new CExportBatchRunStatus();
+                    objExportBatchRunStatus.Load(m_objAccess.GetDataTable(), i);
+                    this.Add(objExportBatchRunStatus);
+                }
+            }
+        }
+
+        [DebuggerNonUserCode]
+        public void Reload(DataTable dt)
+        {
+            this.Clear();
+
+            m_dicIndex.Clear();
+
+            for (int i = 0; i < dt.Rows.Count; i++)
+            {
+                CExportBatchRunStatus objExportBatchRunStatus = new CExportBatchRunStatus();
+                objExportBatchRunStatus.Load(dt, i);
+                this.Add(objExportBatchRunStatus);
+            }
+        }
+
+        /// <summary>
+        /// Gets the object based on the ID.
+        /// </summary>
+        /// <param name="iID">The id to search for.</param>
+        public CExportBatchRunStatus Lookup(int iID)
+        {
+            // A missing ID gives a new empty record, never null, so callers cannot use null to
+            // detect absence.
+            if (m_dicIndex.ContainsKey(iID))
+            {
+                return (this[m_dicIndex[iID]]);
+            }
+            else
+            {
+                return new CExportBatchRunStatus();
+            }
+        }
+
+        /// <summary>
+        /// The new keyword hides List.Add, so only calls typed as this class keep the index; calls
+        /// through List or an interface skip it.
+        /// </summary>
+        public new void Add(CExportBatchRunStatus objExportBatchRunStatus)
+        {
+            base.Add(objExportBatchRunStatus);
+
+            if (!m_dicIndex.ContainsKey(objExportBatchRunStatus.ExportBatchRunStatusID))
+            {
+                // Count - 1 is the slot just appended; a duplicate ID keeps its first position.
+                m_dicIndex.Add(objExportBatchRunStatus.ExportBatchRunStatusID, this.Count - 1);
+            }
+        }
+
+        /// <summary>
+        /// The items are added one at a time so that each one is indexed.
+        /// </summary>
+        public new void AddRange(IEnumerable<CExportBatchRunStatus> collection)
+        {
+            foreach (CExportBatchRunStatus objExportBatchRunStatus in collection)
+            {
+                this.Add(objExportBatchRunStatus);
+            }
+        }
+
+        public void Delete(int intExportBatchRunStatusID)
+        {
+            Remove(intExportBatchRunStatusID);
+        }
+
+        public void Remove(int intExportBatchRunStatusID)
+        {
+            foreach (CExportBatchRunStatus objExportBatchRunStatus in this.ToArray())
+            {
+                if (objExportBatchRunStatus.ExportBatchRunStatusID == intExportBatchRunStatusID)
+                {
+                    this.Remove(objExportBatchRunStatus);
+                }
+            }
+        }
+
+        public void Remove(CExportBatchRunStatus objExportBatchRunStatus)
+        {
+            if (base.Remove(objExportBatchRunStatus))
+            {
+                // Removal shifts later positions, so the whole index is rebuilt; with 5 items,
+                // removing position 1 moves items 2 to 4 to 1 to 3.
+                m_dicIndex.Clear();
+                for (int i = 0; i < this.Count; i++)
+                {
+                    if (!m_dicIndex.ContainsKey(this[i].ExportBatchRunStatusID))
+                    {
+                        m_dicIndex.Add(this[i].ExportBatchRunStatusID, i);
+                    }
+                }
+
+                // The store delete runs only after the index rebuild and only for an item that was
+                // in the list.
+                objExportBatchRunStatus.Delete();
+            }
+        }
+
+        [DebuggerNonUserCode]
+        public bool OrderByDescending
+        {
+            get
+            {
+                return m_blnOrderDesc;
+            }
+            set
+            {
+                m_blnOrderDesc = value;
+                SetSelectSQL();
+            }
+        }
+
+        [DebuggerNonUserCode]
+        public CExportBatchRunStatus.Fields OrderBy
+        {
+            get
+            {
+                return m_eOrderBy;
+            }
+            set
+            {
+                m_eOrderBy = value;
+                SetSelectSQL();
+            }
+        }
+
+        [DebuggerNonUserCode]
+        public int GetID
+        {
+            get
+            {
+                return m_intID;
+            }
+        }
+
+        [DebuggerNonUserCode]
+        public FilterBy GetFilterBy
+        {
+            get
+            {
+                return m_eFilterBy;
+            }
+        }
+
+        [DebuggerNonUserCode]
+        public DataTable GetDataTable
+        {
+            get
+            {
+                return m_objAccess.GetDataTable();
+            }
+        }
+    }
+}

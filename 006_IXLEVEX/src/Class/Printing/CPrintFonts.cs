@@ -1,0 +1,36 @@
+using System;
+using System.Drawing;
+
+namespace IXLEVEX.Class.Printing
+{
+    public class CPrintFonts
+    {
+        /// <summary>
+        ///This will get the font using the font type enum
+        /// </summary>
+        /// <param name="objFontType"></param>
+        /// <returns></returns>
+        public static Font GetFont(CPrintController.eFontType objFontType)
+        {
+            switch (objFontType)
+            {
+                case CPrintController.eFontType.H1:
+                    return new Font("Lucida Console", 12, FontStyle.Bold);
+                case CPrintController.eFontType.H2:
+                    return new Font("Lucida Console", 11, FontStyle.Bold);
+                case CPrintController.eFontType.H3:
+                    return new Font("Lucida Console", 9, FontStyle.Bold);
+                case CPrintController.eFontType.H4:
+                    return new Font("Lucida Console", 9, FontStyle.Bold);
+                case CPrintController.eFontType.p:
+                    return new Font("Lucida Console", 9, FontStyle.Regular);
+                case CPrintController.eFontType.pSmall:
+                    return new Font("Lucida Console", 8, FontStyle.Regular);
+                default:
+                    return new Font("Lucida Console", 10, FontStyle.Regular);
+            }
+        }
+
+    }
+
+}

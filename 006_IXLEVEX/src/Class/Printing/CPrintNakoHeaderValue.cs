@@ -1,0 +1,27 @@
+namespace IXLEVEX.Class.Printing
+{
+    /// <summary>
+    /// One line of header text and the font type it prints with.
+    /// </summary>
+    public class CPrintNakoHeaderValue
+    {
+        public CPrintController.eFontType FontType
+        {
+            get;
+            set;
+        }
+
+        public string Value
+        {
+            get;
+            set;
+        }
+
+        public CPrintNakoHeaderValue(CPrintController.eFontType objFontType, string sValue)
+        {
+            FontType = objFontType;
+            Value = sValue;
+        }
+        
+    }
+}

@@ -1,0 +1,13 @@
+namespace IXLEVEX.custom_controls
+{
+    /// <summary>
+    /// An empty class with no members.
+    /// </summary>
+    class DataRow
+    {
+        public DataRow()
+        {
+        }
+
+    }
+}
