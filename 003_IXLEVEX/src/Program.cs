@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
 using IXLEVEX.General;
-using IXLEVEX_Library;
 using FENTEVEX.Controls;
-using IXLEVEX.Setting;
 using System.Threading;
 using System.Diagnostics;
 using IXLEVEX.Class.Database;
@@ -50,7 +48,7 @@ namespace IXLEVEX
 
         public static bool SetupDatabase( string sMessage)
         {
-            frmSetupDatabase frm = new frmSetupDatabase();
+            frmSetupDatabase frm = new frmSetupDatabase(sMessage);
             frm.ShowDialog();
             if (frm.Success)
             {

@@ -13,9 +13,6 @@ using IXLEVEX.forms_reports.sharedcontrols;
 using System.Drawing.Printing;
 using IXLEVEX.Class.CustomEntities;
 using IXLEVEX.Class.Printing;
-using IXLEVEX.forms_masterdata;
-using IXLEVEX.Class.Modular;
-using IXLEVEX_ControlLibrary.customentities;
 
 namespace IXLEVEX.forms_absenteeisms
 {
@@ -378,8 +375,8 @@ namespace IXLEVEX.forms_absenteeisms
                     }
 
                     CLanvatiaDepartment objDepartment = objLanvatiaEmployee.ActiveDepartmentAtDate(dtCurrent);
-                    // An employee with no active department on the day is grouped under ID 0. A
-                    // null department is also added to the department list in that case.
+                    // An employee with no active department on the day is left out of that day.
+                    if (objDepartment == null) continue;
                     int iDepartmentID = 0;
                     if (objDepartment != null)
                     {

@@ -146,7 +146,7 @@ namespace IXLEVEX
                 m_objAccess.SelectSQL = "SELECT * FROM [tblAbsenteeism]";
             }
 
-            if (m_eOrderBy != CAbsenteeism.Fields.NULL)
+            if (m_eOrderBy != CAbsenteeism.Fields.None)
             {
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
             }

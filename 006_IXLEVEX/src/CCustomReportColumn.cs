@@ -3,7 +3,6 @@ using System.Data;
 using System.Diagnostics;
 
 using IXLEVEX;
-using IXLEVEX.LicensingEnvironment;
 
 namespace IXLEVEX
 {

@@ -29,7 +29,7 @@ namespace IXLEVEX
 
         private CLogEntryList m_objLogEntries;
         private CLogEntryInstanceList m_objLogEntryInstances;
-        private CNakoEmployeeErrorList m_objNakoEmployeeErrors;
+        private CLanvatiaEmployeeErrorList m_objLanvatiaEmployeeErrors;
         #endregion
 
         #region Properties
@@ -167,18 +167,18 @@ namespace IXLEVEX
             set { m_objLogEntryInstances = value; }
         }
 
-        public CNakoEmployeeErrorList NakoEmployeeErrors
+        public CLanvatiaEmployeeErrorList LanvatiaEmployeeErrors
         {
             get
             {
-                if (m_objNakoEmployeeErrors == null)
+                if (m_objLanvatiaEmployeeErrors == null)
                 {
-                    m_objNakoEmployeeErrors = new CNakoEmployeeErrorList(CNakoEmployeeErrorList.FilterBy.ErrorType, this.ErrorTypeID);
+                    m_objLanvatiaEmployeeErrors = new CLanvatiaEmployeeErrorList(CLanvatiaEmployeeErrorList.FilterBy.ErrorType, this.ErrorTypeID);
                 }
 
-                return m_objNakoEmployeeErrors;
+                return m_objLanvatiaEmployeeErrors;
             }
-            set { m_objNakoEmployeeErrors = value; }
+            set { m_objLanvatiaEmployeeErrors = value; }
         }
 
         #endregion
@@ -190,7 +190,7 @@ namespace IXLEVEX
         {
             m_objLogEntries = null;
             m_objLogEntryInstances = null;
-            m_objNakoEmployeeErrors = null;
+            m_objLanvatiaEmployeeErrors = null;
             base.ClearObjects();
         }
 

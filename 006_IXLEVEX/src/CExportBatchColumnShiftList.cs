@@ -1,5 +1,4 @@
 using System;
-using IXLEVEX_Library;
 using System.Data;
 using System.Collections.Generic;
 

@@ -22,6 +22,21 @@ namespace IXLEVEX
             LastDateSynchronised
         }
 
+        /// <summary>
+        /// The IDs of the seed rows of tblExportBatchColumnShiftType (General/Updates/vs1231.5.cs).
+        /// </summary>
+        public enum ExportBatchColumnShiftTypeEnum
+        {
+            NormalTime = 1,
+            Company = 2,
+            Employee = 3,
+            ShortTime = 7,
+            BonusTime = 8,
+            TotalTime = 9,
+            LeavePayTime = 10,
+            LeaveUnpaidTime = 11
+        }
+
  // Define Properties
         public int ExportBatchColumnShiftTypeID
         {

@@ -3,7 +3,6 @@ namespace IXLEVEX
   using System.Data;
   using System.Collections.Generic;
   using System.Diagnostics;
-  using LanvatiaLicence;
 
   /// <summary>
   /// Collection of last-shift records loaded from tblExportBatchLastShift, with an ID index so

@@ -19,7 +19,7 @@ namespace IXLEVEX
 			None = 0,
 			ExportBatchRunColumnUpdateID = 1,
 			ExportBatchRunExportBatchColumnID = 2,
-			NakoUserID = 3,
+			LanvatiaUserID = 3,
 			DateModified = 4,
 			ValuePreEdit = 5,
 			ValuePostEdit = 6,
@@ -28,11 +28,11 @@ namespace IXLEVEX
 		#region Member Variables
 
 		private CExportBatchRunExportBatchColumn m_objExportBatchRunExportBatchColumn;
-		private CNakoUser m_objNakoUser;
+		private CLanvatiaUser m_objLanvatiaUser;
 
 		private	int	m_intExportBatchRunColumnUpdateID;
 		private	int	m_intExportBatchRunExportBatchColumnID;
-		private	int	m_intNakoUserID;
+		private	int	m_intLanvatiaUserID;
 		private	DateTime	m_dtDateModified;
 		private	string	m_strValuePreEdit;
 		private	string	m_strValuePostEdit;
@@ -68,7 +68,7 @@ namespace IXLEVEX
 		protected override void InitializeValues()
 		{
 			this.m_intExportBatchRunExportBatchColumnID = 0;
-			this.m_intNakoUserID = 0;
+			this.m_intLanvatiaUserID = 0;
 			this.m_dtDateModified = DateTime.MinValue;
 			this.m_strValuePreEdit = "";
 			this.m_strValuePostEdit = "";
@@ -100,7 +100,7 @@ namespace IXLEVEX
 			// The cast to int throws if the column comes back as any other numeric type.
 			this.m_intExportBatchRunColumnUpdateID = (int)(this.m_objAccess.GetCellValueObject(dtDataSource, intIndex, "ExportBatchRunColumnUpdateID") ?? 0);
 			this.m_intExportBatchRunExportBatchColumnID = (int)(this.m_objAccess.GetCellValueObject(dtDataSource, intIndex, "ExportBatchRunExportBatchColumnID") ?? 0);
-			this.m_intNakoUserID = (int)(this.m_objAccess.GetCellValueObject(dtDataSource, intIndex, "NakoUserID") ?? 0);
+			this.m_intLanvatiaUserID = (int)(this.m_objAccess.GetCellValueObject(dtDataSource, intIndex, "LanvatiaUserID") ?? 0);
 			this.m_dtDateModified = (DateTime)(this.m_objAccess.GetCellValueObject(dtDataSource, intIndex, "DateModified") ?? DateTime.MinValue);
 			// Text columns are read as stored, still encoded; the ValuePreEdit and ValuePostEdit
 			// getters decode them on access.
@@ -122,8 +122,8 @@ namespace IXLEVEX
 		{
 			// The key is written as a raw number, foreign keys go through GetForeignKeyString, and
 			// the two text values are encoded before being quoted.
-			return 	"INSERT INTO tblExportBatchRunColumnUpdate ([ExportBatchRunColumnUpdateID], [ExportBatchRunExportBatchColumnID], [NakoUserID], [DateModified], [ValuePreEdit], [ValuePostEdit]) " +
-					"VALUES (" + this.m_intExportBatchRunColumnUpdateID + ", " + this.m_objAccess.GetForeignKeyString(this.m_intExportBatchRunExportBatchColumnID) + ", " + this.m_objAccess.GetForeignKeyString(this.m_intNakoUserID) + ", '" + this.m_objAccess.GetValidDateTimeString(this.m_dtDateModified) + "', '" + ENCD.Encode(this.m_strValuePreEdit) + "', '" + ENCD.Encode(this.m_strValuePostEdit) + "')";
+			return 	"INSERT INTO tblExportBatchRunColumnUpdate ([ExportBatchRunColumnUpdateID], [ExportBatchRunExportBatchColumnID], [LanvatiaUserID], [DateModified], [ValuePreEdit], [ValuePostEdit]) " +
+					"VALUES (" + this.m_intExportBatchRunColumnUpdateID + ", " + this.m_objAccess.GetForeignKeyString(this.m_intExportBatchRunExportBatchColumnID) + ", " + this.m_objAccess.GetForeignKeyString(this.m_intLanvatiaUserID) + ", '" + this.m_objAccess.GetValidDateTimeString(this.m_dtDateModified) + "', '" + ENCD.Encode(this.m_strValuePreEdit) + "', '" + ENCD.Encode(this.m_strValuePostEdit) + "')";
 		}
 
 		protected override	string QueryForUpdate()
@@ -132,7 +132,7 @@ namespace IXLEVEX
 			// record is.
 			return 	"UPDATE tblExportBatchRunColumnUpdate SET " +
 					"[ExportBatchRunExportBatchColumnID] = " + this.m_objAccess.GetForeignKeyString(this.m_intExportBatchRunExportBatchColumnID) + ", " +
-					"[NakoUserID] = " + this.m_objAccess.GetForeignKeyString(this.m_intNakoUserID) + ", " +
+					"[LanvatiaUserID] = " + this.m_objAccess.GetForeignKeyString(this.m_intLanvatiaUserID) + ", " +
 					"[DateModified] = '" + this.m_objAccess.GetValidDateTimeString(this.m_dtDateModified) + "', " +
 					"[ValuePreEdit] = '" + ENCD.Encode(this.m_strValuePreEdit) + "', " +
 					"[ValuePostEdit] = '" + ENCD.Encode(this.m_strValuePostEdit) + "' WHERE ([ExportBatchRunColumnUpdateID] = " + this.ExportBatchRunColumnUpdateID +")";
@@ -197,45 +197,45 @@ namespace IXLEVEX
 			}
 		}
 		/// <summary>
-		/// Same caching rule as ExportBatchRunExportBatchColumn: rebuilt when NakoUserID changes,
+		/// Same caching rule as ExportBatchRunExportBatchColumn: rebuilt when LanvatiaUserID changes,
 		/// and never null.
 		/// </summary>
-		public CNakoUser NakoUser
+		public CLanvatiaUser LanvatiaUser
 		{
 			get
 			{
-				if (m_objNakoUser == null || m_objNakoUser.NakoUserID != this.NakoUserID)
+				if (m_objLanvatiaUser == null || m_objLanvatiaUser.LanvatiaUserID != this.LanvatiaUserID)
 				{
-					if (this.NakoUserID > 0)
-						m_objNakoUser = new CNakoUser(this.NakoUserID);
+					if (this.LanvatiaUserID > 0)
+						m_objLanvatiaUser = new CLanvatiaUser(this.LanvatiaUserID);
 					else
-						m_objNakoUser = new CNakoUser();
-					m_objNakoUser.DatabaseLoaded += new EntityEventHandler(this.m_objNakoUser_DatabaseCommit);
-					m_objNakoUser.DatabaseSaved += new EntityEventHandler(this.m_objNakoUser_DatabaseCommit);
-					m_objNakoUser.DatabaseDeleted += new EntityEventHandler(this.m_objNakoUser_DatabaseDeleted);
+						m_objLanvatiaUser = new CLanvatiaUser();
+					m_objLanvatiaUser.DatabaseLoaded += new EntityEventHandler(this.m_objLanvatiaUser_DatabaseCommit);
+					m_objLanvatiaUser.DatabaseSaved += new EntityEventHandler(this.m_objLanvatiaUser_DatabaseCommit);
+					m_objLanvatiaUser.DatabaseDeleted += new EntityEventHandler(this.m_objLanvatiaUser_DatabaseDeleted);
 				}
 
-				return m_objNakoUser;
+				return m_objLanvatiaUser;
 			}
 			set
 			{
-				if (m_objNakoUser != null)
+				if (m_objLanvatiaUser != null)
 				{
-					m_objNakoUser.DatabaseLoaded -= new EntityEventHandler(this.m_objNakoUser_DatabaseCommit);
-					m_objNakoUser.DatabaseSaved -= new EntityEventHandler(this.m_objNakoUser_DatabaseCommit);
-					m_objNakoUser.DatabaseDeleted -= new EntityEventHandler(this.m_objNakoUser_DatabaseDeleted);
+					m_objLanvatiaUser.DatabaseLoaded -= new EntityEventHandler(this.m_objLanvatiaUser_DatabaseCommit);
+					m_objLanvatiaUser.DatabaseSaved -= new EntityEventHandler(this.m_objLanvatiaUser_DatabaseCommit);
+					m_objLanvatiaUser.DatabaseDeleted -= new EntityEventHandler(this.m_objLanvatiaUser_DatabaseDeleted);
 				}
 
-				this.m_intNakoUserID = (value == null) ? 0 : value.NakoUserID;
+				this.m_intLanvatiaUserID = (value == null) ? 0 : value.LanvatiaUserID;
 				this.FnValuesUpdated = true;
 
-				m_objNakoUser = value;
+				m_objLanvatiaUser = value;
 
 				if (value != null)
 				{
-					m_objNakoUser.DatabaseLoaded += new EntityEventHandler(this.m_objNakoUser_DatabaseCommit);
-					m_objNakoUser.DatabaseSaved += new EntityEventHandler(this.m_objNakoUser_DatabaseCommit);
-					m_objNakoUser.DatabaseDeleted += new EntityEventHandler(this.m_objNakoUser_DatabaseDeleted);
+					m_objLanvatiaUser.DatabaseLoaded += new EntityEventHandler(this.m_objLanvatiaUser_DatabaseCommit);
+					m_objLanvatiaUser.DatabaseSaved += new EntityEventHandler(this.m_objLanvatiaUser_DatabaseCommit);
+					m_objLanvatiaUser.DatabaseDeleted += new EntityEventHandler(this.m_objLanvatiaUser_DatabaseDeleted);
 				}
 			}
 		}
@@ -253,12 +253,12 @@ namespace IXLEVEX
 				m_objExportBatchRunExportBatchColumn.DatabaseDeleted -= new EntityEventHandler(this.m_objExportBatchRunExportBatchColumn_DatabaseDeleted);
 				m_objExportBatchRunExportBatchColumn = null;
 			}
-			if (m_objNakoUser != null)
+			if (m_objLanvatiaUser != null)
 			{
-				m_objNakoUser.DatabaseLoaded -= new EntityEventHandler(this.m_objNakoUser_DatabaseCommit);
-				m_objNakoUser.DatabaseSaved -= new EntityEventHandler(this.m_objNakoUser_DatabaseCommit);
-				m_objNakoUser.DatabaseDeleted -= new EntityEventHandler(this.m_objNakoUser_DatabaseDeleted);
-				m_objNakoUser = null;
+				m_objLanvatiaUser.DatabaseLoaded -= new EntityEventHandler(this.m_objLanvatiaUser_DatabaseCommit);
+				m_objLanvatiaUser.DatabaseSaved -= new EntityEventHandler(this.m_objLanvatiaUser_DatabaseCommit);
+				m_objLanvatiaUser.DatabaseDeleted -= new EntityEventHandler(this.m_objLanvatiaUser_DatabaseDeleted);
+				m_objLanvatiaUser = null;
 			}
 
 			base.ClearObjects();
@@ -271,8 +271,8 @@ namespace IXLEVEX
 		{
 			if (m_objExportBatchRunExportBatchColumn != null)
 				m_objExportBatchRunExportBatchColumn.Save();
-			if (m_objNakoUser != null)
-				m_objNakoUser.Save();
+			if (m_objLanvatiaUser != null)
+				m_objLanvatiaUser.Save();
 		}
 
 		#endregion
@@ -293,14 +293,14 @@ namespace IXLEVEX
 			this.m_intExportBatchRunExportBatchColumnID = 0;
 			this.FnValuesUpdated = true;
 		}
-		private void m_objNakoUser_DatabaseCommit(object sender, EventArgs e)
+		private void m_objLanvatiaUser_DatabaseCommit(object sender, EventArgs e)
 		{
-			this.m_intNakoUserID = this.m_objNakoUser.NakoUserID;
+			this.m_intLanvatiaUserID = this.m_objLanvatiaUser.LanvatiaUserID;
 			this.FnValuesUpdated = true;
 		}
-		private void m_objNakoUser_DatabaseDeleted(object sender, EventArgs e)
+		private void m_objLanvatiaUser_DatabaseDeleted(object sender, EventArgs e)
 		{
-			this.m_intNakoUserID = 0;
+			this.m_intLanvatiaUserID = 0;
 			this.FnValuesUpdated = true;
 		}
 
@@ -329,15 +329,15 @@ namespace IXLEVEX
 			}
 		}
 
-		public int NakoUserID
+		public int LanvatiaUserID
 		{
 			get
 			{
-				return this.m_intNakoUserID;
+				return this.m_intLanvatiaUserID;
 			}
 			set
 			{
-				this.m_intNakoUserID = value;
+				this.m_intLanvatiaUserID = value;
 				this.FnValuesUpdated = true;
 			}
 		}

@@ -143,7 +143,7 @@ namespace IXLEVEX
                 m_objAccess.SelectSQL = "SELECT * FROM [tblExportBatchRunStatus]";
             }
 
-            if (m_eOrderBy != CExportBatchRunStatus.Fields.NULL)
+            if (m_eOrderBy != CExportBatchRunStatus.Fields.None)
             {
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
             }

@@ -1,12 +1,10 @@
 namespace IXLEVEX {
   using System;
   using System.Data;
-  using SIL = StringInputLibrary;
   using System.Diagnostics;
   using System.ComponentModel;
   using System.Data.OleDb;
 
-  using LanvatiaLicence;
 
   /// <summary>
   /// Export batch type record in tblExportBatchType.

@@ -141,7 +141,7 @@ namespace IXLEVEX
                 m_objAccess.SelectSQL = "SELECT * FROM [tblGroupGroupAllocation]";
             }
 
-            if (m_eOrderBy != CGroupGroupAllocation.Fields.NULL)
+            if (m_eOrderBy != CGroupGroupAllocation.Fields.None)
             {
                 // Default enum value is compared to NULL, so a list never given an order field
                 // sends no ORDER BY.

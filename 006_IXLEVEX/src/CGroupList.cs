@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.Windows.Forms;
-using IXLEVEX.Compression;
 
 
 namespace IXLEVEX

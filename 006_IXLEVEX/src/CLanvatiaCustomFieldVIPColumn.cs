@@ -5,8 +5,6 @@ using System.Diagnostics;
 using System.Windows.Forms;
 
 
-using IXLEVEX_ASR;
-using IXLEVEX_Encryption;
 using IXLEVEX_FTP;
 using System.Timers;
 using DevExpress.XtraEditors;

@@ -179,7 +179,7 @@ namespace IXLEVEX
 				m_objAccess.SelectSQL = "SELECT * FROM [tblLanvatiaFileLanvatiaUserVersion]";
 			}
 
-			if (!(m_eOrderBy == CLanvatiaFileLanvatiaUserVersion.Fields.NONE))
+			if (!(m_eOrderBy == CLanvatiaFileLanvatiaUserVersion.Fields.None))
 			{
 				m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy+ "]";
 			}

@@ -1,6 +1,5 @@
 namespace IXLEVEX
 {
-    using IXLEVEX.Database;
     using System;
     using System.Collections.Generic;
     using System.Data;

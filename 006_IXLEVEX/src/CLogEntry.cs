@@ -472,7 +472,7 @@ namespace IXLEVEX
         public DateTime LoggedTime { [DebuggerNonUserCode] get { return m_objAccess.GetValidDateTime(m_dtLoggedTime); } [DebuggerNonUserCode] set { m_dtLoggedTime = m_objAccess.GetValidDateTime(value); FnValuesUpdated = true; } }
         public int LogEntryEventID { [DebuggerNonUserCode] get { return m_intLogEntryEventID; } [DebuggerNonUserCode] set { m_intLogEntryEventID = value; FnValuesUpdated = true; } }
         public int nReaderIdn { [DebuggerNonUserCode] get { return m_intnReaderIdn; } [DebuggerNonUserCode] set { m_intnReaderIdn = value; FnValuesUpdated = true; } }
-        public string ReaderName { [DebuggerNonUserCode] get { return LanvatiaEncryption.ENCD.Decode(m_strReaderName); } [DebuggerNonUserCode] set { m_strReaderName = value; FnValuesUpdated = true; } }
+        public string ReaderName { [DebuggerNonUserCode] get { return ENCD.Decode(m_strReaderName); } [DebuggerNonUserCode] set { m_strReaderName = value; FnValuesUpdated = true; } }
         public bool IsDisabled { [DebuggerNonUserCode] get { return m_blnIsDisabled; } [DebuggerNonUserCode] set { m_blnIsDisabled = value; FnValuesUpdated = true; } }
         public int ChildLogEntryID { [DebuggerNonUserCode] get { return m_intChildLogEntryID; } [DebuggerNonUserCode] set { m_intChildLogEntryID = value; FnValuesUpdated = true; } }
         public DateTime Date_Updated { [DebuggerNonUserCode] get { return m_objAccess.GetValidDateTime(m_dtDate_Updated); } [DebuggerNonUserCode] set { m_dtDate_Updated = m_objAccess.GetValidDateTime(value); FnValuesUpdated = true; } }
@@ -486,7 +486,7 @@ namespace IXLEVEX
         public DateTime LastDateCalculated { [DebuggerNonUserCode] get { return m_objAccess.GetValidDateTime(m_dtLastDateCalculated); } [DebuggerNonUserCode] set { m_dtLastDateCalculated = m_objAccess.GetValidDateTime(value); FnValuesUpdated = true; } }
         public int ErrorTypeID { [DebuggerNonUserCode] get { return m_intErrorTypeID; } [DebuggerNonUserCode] set { m_intErrorTypeID = value; FnValuesUpdated = true; } }
         public int FixedShiftID { [DebuggerNonUserCode] get { return m_intFixedShiftID; } [DebuggerNonUserCode] set { m_intFixedShiftID = value; FnValuesUpdated = true; } }
-        public string Comment { [DebuggerNonUserCode] get { return LanvatiaEncryption.ENCD.Decode(m_strComment); } [DebuggerNonUserCode] set { m_strComment = value; FnValuesUpdated = true; } }
+        public string Comment { [DebuggerNonUserCode] get { return ENCD.Decode(m_strComment); } [DebuggerNonUserCode] set { m_strComment = value; FnValuesUpdated = true; } }
 	    #endregion
 
         /// <summary>
@@ -737,12 +737,12 @@ namespace IXLEVEX
             CLogEntryLog objLog = new CLogEntryLog();
             objLog.LogEntryID = this.LogEntryID;
             objLog.LogEntryLogTypeID = iLogEntryLogTypeID;
-            objLog.LanvatiaUserID = CustomEntities.g_Login.CurrentUser.LanvatiaUserID;
+            objLog.LanvatiaUserID = Class.CustomEntities.g_Login.CurrentUser.LanvatiaUserID;
             objLog.DateModified = DateTime.Now;
 
             if (iLogEntryLogTypeID == (int)CLogEntryLogType.Types.Added)
             {
-                objLog.Description = "Added by " + CustomEntities.g_Login.CurrentUser.Username;
+                objLog.Description = "Added by " + Class.CustomEntities.g_Login.CurrentUser.Username;
                 objLog.RuleApplied = "Added";
             }
             else
@@ -751,7 +751,7 @@ namespace IXLEVEX
                     // Reading LogEntryEvent may load the event from the database, and it uses the
                     // current LogEntryEventID. The caller should therefore set the new type before
                     // logging the change.
-                    objLog.Description = "Type changed to " + this.LogEntryEvent.Description + " by " + CustomEntities.g_Login.CurrentUser.Username;
+                    objLog.Description = "Type changed to " + this.LogEntryEvent.Description + " by " + Class.CustomEntities.g_Login.CurrentUser.Username;
                     // The rule text records the new event ID after the colon, for example
                     // "TypeChanged:4".
                     objLog.RuleApplied = "TypeChanged:" + this.LogEntryEventID;
@@ -759,13 +759,13 @@ namespace IXLEVEX
                 else
                     if (iLogEntryLogTypeID == (int)CLogEntryLogType.Types.Deleted)
                     {
-                        objLog.Description = "Deleted by " + CustomEntities.g_Login.CurrentUser.Username;
+                        objLog.Description = "Deleted by " + Class.CustomEntities.g_Login.CurrentUser.Username;
                         objLog.RuleApplied = "Deleted";
                     }
                     else
                         if (iLogEntryLogTypeID == (int)CLogEntryLogType.Types.Merged)
                         {
-                            objLog.Description = "Merged by " + CustomEntities.g_Login.CurrentUser.Username;
+                            objLog.Description = "Merged by " + Class.CustomEntities.g_Login.CurrentUser.Username;
                             // The extra rule is appended with no separator, so "X" gives
                             // "MergedX". Callers supply any separator they want.
                             objLog.RuleApplied = "Merged" + sAdditionalRule;
@@ -773,7 +773,7 @@ namespace IXLEVEX
                         else
                             if (iLogEntryLogTypeID == (int)CLogEntryLogType.Types.DuplicateRemoved)
                             {
-                                objLog.Description = "Dupliacte removed by " + CustomEntities.g_Login.CurrentUser.Username;
+                                objLog.Description = "Dupliacte removed by " + Class.CustomEntities.g_Login.CurrentUser.Username;
                                 objLog.RuleApplied = "DuplicateRemoved";
                             }
                             else
@@ -781,7 +781,7 @@ namespace IXLEVEX
                                 {
                                     // The free-text description is only used for Modified entries,
                                     // after the user name.
-                                    objLog.Description = "Modified by  " + CustomEntities.g_Login.CurrentUser.Username + ": "+sDescription;
+                                    objLog.Description = "Modified by  " + Class.CustomEntities.g_Login.CurrentUser.Username + ": "+sDescription;
                                     // Modified puts a colon before the extra rule, so an empty
                                     // rule gives "Modified:".
                                     objLog.RuleApplied = "Modified:" + sAdditionalRule;
@@ -789,13 +789,13 @@ namespace IXLEVEX
                                 else
                                     if (iLogEntryLogTypeID == (int)CLogEntryLogType.Types.SetActive)
                                     {
-                                        objLog.Description = "Set Active by " + CustomEntities.g_Login.CurrentUser.Username;
+                                        objLog.Description = "Set Active by " + Class.CustomEntities.g_Login.CurrentUser.Username;
                                         objLog.RuleApplied = "SetActive";
                                     }
                                     else
                                         if (iLogEntryLogTypeID == (int)CLogEntryLogType.Types.SetInactive)
                                         {
-                                            objLog.Description = "Set Inactive by " + CustomEntities.g_Login.CurrentUser.Username;
+                                            objLog.Description = "Set Inactive by " + Class.CustomEntities.g_Login.CurrentUser.Username;
                                             objLog.RuleApplied = "SetInactive";
                                         }
             objLog.Save();
@@ -978,7 +978,7 @@ namespace IXLEVEX
             // numbers. Text is encoded first and then escaped, so any quote in the encoded output
             // is also doubled.
             return "INSERT INTO tblLogEntry ([LogEntryID], [LoggedTime], [LogEntryEventID], [nReaderIdn], [ReaderName], [IsDisabled], [ChildLogEntryID], [Date_Updated], [LanvatiaEmployeeID], [ClockSystemID], [LastDateModified], [LastDateSynchronised], [IsModifiedVersion], [IsLocked], [PairedLogEntryID], [LastDateCalculated], [ErrorTypeID], [FixedShiftID], [Comment])" +
-                   " VALUES (" + m_intLogEntryID + ", '" + m_objAccess.GetValidDateTimeString(m_dtLoggedTime) + "', " + m_objAccess.GetForeignKeyString(m_intLogEntryEventID) + ", " + m_intnReaderIdn + ", '" + EscapeSqlText(LanvatiaEncryption.ENCD.Encode(m_strReaderName)) + "', " + CAccess.GetBooleanString(m_blnIsDisabled) + ", " + m_objAccess.GetForeignKeyString(m_intChildLogEntryID) + ", '" + m_objAccess.GetValidDateTimeString(m_dtDate_Updated) + "', " + m_objAccess.GetForeignKeyString(m_intLanvatiaEmployeeID) + ", " + m_intClockSystemID + ", '" + m_objAccess.GetValidDateTimeString(m_dtLastDateModified) + "', '" + m_objAccess.GetValidDateTimeString(m_dtLastDateSynchronised) + "', " + CAccess.GetBooleanString(m_blnIsModifiedVersion) + ", " + CAccess.GetBooleanString(m_blnIsLocked) + ", " + m_objAccess.GetForeignKeyString(m_intPairedLogEntryID) + ", '" + m_objAccess.GetValidDateTimeString(m_dtLastDateCalculated) + "', " + m_objAccess.GetForeignKeyString(m_intErrorTypeID) + ", " + m_objAccess.GetForeignKeyString(m_intFixedShiftID) + ", '" + EscapeSqlText(LanvatiaEncryption.ENCD.Encode(m_strComment)) + "')";
+                   " VALUES (" + m_intLogEntryID + ", '" + m_objAccess.GetValidDateTimeString(m_dtLoggedTime) + "', " + m_objAccess.GetForeignKeyString(m_intLogEntryEventID) + ", " + m_intnReaderIdn + ", '" + EscapeSqlText(m_strReaderName) + "', " + CAccess.GetBooleanString(m_blnIsDisabled) + ", " + m_objAccess.GetForeignKeyString(m_intChildLogEntryID) + ", '" + m_objAccess.GetValidDateTimeString(m_dtDate_Updated) + "', " + m_objAccess.GetForeignKeyString(m_intLanvatiaEmployeeID) + ", " + m_intClockSystemID + ", '" + m_objAccess.GetValidDateTimeString(m_dtLastDateModified) + "', '" + m_objAccess.GetValidDateTimeString(m_dtLastDateSynchronised) + "', " + CAccess.GetBooleanString(m_blnIsModifiedVersion) + ", " + CAccess.GetBooleanString(m_blnIsLocked) + ", " + m_objAccess.GetForeignKeyString(m_intPairedLogEntryID) + ", '" + m_objAccess.GetValidDateTimeString(m_dtLastDateCalculated) + "', " + m_objAccess.GetForeignKeyString(m_intErrorTypeID) + ", " + m_objAccess.GetForeignKeyString(m_intFixedShiftID) + ", '" + EscapeSqlText(m_strComment) + "')";
         }
 
         /// <summary>
@@ -989,7 +989,7 @@ namespace IXLEVEX
             // LogEntryID is not in the SET list. The key is only used to pick the row, so a
             // changed ID in memory would update a different row.
             return "UPDATE tblLogEntry" +
-                   " SET [LoggedTime] = '" + m_objAccess.GetValidDateTimeString(m_dtLoggedTime) + "', [LogEntryEventID] = " + m_objAccess.GetForeignKeyString(m_intLogEntryEventID) + ", [nReaderIdn] = " + m_intnReaderIdn + ", [ReaderName] = '" + EscapeSqlText(LanvatiaEncryption.ENCD.Encode(m_strReaderName)) + "', [IsDisabled] = " + CAccess.GetBooleanString(m_blnIsDisabled) + ", [ChildLogEntryID] = " + m_objAccess.GetForeignKeyString(m_intChildLogEntryID) + ", [Date_Updated] = '" + m_objAccess.GetValidDateTimeString(m_dtDate_Updated) + "', [LanvatiaEmployeeID] = " + m_objAccess.GetForeignKeyString(m_intLanvatiaEmployeeID) + ", [ClockSystemID] = " + m_intClockSystemID + ", [LastDateModified] = '" + m_objAccess.GetValidDateTimeString(m_dtLastDateModified) + "', [LastDateSynchronised] = '" + m_objAccess.GetValidDateTimeString(m_dtLastDateSynchronised) + "', [IsModifiedVersion] = " + CAccess.GetBooleanString(m_blnIsModifiedVersion) + ", [IsLocked] = " + CAccess.GetBooleanString(m_blnIsLocked) + ", [PairedLogEntryID] = " + m_objAccess.GetForeignKeyString(m_intPairedLogEntryID) + ", [LastDateCalculated] = '" + m_objAccess.GetValidDateTimeString(m_dtLastDateCalculated) + "', [ErrorTypeID] = " + m_objAccess.GetForeignKeyString(m_intErrorTypeID) + ", [FixedShiftID] = " + m_objAccess.GetForeignKeyString(m_intFixedShiftID) + ", [Comment] = '" + EscapeSqlText(LanvatiaEncryption.ENCD.Encode(m_strComment)) + "'" +
+                   " SET [LoggedTime] = '" + m_objAccess.GetValidDateTimeString(m_dtLoggedTime) + "', [LogEntryEventID] = " + m_objAccess.GetForeignKeyString(m_intLogEntryEventID) + ", [nReaderIdn] = " + m_intnReaderIdn + ", [ReaderName] = '" + EscapeSqlText(m_strReaderName) + "', [IsDisabled] = " + CAccess.GetBooleanString(m_blnIsDisabled) + ", [ChildLogEntryID] = " + m_objAccess.GetForeignKeyString(m_intChildLogEntryID) + ", [Date_Updated] = '" + m_objAccess.GetValidDateTimeString(m_dtDate_Updated) + "', [LanvatiaEmployeeID] = " + m_objAccess.GetForeignKeyString(m_intLanvatiaEmployeeID) + ", [ClockSystemID] = " + m_intClockSystemID + ", [LastDateModified] = '" + m_objAccess.GetValidDateTimeString(m_dtLastDateModified) + "', [LastDateSynchronised] = '" + m_objAccess.GetValidDateTimeString(m_dtLastDateSynchronised) + "', [IsModifiedVersion] = " + CAccess.GetBooleanString(m_blnIsModifiedVersion) + ", [IsLocked] = " + CAccess.GetBooleanString(m_blnIsLocked) + ", [PairedLogEntryID] = " + m_objAccess.GetForeignKeyString(m_intPairedLogEntryID) + ", [LastDateCalculated] = '" + m_objAccess.GetValidDateTimeString(m_dtLastDateCalculated) + "', [ErrorTypeID] = " + m_objAccess.GetForeignKeyString(m_intErrorTypeID) + ", [FixedShiftID] = " + m_objAccess.GetForeignKeyString(m_intFixedShiftID) + ", [Comment] = '" + EscapeSqlText(m_strComment) + "'" +
                    " WHERE ([LogEntryID] = " + this.LogEntryID + ")";
         }
 

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using IXLEVEX.Class.Security;
 
 namespace IXLEVEX
 {

@@ -3,9 +3,9 @@ using System.Data;
 namespace IXLEVEX
 {
     /// <summary>
-    /// An object representing the tblNakoForm table in the data model..
+    /// An object representing the tblLanvatiaForm table in the data model..
     /// </summary>
-    public class CNakoForm : CEntityBase
+    public class CLanvatiaForm : CEntityBase
     {
         #region Enums
         /// <summary>
@@ -14,7 +14,7 @@ namespace IXLEVEX
         public enum Fields
         {
             None = 0,
-            NakoFormID,
+            LanvatiaFormID,
             Name,
             FormName,
             LinkDisplayText,
@@ -24,7 +24,7 @@ namespace IXLEVEX
         #endregion
 
         #region Private Variables
-        private int m_intNakoFormID;
+        private int m_intLanvatiaFormID;
         private string m_strName;
         private string m_strFormName;
         private string m_strLinkDisplayText;
@@ -34,7 +34,7 @@ namespace IXLEVEX
         #endregion
 
         #region Related Table Variables
-        private CNakoFormNakoUserList m_objNakoFormNakoUsers;
+        private CLanvatiaFormLanvatiaUserList m_objLanvatiaFormLanvatiaUsers;
         #endregion
 
         #region Properties
@@ -42,9 +42,9 @@ namespace IXLEVEX
         /// <summary>
         /// [Primary Key]
         /// </summary>
-        public int NakoFormID
+        public int LanvatiaFormID
         {
-            get { return m_intNakoFormID; }
+            get { return m_intLanvatiaFormID; }
         }
 
         public string Name
@@ -85,17 +85,17 @@ namespace IXLEVEX
         /// <summary>
         /// Constructor for new objects.
         /// </summary>
-        public CNakoForm() 
+        public CLanvatiaForm() 
         {
         }
 
         /// <summary>
         /// Class constructor.
         /// </summary>
-        public CNakoForm(int intNakoFormID)
+        public CLanvatiaForm(int intLanvatiaFormID)
         {
             // Load fetches the row for this ID with QueryForLoad.
-            m_intNakoFormID = intNakoFormID;
+            m_intLanvatiaFormID = intLanvatiaFormID;
             Load();
         }
 
@@ -121,23 +121,23 @@ namespace IXLEVEX
         #region Methods
 
         /// <summary>
-        /// A zero ID gets the next free ID from tblNakoForm before inserting; the insert proceeds
+        /// A zero ID gets the next free ID from tblLanvatiaForm before inserting; the insert proceeds
         /// only when the ID ends up above zero.
         /// </summary>
         protected override bool CanInsert()
         {
-            if (NakoFormID == 0)
+            if (LanvatiaFormID == 0)
             {
-                m_intNakoFormID = m_objAccess.GetNextAvailableID("tblNakoForm");
+                m_intLanvatiaFormID = m_objAccess.GetNextAvailableID("tblLanvatiaForm");
             }
 
-            return NakoFormID > 0;
+            return LanvatiaFormID > 0;
         }
 
         protected override void LoadFromDataTable(DataTable dtDataSource, int intIndex)
         {
             // Database nulls become 0 or an empty string instead of failing the cast.
-            m_intNakoFormID = (int)(m_objAccess.GetCellValueObject(dtDataSource, intIndex, "NakoFormID") ?? (int)0);
+            m_intLanvatiaFormID = (int)(m_objAccess.GetCellValueObject(dtDataSource, intIndex, "LanvatiaFormID") ?? (int)0);
             m_strName = (string)(m_objAccess.GetCellValueObject(dtDataSource, intIndex, "Name") ?? "");
             m_strFormName = (string)(m_objAccess.GetCellValueObject(dtDataSource, intIndex, "FormName") ?? "");
             m_strLinkDisplayText = (string)(m_objAccess.GetCellValueObject(dtDataSource, intIndex, "LinkDisplayText") ?? "");
@@ -147,29 +147,29 @@ namespace IXLEVEX
 
         protected override string QueryForCheckExists()
         {
-            return "SELECT [NakoFormID] FROM tblNakoForm WHERE ([NakoFormID] = " + NakoFormID + ")";
+            return "SELECT [LanvatiaFormID] FROM tblLanvatiaForm WHERE ([LanvatiaFormID] = " + LanvatiaFormID + ")";
         }
 
         protected override string QueryForLoad()
         {
-            return "SELECT * FROM tblNakoForm WHERE ([NakoFormID] = " + NakoFormID + ")";
+            return "SELECT * FROM tblLanvatiaForm WHERE ([LanvatiaFormID] = " + LanvatiaFormID + ")";
         }
 
         protected override string QueryForInsert()
         {
-            return "INSERT INTO tblNakoForm ([NakoFormID], [Name], [FormName], [LinkDisplayText], [IconName], [AccessFieldName]) " +
-            "VALUES (" + m_intNakoFormID + ", '" + ENCD.Encode(m_strName) + "', '" + ENCD.Encode(m_strFormName) + "', '" + ENCD.Encode(m_strLinkDisplayText) + "', '" + ENCD.Encode(m_strIconName) + "', '" + ENCD.Encode(m_strAccessFieldName) + "')";
+            return "INSERT INTO tblLanvatiaForm ([LanvatiaFormID], [Name], [FormName], [LinkDisplayText], [IconName], [AccessFieldName]) " +
+            "VALUES (" + m_intLanvatiaFormID + ", '" + ENCD.Encode(m_strName) + "', '" + ENCD.Encode(m_strFormName) + "', '" + ENCD.Encode(m_strLinkDisplayText) + "', '" + ENCD.Encode(m_strIconName) + "', '" + ENCD.Encode(m_strAccessFieldName) + "')";
         }
 
         protected override string QueryForUpdate()
         {
-            return "UPDATE tblNakoForm SET [Name] = '" + ENCD.Encode(m_strName) + "', [FormName] = '" + ENCD.Encode(m_strFormName) + "', [LinkDisplayText] = '" + ENCD.Encode(m_strLinkDisplayText) + "', [IconName] = '" + ENCD.Encode(m_strIconName) + "', [AccessFieldName] = '" + ENCD.Encode(m_strAccessFieldName) + "' WHERE " + 
-            "([NakoFormID] = " + NakoFormID + ")";
+            return "UPDATE tblLanvatiaForm SET [Name] = '" + ENCD.Encode(m_strName) + "', [FormName] = '" + ENCD.Encode(m_strFormName) + "', [LinkDisplayText] = '" + ENCD.Encode(m_strLinkDisplayText) + "', [IconName] = '" + ENCD.Encode(m_strIconName) + "', [AccessFieldName] = '" + ENCD.Encode(m_strAccessFieldName) + "' WHERE " + 
+            "([LanvatiaFormID] = " + LanvatiaFormID + ")";
         }
 
         protected override string QueryForDelete()
         {
-            return "DELETE FROM tblNakoForm WHERE ([NakoFormID] = " + NakoFormID + ")";
+            return "DELETE FROM tblLanvatiaForm WHERE ([LanvatiaFormID] = " + LanvatiaFormID + ")";
         }
 
         #endregion
@@ -178,20 +178,20 @@ namespace IXLEVEX
         /// <summary>
         /// Loaded on first access, filtered by this form's ID, and cached until ClearObjects runs.
         /// </summary>
-        public CNakoFormNakoUserList NakoFormNakoUsers
+        public CLanvatiaFormLanvatiaUserList LanvatiaFormLanvatiaUsers
         {
             get
             {
-                if (m_objNakoFormNakoUsers == null)
+                if (m_objLanvatiaFormLanvatiaUsers == null)
                 {
                     // Uses the ID at first access; for a new object that is still 0, so reading
                     // this before insert caches the list for ID 0.
-                    m_objNakoFormNakoUsers = new CNakoFormNakoUserList(CNakoFormNakoUserList.FilterBy.NakoForm, this.NakoFormID);
+                    m_objLanvatiaFormLanvatiaUsers = new CLanvatiaFormLanvatiaUserList(CLanvatiaFormLanvatiaUserList.FilterBy.LanvatiaForm, this.LanvatiaFormID);
                 }
 
-                return m_objNakoFormNakoUsers;
+                return m_objLanvatiaFormLanvatiaUsers;
             }
-            set { m_objNakoFormNakoUsers = value; }
+            set { m_objLanvatiaFormLanvatiaUsers = value; }
         }
 
         #endregion
@@ -201,7 +201,7 @@ namespace IXLEVEX
         /// </summary>
         public override void ClearObjects()
         {
-            m_objNakoFormNakoUsers = null;
+            m_objLanvatiaFormLanvatiaUsers = null;
             base.ClearObjects();
         }
 

@@ -4,33 +4,33 @@ using System.Globalization;
 
 namespace IXLEVEX
 {
-    /// <summary>Represents a single database record in the <code>tblNakoFormNakoUser</code> table.</summary>
+    /// <summary>Represents a single database record in the <code>tblLanvatiaFormLanvatiaUser</code> table.</summary>
     /// <remarks>Has properties that wrap all the fields of this table, and overrides the query builders
     /// of <see cref="CEntityBase" /> used to load, save and delete the database rows.</remarks>
-    public class CNakoFormNakoUser : CEntityBase
+    public class CLanvatiaFormLanvatiaUser : CEntityBase
     {
 
         #region Members
 
-        /// <summary>An integer that stores the value of the underlying database field <code>NakoFormID</code>.</summary>
-        /// <remarks>Has a public scoped <see cref="NakoFormID" /> property to wrap this field.
+        /// <summary>An integer that stores the value of the underlying database field <code>LanvatiaFormID</code>.</summary>
+        /// <remarks>Has a public scoped <see cref="LanvatiaFormID" /> property to wrap this field.
         /// <para>&#160;</para>
-        /// <para><b>Database Field:</b> NakoFormID</para>
-        /// <para>• <b>database type:</b> int, <b>NOT</b> nullable, keyfield from table <code>tblNakoFormNakoUser</code></para>
-        /// <para>• Foreign Key - &#160; <code>tblNakoFormNakoUser</code>.<code>NakoFormID</code> references <code>tblNakoForm</code>.<code>NakoFormID</code></para>
-        /// <para>• Foreign Key - &#160; <code>tblNakoFormNakoUser</code>.<code>NakoUserID</code> references <code>tblNakoUser</code>.<code>NakoUserID</code></para>
+        /// <para><b>Database Field:</b> LanvatiaFormID</para>
+        /// <para>• <b>database type:</b> int, <b>NOT</b> nullable, keyfield from table <code>tblLanvatiaFormLanvatiaUser</code></para>
+        /// <para>• Foreign Key - &#160; <code>tblLanvatiaFormLanvatiaUser</code>.<code>LanvatiaFormID</code> references <code>tblLanvatiaForm</code>.<code>LanvatiaFormID</code></para>
+        /// <para>• Foreign Key - &#160; <code>tblLanvatiaFormLanvatiaUser</code>.<code>LanvatiaUserID</code> references <code>tblLanvatiaUser</code>.<code>LanvatiaUserID</code></para>
         /// </remarks>
-        private int m_intNakoFormID;
+        private int m_intLanvatiaFormID;
 
-        /// <summary>An integer that stores the value of the underlying database field <code>NakoUserID</code>.</summary>
-        /// <remarks>Has a public scoped <see cref="NakoUserID" /> property to wrap this field.
+        /// <summary>An integer that stores the value of the underlying database field <code>LanvatiaUserID</code>.</summary>
+        /// <remarks>Has a public scoped <see cref="LanvatiaUserID" /> property to wrap this field.
         /// <para>&#160;</para>
-        /// <para><b>Database Field:</b> NakoUserID</para>
-        /// <para>• <b>database type:</b> int, <b>NOT</b> nullable, keyfield from table <code>tblNakoFormNakoUser</code></para>
-        /// <para>• Foreign Key - &#160; <code>tblNakoFormNakoUser</code>.<code>NakoUserID</code> references <code>tblNakoUser</code>.<code>NakoUserID</code></para>
-        /// <para>• Foreign Key - &#160; <code>tblNakoFormNakoUser</code>.<code>NakoFormID</code> references <code>tblNakoForm</code>.<code>NakoFormID</code></para>
+        /// <para><b>Database Field:</b> LanvatiaUserID</para>
+        /// <para>• <b>database type:</b> int, <b>NOT</b> nullable, keyfield from table <code>tblLanvatiaFormLanvatiaUser</code></para>
+        /// <para>• Foreign Key - &#160; <code>tblLanvatiaFormLanvatiaUser</code>.<code>LanvatiaUserID</code> references <code>tblLanvatiaUser</code>.<code>LanvatiaUserID</code></para>
+        /// <para>• Foreign Key - &#160; <code>tblLanvatiaFormLanvatiaUser</code>.<code>LanvatiaFormID</code> references <code>tblLanvatiaForm</code>.<code>LanvatiaFormID</code></para>
         /// </remarks>
-        private int m_intNakoUserID;
+        private int m_intLanvatiaUserID;
 
         /// <summary>A double that stores the value of the underlying database field <code>Weight</code>.</summary>
         /// <remarks>Has a public scoped <see cref="Weight" /> property to wrap this field.
@@ -40,44 +40,44 @@ namespace IXLEVEX
         /// </remarks>
         private double m_dblWeight;
 
-        /// <summary>The foreign entity <see cref="CNakoForm" /> as referenced by 
-        /// <see cref="m_intNakoFormID" />.</summary>
-        private CNakoForm m_objNakoForm;
+        /// <summary>The foreign entity <see cref="CLanvatiaForm" /> as referenced by 
+        /// <see cref="m_intLanvatiaFormID" />.</summary>
+        private CLanvatiaForm m_objLanvatiaForm;
 
-        /// <summary>The foreign entity <see cref="CNakoUser" /> as referenced by 
-        /// <see cref="m_intNakoUserID" />.</summary>
-        private CNakoUser m_objNakoUser;
+        /// <summary>The foreign entity <see cref="CLanvatiaUser" /> as referenced by 
+        /// <see cref="m_intLanvatiaUserID" />.</summary>
+        private CLanvatiaUser m_objLanvatiaUser;
 
         #endregion
 
         #region Properties
 
-        /// <summary>An integer that wraps the field <see cref="m_intNakoFormID" />, stores the
-        /// value of the underlying database field <code>NakoFormID</code>.</summary>
+        /// <summary>An integer that wraps the field <see cref="m_intLanvatiaFormID" />, stores the
+        /// value of the underlying database field <code>LanvatiaFormID</code>.</summary>
         /// <remarks>
         /// <para>&#160;</para>
-        /// <para><b>Database Field:</b> NakoFormID</para>
-        /// <para>• <b>database type:</b> int, <b>NOT</b> nullable, keyfield from table <code>tblNakoFormNakoUser</code></para>
-        /// <para>• Foreign Key - &#160; <code>tblNakoFormNakoUser</code>.<code>NakoFormID</code> references <code>tblNakoForm</code>.<code>NakoFormID</code></para>
-        /// <para>• Foreign Key - &#160; <code>tblNakoFormNakoUser</code>.<code>NakoUserID</code> references <code>tblNakoUser</code>.<code>NakoUserID</code></para>
+        /// <para><b>Database Field:</b> LanvatiaFormID</para>
+        /// <para>• <b>database type:</b> int, <b>NOT</b> nullable, keyfield from table <code>tblLanvatiaFormLanvatiaUser</code></para>
+        /// <para>• Foreign Key - &#160; <code>tblLanvatiaFormLanvatiaUser</code>.<code>LanvatiaFormID</code> references <code>tblLanvatiaForm</code>.<code>LanvatiaFormID</code></para>
+        /// <para>• Foreign Key - &#160; <code>tblLanvatiaFormLanvatiaUser</code>.<code>LanvatiaUserID</code> references <code>tblLanvatiaUser</code>.<code>LanvatiaUserID</code></para>
         /// </remarks>
-        public int NakoFormID {
+        public int LanvatiaFormID {
             [System.Diagnostics.DebuggerNonUserCode]
-            get { return m_intNakoFormID; }
+            get { return m_intLanvatiaFormID; }
         }
 
-        /// <summary>An integer that wraps the field <see cref="m_intNakoUserID" />, stores the
-        /// value of the underlying database field <code>NakoUserID</code>.</summary>
+        /// <summary>An integer that wraps the field <see cref="m_intLanvatiaUserID" />, stores the
+        /// value of the underlying database field <code>LanvatiaUserID</code>.</summary>
         /// <remarks>
         /// <para>&#160;</para>
-        /// <para><b>Database Field:</b> NakoUserID</para>
-        /// <para>• <b>database type:</b> int, <b>NOT</b> nullable, keyfield from table <code>tblNakoFormNakoUser</code></para>
-        /// <para>• Foreign Key - &#160; <code>tblNakoFormNakoUser</code>.<code>NakoUserID</code> references <code>tblNakoUser</code>.<code>NakoUserID</code></para>
-        /// <para>• Foreign Key - &#160; <code>tblNakoFormNakoUser</code>.<code>NakoFormID</code> references <code>tblNakoForm</code>.<code>NakoFormID</code></para>
+        /// <para><b>Database Field:</b> LanvatiaUserID</para>
+        /// <para>• <b>database type:</b> int, <b>NOT</b> nullable, keyfield from table <code>tblLanvatiaFormLanvatiaUser</code></para>
+        /// <para>• Foreign Key - &#160; <code>tblLanvatiaFormLanvatiaUser</code>.<code>LanvatiaUserID</code> references <code>tblLanvatiaUser</code>.<code>LanvatiaUserID</code></para>
+        /// <para>• Foreign Key - &#160; <code>tblLanvatiaFormLanvatiaUser</code>.<code>LanvatiaFormID</code> references <code>tblLanvatiaForm</code>.<code>LanvatiaFormID</code></para>
         /// </remarks>
-        public int NakoUserID {
+        public int LanvatiaUserID {
             [System.Diagnostics.DebuggerNonUserCode]
-            get { return m_intNakoUserID; }
+            get { return m_intLanvatiaUserID; }
         }
 
         /// <summary>A double that wraps the field <see cref="m_dblWeight" />, stores value of
@@ -103,10 +103,10 @@ namespace IXLEVEX
         public enum Fields {
             /// <summary>No field.</summary>
             None,
-            /// <summary>The field <code>NakoFormID</code>.<see cref="NakoFormID" /> of type <code>Int32</code>.</summary>
-            NakoFormID,
-            /// <summary>The field <code>NakoUserID</code>.<see cref="NakoUserID" /> of type <code>Int32</code>.</summary>
-            NakoUserID,
+            /// <summary>The field <code>LanvatiaFormID</code>.<see cref="LanvatiaFormID" /> of type <code>Int32</code>.</summary>
+            LanvatiaFormID,
+            /// <summary>The field <code>LanvatiaUserID</code>.<see cref="LanvatiaUserID" /> of type <code>Int32</code>.</summary>
+            LanvatiaUserID,
             /// <summary>The field <code>Weight</code>.<see cref="Weight" /> of type <code>Double</code>.</summary>
             Weight,
         };
@@ -116,21 +116,21 @@ namespace IXLEVEX
         #region Constructors
 
         /// <summary>Default constructor.</summary>
-        public CNakoFormNakoUser()
+        public CLanvatiaFormLanvatiaUser()
         {
             // Nothing custom, all taken care of by InitializeValues
         }
 
         /// <summary>Constructor to load the new instance with data from DB.</summary>
-        /// <param name="intNakoFormID">An integer of type Int32.</param>
-        /// <param name="intNakoUserID">An integer of type Int32.</param>
+        /// <param name="intLanvatiaFormID">An integer of type Int32.</param>
+        /// <param name="intLanvatiaUserID">An integer of type Int32.</param>
         /// <remarks>Calls <see cref="CEntityBase.Load" /> with the keys set to initialize attributes.</remarks>
-        public CNakoFormNakoUser(int intNakoFormID, int intNakoUserID)
+        public CLanvatiaFormLanvatiaUser(int intLanvatiaFormID, int intLanvatiaUserID)
         {
             // Load the values from the database
-            m_intNakoFormID = intNakoFormID;
+            m_intLanvatiaFormID = intLanvatiaFormID;
             // Both keys are assigned before Load, because the load query is built from them.
-            m_intNakoUserID = intNakoUserID;
+            m_intLanvatiaUserID = intLanvatiaUserID;
             Load();
         }
 
@@ -160,7 +160,7 @@ namespace IXLEVEX
         {
             // Both keys must be positive. Rows with a 0 key, from a null or deleted foreign
             // object, cannot be inserted.
-            return (NakoFormID > 0 && NakoUserID > 0);
+            return (LanvatiaFormID > 0 && LanvatiaUserID > 0);
         }
 
         /// <summary>Overrides <see cref="CEntityBase.LoadFromDataTable" /> and is called
@@ -171,8 +171,8 @@ namespace IXLEVEX
         {
             // A null cell becomes 0. The unboxing cast needs the column value to come back exactly
             // as Int32, because a different boxed type throws.
-            m_intNakoFormID = (int)(m_objAccess.GetCellValueObject(dtDataSource, intIndex, "NakoFormID") ?? 0);
-            m_intNakoUserID = (int)(m_objAccess.GetCellValueObject(dtDataSource, intIndex, "NakoUserID") ?? 0);
+            m_intLanvatiaFormID = (int)(m_objAccess.GetCellValueObject(dtDataSource, intIndex, "LanvatiaFormID") ?? 0);
+            m_intLanvatiaUserID = (int)(m_objAccess.GetCellValueObject(dtDataSource, intIndex, "LanvatiaUserID") ?? 0);
             // A null Weight reads as 0.0. The value must come back boxed as a Double for the cast
             // to succeed.
             m_dblWeight = (double)(m_objAccess.GetCellValueObject(dtDataSource, intIndex, "Weight") ?? 0.0);
@@ -185,7 +185,7 @@ namespace IXLEVEX
         {
             // Only the key columns are selected, since this query only checks whether the pair
             // already exists.
-            return "SELECT [NakoFormID], [NakoUserID] FROM tblNakoFormNakoUser WHERE ([NakoFormID] = " + NakoFormID + ") AND ([NakoUserID] = " + NakoUserID + ")";
+            return "SELECT [LanvatiaFormID], [LanvatiaUserID] FROM tblLanvatiaFormLanvatiaUser WHERE ([LanvatiaFormID] = " + LanvatiaFormID + ") AND ([LanvatiaUserID] = " + LanvatiaUserID + ")";
         }
 
         /// <summary>Constructs the SQL statement for this class's version of load.</summary>
@@ -193,7 +193,7 @@ namespace IXLEVEX
         protected override string QueryForLoad()
         {
             // Both keys must be set before this runs, because they are the whole WHERE clause.
-            return "SELECT * FROM tblNakoFormNakoUser WHERE ([NakoFormID] = " + NakoFormID + ") AND ([NakoUserID] = " + NakoUserID + ")";
+            return "SELECT * FROM tblLanvatiaFormLanvatiaUser WHERE ([LanvatiaFormID] = " + LanvatiaFormID + ") AND ([LanvatiaUserID] = " + LanvatiaUserID + ")";
         }
 
         /// <summary>Constructs the SQL statement for the INSERT query using the current values.</summary>
@@ -203,9 +203,9 @@ namespace IXLEVEX
             // The keys are written as plain integers, and Weight uses the invariant culture. For
             // example, 0.5 is written as "0.5" rather than "0,5", which would break the SQL under
             // a comma-decimal culture.
-            return "INSERT INTO tblNakoFormNakoUser ([NakoFormID], [NakoUserID], [Weight]) VALUES (" + 
-                m_intNakoFormID + ", " + 
-                m_intNakoUserID + ", " + 
+            return "INSERT INTO tblLanvatiaFormLanvatiaUser ([LanvatiaFormID], [LanvatiaUserID], [Weight]) VALUES (" + 
+                m_intLanvatiaFormID + ", " + 
+                m_intLanvatiaUserID + ", " + 
                 m_dblWeight.ToString(CultureInfo.InvariantCulture) + 
                 ")";
         }
@@ -216,9 +216,9 @@ namespace IXLEVEX
         {
             // Only Weight is updated, because the two keys identify the row. Changing a key makes
             // this statement target a different pair, not move the existing row.
-            return "UPDATE tblNakoFormNakoUser SET [Weight] = " + 
+            return "UPDATE tblLanvatiaFormLanvatiaUser SET [Weight] = " + 
                 m_dblWeight.ToString(CultureInfo.InvariantCulture) + 
-                " WHERE ([NakoFormID] = " + NakoFormID + ") AND ([NakoUserID] = " + NakoUserID + ")"; 
+                " WHERE ([LanvatiaFormID] = " + LanvatiaFormID + ") AND ([LanvatiaUserID] = " + LanvatiaUserID + ")"; 
         }
 
         /// <summary>Constructs the SQL statement for the DELETE query using specific WHERE values.</summary>
@@ -226,95 +226,95 @@ namespace IXLEVEX
         protected override string QueryForDelete()
         {
             // The delete matches on both keys, so it removes at most one link pair.
-            return "DELETE FROM tblNakoFormNakoUser WHERE ([NakoFormID] = " + NakoFormID + ") AND ([NakoUserID] = " + NakoUserID + ")";
+            return "DELETE FROM tblLanvatiaFormLanvatiaUser WHERE ([LanvatiaFormID] = " + LanvatiaFormID + ") AND ([LanvatiaUserID] = " + LanvatiaUserID + ")";
         }
 
         #endregion
 
         #region Lazy Loaders, Handlers, and Savers
 
-        /// <summary>The foreign entity <see cref="CNakoForm" /> as referenced by
-        /// <see cref="m_intNakoFormID" />, the database field <code>NakoFormID</code>, as <see cref="NakoFormID" /> property.</summary>
-        public CNakoForm NakoForm {
+        /// <summary>The foreign entity <see cref="CLanvatiaForm" /> as referenced by
+        /// <see cref="m_intLanvatiaFormID" />, the database field <code>LanvatiaFormID</code>, as <see cref="LanvatiaFormID" /> property.</summary>
+        public CLanvatiaForm LanvatiaForm {
             get {
-                // The cached form is rebuilt whenever its key no longer matches NakoFormID, so a
+                // The cached form is rebuilt whenever its key no longer matches LanvatiaFormID, so a
                 // changed key never leaves a stale form behind. A key of 0 or below gives an
                 // empty, unloaded form instead of a lookup.
-                if (m_objNakoForm == null || m_objNakoForm.NakoFormID != NakoFormID) {
-                    if (NakoFormID > 0) {
-                        m_objNakoForm = new CNakoForm(NakoFormID);   // may load entity
+                if (m_objLanvatiaForm == null || m_objLanvatiaForm.LanvatiaFormID != LanvatiaFormID) {
+                    if (LanvatiaFormID > 0) {
+                        m_objLanvatiaForm = new CLanvatiaForm(LanvatiaFormID);   // may load entity
                     } else {
-                        m_objNakoForm = new CNakoForm();
+                        m_objLanvatiaForm = new CLanvatiaForm();
                     }
                     // These handlers let loads, saves and deletes on the form flow back into this
-                    // link's NakoFormID. Without them, a form saved later would not pass its
+                    // link's LanvatiaFormID. Without them, a form saved later would not pass its
                     // current key to this row.
-                    m_objNakoForm.DatabaseLoaded += m_objNakoForm_DatabaseCommit;
-                    m_objNakoForm.DatabaseSaved += m_objNakoForm_DatabaseCommit;
-                    m_objNakoForm.DatabaseDeleted += m_objNakoForm_DatabaseDeleted;
+                    m_objLanvatiaForm.DatabaseLoaded += m_objLanvatiaForm_DatabaseCommit;
+                    m_objLanvatiaForm.DatabaseSaved += m_objLanvatiaForm_DatabaseCommit;
+                    m_objLanvatiaForm.DatabaseDeleted += m_objLanvatiaForm_DatabaseDeleted;
                 }
-                return m_objNakoForm;
+                return m_objLanvatiaForm;
             }
             set {
                 // The old form's handlers must be removed before it is replaced. Otherwise its
-                // later saves or deletes would still overwrite NakoFormID, which by then belongs
+                // later saves or deletes would still overwrite LanvatiaFormID, which by then belongs
                 // to the new form.
-                if (m_objNakoForm != null) {
-                    m_objNakoForm.DatabaseLoaded -= m_objNakoForm_DatabaseCommit;
-                    m_objNakoForm.DatabaseSaved -= m_objNakoForm_DatabaseCommit;
-                    m_objNakoForm.DatabaseDeleted -= m_objNakoForm_DatabaseDeleted;
+                if (m_objLanvatiaForm != null) {
+                    m_objLanvatiaForm.DatabaseLoaded -= m_objLanvatiaForm_DatabaseCommit;
+                    m_objLanvatiaForm.DatabaseSaved -= m_objLanvatiaForm_DatabaseCommit;
+                    m_objLanvatiaForm.DatabaseDeleted -= m_objLanvatiaForm_DatabaseDeleted;
                 }
                 // Assigning null sets the key to 0, and CanInsert then refuses to insert the row
                 // until a form is set again.
-                m_intNakoFormID = (value == null) ? 0 : value.NakoFormID;
+                m_intLanvatiaFormID = (value == null) ? 0 : value.LanvatiaFormID;
                 FnValuesUpdated = true;
-                m_objNakoForm = value;
+                m_objLanvatiaForm = value;
                 // Handlers are attached only to a non-null form. A null assignment leaves the link
                 // with no form to follow.
                 if (value != null) {
-                    m_objNakoForm.DatabaseLoaded += m_objNakoForm_DatabaseCommit;
-                    m_objNakoForm.DatabaseSaved += m_objNakoForm_DatabaseCommit;
-                    m_objNakoForm.DatabaseDeleted += m_objNakoForm_DatabaseDeleted;
+                    m_objLanvatiaForm.DatabaseLoaded += m_objLanvatiaForm_DatabaseCommit;
+                    m_objLanvatiaForm.DatabaseSaved += m_objLanvatiaForm_DatabaseCommit;
+                    m_objLanvatiaForm.DatabaseDeleted += m_objLanvatiaForm_DatabaseDeleted;
                 }
             }
         }
 
-        /// <summary>The foreign entity <see cref="CNakoUser" /> as referenced by
-        /// <see cref="m_intNakoUserID" />, the database field <code>NakoUserID</code>, as <see cref="NakoUserID" /> property.</summary>
-        public CNakoUser NakoUser {
+        /// <summary>The foreign entity <see cref="CLanvatiaUser" /> as referenced by
+        /// <see cref="m_intLanvatiaUserID" />, the database field <code>LanvatiaUserID</code>, as <see cref="LanvatiaUserID" /> property.</summary>
+        public CLanvatiaUser LanvatiaUser {
             get {
-                // This follows the same rule as NakoForm. The cached user is rebuilt when its key
-                // differs from NakoUserID, and keys of 0 or below give an empty, unloaded user.
-                if (m_objNakoUser == null || m_objNakoUser.NakoUserID != NakoUserID) {
-                    if (NakoUserID > 0) {
-                        m_objNakoUser = new CNakoUser(NakoUserID);   // may load entity
+                // This follows the same rule as LanvatiaForm. The cached user is rebuilt when its key
+                // differs from LanvatiaUserID, and keys of 0 or below give an empty, unloaded user.
+                if (m_objLanvatiaUser == null || m_objLanvatiaUser.LanvatiaUserID != LanvatiaUserID) {
+                    if (LanvatiaUserID > 0) {
+                        m_objLanvatiaUser = new CLanvatiaUser(LanvatiaUserID);   // may load entity
                     } else {
-                        m_objNakoUser = new CNakoUser();
+                        m_objLanvatiaUser = new CLanvatiaUser();
                     }
-                    // These handlers keep NakoUserID in step with the user's own loads, saves and
+                    // These handlers keep LanvatiaUserID in step with the user's own loads, saves and
                     // deletes.
-                    m_objNakoUser.DatabaseLoaded += m_objNakoUser_DatabaseCommit;
-                    m_objNakoUser.DatabaseSaved += m_objNakoUser_DatabaseCommit;
-                    m_objNakoUser.DatabaseDeleted += m_objNakoUser_DatabaseDeleted;
+                    m_objLanvatiaUser.DatabaseLoaded += m_objLanvatiaUser_DatabaseCommit;
+                    m_objLanvatiaUser.DatabaseSaved += m_objLanvatiaUser_DatabaseCommit;
+                    m_objLanvatiaUser.DatabaseDeleted += m_objLanvatiaUser_DatabaseDeleted;
                 }
-                return m_objNakoUser;
+                return m_objLanvatiaUser;
             }
             set {
                 // The old user's handlers are removed first so it can no longer overwrite the key
                 // of this link.
-                if (m_objNakoUser != null) {
-                    m_objNakoUser.DatabaseLoaded -= m_objNakoUser_DatabaseCommit;
-                    m_objNakoUser.DatabaseSaved -= m_objNakoUser_DatabaseCommit;
-                    m_objNakoUser.DatabaseDeleted -= m_objNakoUser_DatabaseDeleted;
+                if (m_objLanvatiaUser != null) {
+                    m_objLanvatiaUser.DatabaseLoaded -= m_objLanvatiaUser_DatabaseCommit;
+                    m_objLanvatiaUser.DatabaseSaved -= m_objLanvatiaUser_DatabaseCommit;
+                    m_objLanvatiaUser.DatabaseDeleted -= m_objLanvatiaUser_DatabaseDeleted;
                 }
                 // A null user gives key 0, which blocks insertion through CanInsert.
-                m_intNakoUserID = (value == null) ? 0 : value.NakoUserID;
+                m_intLanvatiaUserID = (value == null) ? 0 : value.LanvatiaUserID;
                 FnValuesUpdated = true;
-                m_objNakoUser = value;
+                m_objLanvatiaUser = value;
                 if (value != null) {
-                    m_objNakoUser.DatabaseLoaded += m_objNakoUser_DatabaseCommit;
-                    m_objNakoUser.DatabaseSaved += m_objNakoUser_DatabaseCommit;
-                    m_objNakoUser.DatabaseDeleted += m_objNakoUser_DatabaseDeleted;
+                    m_objLanvatiaUser.DatabaseLoaded += m_objLanvatiaUser_DatabaseCommit;
+                    m_objLanvatiaUser.DatabaseSaved += m_objLanvatiaUser_DatabaseCommit;
+                    m_objLanvatiaUser.DatabaseDeleted += m_objLanvatiaUser_DatabaseDeleted;
                 }
             }
         }
@@ -325,19 +325,19 @@ namespace IXLEVEX
         {
             // Handlers are removed before the references are dropped, so a discarded form or user
             // cannot still change this link's keys.
-            if (m_objNakoForm != null)
+            if (m_objLanvatiaForm != null)
             {
-                m_objNakoForm.DatabaseLoaded -= m_objNakoForm_DatabaseCommit;
-                m_objNakoForm.DatabaseSaved -= m_objNakoForm_DatabaseCommit;
-                m_objNakoForm.DatabaseDeleted -= m_objNakoForm_DatabaseDeleted;
-                m_objNakoForm = null;
+                m_objLanvatiaForm.DatabaseLoaded -= m_objLanvatiaForm_DatabaseCommit;
+                m_objLanvatiaForm.DatabaseSaved -= m_objLanvatiaForm_DatabaseCommit;
+                m_objLanvatiaForm.DatabaseDeleted -= m_objLanvatiaForm_DatabaseDeleted;
+                m_objLanvatiaForm = null;
             }
-            if (m_objNakoUser != null)
+            if (m_objLanvatiaUser != null)
             {
-                m_objNakoUser.DatabaseLoaded -= m_objNakoUser_DatabaseCommit;
-                m_objNakoUser.DatabaseSaved -= m_objNakoUser_DatabaseCommit;
-                m_objNakoUser.DatabaseDeleted -= m_objNakoUser_DatabaseDeleted;
-                m_objNakoUser = null;
+                m_objLanvatiaUser.DatabaseLoaded -= m_objLanvatiaUser_DatabaseCommit;
+                m_objLanvatiaUser.DatabaseSaved -= m_objLanvatiaUser_DatabaseCommit;
+                m_objLanvatiaUser.DatabaseDeleted -= m_objLanvatiaUser_DatabaseDeleted;
+                m_objLanvatiaUser = null;
             }
  	        // The base cleanup runs only after both foreign references are released.
  	        base.ClearObjects();
@@ -349,50 +349,50 @@ namespace IXLEVEX
         {
             // Only foreign objects already fetched or assigned are saved. An untouched reference
             // is never loaded just to be saved.
-            if (m_objNakoForm != null) {
-                m_objNakoForm.Save();
+            if (m_objLanvatiaForm != null) {
+                m_objLanvatiaForm.Save();
             }
-            if (m_objNakoUser != null) {
-                m_objNakoUser.Save();
+            if (m_objLanvatiaUser != null) {
+                m_objLanvatiaUser.Save();
             }
         }
 
         /// <summary>Used to handle the events in the foreign objects.</summary>
         /// <param name="sender">The object that raised the event.</param>
         /// <param name="e">The <see cref="EventArgs" /> of the event.</param>
-        private void m_objNakoForm_DatabaseCommit(object sender, EventArgs e) {
+        private void m_objLanvatiaForm_DatabaseCommit(object sender, EventArgs e) {
             // After the form loads or saves, its current key is copied into this link and the row
             // is marked changed, so the next save uses that key.
-            m_intNakoFormID = m_objNakoForm.NakoFormID;
+            m_intLanvatiaFormID = m_objLanvatiaForm.LanvatiaFormID;
             FnValuesUpdated = true;
         }
 
         /// <summary>Used to handle the events in the foreign objects.</summary>
         /// <param name="sender">The object that raised the event.</param>
         /// <param name="e">The <see cref="EventArgs" /> of the event.</param>
-        private void m_objNakoForm_DatabaseDeleted(object sender, EventArgs e) {
+        private void m_objLanvatiaForm_DatabaseDeleted(object sender, EventArgs e) {
             // A deleted form leaves key 0. CanInsert then rejects the row, and the key queries
             // match no real form.
-            m_intNakoFormID = 0;
+            m_intLanvatiaFormID = 0;
             FnValuesUpdated = true;
         }
 
         /// <summary>Used to handle the events in the foreign objects.</summary>
         /// <param name="sender">The object that raised the event.</param>
         /// <param name="e">The <see cref="EventArgs" /> of the event.</param>
-        private void m_objNakoUser_DatabaseCommit(object sender, EventArgs e) {
+        private void m_objLanvatiaUser_DatabaseCommit(object sender, EventArgs e) {
             // After the user loads or saves, its current key is copied here and the row is marked
             // changed.
-            m_intNakoUserID = m_objNakoUser.NakoUserID;
+            m_intLanvatiaUserID = m_objLanvatiaUser.LanvatiaUserID;
             FnValuesUpdated = true;
         }
 
         /// <summary>Used to handle the events in the foreign objects.</summary>
         /// <param name="sender">The object that raised the event.</param>
         /// <param name="e">The <see cref="EventArgs" /> of the event.</param>
-        private void m_objNakoUser_DatabaseDeleted(object sender, EventArgs e) {
+        private void m_objLanvatiaUser_DatabaseDeleted(object sender, EventArgs e) {
             // A deleted user leaves key 0, with the same effect as a deleted form.
-            m_intNakoUserID = 0;
+            m_intLanvatiaUserID = 0;
             FnValuesUpdated = true;
         }
         #endregion

@@ -5,24 +5,24 @@ using System.Data;
 namespace IXLEVEX
 {
     /// <summary>
-    /// List of user-to-file links from tblNakoUserNakoFile, optionally limited to one user or one
+    /// List of user-to-file links from tblLanvatiaUserLanvatiaFile, optionally limited to one user or one
     /// file.
     /// </summary>
-    public class CNakoUserNakoFileList : List<CNakoUserNakoFile>
+    public class CLanvatiaUserLanvatiaFileList : List<CLanvatiaUserLanvatiaFile>
     {
         #region Properties
 
         private CAccess m_objAccess;
         private List<string> m_strFilters;
 
-        private CNakoUserNakoFile.Fields m_eOrderBy = CNakoUserNakoFile.Fields.None;
+        private CLanvatiaUserLanvatiaFile.Fields m_eOrderBy = CLanvatiaUserLanvatiaFile.Fields.None;
         private bool m_blnOrderDesc = false;
 
 
         public enum FilterBy
         {
-            NakoUser,
-            NakoFile
+            LanvatiaUser,
+            LanvatiaFile
         }
 
         /// <summary>
@@ -38,7 +38,7 @@ namespace IXLEVEX
           set { m_blnOrderDesc = value; SetSelectSQL(); }
         }
 
-        public CNakoUserNakoFile.Fields OrderBy
+        public CLanvatiaUserLanvatiaFile.Fields OrderBy
         {
           get { return m_eOrderBy; }
           set { m_eOrderBy = value; SetSelectSQL(); }
@@ -63,7 +63,7 @@ namespace IXLEVEX
 
         #region Constructors
 
-        public CNakoUserNakoFileList()
+        public CLanvatiaUserLanvatiaFileList()
         {
             m_objAccess = new CAccess();
             m_strFilters = new List<string>();
@@ -72,7 +72,7 @@ namespace IXLEVEX
             Reload();
         }
 
-        public CNakoUserNakoFileList(bool blnReload)
+        public CLanvatiaUserLanvatiaFileList(bool blnReload)
         {
             m_objAccess = new CAccess();
             m_strFilters = new List<string>();
@@ -84,7 +84,7 @@ namespace IXLEVEX
             }
         }
 
-        public CNakoUserNakoFileList(string strSelectSQL)
+        public CLanvatiaUserLanvatiaFileList(string strSelectSQL)
         {
             m_objAccess = new CAccess();
             m_strFilters = new List<string>();
@@ -95,9 +95,9 @@ namespace IXLEVEX
 
         /// <summary>
         /// Limits rows to one user's or one file's links; the enum name plus "ID" is the column,
-        /// e.g. NakoUser with 5 gives NakoUserID = 5.
+        /// e.g. LanvatiaUser with 5 gives LanvatiaUserID = 5.
         /// </summary>
-        public CNakoUserNakoFileList(FilterBy eFilterBy, int intID)
+        public CLanvatiaUserLanvatiaFileList(FilterBy eFilterBy, int intID)
         {
             m_objAccess = new CAccess();
             m_strFilters = new List<string>();
@@ -111,14 +111,14 @@ namespace IXLEVEX
 
         #endregion
 
-        public static CNakoUserNakoFile FirstOrNull(string selectQuery)
+        public static CLanvatiaUserLanvatiaFile FirstOrNull(string selectQuery)
         {
             CAccess a = new CAccess();
             a.ExecuteSelect(selectQuery);
 
             if (a.RowCount > 0)
             {
-                CNakoUserNakoFile b = new CNakoUserNakoFile();
+                CLanvatiaUserLanvatiaFile b = new CLanvatiaUserLanvatiaFile();
                 b.Load(a.GetDataTable(), 0);
                 return b;
             }
@@ -128,10 +128,10 @@ namespace IXLEVEX
             }
         }
 
-        public static CNakoUserNakoFile FirstOrNew(string selectQuery)
+        public static CLanvatiaUserLanvatiaFile FirstOrNew(string selectQuery)
         {
-            CNakoUserNakoFile a = FirstOrNull(selectQuery);
-            return a != null ? a : new CNakoUserNakoFile();
+            CLanvatiaUserLanvatiaFile a = FirstOrNull(selectQuery);
+            return a != null ? a : new CLanvatiaUserLanvatiaFile();
         }
 
         #region Private Methods
@@ -146,22 +146,22 @@ namespace IXLEVEX
             {
                 string[] strFilters = new string[m_strFilters.Count];
                 m_strFilters.CopyTo(strFilters);
-                m_objAccess.SelectSQL = "SELECT * FROM [tblNakoUserNakoFile] WHERE " + string.Join(" AND ", strFilters);
+                m_objAccess.SelectSQL = "SELECT * FROM [tblLanvatiaUserLanvatiaFile] WHERE " + string.Join(" AND ", strFilters);
             }
             else
             {
                 // An ID of 0 still counts as a limit; only negative IDs give the unfiltered query.
                 if (m_intID > -1)
                 {
-                    m_objAccess.SelectSQL = "SELECT * FROM [tblNakoUserNakoFile] WHERE " + m_eFilterBy + "ID = " + m_intID;
+                    m_objAccess.SelectSQL = "SELECT * FROM [tblLanvatiaUserLanvatiaFile] WHERE " + m_eFilterBy + "ID = " + m_intID;
                 }
                 else
                 {
-                    m_objAccess.SelectSQL = "SELECT * FROM [tblNakoUserNakoFile]";
+                    m_objAccess.SelectSQL = "SELECT * FROM [tblLanvatiaUserLanvatiaFile]";
                 }
             }
 
-            if (m_eOrderBy != CNakoUserNakoFile.Fields.None)
+            if (m_eOrderBy != CLanvatiaUserLanvatiaFile.Fields.None)
             {
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
             }
@@ -180,13 +180,13 @@ namespace IXLEVEX
         /// <summary>
         /// The empty string only fills the value slot; IsNull and IsNotNull do not use it.
         /// </summary>
-        public void AddFilter(CNakoUserNakoFile.Fields objField, FieldComparer objCompareMethod)
+        public void AddFilter(CLanvatiaUserLanvatiaFile.Fields objField, FieldComparer objCompareMethod)
         {
             AddFilter(objField, objCompareMethod, "");
             SetSelectSQL();
         }
 
-        public void AddFilter(CNakoUserNakoFile.Fields objField, FieldComparer objCompareMethod, object objValue)
+        public void AddFilter(CLanvatiaUserLanvatiaFile.Fields objField, FieldComparer objCompareMethod, object objValue)
         {
             string strValue;
 
@@ -277,7 +277,7 @@ namespace IXLEVEX
             {
                 for (int i = 0; i < m_objAccess.RowCount; i++)
                 {
-                    CNakoUserNakoFile temp = new CNakoUserNakoFile();
+                    CLanvatiaUserLanvatiaFile temp = new CLanvatiaUserLanvatiaFile();
                     temp.Load(m_objAccess.GetDataTable(), i);
                     this.Add(temp);
                 }
@@ -290,26 +290,26 @@ namespace IXLEVEX
 
             for (int i = 0; i < dt.Rows.Count; i++)
             {
-                CNakoUserNakoFile temp = new CNakoUserNakoFile();
+                CLanvatiaUserLanvatiaFile temp = new CLanvatiaUserLanvatiaFile();
                 temp.Load(dt, i);
                 this.Add(temp);
             }
         }
 
-        public void Delete(int intNakoUserID, int intNakoFileID)
+        public void Delete(int intLanvatiaUserID, int intLanvatiaFileID)
         {
-            Remove(intNakoUserID, intNakoFileID);
+            Remove(intLanvatiaUserID, intLanvatiaFileID);
         }
 
         /// <summary>
         /// A link is matched on both user and file ID; every match is removed.
         /// </summary>
-        public void Remove(int intNakoUserID, int intNakoFileID)
+        public void Remove(int intLanvatiaUserID, int intLanvatiaFileID)
         {
             // Iterates a copy because Remove changes the list during the walk.
-            foreach (CNakoUserNakoFile temp in this.ToArray())
+            foreach (CLanvatiaUserLanvatiaFile temp in this.ToArray())
             {
-                if (temp.NakoUserID == intNakoUserID && temp.NakoFileID == intNakoFileID )
+                if (temp.LanvatiaUserID == intLanvatiaUserID && temp.LanvatiaFileID == intLanvatiaFileID )
                 {
                     this.Remove(temp);
                 }
@@ -320,11 +320,11 @@ namespace IXLEVEX
         /// Deletes the row in the database only if the item was in the list; there is no index to
         /// rebuild here.
         /// </summary>
-        public new void Remove(CNakoUserNakoFile objNakoUserNakoFile)
+        public new void Remove(CLanvatiaUserLanvatiaFile objLanvatiaUserLanvatiaFile)
         {
-            if (base.Remove(objNakoUserNakoFile))
+            if (base.Remove(objLanvatiaUserLanvatiaFile))
             {
-                objNakoUserNakoFile.Delete();
+                objLanvatiaUserLanvatiaFile.Delete();
             }
         }
         #endregion

@@ -14,9 +14,9 @@ namespace IXLEVEX
 		public enum FilterBy
 		{
 			/// <summary>
-			/// The member name is used as a column prefix: NakoUser and 4 give "NakoUserID = 4".
+			/// The member name is used as a column prefix: LanvatiaUser and 4 give "LanvatiaUserID = 4".
 			/// </summary>
-			NakoUser
+			LanvatiaUser
 		}
 	
 		private CAccess m_objAccess;

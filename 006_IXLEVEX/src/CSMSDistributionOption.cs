@@ -3,7 +3,6 @@ using System.Data;
 using System.Diagnostics;
 using System.Windows.Forms;
 
-using IXLEVEX.Compression;
 
 namespace IXLEVEX
 {
@@ -23,7 +22,7 @@ namespace IXLEVEX
 		private	Int32 m_intSMSDistributionOptionID;
 		private	String m_strDescription;
 
-		private CSMSDistributionOptionNakoUserList m_objSMSDistributionOptionNakoUsers;		
+		private CSMSDistributionOptionLanvatiaUserList m_objSMSDistributionOptionLanvatiaUsers;		
 		
 		public override String ToString()
 		{
@@ -143,16 +142,16 @@ namespace IXLEVEX
 		/// The user list is created and loaded on first access, filtered by the current ID. If it
 		/// is read before insert assigns an ID, it is filtered on 0 until ClearObjects resets it.
 		/// </summary>
-		public CSMSDistributionOptionNakoUserList SMSDistributionOptionNakoUsers
+		public CSMSDistributionOptionLanvatiaUserList SMSDistributionOptionLanvatiaUsers
 		{
 			get 
 			{ 
-				if(m_objSMSDistributionOptionNakoUsers == null)
-							m_objSMSDistributionOptionNakoUsers = new CSMSDistributionOptionNakoUserList(CSMSDistributionOptionNakoUserList.FilterBy.SMSDistributionOption, SMSDistributionOptionID);
+				if(m_objSMSDistributionOptionLanvatiaUsers == null)
+							m_objSMSDistributionOptionLanvatiaUsers = new CSMSDistributionOptionLanvatiaUserList(CSMSDistributionOptionLanvatiaUserList.FilterBy.SMSDistributionOption, SMSDistributionOptionID);
 				
-				return m_objSMSDistributionOptionNakoUsers; 
+				return m_objSMSDistributionOptionLanvatiaUsers; 
 			}
-			set { m_objSMSDistributionOptionNakoUsers = value; }
+			set { m_objSMSDistributionOptionLanvatiaUsers = value; }
 		}
 	
 		/// <summary>
@@ -160,7 +159,7 @@ namespace IXLEVEX
 		/// </summary>
 		public override void ClearObjects() 
 		{
-			m_objSMSDistributionOptionNakoUsers = null;
+			m_objSMSDistributionOptionLanvatiaUsers = null;
 
 			base.ClearObjects();
 		}		

@@ -275,19 +275,19 @@ namespace IXLEVEX
                 switch (objCompareMethod)
                 {
                     case FieldComparer.StartsWith:
-                        strValue = string.Format("'{0}%'", new Lanvatia.Encoding.CEncoder().Encode(objValue.ToString()));
+                        strValue = string.Format("'{0}%'", new CEncoder().Encode(objValue.ToString()));
                         break;
 
                     case FieldComparer.EndsWith:
-                        strValue = string.Format("'%{0}'", new Lanvatia.Encoding.CEncoder().Encode(objValue.ToString()));
+                        strValue = string.Format("'%{0}'", new CEncoder().Encode(objValue.ToString()));
                         break;
 
                     case FieldComparer.Contains:
-                        strValue = string.Format("'%{0}%'", new Lanvatia.Encoding.CEncoder().Encode(objValue.ToString()));
+                        strValue = string.Format("'%{0}%'", new CEncoder().Encode(objValue.ToString()));
                         break;
 
                     default:
-                        strValue = string.Format("'{0}'", new Lanvatia.Encoding.CEncoder().Encode(objValue.ToString()));
+                        strValue = string.Format("'{0}'", new CEncoder().Encode(objValue.ToString()));
                         break;
                 }
             }

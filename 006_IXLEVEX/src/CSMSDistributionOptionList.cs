@@ -240,19 +240,19 @@ namespace IXLEVEX
                     // The wildcard goes outside the encoded text, so a % typed in the value is
                     // handed to the encoder like any other character.
                     case FieldComparer.StartsWith:
-                        strValue = string.Format("'{0}%'", new Lanvatia.Encoding.CEncoder().Encode(objValue.ToString()));
+                        strValue = string.Format("'{0}%'", new CEncoder().Encode(objValue.ToString()));
                         break;
 
                     case FieldComparer.EndsWith:
-                        strValue = string.Format("'%{0}'", new Lanvatia.Encoding.CEncoder().Encode(objValue.ToString()));
+                        strValue = string.Format("'%{0}'", new CEncoder().Encode(objValue.ToString()));
                         break;
 
                     case FieldComparer.Contains:
-                        strValue = string.Format("'%{0}%'", new Lanvatia.Encoding.CEncoder().Encode(objValue.ToString()));
+                        strValue = string.Format("'%{0}%'", new CEncoder().Encode(objValue.ToString()));
                         break;
 
                     default:
-                        strValue = string.Format("'{0}'", new Lanvatia.Encoding.CEncoder().Encode(objValue.ToString()));
+                        strValue = string.Format("'{0}'", new CEncoder().Encode(objValue.ToString()));
                         break;
                 }
             }

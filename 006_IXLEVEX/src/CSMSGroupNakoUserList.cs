@@ -6,9 +6,9 @@ using System.Diagnostics;
 namespace IXLEVEX
 {
     /// <summary>
-    /// List of CSMSGroupNakoUser objects.
+    /// List of CSMSGroupLanvatiaUser objects.
     /// </summary>
-	public class CSMSGroupNakoUserList:List<CSMSGroupNakoUser>
+	public class CSMSGroupLanvatiaUserList:List<CSMSGroupLanvatiaUser>
 	{
 		/// <summary>
 		/// Each member name is used as a column prefix, for example SMSGroup and 3 give "SMSGroupID
@@ -17,12 +17,12 @@ namespace IXLEVEX
 		public enum FilterBy
 		{
 			SMSGroup,
-			NakoUser
+			LanvatiaUser
 		}
 	
 		private CAccess m_objAccess;
 		private List<string> m_strFilters;
-		private CSMSGroupNakoUser.Fields m_eOrderBy;
+		private CSMSGroupLanvatiaUser.Fields m_eOrderBy;
 		private bool m_blnOrderDesc;
 		/// <summary>
 		/// -1 means no ID filter; the constructor that takes an ID is the only one that sets
@@ -54,7 +54,7 @@ namespace IXLEVEX
 		/// OrderBy
 		/// </summary>
 		[DebuggerNonUserCode]
-		public CSMSGroupNakoUser.Fields OrderBy 
+		public CSMSGroupLanvatiaUser.Fields OrderBy 
 		{ 
 			get
 			{
@@ -94,7 +94,7 @@ namespace IXLEVEX
 
 
         /// <summary>Constructor, loads all records.</summary>
-         public CSMSGroupNakoUserList() 
+         public CSMSGroupLanvatiaUserList() 
 		{
 			m_objAccess = new CAccess();
 			m_strFilters = new List<string>();
@@ -104,7 +104,7 @@ namespace IXLEVEX
 		}
          
          /// <summary>Constructor, loads all records if blnReload is set.</summary>
-         public CSMSGroupNakoUserList(bool blnReload) 
+         public CSMSGroupLanvatiaUserList(bool blnReload) 
 		{
 			m_objAccess = new CAccess();
 			m_strFilters = new List<string>();
@@ -120,7 +120,7 @@ namespace IXLEVEX
 
 
         /// <summary>Constructor passing SQL query.  Take complete control over loading list.</summary>
-         public CSMSGroupNakoUserList(string strSelectSQL) 
+         public CSMSGroupLanvatiaUserList(string strSelectSQL) 
 		{
 			m_objAccess = new CAccess();
 			m_strFilters = new List<string>();
@@ -134,7 +134,7 @@ namespace IXLEVEX
         /// <summary>
         /// Constructor passing a field name and value.
         /// </summary>
-		public CSMSGroupNakoUserList(CSMSGroupNakoUserList.FilterBy eFilterBy, int intID) 
+		public CSMSGroupLanvatiaUserList(CSMSGroupLanvatiaUserList.FilterBy eFilterBy, int intID) 
 		{
 			m_objAccess = new CAccess();
 			m_strFilters = new List<string>();
@@ -145,38 +145,38 @@ namespace IXLEVEX
 		}
 		
 		/// <summary>
-        /// Gets the first CSMSGroupNakoUser record found or NULL if
+        /// Gets the first CSMSGroupLanvatiaUser record found or NULL if
         /// no records are found.
         /// </summary>
         /// <param name="selectQuery">Takes SQL SELECT statement.</param>
-		public static CSMSGroupNakoUser FirstOrNull(string selectQuery) 
+		public static CSMSGroupLanvatiaUser FirstOrNull(string selectQuery) 
 		{
 			CAccess objAccess = new CAccess();
 			objAccess.ExecuteSelect(selectQuery);
 			// Only the first row is used; any further rows are ignored.
 			if (objAccess.RowCount > 0)
 			{
-			    CSMSGroupNakoUser objSMSGroupNakoUser = new CSMSGroupNakoUser();
-				objSMSGroupNakoUser.Load(objAccess.GetDataTable(), 0);
-				return objSMSGroupNakoUser;
+			    CSMSGroupLanvatiaUser objSMSGroupLanvatiaUser = new CSMSGroupLanvatiaUser();
+				objSMSGroupLanvatiaUser.Load(objAccess.GetDataTable(), 0);
+				return objSMSGroupLanvatiaUser;
 			}
 			return null;
 		}
 		
 		/// <summary>
-        /// Gets the first CSMSGroupNakoUser record found or creates an empty 
-		/// CSMSGroupNakoUser record if none are found.
+        /// Gets the first CSMSGroupLanvatiaUser record found or creates an empty 
+		/// CSMSGroupLanvatiaUser record if none are found.
         /// </summary>
         /// <param name="selectQuery">Takes SQL SELECT statement.</param>
-		public static CSMSGroupNakoUser FirstOrNew(string selectQuery) 
+		public static CSMSGroupLanvatiaUser FirstOrNew(string selectQuery) 
 		{
-			CSMSGroupNakoUser objSMSGroupNakoUser = CSMSGroupNakoUserList.FirstOrNull(selectQuery);
-			if (objSMSGroupNakoUser != null)
+			CSMSGroupLanvatiaUser objSMSGroupLanvatiaUser = CSMSGroupLanvatiaUserList.FirstOrNull(selectQuery);
+			if (objSMSGroupLanvatiaUser != null)
 			{
-				return objSMSGroupNakoUser;
+				return objSMSGroupLanvatiaUser;
 			}
 			
-			return new CSMSGroupNakoUser();
+			return new CSMSGroupLanvatiaUser();
 		}
 		
 		/// <summary>
@@ -189,19 +189,19 @@ namespace IXLEVEX
 			{
 				string[] str = new string[m_strFilters.Count];
 				m_strFilters.CopyTo(str);
-				m_objAccess.SelectSQL = "SELECT * FROM [tblSMSGroupNakoUser] WHERE " +
+				m_objAccess.SelectSQL = "SELECT * FROM [tblSMSGroupLanvatiaUser] WHERE " +
                     string.Join(" AND ", str);
 			}
 			else if (m_intID > -1)
 			{
-				// Example: FilterBy.NakoUser and 9 give "SELECT * FROM [tblSMSGroupNakoUser] WHERE
-				// NakoUserID = 9".
-				m_objAccess.SelectSQL = "SELECT * FROM [tblSMSGroupNakoUser] WHERE " + 
+				// Example: FilterBy.LanvatiaUser and 9 give "SELECT * FROM [tblSMSGroupLanvatiaUser] WHERE
+				// LanvatiaUserID = 9".
+				m_objAccess.SelectSQL = "SELECT * FROM [tblSMSGroupLanvatiaUser] WHERE " + 
 				                         m_eFilterBy + "ID = " + m_intID;
 			}
 			else
 			{
-			m_objAccess.SelectSQL = "SELECT * FROM [tblSMSGroupNakoUser]";
+			m_objAccess.SelectSQL = "SELECT * FROM [tblSMSGroupLanvatiaUser]";
 			}
 			
 			// The Fields member with value 0 means "no ordering".
@@ -219,10 +219,10 @@ namespace IXLEVEX
 		/// <summary>
 		/// Adds a filter to the list.
 		/// </summary>
-		/// <param name="objField">The CSMSGroupNakoUser.Fields to use in the filter expression.</param>
+		/// <param name="objField">The CSMSGroupLanvatiaUser.Fields to use in the filter expression.</param>
 		/// <param name="objCompareMethod">The comparison method to use for the field value.</param>
 		[DebuggerNonUserCode]
-		public void AddFilter(CSMSGroupNakoUser.Fields objField, FieldComparer objCompareMethod)
+		public void AddFilter(CSMSGroupLanvatiaUser.Fields objField, FieldComparer objCompareMethod)
 		{
 			AddFilter(objField, objCompareMethod, "");
 			SetSelectSQL();
@@ -231,11 +231,11 @@ namespace IXLEVEX
 		/// <summary>
 		/// Adds a filter to the list.
 		/// </summary>		
-		/// <param name="objField">The CSMSGroupNakoUser.Fields to use in the filter expression.</param>
+		/// <param name="objField">The CSMSGroupLanvatiaUser.Fields to use in the filter expression.</param>
 		/// <param name="objCompareMethod">The comparison method to use for the field value.</param>
 		/// <param name="objValue">The value to use in the filter expression.</param>
 		[DebuggerNonUserCode]
-		public void AddFilter(CSMSGroupNakoUser.Fields objField,
+		public void AddFilter(CSMSGroupLanvatiaUser.Fields objField,
 			FieldComparer objCompareMethod, object objValue)
 		{
 			string str;
@@ -326,9 +326,9 @@ namespace IXLEVEX
 			{
 				for (int i = 0; i < m_objAccess.RowCount; ++i)
 				{
-					CSMSGroupNakoUser objSMSGroupNakoUser = new CSMSGroupNakoUser();
-				 	objSMSGroupNakoUser.Load(m_objAccess.GetDataTable(), i);
-					Add(objSMSGroupNakoUser);
+					CSMSGroupLanvatiaUser objSMSGroupLanvatiaUser = new CSMSGroupLanvatiaUser();
+				 	objSMSGroupLanvatiaUser.Load(m_objAccess.GetDataTable(), i);
+					Add(objSMSGroupLanvatiaUser);
 				}
 			}
 		}
@@ -340,44 +340,44 @@ namespace IXLEVEX
 			Clear();
 			for (int i = 0; i < dt.Rows.Count; ++i)
 			{
-				CSMSGroupNakoUser objSMSGroupNakoUser = new CSMSGroupNakoUser();
-				objSMSGroupNakoUser.Load(dt, i);
-				Add(objSMSGroupNakoUser);
+				CSMSGroupLanvatiaUser objSMSGroupLanvatiaUser = new CSMSGroupLanvatiaUser();
+				objSMSGroupLanvatiaUser.Load(dt, i);
+				Add(objSMSGroupLanvatiaUser);
 			}
 		}
 		
-		/// <summary>Delete objSMSGroupNakoUser from the database and the current list.</summary>
-        /// <param name="intSMSGroupID">The SMS group ID of the CSMSGroupNakoUser to delete.</param>
-		/// <param name="intNakoUserID">The user ID of the CSMSGroupNakoUser to delete.</param>
-		public void Delete(int intSMSGroupID, int intNakoUserID)
+		/// <summary>Delete objSMSGroupLanvatiaUser from the database and the current list.</summary>
+        /// <param name="intSMSGroupID">The SMS group ID of the CSMSGroupLanvatiaUser to delete.</param>
+		/// <param name="intLanvatiaUserID">The user ID of the CSMSGroupLanvatiaUser to delete.</param>
+		public void Delete(int intSMSGroupID, int intLanvatiaUserID)
 		{
-			Remove(intSMSGroupID, intNakoUserID);
+			Remove(intSMSGroupID, intLanvatiaUserID);
 		}
 		
 		/// <summary>
-		/// Removes and deletes the objSMSGroupNakoUser element.
+		/// Removes and deletes the objSMSGroupLanvatiaUser element.
 		/// </summary>
-		public void Remove(int intSMSGroupID, int intNakoUserID)
+		public void Remove(int intSMSGroupID, int intLanvatiaUserID)
 		{
 			// Records here are identified by the pair of IDs, with no single ID. The loop runs
 			// over a snapshot copy because items are removed while it runs, and every matching
 			// pair is removed and deleted.
-			foreach(CSMSGroupNakoUser objSMSGroupNakoUser in ToArray())
+			foreach(CSMSGroupLanvatiaUser objSMSGroupLanvatiaUser in ToArray())
 			{
-				if (objSMSGroupNakoUser.SMSGroupID == intSMSGroupID && objSMSGroupNakoUser.NakoUserID == intNakoUserID)
+				if (objSMSGroupLanvatiaUser.SMSGroupID == intSMSGroupID && objSMSGroupLanvatiaUser.LanvatiaUserID == intLanvatiaUserID)
 				{
-					Remove(objSMSGroupNakoUser);
+					Remove(objSMSGroupLanvatiaUser);
 				}
 			}
 		}
-        /// <summary>Remove objSMSGroupNakoUser from the database and the current list.</summary>		
-        /// <param name="objSMSGroupNakoUser">The CSMSGroupNakoUser to remove from the list and delete.</param>
-        public void Remove(CSMSGroupNakoUser objSMSGroupNakoUser)
+        /// <summary>Remove objSMSGroupLanvatiaUser from the database and the current list.</summary>		
+        /// <param name="objSMSGroupLanvatiaUser">The CSMSGroupLanvatiaUser to remove from the list and delete.</param>
+        public void Remove(CSMSGroupLanvatiaUser objSMSGroupLanvatiaUser)
 		{
 			// The database delete runs only if the item was in this list.
-			if (base.Remove(objSMSGroupNakoUser))
+			if (base.Remove(objSMSGroupLanvatiaUser))
 			{
-				objSMSGroupNakoUser.Delete();
+				objSMSGroupLanvatiaUser.Delete();
 			}
 		}
 	}

@@ -7,10 +7,8 @@ using System.Management;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Windows.Forms;
-using Microsoft.SqlServer.Management.Smo;
+using CustomEntities = IXLEVEX.Class.CustomEntities;
 using IXLEVEX.Class;
-using DevExpress.Utils;
-using DevExpress.XtraEditors;
 
 
 namespace IXLEVEX{
@@ -188,10 +186,10 @@ public class CSetting:CEntityBase
 			CSettingList sol = null;
 			// Single quotes are doubled so the key stays inside the SQL string literal.
 			string strKey = keyname.Replace("'", "''");
-			// With UserID 0 the query has no user condition, so it can match the key's row for any
-			// user. With a nonzero UserID it matches only that user's row.
+			// With UserID 0 the query matches the shared row (stored with a NULL user). With a
+			// nonzero UserID it matches only that user's row.
 			if (UserID == 0)
-				sol = new CSettingList("select * from tblSetting where SettingKey like '" + strKey + "'");
+				sol = new CSettingList("select * from tblSetting where SettingKey like '" + strKey + "' and LanvatiaUserID is null");
 			else
 				sol = new CSettingList("select * from tblSetting where SettingKey like '" + strKey + "' and LanvatiaUserID = " + UserID);
 			// Only the first matching row is used. Any further rows with the same key are ignored.
@@ -235,7 +233,7 @@ public class CSetting:CEntityBase
 			CSettingList sol = null;
 			string strKey = keyname.Replace("'", "''");
 			if (UserID == 0)
-				sol = new CSettingList("select * from tblSetting where SettingKey like '" + strKey + "'");
+				sol = new CSettingList("select * from tblSetting where SettingKey like '" + strKey + "' and LanvatiaUserID is null");
 			else
 				sol = new CSettingList("select * from tblSetting where SettingKey like '" + strKey + "' and LanvatiaUserID = " + UserID);
 			CSetting so = sol.FirstOrDefault();

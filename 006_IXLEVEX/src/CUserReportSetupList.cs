@@ -21,12 +21,12 @@ namespace IXLEVEX
         private Dictionary<int, int> m_dicIndex;
         private int m_intID;
         /// <summary>
-        /// Enum names are joined with "ID" to form a column name, so NakoUser filters on
-        /// NakoUserID.
+        /// Enum names are joined with "ID" to form a column name, so LanvatiaUser filters on
+        /// LanvatiaUserID.
         /// </summary>
         public enum FilterBy
         {
-            NakoUser,
+            LanvatiaUser,
         };
         private FilterBy m_eFilterBy;
         /// <summary>
@@ -156,7 +156,7 @@ namespace IXLEVEX
             }
             else if (m_intID > -1)
             {
-                // Example: FilterBy.NakoUser with ID 5 gives "WHERE NakoUserID = 5".
+                // Example: FilterBy.LanvatiaUser with ID 5 gives "WHERE LanvatiaUserID = 5".
                 m_objAccess.SelectSQL = "SELECT * FROM [tblUserReportSetup] WHERE " + m_eFilterBy.ToString() + "ID = " + m_intID;
             }
             else

@@ -22,6 +22,26 @@ namespace IXLEVEX
 			UserReportColumnID	= 1,
 			StandardReportColumnID	= 2
 		}
+
+		/// <summary>
+		/// The tblStandardReportColumn ids as seeded by the database update (vs1231.5).
+		/// </summary>
+		public enum StandardReportColumnType
+		{
+			EmployeeName	= 2,
+			Description	= 4,
+			ClockIn	= 5,
+			ClockOut	= 6,
+			Lunch	= 7,
+			Breaks	= 8,
+			SiteIn	= 9,
+			SiteOut	= 10,
+			HoursTotal	= 11,
+			AllLeaveTypes	= 12,
+			Bonus	= 16,
+			OriginalClockIn	= 17,
+			OriginalClockOut	= 18
+		}
 		#region " Variables "
 		// Fields in the associated database table
 		private int m_intUserReportColumnID;

@@ -1,11 +1,9 @@
 namespace IXLEVEX {
   using System;
   using System.Data;
-  using SIL = StringInputLibrary;
   using System.Diagnostics;
   using System.Data.OleDb;
 
-  using LanvatiaLicence;
 
   /// <summary>
   /// Display column record in tblVIPColumn. Text fields are stored encoded and decoded when read.
@@ -159,6 +157,15 @@ namespace IXLEVEX {
       return "DELETE FROM tblVIPColumn" + " " + 
              "WHERE ([VIPColumnID] = " + VIPColumnID + ")";
     }
+
+		/// <summary>
+		/// The tblVIPColumnType ids as seeded by the database update (vs1231.5): type 1 is the
+		/// "Select One" row, which has no VIP column behind it; type 2 is "Ignore".
+		/// </summary>
+		public enum ColumnType {
+			LanvatiaColumn = 1,
+			IgnoreColumn = 2,
+		}
 
 		public enum Fields {
 			None,

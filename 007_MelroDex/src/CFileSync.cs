@@ -87,7 +87,7 @@ namespace MelroDex
         {
             // Without a logged-in user the previous list is kept unchanged and no reload event is
             // raised.
-            if (CustomEntities.g_Login.CurrentUser != null)
+            if (IXLEVEX.Class.CustomEntities.g_Login.CurrentUser != null)
             {
 
                 lstFilesForUpload = new List<CLanvatiaFile>();
@@ -97,7 +97,7 @@ namespace MelroDex
                 CLanvatiaFileList objFilesForUpload = new CLanvatiaFileList("select * from tblLanvatiaFile" +
                 "\r\nwhere exists " +
                 "\r\n(" +
-                "\r\nselect LanvatiaFileID from tblLanvatiaFileLog where tblLanvatiaFileLog.LanvatiaFileID = tblLanvatiaFile.LanvatiaFileID and LanvatiaUserID = " + CustomEntities.g_Login.CurrentUser.LanvatiaUserID + "\r\n" +
+                "\r\nselect LanvatiaFileID from tblLanvatiaFileLog where tblLanvatiaFileLog.LanvatiaFileID = tblLanvatiaFile.LanvatiaFileID and LanvatiaUserID = " + IXLEVEX.Class.CustomEntities.g_Login.CurrentUser.LanvatiaUserID + "\r\n" +
                 ") and IsUploaded = 0\r\n");
 
                 foreach (CLanvatiaFile objLanvatiaFile in objFilesForUpload)

@@ -11,14 +11,13 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Linq;
 
+using IXLEVEX;
 using IXLEVEX.Class;
-using IXLEVEX.Class.Enums;
 using IXLEVEX.Class.Global;
 using IXLEVEX.Class.CustomEntities;
 using IXLEVEX.Class.Reporting;
 using IXLEVEX.General;
 using ReportLibrary;
-using Ratings;
 using BelnoVel;
 
 namespace TelraNia
@@ -844,8 +843,8 @@ namespace TelraNia
         public CExportRoundingValueList GetExportRoundingValueList(int ExportDataTypeID)
         {
             CExportRoundingValueList objExportRoundingValueList = new CExportRoundingValueList(false);
-            objExportRoundingValueList.AddFilter(CExportRoundingValue.Fields.ExportDataTypeID, FieldComparer.Equals, ExportDataTypeID);
-            objExportRoundingValueList.OrderBy = CExportRoundingValue.Fields.Value;
+            objExportRoundingValueList.AddFilter(CExportRoundingValue.Fields.ExportDataTypeID, FieldComparer.Equal, ExportDataTypeID);
+            objExportRoundingValueList.OrderBy = CExportRoundingValue.Fields.Description;
             objExportRoundingValueList.OrderByDescending = true;
             objExportRoundingValueList.Reload();
             return objExportRoundingValueList;
@@ -856,8 +855,8 @@ namespace TelraNia
         {
             if (cboDataType.SelectedItem != null)
             {
-                // cboRoundingTo lists only the rounding values of the chosen data type, largest
-                // Value first, so it is rebuilt whenever the data type changes.
+                // cboRoundingTo lists only the rounding values of the chosen data type, largest Description first,
+                // so it is rebuilt whenever the data type changes.
                 cboRoundingTo.DataBindings.Clear();
                 cboRoundingTo.DataSource = GetExportRoundingValueList(Convert.ToInt32((cboDataType.SelectedItem as CExportDataType).ExportDataTypeID));
                 cboRoundingTo.ValueMember = "ExportRoundingValueID";

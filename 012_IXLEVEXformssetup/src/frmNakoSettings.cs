@@ -23,17 +23,17 @@ namespace IXLEVEX.forms_setup
             cbExportOneStep.Checked = IXLEVEX.CSetting.ExportOneStep;
             cbExportRequiresApproval.Checked = IXLEVEX.CSetting.ExportRequiresApproval;
 
-            if (!String.IsNullOrEmpty(IXLEVEX.CSetting.GetValue("NakoEmployeeFTPAddress")))
-                txtNakoEmployeeFTPAddress.Text = objEncrypt.DecreyptText(IXLEVEX.CSetting.GetValue("NakoEmployeeFTPAddress"));
+            if (!String.IsNullOrEmpty(IXLEVEX.CSetting.GetValue("LanvatiaEmployeeFTPAddress")))
+                txtNakoEmployeeFTPAddress.Text = objEncrypt.DecreyptText(IXLEVEX.CSetting.GetValue("LanvatiaEmployeeFTPAddress"));
 
-            if (!String.IsNullOrEmpty(IXLEVEX.CSetting.GetValue("NakoEmployeeFTPUsername")))
-                txtNakoEmployeeFTPUsername.Text = objEncrypt.DecreyptText(IXLEVEX.CSetting.GetValue("NakoEmployeeFTPUsername"));
+            if (!String.IsNullOrEmpty(IXLEVEX.CSetting.GetValue("LanvatiaEmployeeFTPUsername")))
+                txtNakoEmployeeFTPUsername.Text = objEncrypt.DecreyptText(IXLEVEX.CSetting.GetValue("LanvatiaEmployeeFTPUsername"));
 
-            if (!String.IsNullOrEmpty(IXLEVEX.CSetting.GetValue("NakoEmployeeFTPPassword")))
-                txtNakoEmployeeFTPPassword.Text = objEncrypt.DecreyptText(IXLEVEX.CSetting.GetValue("NakoEmployeeFTPPassword"));
+            if (!String.IsNullOrEmpty(IXLEVEX.CSetting.GetValue("LanvatiaEmployeeFTPPassword")))
+                txtNakoEmployeeFTPPassword.Text = objEncrypt.DecreyptText(IXLEVEX.CSetting.GetValue("LanvatiaEmployeeFTPPassword"));
 
-            if (!String.IsNullOrEmpty(IXLEVEX.CSetting.GetValue("NakoEmployeeFTPPort")))
-                txtNakoEmployeeFTPPort.Text = objEncrypt.DecreyptText(IXLEVEX.CSetting.GetValue("NakoEmployeeFTPPort"));
+            if (!String.IsNullOrEmpty(IXLEVEX.CSetting.GetValue("LanvatiaEmployeeFTPPort")))
+                txtNakoEmployeeFTPPort.Text = objEncrypt.DecreyptText(IXLEVEX.CSetting.GetValue("LanvatiaEmployeeFTPPort"));
 
             cbDisableFileEncryption.Checked = IXLEVEX.CSetting.DocumentManagement_DisableEncryption;
             cbDisableFileCompression.Checked = IXLEVEX.CSetting.DocumentManagement_DisableCompression;
@@ -106,7 +106,7 @@ namespace IXLEVEX.forms_setup
         {
             if (!load)
             {
-                CSetting.SetValue("NakoEmployeeFTPAddress", objEncrypt.EncrypText(txtNakoEmployeeFTPAddress.Text));
+                CSetting.SetValue("LanvatiaEmployeeFTPAddress", objEncrypt.EncrypText(txtNakoEmployeeFTPAddress.Text));
             }
         }
 
@@ -114,7 +114,7 @@ namespace IXLEVEX.forms_setup
         {
             if (!load)
             {
-                CSetting.SetValue("NakoEmployeeFTPUsername", objEncrypt.EncrypText(txtNakoEmployeeFTPUsername.Text));
+                CSetting.SetValue("LanvatiaEmployeeFTPUsername", objEncrypt.EncrypText(txtNakoEmployeeFTPUsername.Text));
             }
         }
 
@@ -122,7 +122,7 @@ namespace IXLEVEX.forms_setup
         {
             if (!load)
             {
-                CSetting.SetValue("NakoEmployeeFTPPassword", objEncrypt.EncrypText(txtNakoEmployeeFTPPassword.Text));
+                CSetting.SetValue("LanvatiaEmployeeFTPPassword", objEncrypt.EncrypText(txtNakoEmployeeFTPPassword.Text));
             }
         }
 
@@ -130,7 +130,7 @@ namespace IXLEVEX.forms_setup
         {
             if (!load)
             {
-                CSetting.SetValue("NakoEmployeeFTPPort", objEncrypt.EncrypText(txtNakoEmployeeFTPPort.Text));
+                CSetting.SetValue("LanvatiaEmployeeFTPPort", objEncrypt.EncrypText(txtNakoEmployeeFTPPort.Text));
             }
         }
 

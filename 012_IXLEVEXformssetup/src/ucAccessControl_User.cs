@@ -9,10 +9,10 @@ namespace IXLEVEX.forms_setup
 {
     public partial class ucAccessControl_User : UserControl
     {
-        private CNakoUser objNakoUser;
+        private CLanvatiaUser objNakoUser;
         private CEncrypt enc = new CEncrypt("ENCRYPTION_KEY_PLACEHOLDER");
 
-        public ucAccessControl_User(CNakoUser user)
+        public ucAccessControl_User(CLanvatiaUser user)
         {
             InitializeComponent();
 
@@ -146,7 +146,7 @@ namespace IXLEVEX.forms_setup
             this.cbAbsenteeismReasonEdit.Checked = objNakoUser.Access_Abesnteeism_EditReasons;
             this.cbBioStarSelectDepartmentSync.Checked = objNakoUser.Access_Sync_BioStarDeptSyncSelection;
             this.cbMyData_CalculateShiftRules.Checked = objNakoUser.Access_MyData_CalculateShiftRules;
-            this.cbNakoSettings.Checked = objNakoUser.Access_Setup_NakoSettings;
+            this.cbNakoSettings.Checked = objNakoUser.Access_Setup_LanvatiaSettings;
             this.cbExportApproveTimeEntries.Checked = objNakoUser.Access_MyData_ApproveExportValues;
             this.cbAbsenteeismsDelete.Checked = objNakoUser.Access_Abesnteeism_Delete;
             this.cbCustomizeRepotFields.Checked = objNakoUser.Access_Setup_CustomizeReportField;
@@ -156,7 +156,7 @@ namespace IXLEVEX.forms_setup
             this.cbDepartmentalAttendanceRegister.Checked = objNakoUser.Access_Reports_DepartmentalAttendanceRegister;
             this.cbDocument_Department.Checked = objNakoUser.Access_Document_Department;
             this.cbDocument_Employee.Checked = objNakoUser.Access_Document_Employee;
-            this.cbDocument_FileTypes.Checked = objNakoUser.Access_Document_NakoFileTypes;
+            this.cbDocument_FileTypes.Checked = objNakoUser.Access_Document_LanvatiaFileTypes;
             this.cbDocument_Leave.Checked = objNakoUser.Access_Document_Leave;
             this.cbDocument_Personal.Checked = objNakoUser.Access_Document_Personal;
             this.cbDocument_Section.Checked = objNakoUser.Access_Document_Section;
@@ -168,30 +168,30 @@ namespace IXLEVEX.forms_setup
             this.ClearAllDepartmentSelections();
             this.ClearAllDepartmentSelectionsApprove();
 
-            foreach (CNakoUserNakoDepartment item in objNakoUser.NakoUserNakoDepartments)
+            foreach (CLanvatiaUserLanvatiaDepartment item in objNakoUser.LanvatiaUserLanvatiaDepartments)
             {
-                if (item.NakoDepartmentID != 0)
-                    this.SelectDepartment(item.NakoDepartment);
+                if (item.LanvatiaDepartmentID != 0)
+                    this.SelectDepartment(item.LanvatiaDepartment);
                 else
                     this.SelectDepartment(null);
             }
 
-            foreach (CNakoUserNakoDepartmentApprove item in objNakoUser.NakoUserNakoDepartmentApproves)
+            foreach (CLanvatiaUserLanvatiaDepartmentApprove item in objNakoUser.LanvatiaUserLanvatiaDepartmentApproves)
             {
-                if (item.NakoDepartmentID != 0)
-                    this.SelectDepartmentApprove(item.NakoDepartment);
+                if (item.LanvatiaDepartmentID != 0)
+                    this.SelectDepartmentApprove(item.LanvatiaDepartment);
                 else
                     this.SelectDepartmentApprove(null);
             }
         }
 
-        private void SelectDepartment(CNakoDepartment department)
+        private void SelectDepartment(CLanvatiaDepartment department)
         {
             for (int i = 0; i < this.clbDepartmentList.Items.Count; i++)
             {
-                if (this.clbDepartmentList.Items[i] is CNakoDepartment &&
-                    (this.clbDepartmentList.Items[i] as CNakoDepartment).NakoDepartmentID ==
-                    department.NakoDepartmentID)
+                if (this.clbDepartmentList.Items[i] is CLanvatiaDepartment &&
+                    (this.clbDepartmentList.Items[i] as CLanvatiaDepartment).LanvatiaDepartmentID ==
+                    department.LanvatiaDepartmentID)
                 {
                     this.clbDepartmentList.SetItemChecked(i, true);
                 }
@@ -206,12 +206,12 @@ namespace IXLEVEX.forms_setup
             }
         }
 
-        private void SelectDepartmentApprove(CNakoDepartment department)
+        private void SelectDepartmentApprove(CLanvatiaDepartment department)
         {
             for (int i = 0; i < this.cbDepartmentsApprove.Items.Count; i++)
             {
-                if (this.cbDepartmentsApprove.Items[i] is CNakoDepartment &&
-                    (this.cbDepartmentsApprove.Items[i] as CNakoDepartment).NakoDepartmentID == department.NakoDepartmentID)
+                if (this.cbDepartmentsApprove.Items[i] is CLanvatiaDepartment &&
+                    (this.cbDepartmentsApprove.Items[i] as CLanvatiaDepartment).LanvatiaDepartmentID == department.LanvatiaDepartmentID)
                 {
                     this.cbDepartmentsApprove.SetItemChecked(i, true);
                 }
@@ -255,22 +255,22 @@ namespace IXLEVEX.forms_setup
 
                 CAccess acc = new CAccess();
 
-                acc.ExecuteDelete("Delete from tblNakoUserNakoDepartment Where NakoUserID = " + this.objNakoUser.NakoUserID.ToString());
+                acc.ExecuteDelete("Delete from tblLanvatiaUserLanvatiaDepartment Where LanvatiaUserID = " + this.objNakoUser.LanvatiaUserID.ToString());
                 for (int i = 0; i < this.clbDepartmentList.CheckedItems.Count; i++)
                 {
-                    if (this.clbDepartmentList.CheckedItems[i] is CNakoDepartment)
+                    if (this.clbDepartmentList.CheckedItems[i] is CLanvatiaDepartment)
                     {
-                        CNakoDepartment dept = (CNakoDepartment)this.clbDepartmentList.CheckedItems[i];
+                        CLanvatiaDepartment dept = (CLanvatiaDepartment)this.clbDepartmentList.CheckedItems[i];
                         this.SaveChildDepartments(dept);
                     }
                 }
 
-                acc.ExecuteDelete("Delete from tblNakoUserNakoDepartmentApprove Where NakoUserID = " + this.objNakoUser.NakoUserID.ToString());
+                acc.ExecuteDelete("Delete from tblLanvatiaUserLanvatiaDepartmentApprove Where LanvatiaUserID = " + this.objNakoUser.LanvatiaUserID.ToString());
                 for (int i = 0; i < this.cbDepartmentsApprove.CheckedItems.Count; i++)
                 {
-                    if (this.cbDepartmentsApprove.CheckedItems[i] is CNakoDepartment)
+                    if (this.cbDepartmentsApprove.CheckedItems[i] is CLanvatiaDepartment)
                     {
-                        CNakoDepartment dept = (CNakoDepartment)this.cbDepartmentsApprove.CheckedItems[i];
+                        CLanvatiaDepartment dept = (CLanvatiaDepartment)this.cbDepartmentsApprove.CheckedItems[i];
                         this.SaveChildDepartmentsApprove(dept);
                     }
                 }
@@ -379,7 +379,7 @@ namespace IXLEVEX.forms_setup
             objNakoUser.Access_Abesnteeism_EditReasons = this.cbAbsenteeismReasonEdit.Checked;
             objNakoUser.Access_Sync_BioStarDeptSyncSelection = this.cbBioStarSelectDepartmentSync.Checked;
             objNakoUser.Access_MyData_CalculateShiftRules = this.cbMyData_CalculateShiftRules.Checked;
-            objNakoUser.Access_Setup_NakoSettings = this.cbNakoSettings.Checked;
+            objNakoUser.Access_Setup_LanvatiaSettings = this.cbNakoSettings.Checked;
             objNakoUser.Access_MyData_ApproveExportValues = this.cbExportApproveTimeEntries.Checked;
             objNakoUser.Access_Abesnteeism_Delete = this.cbAbsenteeismsDelete.Checked;
             objNakoUser.Access_Setup_CustomizeReportField = cbCustomizeRepotFields.Checked;
@@ -389,7 +389,7 @@ namespace IXLEVEX.forms_setup
             objNakoUser.Access_Reports_DepartmentalAttendanceRegister = cbDepartmentalAttendanceRegister.Checked;
             objNakoUser.Access_Document_Department = cbDocument_Department.Checked;
             objNakoUser.Access_Document_Employee = cbDocument_Employee.Checked;
-            objNakoUser.Access_Document_NakoFileTypes = cbDocument_FileTypes.Checked;
+            objNakoUser.Access_Document_LanvatiaFileTypes = cbDocument_FileTypes.Checked;
             objNakoUser.Access_Document_Leave = cbDocument_Leave.Checked;
             objNakoUser.Access_Document_Personal = cbDocument_Personal.Checked;
             objNakoUser.Access_Document_Section = cbDocument_Section.Checked;
@@ -400,48 +400,48 @@ namespace IXLEVEX.forms_setup
             objNakoUser.Access_Export_UnlockTimeEntries = cbUnlockTimeEntries.Checked;
         }
 
-        private void SaveChildDepartments(CNakoDepartment dept)
+        private void SaveChildDepartments(CLanvatiaDepartment dept)
         {
-            CNakoUserNakoDepartmentList lst = new CNakoUserNakoDepartmentList(false);
-            lst.AddFilter(CNakoUserNakoDepartment.Fields.NakoUserID, FieldComparer.Equals, this.objNakoUser.NakoUserID);
+            CLanvatiaUserLanvatiaDepartmentList lst = new CLanvatiaUserLanvatiaDepartmentList(false);
+            lst.AddFilter(CLanvatiaUserLanvatiaDepartment.Fields.LanvatiaUserID, FieldComparer.Equal, this.objNakoUser.LanvatiaUserID);
             lst.Reload();
 
-            if (lst.FirstOrDefault(x => x.NakoDepartmentID == dept.NakoDepartmentID) == null)
+            if (lst.FirstOrDefault(x => x.LanvatiaDepartmentID == dept.LanvatiaDepartmentID) == null)
             {
 
-                CNakoUserNakoDepartment obj = new CNakoUserNakoDepartment();
-                obj.NakoDepartmentID = dept.NakoDepartmentID;
-                obj.NakoUserID = this.objNakoUser.NakoUserID;
+                CLanvatiaUserLanvatiaDepartment obj = new CLanvatiaUserLanvatiaDepartment();
+                obj.LanvatiaDepartmentID = dept.LanvatiaDepartmentID;
+                obj.LanvatiaUserID = this.objNakoUser.LanvatiaUserID;
                 obj.Save();
             }
 
             if (dept != null)
             {
-                foreach (CNakoDepartment item in dept.ParentNakoDepartments)
+                foreach (CLanvatiaDepartment item in dept.ParentLanvatiaDepartments)
                 {
                     this.SaveChildDepartments(item);
                 }
             }
         }
 
-        private void SaveChildDepartmentsApprove(CNakoDepartment dept)
+        private void SaveChildDepartmentsApprove(CLanvatiaDepartment dept)
         {
-            CNakoUserNakoDepartmentApproveList lst = new CNakoUserNakoDepartmentApproveList(false);
-            lst.AddFilter(CNakoUserNakoDepartmentApprove.Fields.NakoUserID, FieldComparer.Equals, this.objNakoUser.NakoUserID);
+            CLanvatiaUserLanvatiaDepartmentApproveList lst = new CLanvatiaUserLanvatiaDepartmentApproveList(false);
+            lst.AddFilter(CLanvatiaUserLanvatiaDepartmentApprove.Fields.LanvatiaUserID, FieldComparer.Equal, this.objNakoUser.LanvatiaUserID);
             lst.Reload();
 
-            if (lst.FirstOrDefault(x => x.NakoDepartmentID == dept.NakoDepartmentID) == null)
+            if (lst.FirstOrDefault(x => x.LanvatiaDepartmentID == dept.LanvatiaDepartmentID) == null)
             {
 
-                CNakoUserNakoDepartmentApprove obj = new CNakoUserNakoDepartmentApprove();
-                obj.NakoDepartmentID = dept.NakoDepartmentID;
-                obj.NakoUserID = this.objNakoUser.NakoUserID;
+                CLanvatiaUserLanvatiaDepartmentApprove obj = new CLanvatiaUserLanvatiaDepartmentApprove();
+                obj.LanvatiaDepartmentID = dept.LanvatiaDepartmentID;
+                obj.LanvatiaUserID = this.objNakoUser.LanvatiaUserID;
                 obj.Save();
             }
 
             if (dept != null)
             {
-                foreach (CNakoDepartment item in dept.ParentNakoDepartments)
+                foreach (CLanvatiaDepartment item in dept.ParentLanvatiaDepartments)
                 {
                     this.SaveChildDepartmentsApprove(item);
                 }
@@ -454,9 +454,9 @@ namespace IXLEVEX.forms_setup
                 == DialogResult.Yes)
             {
                 CAccess access = new CAccess();
-                access.ExecuteDelete("Delete from tblNakoUserPageAccess where NakoUserID = " + objNakoUser.NakoUserID.ToString());
-                access.ExecuteDelete("Delete from tblNakoUserNakoDepartment Where NakoUserID = " + objNakoUser.NakoUserID.ToString());
-                access.ExecuteDelete("Delete from tblSetting Where NakoUserID = " + objNakoUser.NakoUserID.ToString());
+                access.ExecuteDelete("Delete from tblLanvatiaUserPageAccess where LanvatiaUserID = " + objNakoUser.LanvatiaUserID.ToString());
+                access.ExecuteDelete("Delete from tblLanvatiaUserLanvatiaDepartment Where LanvatiaUserID = " + objNakoUser.LanvatiaUserID.ToString());
+                access.ExecuteDelete("Delete from tblSetting Where LanvatiaUserID = " + objNakoUser.LanvatiaUserID.ToString());
                 objNakoUser.Delete();
 
                 if (this.Close != null)

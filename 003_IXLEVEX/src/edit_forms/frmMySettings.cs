@@ -76,10 +76,9 @@ namespace IXLEVEX.edit_forms
                 this.gbAutoSyncSettings.Enabled = false;
             }
 
-            // This only selects an item equal to the plain int text (7 gives "7"). A list item
-            // like "07" would leave nothing selected.
-            this.cbAutoDailySyncHours.SelectedItem = CSetting.AutoBiostarSync_SyncAutomaticallyDailyHour.ToString();
-            this.cbAutoDailySyncMinutes.SelectedItem = CSetting.AutoBiostarSync_SyncAutomaticallyDailyMinute.ToString();
+            // The lists hold two-digit items ("07"), so the stored int is padded to match.
+            this.cbAutoDailySyncHours.SelectedItem = CSetting.AutoBiostarSync_SyncAutomaticallyDailyHour.ToString().PadLeft(2, '0');
+            this.cbAutoDailySyncMinutes.SelectedItem = CSetting.AutoBiostarSync_SyncAutomaticallyDailyMinute.ToString().PadLeft(2, '0');
 
             // This must stay last, so the hour and minute handlers ignore every selection change
             // made while loading.

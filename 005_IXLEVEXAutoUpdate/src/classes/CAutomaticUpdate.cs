@@ -12,7 +12,6 @@ using System.Net.Sockets;
 using IXLEVEX_FTP;
 using FENTEVEX;
 using IXLEVEX_Compression;
-using IXLEVEX_Library;
 
 namespace IXLEVEX_AutoUpdate.classes
 {
@@ -60,7 +59,7 @@ namespace IXLEVEX_AutoUpdate.classes
                 }
                 catch (Exception ex1)
                 {
-                    CGlobal.g_GlobalData.ShowMessageBox("Nako Update Error", "Error occurred trying to update the Nako 2 Updater. " + ex1.Message);
+                    g_GlobalData.ShowMessageBox("Nako Update Error", "Error occurred trying to update the Nako 2 Updater. " + ex1.Message);
                 }
             }
             
@@ -71,7 +70,7 @@ namespace IXLEVEX_AutoUpdate.classes
                 bwMain.ReportProgress(-4);
                 if (GetNako2Update())
                 {
-                    if (CGlobal.g_GlobalData.ShowMessageBoxYesNo("Update Downloaded", "A new NAKO 2 version has been downloaded. Would you like to update now?"))
+                    if (g_GlobalData.ShowMessageBoxYesNo("Update Downloaded", "A new NAKO 2 version has been downloaded. Would you like to update now?"))
                     {
                         Process.Start(Application.StartupPath + "\\IXLEVEX_Updater.exe");
                         Application.Exit();
@@ -143,7 +142,7 @@ namespace IXLEVEX_AutoUpdate.classes
         public bool GetNako2Update()
         {
             string sLatestRelease = CSetting.AutoUpdate_LatestVersionAvailable;
-            if (CSetting.AutoUpdate_FromNakoServer)
+            if (CSetting.AutoUpdate_FromLanvatiaServer)
             {
                 return DownloadFile(sLatestRelease, "Ixlevex");
             }
@@ -161,7 +160,7 @@ namespace IXLEVEX_AutoUpdate.classes
                 return;
             }
 
-            if(CSetting.AutoUpdate_FromNakoServer)
+            if(CSetting.AutoUpdate_FromLanvatiaServer)
             {
                 DownloadFile(sLatestRelease, "Updater");
             }
@@ -181,7 +180,7 @@ namespace IXLEVEX_AutoUpdate.classes
             {
                 try
                 {
-                    NakoFTP ftp = GetFTP();
+                    LanvatiaFTP ftp = GetFTP();
                     ftp.ChangeDir(sFileType);
                     ftp.OpenDownload(sLatestRelease + ".zip", CSetting.AutoUpdate_SaveToLocation + "\\" + sFileType + "_" + sLatestRelease + ".zip", false);
                     bwMain.ReportProgress(Convert.ToInt32(ftp.FileSize), "KiloBytesTotal");
@@ -297,25 +296,25 @@ namespace IXLEVEX_AutoUpdate.classes
         public bool CheckForAutoUpdateRequired(string sMyVersion)
         {
             string sLatestAvailable = CSetting.AutoUpdate_LatestVersionAvailable;
-            if (CSetting.AutoUpdate_FromNakoServer)
+            if (CSetting.AutoUpdate_FromLanvatiaServer)
             {
                 try
                 {
-                    CNakoLicence lic = new CNakoLicence();
-                    sLatestAvailable = CGlobal.g_GlobalData.LicenseServer.GetNewestNako2Release(lic.ClientKey);
+                    CLanvatiaLicence lic = new CLanvatiaLicence();
+                    sLatestAvailable = g_GlobalData.LicenseServer.GetNewestNako2Release(lic.ClientKey);
                     if (sLatestAvailable != CSetting.AutoUpdate_LatestVersionAvailable)
                     {
                         CSetting.AutoUpdate_LatestVersionAvailable = sLatestAvailable;
                     }
                     if (sLatestAvailable == "ERR")
                     {
-                        CGlobal.g_GlobalData.ShowMessageBox("Invalid License", "You have an invalid license. NAKO will not check for an update. Please contact Dalnonix.");
+                        g_GlobalData.ShowMessageBox("Invalid License", "You have an invalid license. NAKO will not check for an update. Please contact Dalnonix.");
                         return false;
                     }
                 }
                 catch
                 {
-                    CGlobal.g_GlobalData.ShowMessageBox("Can not connect to server", "Unable to check if a newer version is available.");
+                    g_GlobalData.ShowMessageBox("Can not connect to server", "Unable to check if a newer version is available.");
                     return false;
                 }
             }
@@ -335,25 +334,25 @@ namespace IXLEVEX_AutoUpdate.classes
             {
                 string sMyVersion = CSetting.AutoUpdate_MyUpdaterVersion;
                 string sLatestAvailable = CSetting.AutoUpdate_LatestUpdaterVersionAvailable;
-                if (CSetting.AutoUpdate_FromNakoServer)
+                if (CSetting.AutoUpdate_FromLanvatiaServer)
                 {
                     try
                     {
-                        CNakoLicence lic = new CNakoLicence();
-                        sLatestAvailable = CGlobal.g_GlobalData.LicenseServer.GetNewestUpdaterRelease(lic.ClientKey);
+                        CLanvatiaLicence lic = new CLanvatiaLicence();
+                        sLatestAvailable = g_GlobalData.LicenseServer.GetNewestUpdaterRelease(lic.ClientKey);
                         if (sLatestAvailable != CSetting.AutoUpdate_LatestUpdaterVersionAvailable)
                         {
                             CSetting.AutoUpdate_LatestUpdaterVersionAvailable = sLatestAvailable;
                         }
                         if (sLatestAvailable == "ERR")
                         {
-                            CGlobal.g_GlobalData.ShowMessageBox("Invalid License", "You have an invalid license. NAKO will not check for an update. Please contact Dalnonix.");
+                            g_GlobalData.ShowMessageBox("Invalid License", "You have an invalid license. NAKO will not check for an update. Please contact Dalnonix.");
                             return false;
                         }
                     }
                     catch
                     {
-                        CGlobal.g_GlobalData.ShowMessageBox("Can not connect to server", "Unable to check if a newer version is available.");
+                        g_GlobalData.ShowMessageBox("Can not connect to server", "Unable to check if a newer version is available.");
                         return false;
                     }
                 }
@@ -376,7 +375,7 @@ namespace IXLEVEX_AutoUpdate.classes
         }
 
         #region dll downnload
-        private NakoFTP GetFTP()
+        private LanvatiaFTP GetFTP()
         {
             string sFTPServer = "updates.example";
             string sFTPUser = "updates_user";
@@ -385,14 +384,14 @@ namespace IXLEVEX_AutoUpdate.classes
 
             try
             {
-                NakoFTP ftp = new NakoFTP(sFTPServer, sFTPPort != "" ? int.Parse(sFTPPort): 21, sFTPUser, sFTPPass);
+                LanvatiaFTP ftp = new LanvatiaFTP(sFTPServer, sFTPPort != "" ? int.Parse(sFTPPort): 21, sFTPUser, sFTPPass);
                 ftp.Connect();
                 return ftp;
             }
             catch (Exception Ex)
             {
                 string sErr = Ex.Message;
-                CGlobal.g_GlobalData.ShowMessageBox("Unable to connect to FTP", "NAKO was unable to connect to the NAKO Ftp server. " + sErr);
+                g_GlobalData.ShowMessageBox("Unable to connect to FTP", "NAKO was unable to connect to the NAKO Ftp server. " + sErr);
                 return null;
             }
         }

@@ -9,7 +9,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using IXLEVEX.Class.Reporting;
-using IXLEVEX.Class.Common;
+using IXLEVEX;
 using IXLEVEX.Class.Global;
 using IXLEVEX.Class.CustomEntities;
 

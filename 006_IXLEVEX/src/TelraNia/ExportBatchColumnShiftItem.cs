@@ -1,3 +1,5 @@
+using IXLEVEX;
+
 namespace TelraNia
 {
     /// <summary>
@@ -16,7 +18,15 @@ namespace TelraNia
             UnpaidLeave = 5,
             ShortTime = 6,
             BonusTimeOnly = 7,
-            Total = 8
+            Total = 8,
+            // The names the shift selection uses for the same types.
+            SelectOneNone = None,
+            Shift = Standard,
+            CompanyFile = BiostarCompany,
+            EmployeeFile = BiostarEmployee,
+            LeaveType = PaidLeave,
+            UnPaidLeaveType = UnpaidLeave,
+            Bonus = BonusTimeOnly
         }
 
 

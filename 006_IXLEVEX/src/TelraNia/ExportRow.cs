@@ -1,6 +1,5 @@
 using System.Data.OleDb;
 
-using IXLEVEX.Properties;
 
 namespace TelraNia
 {

@@ -5,15 +5,13 @@ using System.Windows.Forms;
 
 using IXLEVEX.Class;
 using IXLEVEX.Class.Global;
-using FENTEVEX.Display;
 using System.ComponentModel;
-using CExportBatchRunExportBatchColumn_Lib = IXLEVEX_Library.CExportBatchRunExportBatchColumn;
-using CExportBatchRunExportBatchColumnList = IXLEVEX_Library.CExportBatchRunExportBatchColumnList;
-using CExportBatchColumnShift = IXLEVEX_Library.CExportBatchColumnShift;
+using CExportBatchRunExportBatchColumn_Lib = IXLEVEX.CExportBatchRunExportBatchColumn;
+using CExportBatchRunExportBatchColumnList = IXLEVEX.CExportBatchRunExportBatchColumnList;
+using CExportBatchColumnShift = IXLEVEX.CExportBatchColumnShift;
 using Date = IXLEVEX.Date;
 using System.Management;
 using System.Data;
-using Graphing;
 
 
 namespace IXLEVEX.TimeEntryFactory

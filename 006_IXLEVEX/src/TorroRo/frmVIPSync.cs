@@ -1,11 +1,8 @@
-using NAKOzLibrary.VIP;
 using NAKOzLibrary.Properties;
 using IXLEVEX;
 using TorroRo.Class;
 using FENTEVEX;
-using FENTEVEX.visual;
 using IXLEVEX.forms_display;
-using FENTEVEX.import_export;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -439,8 +436,8 @@ namespace TorroRo
         /// <summary>
         /// Resets the counters to this company's row count, so the bar and "Creating record x of y"
         /// are per company. Example: 120 rows show 0 to 119 of 120. Terminated employees are
-        /// skipped unless the "Sync_Terminated_Employees" setting is true. An empty setting string
-        /// makes Convert.ToBoolean throw FormatException.
+        /// skipped unless the "Sync_Terminated_Employees" setting is true (an empty setting counts
+        /// as false, as in ucVIPSync).
         /// </summary>
         public void PopulateEmployeeData(CVIPPayrolCompany company, DataTable dtRecords)
         {
@@ -449,7 +446,7 @@ namespace TorroRo
             iRecordsProcessed = 0;
             iRecordCount = dtRecords.Rows.Count;
 
-            bool bIncludeTerminated = Convert.ToBoolean(CSetting.GetValue("Sync_Terminated_Employees"));
+            bool bIncludeTerminated = Convert.ToBoolean(CSetting.GetValue("Sync_Terminated_Employees") != "" ? CSetting.GetValue("Sync_Terminated_Employees") : "false");
 
             for (int z = 0; z < dtRecords.Rows.Count; z++)
             {

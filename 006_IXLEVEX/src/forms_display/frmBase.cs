@@ -2,11 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using IXLEVEX.Class.Utilities.ATWCustomControls;
 using IXLEVEX;
 using IXLEVEX.Class;
 using IXLEVEX.Class.CustomEntities;
-using LANVATIAData;
 
 namespace IXLEVEX.forms_display
 {
@@ -120,10 +118,10 @@ namespace IXLEVEX.forms_display
                                 CAccess c = new CAccess();
                                 // Adds 0.01 per load to this user's row for the form with this
                                 // name; with no matching row nothing changes.
-                                c.ExecuteUpdate("UPDATE tblLanvatiaFormNakouser\r\n" +
+                                c.ExecuteUpdate("UPDATE tblLanvatiaFormLanvatiaUser\r\n" +
                                 "SET [weight] = [weight] + 0.01\r\n" +
                                 "FROM tblLanvatiaForm\r\n" +
-                                "WHERE tblLanvatiaForm.LanvatiaFormID = tblLanvatiaFormNakouser.LanvatiaFormID\r\n" +
+                                "WHERE tblLanvatiaForm.LanvatiaFormID = tblLanvatiaFormLanvatiaUser.LanvatiaFormID\r\n" +
                                 "  AND tblLanvatiaForm.FormName = '" + safeFormName + "'\r\n" +
                                 "  and LanvatiaUserID = " + g_Login.CurrentUser.LanvatiaUserID
                                 );

@@ -106,25 +106,25 @@ namespace TelraNia
         /// </summary>
         private void LoadHourMinuteLists()
         {
-            cbHourFrom1.DataSource = Class.Global.g_GlobalData.HoursList;
-            cbHourFrom2.DataSource = Class.Global.g_GlobalData.HoursList;
-            cbHourFrom3.DataSource = Class.Global.g_GlobalData.HoursList;
-            cbHourFrom4.DataSource = Class.Global.g_GlobalData.HoursList;
+            cbHourFrom1.DataSource = IXLEVEX.Class.Global.g_GlobalData.HoursList;
+            cbHourFrom2.DataSource = IXLEVEX.Class.Global.g_GlobalData.HoursList;
+            cbHourFrom3.DataSource = IXLEVEX.Class.Global.g_GlobalData.HoursList;
+            cbHourFrom4.DataSource = IXLEVEX.Class.Global.g_GlobalData.HoursList;
 
-            cbHourTo1.DataSource = Class.Global.g_GlobalData.HoursList;
-            cbHourTo2.DataSource = Class.Global.g_GlobalData.HoursList;
-            cbHourTo3.DataSource = Class.Global.g_GlobalData.HoursList;
-            cbHourTo4.DataSource = Class.Global.g_GlobalData.HoursList;
+            cbHourTo1.DataSource = IXLEVEX.Class.Global.g_GlobalData.HoursList;
+            cbHourTo2.DataSource = IXLEVEX.Class.Global.g_GlobalData.HoursList;
+            cbHourTo3.DataSource = IXLEVEX.Class.Global.g_GlobalData.HoursList;
+            cbHourTo4.DataSource = IXLEVEX.Class.Global.g_GlobalData.HoursList;
 
-            cbMinuteFrom1.DataSource = Class.Global.g_GlobalData.MinutesList;
-            cbMinuteFrom2.DataSource = Class.Global.g_GlobalData.MinutesList;
-            cbMinuteFrom3.DataSource = Class.Global.g_GlobalData.MinutesList;
-            cbMinuteFrom4.DataSource = Class.Global.g_GlobalData.MinutesList;
+            cbMinuteFrom1.DataSource = IXLEVEX.Class.Global.g_GlobalData.MinutesList;
+            cbMinuteFrom2.DataSource = IXLEVEX.Class.Global.g_GlobalData.MinutesList;
+            cbMinuteFrom3.DataSource = IXLEVEX.Class.Global.g_GlobalData.MinutesList;
+            cbMinuteFrom4.DataSource = IXLEVEX.Class.Global.g_GlobalData.MinutesList;
 
-            cbMinuteTo1.DataSource = Class.Global.g_GlobalData.MinutesList;
-            cbMinuteTo2.DataSource = Class.Global.g_GlobalData.MinutesList;
-            cbMinuteTo3.DataSource = Class.Global.g_GlobalData.MinutesList;
-            cbMinuteTo4.DataSource = Class.Global.g_GlobalData.MinutesList;
+            cbMinuteTo1.DataSource = IXLEVEX.Class.Global.g_GlobalData.MinutesList;
+            cbMinuteTo2.DataSource = IXLEVEX.Class.Global.g_GlobalData.MinutesList;
+            cbMinuteTo3.DataSource = IXLEVEX.Class.Global.g_GlobalData.MinutesList;
+            cbMinuteTo4.DataSource = IXLEVEX.Class.Global.g_GlobalData.MinutesList;
         }
 
         /// <summary>
@@ -134,8 +134,8 @@ namespace TelraNia
         {
             LoadHourMinuteLists();
 
-            Class.Global.g_GlobalData.FormatDevExpressCalendarXpressions(deStart);
-            Class.Global.g_GlobalData.FormatDevExpressCalendarXpressions(deEnd);
+            IXLEVEX.Class.Global.g_GlobalData.FormatDevExpressCalendarXpressions(deStart);
+            IXLEVEX.Class.Global.g_GlobalData.FormatDevExpressCalendarXpressions(deEnd);
 
             // The default period is the whole current month, at midnight. In a 30-day month,
             // deStart is day 1 and deEnd is day 30.
@@ -481,7 +481,7 @@ namespace TelraNia
                         }
                         else
                         {
-                            Class.Global.g_GlobalData.ShowMessageBox("No Department", objExportBatch.MyDisplayName + " has no departments linked to is");
+                            IXLEVEX.Class.Global.g_GlobalData.ShowMessageBox("No Department", objExportBatch.MyDisplayName + " has no departments linked to is");
                         }
                     }
                 }
@@ -584,7 +584,7 @@ namespace TelraNia
                         // day 30 of the next month overlap on day 31.
                         if (DateFrom <= objExpoertBatchRun.DateTo && DateTo >= objExpoertBatchRun.DateFrom)
                         {
-                            Class.Global.g_GlobalData.ShowMessageBox("Export batch already exists", "Export batch run allready exists during the selected period. Current export batch run dates: " + objExpoertBatchRun.DateFrom.ToShortDateString() + " - " + objExpoertBatchRun.DateTo.ToShortDateString() + ". There may not be more than two export batch runs at the same date.");
+                            IXLEVEX.Class.Global.g_GlobalData.ShowMessageBox("Export batch already exists", "Export batch run allready exists during the selected period. Current export batch run dates: " + objExpoertBatchRun.DateFrom.ToShortDateString() + " - " + objExpoertBatchRun.DateTo.ToShortDateString() + ". There may not be more than two export batch runs at the same date.");
                             return true;
                         }
                     }
@@ -749,7 +749,7 @@ namespace TelraNia
                 // With no checked batch that has a department, the box shows 0.
                 if (objDepartment != null)
                 {
-                    dblTotalHours = Class.Global.g_GlobalData.HoursRequired(objDepartment, DateFrom, DateTo);
+                    dblTotalHours = IXLEVEX.Class.Global.g_GlobalData.HoursRequired(objDepartment, DateFrom, DateTo);
                 }
 
                 // ToString and the later Double.Parse both use the current culture, so the value

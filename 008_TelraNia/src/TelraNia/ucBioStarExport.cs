@@ -8,6 +8,7 @@ using System.Drawing;
 using System.Linq;
 
 using System.Windows.Forms;
+using IXLEVEX;
 
 namespace TelraNia
 {
@@ -44,7 +45,7 @@ namespace TelraNia
         private bool isExporting;
         private CAccess obj_Access;
         private BackgroundWorker bw;
-        private General.frmBusy busy;
+        private IXLEVEX.General.frmBusy busy;
 
         public event Action Closed;
 
@@ -68,7 +69,7 @@ namespace TelraNia
             // which point busy is already set.
             bw.RunWorkerAsync();
 
-            busy = new General.frmBusy();
+            busy = new IXLEVEX.General.frmBusy();
             busy.ShowDialog();
         }
 
@@ -409,7 +410,7 @@ namespace TelraNia
                     history = cHistoryList.FirstOrDefault(x => x.LanvatiaEmployeeID == cEMP.LanvatiaEmployeeID);
                     departmentEmp = empDepList.FirstOrDefault(x => x.LanvatiaEmployeeID == cEMP.LanvatiaEmployeeID);
 
-                    cFieldList = new CLanvatiaEmployeeCustomFieldList(CLanvatiaEmployeeCustomFieldList.FilterBy.LanvatiaEmployeeID, cEMP.LanvatiaEmployeeID);
+                    cFieldList = new CLanvatiaEmployeeCustomFieldList(CLanvatiaEmployeeCustomFieldList.FilterBy.LanvatiaEmployee, cEMP.LanvatiaEmployeeID);
 
                     // Each checked employee without a code takes the next number and is saved at
                     // once, before the file is written. With the example above, the first blank
@@ -599,7 +600,7 @@ namespace TelraNia
             isLoading = true;
             bw.RunWorkerAsync();
 
-            busy = new General.frmBusy();
+            busy = new IXLEVEX.General.frmBusy();
             busy.ShowDialog();
         }
 

@@ -1,10 +1,7 @@
 namespace TelraNia
 {
-    using DevExpress.XtraEditors;
-    using Export.Properties;
     using IXLEVEX;
     using IXLEVEX.Class;
-    using ReportLibrary;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
@@ -27,10 +24,10 @@ namespace TelraNia
 
         public CExportRoundingValueList GetExportRoundingValueList(int ExportDataTypeID)
         {
-            // Rounding values for one data type, largest MaxValue first.
+            // Rounding values for one data type, largest Description first.
             var retv = new CExportRoundingValueList(false);
-            retv.AddFilter(CExportRoundingValue.Fields.ExportDataTypeID, FieldComparer.fEqual, ExportDataTypeID);
-            retv.OrderBy = CExportRoundingValue.Fields.MaxValue;
+            retv.AddFilter(CExportRoundingValue.Fields.ExportDataTypeID, FieldComparer.Equal, ExportDataTypeID);
+            retv.OrderBy = CExportRoundingValue.Fields.Description;
             retv.OrderByDescending = true;
             retv.Reload();
             return retv;
@@ -339,7 +336,7 @@ namespace TelraNia
         private void MakeShiftSelections(CExportBatchColumn exportColumn)
         {
             CExportBatchColumnShiftList l = new CExportBatchColumnShiftList(false);
-            l.AddFilter(CExportBatchColumnShift.Fields.ExportBatchColumnID, FieldComparer.fEqual, exportColumn.ExportBatchColumnID);
+            l.AddFilter(CExportBatchColumnShift.Fields.ExportBatchColumnID, FieldComparer.Equal, exportColumn.ExportBatchColumnID);
             l.Reload();
             foreach (CExportBatchColumnShift ebcs in l)
             {

@@ -1,6 +1,5 @@
 namespace TelraNia
 {
-    using DevExpress.XtraEditors;
     using DevExpress.XtraTab;
     using IXLEVEX;
     using IXLEVEX.Class;
@@ -21,7 +20,7 @@ namespace TelraNia
             // removes entries from CurrentExportBatch.ExportBatchColumns, so looping over that
             // list here would change it while it is being enumerated.
             CExportBatch batch = new CExportBatch(this.CurrentExportBatch.ExportBatchID);
-            foreach (CExportBatchNakoDepartment department in batch.ExportBatchNakoDepartments)
+            foreach (CExportBatchLanvatiaDepartment department in batch.ExportBatchLanvatiaDepartments)
             {
                 department.Delete();
             }
@@ -173,17 +172,17 @@ namespace TelraNia
             // Links are replaced, not merged. Every stored link for the batch is deleted, then one
             // row is written per checked item. With nothing checked, the batch ends up with no
             // department links.
-            objAccess.ExecuteDelete("Delete from tblExportBatchNakoDepartment where ExportBatchID = " + this.CurrentExportBatch.ExportBatchID);
+            objAccess.ExecuteDelete("Delete from tblExportBatchLanvatiaDepartment where ExportBatchID = " + this.CurrentExportBatch.ExportBatchID);
             for (int i = 0; i < this.cblDepartments.CheckedItems.Count; i++)
             {
-                CExportBatchNakoDepartment entity = new CExportBatchNakoDepartment {
-                    NakoDepartmentID = (this.cblDepartments.CheckedItems[i] as CNakoDepartment).NakoDepartmentID,
+                CExportBatchLanvatiaDepartment entity = new CExportBatchLanvatiaDepartment {
+                    LanvatiaDepartmentID = (this.cblDepartments.CheckedItems[i] as CLanvatiaDepartment).LanvatiaDepartmentID,
                     ExportBatchID = this.CurrentExportBatch.ExportBatchID
                 };
                 entity.Save();
             }
             this.tcExportBatch.SelectedTabPageIndex = 3;
-            // The batch is reloaded so that ExportBatchNakoDepartments matches the rows just
+            // The batch is reloaded so that ExportBatchLanvatiaDepartments matches the rows just
             // written. Cancelling on the departments tab restores the checks from this list.
             this.CurrentExportBatch = new CExportBatch(this.CurrentExportBatch.ExportBatchID);
         }
@@ -305,12 +304,12 @@ namespace TelraNia
         {
             // Clearing first stops checks from a previously viewed batch from remaining.
             this.ClearAllDepartmentSelections();
-            foreach (CExportBatchNakoDepartment department in this.CurrentExportBatch.ExportBatchNakoDepartments)
+            foreach (CExportBatchLanvatiaDepartment department in this.CurrentExportBatch.ExportBatchLanvatiaDepartments)
             {
-                // A link with NakoDepartmentID 0 is shown by checking the first list item.
-                if (department.NakoDepartmentID != 0)
+                // A link with LanvatiaDepartmentID 0 is shown by checking the first list item.
+                if (department.LanvatiaDepartmentID != 0)
                 {
-                    this.SelectDepartment(department.NakoDepartment);
+                    this.SelectDepartment(department.LanvatiaDepartment);
                 }
                 else
                 {
@@ -319,7 +318,7 @@ namespace TelraNia
             }
         }
 
-        private void SelectDepartment(CNakoDepartment department)
+        private void SelectDepartment(CLanvatiaDepartment department)
         {
             if (department == null)
             {
@@ -329,7 +328,7 @@ namespace TelraNia
             {
                 for (int i = 0; i < this.cblDepartments.Items.Count; i++)
                 {
-                    if ((this.cblDepartments.Items[i] is CNakoDepartment) && ((this.cblDepartments.Items[i] as CNakoDepartment).NakoDepartmentID == department.NakoDepartmentID))
+                    if ((this.cblDepartments.Items[i] is CLanvatiaDepartment) && ((this.cblDepartments.Items[i] as CLanvatiaDepartment).LanvatiaDepartmentID == department.LanvatiaDepartmentID))
                     {
                         this.cblDepartments.SetItemChecked(i, true);
                     }

@@ -5,7 +5,8 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraTab;
-using IXLEVEX.Class.DevExpress;
+using IXLEVEX;
+using IXLEVEX.Class;
 using IXLEVEX.Class.Global;
 using IXLEVEX.Class.CustomEntities;
 
@@ -299,6 +300,7 @@ namespace TelraNia
         private void LoadExportBatches()
         {
             ExportBatchList.Clear();
+            lvExportBatches.Items.Clear();
             CExportBatchList lstExportBatches = new CExportBatchList(@"
 select * from tblExportBatch
 Order By IsDisabled, BatchName
@@ -310,6 +312,8 @@ Order By IsDisabled, BatchName
             {
                 ExportBatchList.Add(item);
                 ListViewItem lvi = new ListViewItem(item.BatchName, item.ExportBatchID.ToString());
+                // The key NewExportBatch selects the new batch's row by.
+                lvi.Name = item.ExportBatchID.ToString();
                 lvi.Tag = item;
                 if (item.IsDisabled)
                 {
@@ -363,8 +367,8 @@ Order By IsDisabled, BatchName
             CAccess objAccess = new CAccess();
             // Each distinct value of custom field 15 becomes one company number entry, cast to
             // varchar(40).
-            objAccess.ExecuteSelect(@"select distinct CAST([value] AS varchar(40)) as CompanyNr from tblNakoEmployeeCustomField
-where NakoCustomFieldID = 15");
+            objAccess.ExecuteSelect(@"select distinct CAST([value] AS varchar(40)) as CompanyNr from tblLanvatiaEmployeeCustomField
+where LanvatiaCustomFieldID = 15");
             for (int i = 0; i < objAccess.RowCount; i++)
             {
                 cbCompanyNo.Items.Add(objAccess.GetCellValue(i,"CompanyNr"));
@@ -431,19 +435,19 @@ where NakoCustomFieldID = 15");
             cbLastShiftMoveTo1.ValueMember = "ExportBatchColumnID";
             // Each combo gets its own list instance. Combos bound to the same list object within
             // one BindingContext share a position, so one selection would move all four.
-            cbLastShiftMoveTo1.DataSource = new CExportBatchColumnList(CExportBatchColumnList.FilterBy.eBatchColumnsForBatchID, objExportBatch.ExportBatchID);
+            cbLastShiftMoveTo1.DataSource = new CExportBatchColumnList(CExportBatchColumnList.FilterBy.ExportBatch, objExportBatch.ExportBatchID);
 
             cbLastShiftMoveTo2.DisplayMember = "ColumnHeading";
             cbLastShiftMoveTo2.ValueMember = "ExportBatchColumnID";
-            cbLastShiftMoveTo2.DataSource = new CExportBatchColumnList(CExportBatchColumnList.FilterBy.eBatchColumnsForBatchID, objExportBatch.ExportBatchID);
+            cbLastShiftMoveTo2.DataSource = new CExportBatchColumnList(CExportBatchColumnList.FilterBy.ExportBatch, objExportBatch.ExportBatchID);
 
             cbLastShiftMoveTo3.DisplayMember = "ColumnHeading";
             cbLastShiftMoveTo3.ValueMember = "ExportBatchColumnID";
-            cbLastShiftMoveTo3.DataSource = new CExportBatchColumnList(CExportBatchColumnList.FilterBy.eBatchColumnsForBatchID, objExportBatch.ExportBatchID);
+            cbLastShiftMoveTo3.DataSource = new CExportBatchColumnList(CExportBatchColumnList.FilterBy.ExportBatch, objExportBatch.ExportBatchID);
 
             cbLastShiftMoveTo4.DisplayMember = "ColumnHeading";
             cbLastShiftMoveTo4.ValueMember = "ExportBatchColumnID";
-            cbLastShiftMoveTo4.DataSource = new CExportBatchColumnList(CExportBatchColumnList.FilterBy.eBatchColumnsForBatchID, objExportBatch.ExportBatchID);
+            cbLastShiftMoveTo4.DataSource = new CExportBatchColumnList(CExportBatchColumnList.FilterBy.ExportBatch, objExportBatch.ExportBatchID);
 
             // Slots are filled in list order. Only the first four rules are shown, and any further
             // ones are not displayed.
@@ -501,9 +505,9 @@ where NakoCustomFieldID = 15");
             ExportBatchColumnList = new BindingList<CExportBatchColumn>();
 
             CExportBatchColumnList ebcl = new CExportBatchColumnList(false);
-            ebcl.AddFilter(CExportBatchColumn.Fields.ExportBatchID, FieldComparer.eEquals, exportBatch.ExportBatchID);
-            // Ordering by Position makes the list box show columns in export order.
-            ebcl.OrderBy = CExportBatchColumn.Fields.Position;
+            ebcl.AddFilter(CExportBatchColumn.Fields.ExportBatchID, FieldComparer.Equal, exportBatch.ExportBatchID);
+            // Ordering by ColumnIndex makes the list box show columns in export order.
+            ebcl.OrderBy = CExportBatchColumn.Fields.ColumnIndex;
             ebcl.Reload();
             foreach (CExportBatchColumn item in ebcl)
             {
@@ -644,6 +648,7 @@ where NakoCustomFieldID = 15");
             shift2.Save();
             col2.ExportBatchColumnShifts.Add(shift2);
 
+            LoadExportBatches();
             lvExportBatches.Focus();
             lvExportBatches.Items[newBatch.ExportBatchID.ToString()].Selected = true;
             return newBatch;

@@ -3,11 +3,12 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using IXLEVEX;
 
 namespace TorroRo_BioStarLogEntries
 {
     /// <summary>
-    /// Read-only list of one employee's deleted log entries whose ClockingTypeID is 0.
+    /// Read-only list of one employee's deleted log entries: disabled ones that no modified copy replaced (ChildLogEntryID 0).
     /// </summary>
     public class frmDeletedEntries : Form
     {
@@ -27,8 +28,8 @@ namespace TorroRo_BioStarLogEntries
 
             var list = new CLogEntryList(false);
             list.AddFilter(CLogEntry.Fields.LanvatiaEmployeeID, FieldComparer.Equal, employee.LanvatiaEmployeeID);
-            list.AddFilter(CLogEntry.Fields.IsDeleted, FieldComparer.Equal, true);
-            list.AddFilter(CLogEntry.Fields.ClockingTypeID, FieldComparer.Equal, 0);
+            list.AddFilter(CLogEntry.Fields.IsDisabled, FieldComparer.Equal, true);
+            list.AddFilter(CLogEntry.Fields.ChildLogEntryID, FieldComparer.Equal, 0);
             list.Reload();
 
             foreach (var entry in list)
@@ -41,12 +42,17 @@ namespace TorroRo_BioStarLogEntries
 
                 // The total is the span between the paired entry's time and this entry's time.
                 // GetTotalTime's result is divided by 60 before it is formatted as hours.
-                var total = Class.Global.g_GlobalData.GetTotalTime(entry.PairedLogEntry.LoggedTime, entry.LoggedTime);
+                var total = IXLEVEX.Class.Global.g_GlobalData.GetTotalTime(entry.PairedLogEntry.LoggedTime, entry.LoggedTime);
 
                 item.SubItems.Add(Time.ConvertDecimalToHours(total/60));
 
                 lvLogs.Items.Add(item);
             }
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            Close();
         }
 
         /// <summary>
@@ -137,6 +143,7 @@ namespace TorroRo_BioStarLogEntries
             this.btnClose.Size = new Size(75, 23);
             this.btnClose.TabIndex = 0;
             this.btnClose.Text = "button1";
+            this.btnClose.Click += new EventHandler(this.btnClose_Click);
             this.btnClose.UseVisualStyleBackColor = true;
             // 
             // columnHeader1

@@ -1,7 +1,9 @@
+using IXLEVEX;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using IXLEVEX.Class;
+using Class = IXLEVEX.Class;
 
 namespace BelnoVel
 {

@@ -1,3 +1,4 @@
+using IXLEVEX;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -10,6 +11,7 @@ using IXLEVEX.Class.Leave;
 using IXLEVEX.Class;
 using IXLEVEX.Class.Global;
 using IXLEVEX.forms_reports.sharedcontrols;
+using Class = IXLEVEX.Class;
 
 namespace BelnoVel
 {

@@ -1,3 +1,4 @@
+using IXLEVEX;
 using System;
 using System.Collections.Generic;
 

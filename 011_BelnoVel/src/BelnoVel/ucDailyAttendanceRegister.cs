@@ -1,3 +1,4 @@
+using IXLEVEX;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -365,7 +366,7 @@ namespace BelnoVel
                 {
                     drAdd["Department"] = "N/A";
                 }
-                CLanvatiaEmployee employee = periodEmployees.FirstOrDefault(x => x.LanvatiaEmployeeID == kvUser.Key);
+                CLanvatiaEmployee employee = lstEmployees.FirstOrDefault(x => x.LanvatiaEmployeeID == kvUser.Key);
                 // determine if employee is on leave
                 LanvatiaLeave objLeave = new LanvatiaLeave(employee, dtpStart.Value, dtpStart.Value);
                 // Leave takes precedence over clock data. The first leave's type name,

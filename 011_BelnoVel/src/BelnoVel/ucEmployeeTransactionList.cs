@@ -11,6 +11,7 @@ using IXLEVEX.Class.Reporting;
 using System.Linq;
 using IXLEVEX.Class.Leave;
 using IXLEVEX.forms_reports.sharedcontrols;
+using Class = IXLEVEX.Class;
 
 namespace BelnoVel
 {

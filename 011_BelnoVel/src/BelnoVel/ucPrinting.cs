@@ -1,3 +1,4 @@
+using IXLEVEX;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -8,10 +9,8 @@ using System.Linq;
 using System.Windows.Forms;
 
 using ReportLibrary;
-using IXLEVEX.Library;
 using IXLEVEX.General;
 
-using NAKOzLibrary.Library;
 using IXLEVEX.Class;
 
 namespace BelnoVel

@@ -10,6 +10,7 @@ namespace TelraNia
     using System.Drawing;
     using System.Linq;
     using System.Windows.Forms;
+    using IXLEVEX;
 
     /// <summary>
     /// Loads unsynced leave entries from TB_TA_RESULT into an editable grid and imports the ticked
@@ -32,7 +33,7 @@ namespace TelraNia
         private Label label1;
         private Label label2;
         private Label label4;
-        private CNakoEmployeeList nakoEmployeeList = new CNakoEmployeeList();
+        private CLanvatiaEmployeeList nakoEmployeeList = new CLanvatiaEmployeeList();
         private CAccess objAccess;
         private Panel panel1;
         private Panel panel2;
@@ -292,8 +293,8 @@ namespace TelraNia
 
         private int GetEmployee(string sUserID)
         {
-            CNakoEmployeeList source = new CNakoEmployeeList();
-            return source.FirstOrDefault<CNakoEmployee>(x => (x.ClockSystemID == sUserID)).NakoEmployeeID;
+            CLanvatiaEmployeeList source = new CLanvatiaEmployeeList();
+            return source.FirstOrDefault<CLanvatiaEmployee>(x => (x.ClockSystemID == sUserID)).LanvatiaEmployeeID;
         }
 
         private int GetLeaveTypeID(int iTAResult)
@@ -545,6 +546,7 @@ namespace TelraNia
             // 
             // dgvLeaveSync
             // 
+            dgvLeaveSync.AllowUserToAddRows = false;
             dgvLeaveSync.AllowUserToDeleteRows = false;
             dgvLeaveSync.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             dgvLeaveSync.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
@@ -776,10 +778,10 @@ namespace TelraNia
         {
             double num = 0.0;
             // ClockSystemCode is tried before ClockSystemID. An unknown employee yields 0 days.
-            CNakoEmployee employee = this.nakoEmployeeList.FirstOrDefault<CNakoEmployee>(x => (x.ClockSystemCode == iEmployeeID.ToString()));
+            CLanvatiaEmployee employee = this.nakoEmployeeList.FirstOrDefault<CLanvatiaEmployee>(x => (x.ClockSystemCode == iEmployeeID.ToString()));
             if (employee == null)
             {
-                employee = this.nakoEmployeeList.FirstOrDefault<CNakoEmployee>(x => (x.ClockSystemID == iEmployeeID.ToString()));
+                employee = this.nakoEmployeeList.FirstOrDefault<CLanvatiaEmployee>(x => (x.ClockSystemID == iEmployeeID.ToString()));
             }
             if (employee != null)
             {
@@ -831,8 +833,8 @@ namespace TelraNia
                     {
                         leave.LeaveType = type;
                         // The row's EmployeeID must match some employee's ClockSystemID, since
-                        // GetEmployee reads NakoEmployeeID straight from the match.
-                        leave.NakoEmployeeID = this.GetEmployee(row.Cells[ColumnName.EmployeeID.ToString()].Value.ToString());
+                        // GetEmployee reads LanvatiaEmployeeID straight from the match.
+                        leave.LanvatiaEmployeeID = this.GetEmployee(row.Cells[ColumnName.EmployeeID.ToString()].Value.ToString());
                         leave.LeaveTakenFrom = this.objAccess.GetValidDateTime(DateTime.Parse(row.Cells[ColumnName.LeaveTakenFrom.ToString()].Value.ToString()));
                         leave.LeaveTakenTo = this.objAccess.GetValidDateTime(DateTime.Parse(row.Cells[ColumnName.LeaveTakenTo.ToString()].Value.ToString()));
                         // DaysTaken may hold a double from RunAutoCalcDays. 5.0 prints as "5", so
@@ -847,7 +849,7 @@ namespace TelraNia
                         leave.LeaveRefNr = (row.Cells[ColumnName.LeaveReferenceNumber.ToString()].Value == null) ? "None" : row.Cells[ColumnName.LeaveReferenceNumber.ToString()].Value.ToString();
                         leave.Comments = (row.Cells[ColumnName.Comments.ToString()].Value == null) ? "None" : row.Cells[ColumnName.Comments.ToString()].Value.ToString();
                         leave.AutoCalculateDays = (bool)row.Cells[ColumnName.AutoCalculateDays.ToString()].Value;
-                        leave.HoursTaken = CLeave.CalculateHoursFromShifts(leave.LeaveTakenFrom, leave.LeaveTakenTo, leave.NakoEmployeeID, true);
+                        leave.HoursTaken = CLeave.CalculateHoursFromShifts(leave.LeaveTakenFrom, leave.LeaveTakenTo, leave.LanvatiaEmployeeID, true);
                         leave.Save();
                     }
                 }
@@ -867,7 +869,7 @@ namespace TelraNia
         {
             this.objAccess = new CAccess();
             // An entry is identified by time, user and shift together.
-            string cmdSql = "\r\nUPDATE TB_TA_RESULT \r\nSET     isSyncToNAKO = 'True'\r\nWHERE   nDateTime = " + iDateTime + "AND nUserIdn = " + iUserIdn + " AND nShiftIdn = " + iShiftIdn;
+            string cmdSql = "\r\nUPDATE TB_TA_RESULT \r\nSET     isSyncToNAKO = 'True'\r\nWHERE   nDateTime = " + iDateTime + " AND nUserIdn = " + iUserIdn + " AND nShiftIdn = " + iShiftIdn;
             this.objAccess.ExecuteUpdate(cmdSql);
         }
 

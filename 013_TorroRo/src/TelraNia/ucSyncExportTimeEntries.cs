@@ -5,6 +5,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using IXLEVEX;
 using IXLEVEX.Class;
 using IXLEVEX.General;
 using TorroRo;
@@ -661,7 +662,7 @@ where LoggedTime between '" + dtpFrom.Value.ToShortDateString() + " 00:00:00' an
                             // skipped.
                             if (log != null && lstEmp.FirstOrDefault(x => x.LanvatiaEmployeeID == log.LanvatiaEmployeeID) == null)
                             {
-                                Global.g_GlobalData.ShowMessageBox("Employee does not exists", "Employee ID " + log.LanvatiaEmployeeID + " does not exist.");
+                                IXLEVEX.Class.Global.g_GlobalData.ShowMessageBox("Employee does not exists", "Employee ID " + log.LanvatiaEmployeeID + " does not exist.");
                             }
                             else if (log != null)
                             {
@@ -683,7 +684,7 @@ where LoggedTime between '" + dtpFrom.Value.ToShortDateString() + " 00:00:00' an
 
                         if (log != null && lstEmp.FirstOrDefault(x => x.LanvatiaEmployeeID == log.LanvatiaEmployeeID) == null)
                         {
-                            Global.g_GlobalData.ShowMessageBox("Employee does not exists", "Employee ID " + log.LanvatiaEmployeeID + " does not exist.");
+                            IXLEVEX.Class.Global.g_GlobalData.ShowMessageBox("Employee does not exists", "Employee ID " + log.LanvatiaEmployeeID + " does not exist.");
                         }
                         else if (log != null)
                         {

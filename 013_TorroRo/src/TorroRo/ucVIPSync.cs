@@ -5,6 +5,7 @@ namespace TorroRo
 	using System.ComponentModel;
 	using System.Linq;
 	using System.Windows.Forms;
+	using IXLEVEX;
 	using IXLEVEX.Class.CustomEntities;
 	using IXLEVEX.Class.Global;
 
@@ -50,7 +51,7 @@ namespace TorroRo
 			// Without this, each visit would add another set of company tabs.
 			this.lstTabPages.Clear();
 			this.tcCompanyFieldAllocations.TabPages.Clear();
-			var frmBusy = new General.frmBusy();
+			var frmBusy = new IXLEVEX.General.frmBusy();
 			bwLoadCompanyFieldAllocations.WorkerReportsProgress = true;
 			bwLoadCompanyFieldAllocations.DoWork += (s, e) =>
 			{
@@ -184,7 +185,7 @@ namespace TorroRo
 			// btnSave_Click writes the same codes. A missing setting means 1. Any other stored
 			// value leaves no radio checked, so UpdateSyncSettingsEnabled keeps all three group
 			// boxes disabled.
-			int syncType = CSetting.GetValue("VIPSync_SyncType", g_Login.CurrentUser.NakoUserID) != "" ? int.Parse(CSetting.GetValue("VIPSync_SyncType", g_Login.CurrentUser.NakoUserID)) : 1;
+			int syncType = CSetting.GetValue("VIPSync_SyncType", g_Login.CurrentUser.LanvatiaUserID) != "" ? int.Parse(CSetting.GetValue("VIPSync_SyncType", g_Login.CurrentUser.LanvatiaUserID)) : 1;
 			if (syncType == 1)
 			{
 				this.rbEveryMinutes.Checked = true;
@@ -200,18 +201,18 @@ namespace TorroRo
 
 			// A missing value means off. Setting Checked raises cbSyncOn_CheckedChanged, which
 			// enables or disables panAutoSync to match.
-			this.cbSyncOn.Checked = CSetting.GetValue("VIPSync_AutoSync", g_Login.CurrentUser.NakoUserID) != "" ? bool.Parse(CSetting.GetValue("VIPSync_AutoSync", g_Login.CurrentUser.NakoUserID)) : false;
-			this.txtSyncEveryXMinutes.Text = CSetting.GetValue("VIPSync_EveryXMinutes", g_Login.CurrentUser.NakoUserID);
+			this.cbSyncOn.Checked = CSetting.GetValue("VIPSync_AutoSync", g_Login.CurrentUser.LanvatiaUserID) != "" ? bool.Parse(CSetting.GetValue("VIPSync_AutoSync", g_Login.CurrentUser.LanvatiaUserID)) : false;
+			this.txtSyncEveryXMinutes.Text = CSetting.GetValue("VIPSync_EveryXMinutes", g_Login.CurrentUser.LanvatiaUserID);
 			// A stored string selects an entry only if it equals an item in the bound list.
-			this.cbEveryDayHour.SelectedItem = CSetting.GetValue("VIPSync_EveryDayHour", g_Login.CurrentUser.NakoUserID);
-			this.cbEveryDayMinute.SelectedItem = CSetting.GetValue("VIPSync_EveryDayMinute", g_Login.CurrentUser.NakoUserID);
-			this.cbWeeklyDay.SelectedItem = CSetting.GetValue("VIPSync_WeeklyDay", g_Login.CurrentUser.NakoUserID);
-			this.cbWeeklyHour.SelectedItem = CSetting.GetValue("VIPSync_WeeklyHour", g_Login.CurrentUser.NakoUserID);
-			this.cbWeeklyMinute.SelectedItem = CSetting.GetValue("VIPSync_WeeklyMinute", g_Login.CurrentUser.NakoUserID);
+			this.cbEveryDayHour.SelectedItem = CSetting.GetValue("VIPSync_EveryDayHour", g_Login.CurrentUser.LanvatiaUserID);
+			this.cbEveryDayMinute.SelectedItem = CSetting.GetValue("VIPSync_EveryDayMinute", g_Login.CurrentUser.LanvatiaUserID);
+			this.cbWeeklyDay.SelectedItem = CSetting.GetValue("VIPSync_WeeklyDay", g_Login.CurrentUser.LanvatiaUserID);
+			this.cbWeeklyHour.SelectedItem = CSetting.GetValue("VIPSync_WeeklyHour", g_Login.CurrentUser.LanvatiaUserID);
+			this.cbWeeklyMinute.SelectedItem = CSetting.GetValue("VIPSync_WeeklyMinute", g_Login.CurrentUser.LanvatiaUserID);
 
 			// Check if field allocations has been set, otherwise we want to show a label indicating to the user to go to the appropriate tab. and dissable sync button.
-			this.lblFieldAllocations.Visible = !Convert.ToBoolean(CSetting.GetValue("FieldAllocations_Set", g_Login.CurrentUser.NakoUserID) == "" ? "false" : CSetting.GetValue("FieldAllocations_Set", g_Login.CurrentUser.NakoUserID).ToLower());
-			this.btnVIPSyncNow.Enabled = Convert.ToBoolean(CSetting.GetValue("FieldAllocations_Set", g_Login.CurrentUser.NakoUserID) == "" ? "false" : CSetting.GetValue("FieldAllocations_Set", g_Login.CurrentUser.NakoUserID).ToLower());
+			this.lblFieldAllocations.Visible = !Convert.ToBoolean(CSetting.GetValue("FieldAllocations_Set", g_Login.CurrentUser.LanvatiaUserID) == "" ? "false" : CSetting.GetValue("FieldAllocations_Set", g_Login.CurrentUser.LanvatiaUserID).ToLower());
+			this.btnVIPSyncNow.Enabled = Convert.ToBoolean(CSetting.GetValue("FieldAllocations_Set", g_Login.CurrentUser.LanvatiaUserID) == "" ? "false" : CSetting.GetValue("FieldAllocations_Set", g_Login.CurrentUser.LanvatiaUserID).ToLower());
 
 			// Loading a stored "true" here raises chbSelectEmployees_CheckedChanged, which
 			// immediately writes AllowUserToSelectEmployeesToSync and VIPSync_AutoSync again.
@@ -239,34 +240,34 @@ namespace TorroRo
 
 			// Whenever employee selection is on, auto sync is stored as FALSE, whatever cbSyncOn
 			// shows.
-			CSetting.SetValue("VIPSync_AutoSync", g_Login.CurrentUser.NakoUserID, this.chbSelectEmployees.Checked == false ? this.cbSyncOn.Checked.ToString().ToUpper() : "FALSE");
-			CSetting.SetValue("VIPSync_SyncType", g_Login.CurrentUser.NakoUserID, intSyncType.ToString());
-			CSetting.SetValue("VIPSync_EveryXMinutes", g_Login.CurrentUser.NakoUserID, this.txtSyncEveryXMinutes.Text);
+			CSetting.SetValue("VIPSync_AutoSync", g_Login.CurrentUser.LanvatiaUserID, this.chbSelectEmployees.Checked == false ? this.cbSyncOn.Checked.ToString().ToUpper() : "FALSE");
+			CSetting.SetValue("VIPSync_SyncType", g_Login.CurrentUser.LanvatiaUserID, intSyncType.ToString());
+			CSetting.SetValue("VIPSync_EveryXMinutes", g_Login.CurrentUser.LanvatiaUserID, this.txtSyncEveryXMinutes.Text);
 
 			// Empty selections are skipped, so the previously stored value stays.
 			if (this.cbEveryDayHour.SelectedItem != null)
 			{
-				CSetting.SetValue("VIPSync_EveryDayHour", g_Login.CurrentUser.NakoUserID, this.cbEveryDayHour.SelectedItem.ToString());
+				CSetting.SetValue("VIPSync_EveryDayHour", g_Login.CurrentUser.LanvatiaUserID, this.cbEveryDayHour.SelectedItem.ToString());
 			}
 
 			if (this.cbEveryDayMinute.SelectedItem != null)
 			{
-				CSetting.SetValue("VIPSync_EveryDayMinute", g_Login.CurrentUser.NakoUserID, this.cbEveryDayMinute.SelectedItem.ToString());
+				CSetting.SetValue("VIPSync_EveryDayMinute", g_Login.CurrentUser.LanvatiaUserID, this.cbEveryDayMinute.SelectedItem.ToString());
 			}
 
 			if (this.cbWeeklyDay.SelectedItem != null)
 			{
-				CSetting.SetValue("VIPSync_WeeklyDay", g_Login.CurrentUser.NakoUserID, this.cbWeeklyDay.SelectedItem.ToString());
+				CSetting.SetValue("VIPSync_WeeklyDay", g_Login.CurrentUser.LanvatiaUserID, this.cbWeeklyDay.SelectedItem.ToString());
 			}
 
 			if (this.cbWeeklyHour.SelectedItem != null)
 			{
-				CSetting.SetValue("VIPSync_WeeklyHour", g_Login.CurrentUser.NakoUserID, this.cbWeeklyHour.SelectedItem.ToString());
+				CSetting.SetValue("VIPSync_WeeklyHour", g_Login.CurrentUser.LanvatiaUserID, this.cbWeeklyHour.SelectedItem.ToString());
 			}
 
 			if (this.cbWeeklyMinute.SelectedItem != null)
 			{
-				CSetting.SetValue("VIPSync_WeeklyMinute", g_Login.CurrentUser.NakoUserID, this.cbWeeklyMinute.SelectedItem.ToString());
+				CSetting.SetValue("VIPSync_WeeklyMinute", g_Login.CurrentUser.LanvatiaUserID, this.cbWeeklyMinute.SelectedItem.ToString());
 			}
 
 			MessageBox.Show("Settings successfully saved.", "Settings Saved.");
@@ -331,7 +332,7 @@ namespace TorroRo
 
 			// Field mapping rows that reference the company are removed before the company row
 			// itself.
-			access.ExecuteDelete("Delete from tblNakoCustomFieldVIPColumn Where VIPPayrolCompanyID = '" + company.VIPPayrolCompanyID + "'");
+			access.ExecuteDelete("Delete from tblLanvatiaCustomFieldVIPColumn Where VIPPayrolCompanyID = '" + company.VIPPayrolCompanyID + "'");
 
 			company.Delete();
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
+using IXLEVEX;
 using IXLEVEX.Class;
 using IXLEVEX.Class.CustomEntities;
 using IXLEVEX.Class.DataBaseUpdate;
@@ -57,7 +58,7 @@ namespace TorroRo_BioStarLogEntries
                 if (bwMain.CancellationPending) { return false; }
                 // Departments go first because SyncUsers links employees to departments loaded
                 // after this call. Users go before events because the event loop reads
-                // NakoEmployeeID from the employee found by nUserIdn.
+                // LanvatiaEmployeeID from the employee found by nUserIdn.
                 if (this.SyncedDepartments == false)
                 {
                     SyncDepartments(bwMain);
@@ -117,7 +118,7 @@ namespace TorroRo_BioStarLogEntries
 
                 nEventLogIdns = new List<CLogEntry>();
 
-                CNakoEmployeeList objNakoEmployeeList = new CNakoEmployeeList(false);
+                CLanvatiaEmployeeList objNakoEmployeeList = new CLanvatiaEmployeeList(false);
          
                 // Both bounds start at now and only widen, so the range always includes now.
                 // Example: entries from three days ago to yesterday give three days ago to now.
@@ -126,7 +127,7 @@ namespace TorroRo_BioStarLogEntries
 
                 CAccess objAccessNakoReaders = new CAccess();
                 // Loaded once per pass for Set255LogEntryEventID.
-                objAccessNakoReaders.ExecuteSelect("Select * from tblNakoReader");
+                objAccessNakoReaders.ExecuteSelect("Select * from tblLanvatiaReader");
 
                 for (int i = 0; i < totalRun; i++)
                 {
@@ -157,13 +158,13 @@ namespace TorroRo_BioStarLogEntries
                                 dtLogsTo = objLogEntry.LoggedTime;
                             }
 
-                            CNakoEmployee objNakoEmployee = objNakoEmployeeList.FirstOrDefault(x => x.ClockSystemID == dtMain.Rows[i]["nUserIdn"].ToString());
+                            CLanvatiaEmployee objNakoEmployee = objNakoEmployeeList.FirstOrDefault(x => x.ClockSystemID == dtMain.Rows[i]["nUserIdn"].ToString());
                             // An nUserIdn with no employee row leaves objNakoEmployee null. The
                             // access below then throws, and the per-row catch shows the message.
                             // That event is not imported in this pass.
                             if (objNakoEmployee == null)
                             {
-                                objNakoEmployee = CNakoEmployeeList.FirstOrNull("select * from tblNakoEmployee Where ClockSystemID = " + dtMain.Rows[i]["nUserIdn"].ToString());
+                                objNakoEmployee = CLanvatiaEmployeeList.FirstOrNull("select * from tblLanvatiaEmployee Where ClockSystemID = " + dtMain.Rows[i]["nUserIdn"].ToString());
                             }
                             else
                             {
@@ -175,7 +176,7 @@ namespace TorroRo_BioStarLogEntries
                                 objNakoEmployeeList.Add(objNakoEmployee);
                             }
 
-                            objLogEntry.NakoEmployeeID = objNakoEmployee.NakoEmployeeID;
+                            objLogEntry.LanvatiaEmployeeID = objNakoEmployee.LanvatiaEmployeeID;
 
                             objLogEntry.ReaderName = dtMain.Rows[i]["ReaderName"].ToString();
 
@@ -189,12 +190,12 @@ namespace TorroRo_BioStarLogEntries
                             // equal times the in-pass entry wins.
                             if (nTNAEvent == 255)
                             {
-                                CLogEntry PreviousLast = CLogEntryList.FirstOrNull("\r\nselect Top 1 * \r\nfrom tblLogEntry \r\nwhere LoggedTime <= '" + IXLEVEX.Date.GetSQLDate(objLogEntry.LoggedTime) + " " + IXLEVEX.Date.GetSQLTime(objLogEntry.LoggedTime) + "' \r\nand NakoEmployeeID = " + objNakoEmployee.NakoEmployeeID + "\r\norder by LoggedTime desc");
+                                CLogEntry PreviousLast = CLogEntryList.FirstOrNull("\r\nselect Top 1 * \r\nfrom tblLogEntry \r\nwhere LoggedTime <= '" + IXLEVEX.Date.GetSQLDate(objLogEntry.LoggedTime) + " " + IXLEVEX.Date.GetSQLTime(objLogEntry.LoggedTime) + "' \r\nand LanvatiaEmployeeID = " + objNakoEmployee.LanvatiaEmployeeID + "\r\norder by LoggedTime desc");
                                 CLogEntry PreviousLast_temp = null;
                                 
                                 // Same as Count > 0.
                                 if(nEventLogIdns.Count-1>-1){
-                                    PreviousLast_temp = nEventLogIdns.Where(x => x.NakoEmployeeID == objNakoEmployee.NakoEmployeeID)
+                                    PreviousLast_temp = nEventLogIdns.Where(x => x.LanvatiaEmployeeID == objNakoEmployee.LanvatiaEmployeeID)
                                                     .OrderByDescending(x => x.LoggedTime)
                                                     .FirstOrDefault();
                                 }
@@ -365,7 +366,7 @@ namespace TorroRo_BioStarLogEntries
                     CalculateLazy = true;
 
                     
-                    CNakoEmployeeList NakoEmployeeList = g_GlobalData.GetDistinctEmployeeList(0, dtLogsFrom, dtLogsTo, 0, false);
+                    CLanvatiaEmployeeList NakoEmployeeList = g_GlobalData.GetDistinctEmployeeList(0, dtLogsFrom, dtLogsTo, 0, false);
 
                     CTimeEntryFactory objTimeEntryFactory = new CTimeEntryFactory(NakoEmployeeList);
                     objTimeEntryFactory.frmBusy = frmBusy;
@@ -421,17 +422,17 @@ namespace TorroRo_BioStarLogEntries
         /// </summary>
         private int Set255LogEntryEventID(CLogEntry prevLog, CLogEntry newLog, CAccess objAccessNakoReaders)
         {
-            if (prevLog.NakoEmployeeID != newLog.NakoEmployeeID)
+            if (prevLog.LanvatiaEmployeeID != newLog.LanvatiaEmployeeID)
             {
                 // A prevLog for another employee is replaced by this employee's latest earlier
                 // entry in LogEntryList. That may be null, which skips the limit test and gives
                 // On.
-                prevLog = this.LogEntryList.Where(x => x.NakoEmployeeID == newLog.NakoEmployeeID && x.LoggedTime < newLog.LoggedTime).OrderByDescending(x => x.LoggedTime).FirstOrDefault();
+                prevLog = this.LogEntryList.Where(x => x.LanvatiaEmployeeID == newLog.LanvatiaEmployeeID && x.LoggedTime < newLog.LoggedTime).OrderByDescending(x => x.LoggedTime).FirstOrDefault();
             }
 
             double lAutoSetMinuteLimit = 0;
 
-            // Uses the first tblNakoReader row whose ClockSystemID matches the reader. A row that
+            // Uses the first tblLanvatiaReader row whose ClockSystemID matches the reader. A row that
             // fails to parse is passed over and the search goes on. If nothing matches, the limit
             // stays 0 and the gap test is off.
             for (int i = 0; i < objAccessNakoReaders.RowCount; i++)
@@ -505,14 +506,14 @@ namespace TorroRo_BioStarLogEntries
 
 
         /// <summary>
-        /// Copies only departments not yet in tblNakoDepartment and not excluded from sync, ordered
+        /// Copies only departments not yet in tblLanvatiaDepartment and not excluded from sync, ordered
         /// by nParentIdn.
         /// </summary>
         private void SyncDepartments(BackgroundWorker bwMain)
         {
-            CNakoDepartmentList objNakoDepartmentList = new CNakoDepartmentList();
+            CLanvatiaDepartmentList objNakoDepartmentList = new CLanvatiaDepartmentList();
             CAccess objBiostarDepartments = new CAccess();
-            objBiostarDepartments.ExecuteSelect("select * from tb_user_dept\r\nwhere not exists (select ClockSystemID from tblNakoDepartment where tblNakoDepartment.ClockSystemID = TB_USER_DEPT.nDepartmentIdn)\r\nand (ExcludeFromSync is null or ExcludeFromSync = 0)\r\norder by nParentIdn\r\n");
+            objBiostarDepartments.ExecuteSelect("select * from tb_user_dept\r\nwhere not exists (select ClockSystemID from tblLanvatiaDepartment where tblLanvatiaDepartment.ClockSystemID = TB_USER_DEPT.nDepartmentIdn)\r\nand (ExcludeFromSync is null or ExcludeFromSync = 0)\r\norder by nParentIdn\r\n");
 
             bwMain.ReportProgress(objBiostarDepartments.RowCount, SyncBiosterProgress.DepartmentsTotal);
             System.Threading.Thread.Sleep(1000);
@@ -520,11 +521,11 @@ namespace TorroRo_BioStarLogEntries
             for (int i = 0; i < objBiostarDepartments.RowCount; i++)
             {
                 CAccess objAccess = new CAccess();
-                objAccess.ExecuteSelect("Select * from tblNakoDepartment Where ClockSystemID = " + objBiostarDepartments.GetCellValue(i, "nDepartmentIdn"));
+                objAccess.ExecuteSelect("Select * from tblLanvatiaDepartment Where ClockSystemID = " + objBiostarDepartments.GetCellValue(i, "nDepartmentIdn"));
 
                 if (objAccess.RowCount == 0)
                 {
-                    CNakoDepartment objNakoDepartment = new CNakoDepartment();
+                    CLanvatiaDepartment objNakoDepartment = new CLanvatiaDepartment();
                     objNakoDepartment.ClockSystemID = objBiostarDepartments.GetCellValue(i, "nDepartmentIdn");
                     objNakoDepartment.Name = objBiostarDepartments.GetCellValue(i, "sName");
                     objNakoDepartment.DisplayName = objBiostarDepartments.GetCellValue(i, "sDepartment");
@@ -534,7 +535,7 @@ namespace TorroRo_BioStarLogEntries
                     {
                         // Precondition: the parent was created earlier in this same call, since
                         // the lookup searches only objNakoDepartmentList.
-                        objNakoDepartment.ParentNakoDepartmentID = objNakoDepartmentList.FirstOrDefault(x => x.ClockSystemID == objBiostarDepartments.GetCellValue(i, "nParentIdn")).NakoDepartmentID;
+                        objNakoDepartment.ParentLanvatiaDepartmentID = objNakoDepartmentList.FirstOrDefault(x => x.ClockSystemID == objBiostarDepartments.GetCellValue(i, "nParentIdn")).LanvatiaDepartmentID;
                     }
                     // Saved again so the parent id set after the first save is stored.
                     objNakoDepartment.Save();
@@ -562,10 +563,10 @@ namespace TorroRo_BioStarLogEntries
         private void SyncUsers(BackgroundWorker bwMain)
         {
             CAccess objBiostarEmployees = new CAccess();
-            objBiostarEmployees.ExecuteSelect("\r\nselect *,\r\nDay(DATEADD(second, tb_user.nStartDate, convert(datetime, '1970/1/1'))) as StartDay,\r\nMonth(DATEADD(second, tb_user.nStartDate, convert(datetime, '1970/1/1'))) as StartMonth,\r\nYear(DATEADD(second, tb_user.nStartDate, convert(datetime, '1970/1/1'))) as StartYear,\r\nDay(DATEADD(second, tb_user.nEndDate, convert(datetime, '1970/1/1'))) as EndDay,\r\nMonth(DATEADD(second, tb_user.nEndDate, convert(datetime, '1970/1/1'))) as EndMonth,\r\nYear(DATEADD(second, tb_user.nEndDate, convert(datetime, '1970/1/1'))) as EndYear\r\nfrom tb_user \r\nleft outer join TB_USER_CUSTOMINFO on tb_user.nUserIdn = TB_USER_CUSTOMINFO.nUserIdn\r\nwhere not exists (select ClockSystemCode from tblNakoEmployee where tblNakoEmployee.ClockSystemID = TB_USER.nUserIdn)\r\nand not exists (select nDepartmentIdn from TB_USER_DEPT where ExcludeFromSync = 1 and tb_user_dept.nDepartmentIdn = TB_USER.nDepartmentIdn)\r\n");
+            objBiostarEmployees.ExecuteSelect("\r\nselect *,\r\nDay(DATEADD(second, tb_user.nStartDate, convert(datetime, '1970/1/1'))) as StartDay,\r\nMonth(DATEADD(second, tb_user.nStartDate, convert(datetime, '1970/1/1'))) as StartMonth,\r\nYear(DATEADD(second, tb_user.nStartDate, convert(datetime, '1970/1/1'))) as StartYear,\r\nDay(DATEADD(second, tb_user.nEndDate, convert(datetime, '1970/1/1'))) as EndDay,\r\nMonth(DATEADD(second, tb_user.nEndDate, convert(datetime, '1970/1/1'))) as EndMonth,\r\nYear(DATEADD(second, tb_user.nEndDate, convert(datetime, '1970/1/1'))) as EndYear\r\nfrom tb_user \r\nleft outer join TB_USER_CUSTOMINFO on tb_user.nUserIdn = TB_USER_CUSTOMINFO.nUserIdn\r\nwhere not exists (select ClockSystemCode from tblLanvatiaEmployee where tblLanvatiaEmployee.ClockSystemID = TB_USER.nUserIdn)\r\nand not exists (select nDepartmentIdn from TB_USER_DEPT where ExcludeFromSync = 1 and tb_user_dept.nDepartmentIdn = TB_USER.nDepartmentIdn)\r\n");
 
             // Loaded after SyncDepartments, so it includes the departments just created.
-            CNakoDepartmentList objNakoDepartmentList = new CNakoDepartmentList();
+            CLanvatiaDepartmentList objNakoDepartmentList = new CLanvatiaDepartmentList();
 
             bwMain.ReportProgress(objBiostarEmployees.RowCount, SyncBiosterProgress.UsersTotal);
             System.Threading.Thread.Sleep(1000);
@@ -573,7 +574,7 @@ namespace TorroRo_BioStarLogEntries
 
             
             
-            CNakoCustomFieldBioStarFieldList NakoCustomFieldBioStarFieldList = new CNakoCustomFieldBioStarFieldList();
+            CLanvatiaCustomFieldBioStarFieldList NakoCustomFieldBioStarFieldList = new CLanvatiaCustomFieldBioStarFieldList();
             // Offers the mapping editor when no mappings exist or DEMO is "1", then reloads the
             // mappings.
             if (NakoCustomFieldBioStarFieldList.Count == 0 || IXLEVEX.CSetting.GetValue("DEMO") == "1")
@@ -582,7 +583,7 @@ namespace TorroRo_BioStarLogEntries
                 {
                     frmEditUC frmCustomFieldMappingEdit = new frmEditUC(frmEditUC.EditType.BiostarSyncSetup);
                     frmCustomFieldMappingEdit.ShowDialog();
-                    NakoCustomFieldBioStarFieldList = new CNakoCustomFieldBioStarFieldList();
+                    NakoCustomFieldBioStarFieldList = new CLanvatiaCustomFieldBioStarFieldList();
                 }
             }
 
@@ -599,12 +600,12 @@ namespace TorroRo_BioStarLogEntries
                 // When sUserID is numeric, an employee with that ClockSystemCode also matches, so
                 // the existing record is reused rather than a new one made.
                 string sUserIDCondition = long.TryParse(objBiostarEmployees.GetCellValue(i, "sUserID"), out lUserID) ? " or \r\nClockSystemCode = " + lUserID : "";
-                objFind.ExecuteSelect("Select * from tblNakoEmployee Where ClockSystemID = " + objBiostarEmployees.GetCellValue(i, "nUserIdn") + sUserIDCondition);
+                objFind.ExecuteSelect("Select * from tblLanvatiaEmployee Where ClockSystemID = " + objBiostarEmployees.GetCellValue(i, "nUserIdn") + sUserIDCondition);
 
-                CNakoEmployee objNakoEmployee = null;
+                CLanvatiaEmployee objNakoEmployee = null;
                 if (objFind.RowCount > 0)
 		        {
-			        objNakoEmployee = new CNakoEmployee(int.Parse(objFind.GetCellValue(0,"NakoEmployeeID")));
+			        objNakoEmployee = new CLanvatiaEmployee(int.Parse(objFind.GetCellValue(0,"LanvatiaEmployeeID")));
 		        }
 
                 try
@@ -612,17 +613,17 @@ namespace TorroRo_BioStarLogEntries
                     sLabel += "1.";
                     if (objNakoEmployee == null)
                     {
-                        objNakoEmployee = new CNakoEmployee();
+                        objNakoEmployee = new CLanvatiaEmployee();
                     }
 
                     objNakoEmployee.ClockSystemID = objBiostarEmployees.GetCellValue(i, "nUserIdn");
 
-                    CNakoDepartment objNakoDepartment = objNakoDepartmentList.FirstOrDefault(x => x.ClockSystemID == objBiostarEmployees.GetCellValue(i, "nDepartmentIdn"));
+                    CLanvatiaDepartment objNakoDepartment = objNakoDepartmentList.FirstOrDefault(x => x.ClockSystemID == objBiostarEmployees.GetCellValue(i, "nDepartmentIdn"));
                     sLabel += "2.";
                     try
                     {
                         // This first save comes before the department and history rows, which take
-                        // objNakoEmployee.NakoEmployeeID.
+                        // objNakoEmployee.LanvatiaEmployeeID.
                         objNakoEmployee.Save();
                     }
                     catch (Exception ex1)
@@ -633,21 +634,21 @@ namespace TorroRo_BioStarLogEntries
                     sLabel += "3.";
                     if (objNakoDepartment != null)
                     {
-                        CNakoDepartmentNakoEmployee objNDNE = null;
+                        CLanvatiaDepartmentLanvatiaEmployee objNDNE = null;
                         // A department link is created only for an employee who has none.
-                        if (objNakoEmployee.NakoDepartmentNakoEmployees.Count == 0)
+                        if (objNakoEmployee.LanvatiaDepartmentLanvatiaEmployees.Count == 0)
                         {
                             try
                             {
-                                objNDNE = new CNakoDepartmentNakoEmployee();
+                                objNDNE = new CLanvatiaDepartmentLanvatiaEmployee();
                                 objNDNE.Date_From = new DateTime(int.Parse(objBiostarEmployees.GetCellValue(i, "StartYear")), int.Parse(objBiostarEmployees.GetCellValue(i, "StartMonth")), int.Parse(objBiostarEmployees.GetCellValue(i, "StartDay")));
                                 string DateFrom = objBiostarEmployees.GetCellValue(i, "StartYear") + "/" + objBiostarEmployees.GetCellValue(i, "StartMonth") + "/" + objBiostarEmployees.GetCellValue(i, "StartDay");
                                 if (DateTime.Parse(DateFrom).Date != new DateTime(2030, 12, 31))
                                 {
                                     objNDNE.Date_To = DateTime.Parse(DateFrom);
                                 }
-                                objNDNE.NakoDepartmentID = objNakoDepartment.NakoDepartmentID;
-                                objNDNE.NakoEmployeeID = objNakoEmployee.NakoEmployeeID;
+                                objNDNE.LanvatiaDepartmentID = objNakoDepartment.LanvatiaDepartmentID;
+                                objNDNE.LanvatiaEmployeeID = objNakoEmployee.LanvatiaEmployeeID;
                                 objNDNE.Save();
                             }
                             catch (Exception ex2)
@@ -658,14 +659,14 @@ namespace TorroRo_BioStarLogEntries
                         }
                         else
                         {
-                            objNDNE = objNakoEmployee.NakoDepartmentNakoEmployees.FirstOrDefault();
+                            objNDNE = objNakoEmployee.LanvatiaDepartmentLanvatiaEmployees.FirstOrDefault();
                         }
 
 
-                        if (objNakoEmployee.NakoEmployeeEmployementHistories.Count == 0)
+                        if (objNakoEmployee.LanvatiaEmployeeEmployementHistories.Count == 0)
                         {
-                            CNakoEmployeeEmployementHistory objNEEH = new CNakoEmployeeEmployementHistory();
-                            objNEEH.NakoEmployeeID = objNakoEmployee.NakoEmployeeID;
+                            CLanvatiaEmployeeEmployementHistory objNEEH = new CLanvatiaEmployeeEmployementHistory();
+                            objNEEH.LanvatiaEmployeeID = objNakoEmployee.LanvatiaEmployeeID;
                             objNEEH.Date_FromEmployed = objNDNE.Date_From;
                             objNEEH.Date_ToEmployed = objNDNE.Date_To;
                             try
@@ -686,56 +687,56 @@ namespace TorroRo_BioStarLogEntries
                     // Because the emptiness test sits in each condition, a built-in id whose
                     // property is already set falls through to the last branch. It is then stored
                     // as a custom field value. Custom values are also written only when empty.
-                    foreach (CNakoCustomFieldBioStarField objField in NakoCustomFieldBioStarFieldList)
+                    foreach (CLanvatiaCustomFieldBioStarField objField in NakoCustomFieldBioStarFieldList)
                     {
                         // The source column name comes from the mapping description, e.g.
                         // "CustomField3" becomes "sFieldValue3".
                         string sFieldValue = objBiostarEmployees.GetCellValue(i, objField.BioStarField.Description.Replace("CustomField", "sFieldValue"));
-                        if (objField.NakoCustomFieldID == 1 && objNakoEmployee.IDNumber == "")
+                        if (objField.LanvatiaCustomFieldID == 1 && objNakoEmployee.IDNumber == "")
                         {
                             objNakoEmployee.IDNumber = sFieldValue;
                         }
-                        else if (objField.NakoCustomFieldID == 2 && objNakoEmployee.Title == "")
+                        else if (objField.LanvatiaCustomFieldID == 2 && objNakoEmployee.Title == "")
                         {
                             objNakoEmployee.Title = sFieldValue;
                         }
-                        else if (objField.NakoCustomFieldID == 3 && objNakoEmployee.Firstname == "")
+                        else if (objField.LanvatiaCustomFieldID == 3 && objNakoEmployee.Firstname == "")
                         {
                             objNakoEmployee.Firstname = sFieldValue;
                         }
-                        else if (objField.NakoCustomFieldID == 4 && objNakoEmployee.Lastname == "")
+                        else if (objField.LanvatiaCustomFieldID == 4 && objNakoEmployee.Lastname == "")
                         {
                             objNakoEmployee.Lastname = sFieldValue;
                         }
-                        else if (objField.NakoCustomFieldID == 5 && objNakoEmployee.KnownAsName == "")
+                        else if (objField.LanvatiaCustomFieldID == 5 && objNakoEmployee.KnownAsName == "")
                         {
                             objNakoEmployee.KnownAsName = sFieldValue;
                         }
-                        else if (objField.NakoCustomFieldID == 6 && objNakoEmployee.JobGrade == "")
+                        else if (objField.LanvatiaCustomFieldID == 6 && objNakoEmployee.JobGrade == "")
                         {
                             objNakoEmployee.JobGrade = sFieldValue;
                         }
-                        else if (objField.NakoCustomFieldID == 7 && objNakoEmployee.JobTitle == "")
+                        else if (objField.LanvatiaCustomFieldID == 7 && objNakoEmployee.JobTitle == "")
                         {
                             objNakoEmployee.JobTitle = sFieldValue;
                         }
-                        else if (objField.NakoCustomFieldID == 8 && objNakoEmployee.TelNumber == "")
+                        else if (objField.LanvatiaCustomFieldID == 8 && objNakoEmployee.TelNumber == "")
                         {
                             objNakoEmployee.TelNumber = sFieldValue;
                         }
-                        else if (objField.NakoCustomFieldID == 9 && objNakoEmployee.CellNumber == "")
+                        else if (objField.LanvatiaCustomFieldID == 9 && objNakoEmployee.CellNumber == "")
                         {
                             objNakoEmployee.CellNumber = sFieldValue;
                         }
-                        else if (objField.NakoCustomFieldID == 10 && objNakoEmployee.FaxNumber == "")
+                        else if (objField.LanvatiaCustomFieldID == 10 && objNakoEmployee.FaxNumber == "")
                         {
                             objNakoEmployee.FaxNumber = sFieldValue;
                         }
-                        else if (objField.NakoCustomFieldID == 11 && objNakoEmployee.Email == "")
+                        else if (objField.LanvatiaCustomFieldID == 11 && objNakoEmployee.Email == "")
                         {
                             objNakoEmployee.Email = sFieldValue;
                         }
-                        else if (objField.NakoCustomFieldID == 12 && objNakoEmployee.Date_BirthDate.Date == new DateTime(1900, 1, 1).Date)
+                        else if (objField.LanvatiaCustomFieldID == 12 && objNakoEmployee.Date_BirthDate.Date == new DateTime(1900, 1, 1).Date)
                         {
                             try
                             {
@@ -746,25 +747,25 @@ namespace TorroRo_BioStarLogEntries
                                 MessageBox.Show("error on birthdate");
                             }
                         }
-                        else if (objField.NakoCustomFieldID == 13 && objNakoEmployee.ClockSystemCode == "")
+                        else if (objField.LanvatiaCustomFieldID == 13 && objNakoEmployee.ClockSystemCode == "")
                         {
                             objNakoEmployee.ClockSystemCode = sFieldValue;
                         }
-                        else if (objField.NakoCustomFieldID == 14 && objNakoEmployee.FirstnameAndSurname == "")
+                        else if (objField.LanvatiaCustomFieldID == 14 && objNakoEmployee.FirstnameAndSurname == "")
                         {
                             objNakoEmployee.FirstnameAndSurname = sFieldValue;
                         }
-                        else if (objField.NakoCustomFieldID == 15 && objNakoEmployee.VIPCompanyID == "")
+                        else if (objField.LanvatiaCustomFieldID == 15 && objNakoEmployee.VIPCompanyID == "")
                         {
                             objNakoEmployee.VIPCompanyID = sFieldValue;
                         }
-                        else if (objField.NakoCustomFieldID == 16 && objNakoEmployee.VIPEmployeeID == "")
+                        else if (objField.LanvatiaCustomFieldID == 16 && objNakoEmployee.VIPEmployeeID == "")
                         {
                             objNakoEmployee.VIPEmployeeID = sFieldValue;
                         }
                         else
                         {
-                            CNakoEmployeeCustomField objNakoEmployeeCustomField = new CNakoEmployeeCustomField(objNakoEmployee.NakoEmployeeID, objField.NakoCustomFieldID);
+                            CLanvatiaEmployeeCustomField objNakoEmployeeCustomField = new CLanvatiaEmployeeCustomField(objNakoEmployee.LanvatiaEmployeeID, objField.LanvatiaCustomFieldID);
                             if (objNakoEmployeeCustomField.Value == "")
                             {
                                 objNakoEmployeeCustomField.Value = sFieldValue;
@@ -774,7 +775,7 @@ namespace TorroRo_BioStarLogEntries
                                 }
                                 catch
                                 {
-                                    MessageBox.Show("error on field " + objNakoEmployeeCustomField.NakoCustomField.Name);
+                                    MessageBox.Show("error on field " + objNakoEmployeeCustomField.LanvatiaCustomField.Name);
                                 }
                             }
                         }
@@ -840,8 +841,8 @@ namespace TorroRo_BioStarLogEntries
             DateTime rafinish = DateTime.Now.AddMinutes(1);
 
 
-            CNakoReaderList NakoReaderList = new CNakoReaderList(false);
-            NakoReaderList.AddFilter(CNakoReader.Fields.IsActive, FieldComparer.Equal, true);
+            CLanvatiaReaderList NakoReaderList = new CLanvatiaReaderList(false);
+            NakoReaderList.AddFilter(CLanvatiaReader.Fields.IsDisabled, FieldComparer.Equal, false);
             NakoReaderList.Reload();
 
             string stadtadd = "";
@@ -860,7 +861,7 @@ namespace TorroRo_BioStarLogEntries
             string ClockInID = CSetting.GetValue("ClockInID");
             string ClockOutID = CSetting.GetValue("ClockOutID");
 
-            foreach (CNakoReader objNakoReader in NakoReaderList)
+            foreach (CLanvatiaReader objNakoReader in NakoReaderList)
             {
                 stadtadd = stadtadd + " or (nTNAEvent = 255  and (nIsUseTA = 1 or (nIsUseTA = 0 and \r\n(nEventIdn = 55 or \r\nnEventIdn = 47 or\r\nnEventIdn = 43 or\r\nnEventIdn = 44 or\r\nnEventIdn = 45 or\r\nnEventIdn = 46 or\r\nnEventIdn = 47 or\r\nnEventIdn = 48 or\r\nnEventIdn = 49 or\r\nnEventIdn = 39 \r\n\r\n)\r\n)) and TB_EVENT_LOG.nReaderIdn = " + objNakoReader.ClockSystemID + ")";
                 staddtModify = staddtModify + " or (nTNAEvent = 255 and TB_EVENT_LOG_MODIFY.nReaderIdn = " + objNakoReader.ClockSystemID + ")";

@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using IXLEVEX.Class.Global;
 using System.Windows.Forms;
-using IXLEVEX.Class.DataConnect;
-using IXLEVEX.Database;
-using IXLEVEX.Database.DataMembers;
 using System.Data.SqlClient;
 
 namespace IXLEVEX.Class.DataBaseUpdate
@@ -698,6 +695,34 @@ where " + sIDField + " " + sWhere);
                 
             }
         }
+        /// <summary>
+        /// The update run at the start, before anything else reads the database: vs1231 (whose
+        /// checks make a repeat run change nothing), then the queries of the later versions, each
+        /// run once (AddUpdateValues keys them in tblSetting).
+        /// </summary>
+        public static void RunUpdates()
+        {
+            new IXLEVEX.General.Updates.vs1231();
+            AddUpdateValues("0211", new IXLEVEX.General.Updates.vs0211().Queries);
+            AddUpdateValues("0213", new IXLEVEX.General.Updates.vs0213().Queries);
+            AddUpdateValues("0214", new IXLEVEX.General.Updates.vs0214().Queries);
+            AddUpdateValues("0221", new IXLEVEX.General.Updates.vs0221().Queries);
+            AddUpdateValues("0228", new IXLEVEX.General.Updates.vs0228().Queries);
+            foreach (string sQuery in Queries)
+            {
+                CAccess objDataAccess = new CAccess();
+                objDataAccess.ExecuteUpdate(sQuery);
+            }
+        }
+
+        private static void AddUpdateValues(string sVersion, List<string> lstQueries)
+        {
+            for (int i = 0; i < lstQueries.Count; i++)
+            {
+                AddUpdateValues(lstQueries[i], sVersion, i.ToString());
+            }
+        }
+
         public static void AddUpdate(List<string> lstQueries, string sQuery)
         {
             lstQueries.Add(sQuery);

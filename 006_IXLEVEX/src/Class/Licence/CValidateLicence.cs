@@ -412,15 +412,15 @@ namespace IXLEVEX.Class.Licence
             try
             {
                 if (
-                   CSetting.GetValue(sCODE + sYear) != "" &&
-                   myEncryption.DecreyptText(CSetting.GetValue(sCODE + sYear)) != ""
-                   && CSetting.GetValue(sCODE + sMonth) != ""
-                   && myEncryption.DecreyptText(CSetting.GetValue(sCODE + sMonth)) != ""
-                   && CSetting.GetValue(sCODE + sDay) != ""
-                   && myEncryption.DecreyptText(CSetting.GetValue(sCODE + sDay)) != ""
+                   CSetting.GetValue(sYear) != "" &&
+                   myEncryption.DecreyptText(CSetting.GetValue(sYear)) != ""
+                   && CSetting.GetValue(sMonth) != ""
+                   && myEncryption.DecreyptText(CSetting.GetValue(sMonth)) != ""
+                   && CSetting.GetValue(sDay) != ""
+                   && myEncryption.DecreyptText(CSetting.GetValue(sDay)) != ""
                    )
                 {
-                    DateTime dt = new DateTime(int.Parse(CSetting.GetValue(sCODE + sYear)), int.Parse(CSetting.GetValue(sCODE + sMonth)), int.Parse(CSetting.GetValue(sCODE + sDay)));
+                    DateTime dt = new DateTime(int.Parse(myEncryption.DecreyptText(CSetting.GetValue(sYear))), int.Parse(myEncryption.DecreyptText(CSetting.GetValue(sMonth))), int.Parse(myEncryption.DecreyptText(CSetting.GetValue(sDay))));
                     if (dt.Date > DateTime.Now.Date)
                     {
                         return true;

@@ -28,7 +28,18 @@ namespace IXLEVEX.Class.Printing
             H3,
             H4,
             p,
-            pSmall
+            pSmall,
+            plain_12,
+            bold_10,
+            bold_14,
+            ds7p,
+            ds8p,
+            ds14,
+            Value,
+            Text,
+            Heading,
+            HeadingBold,
+            TitleBold
         }
 
         public enum eRecordType
@@ -443,11 +454,11 @@ namespace IXLEVEX.Class.Printing
             rowCount = dt.Rows.Count;
             totalCells = (colCount * rowCount) + colCount;
 
-            // The totals array is resized only on page 1, so sums keep accumulating when a table
-            // continues onto later pages.
-            if (Pages == 1)
+            // The totals array is resized when a table starts, so sums keep accumulating when a
+            // table continues onto later pages.
+            if (ReportRowCount == 0)
             {
-                //ReDim only during the first page
+                //ReDim only when the table starts
                 this.ReDim(ref TotCol, colCount);
             }
             if (iPrintableWidth == 0)

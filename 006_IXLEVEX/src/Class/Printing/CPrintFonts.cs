@@ -26,6 +26,26 @@ namespace IXLEVEX.Class.Printing
                     return new Font("Lucida Console", 9, FontStyle.Regular);
                 case CPrintController.eFontType.pSmall:
                     return new Font("Lucida Console", 8, FontStyle.Regular);
+                case CPrintController.eFontType.plain_12:
+                    return new Font("Lucida Console", 12, FontStyle.Regular);
+                case CPrintController.eFontType.bold_10:
+                    return new Font("Lucida Console", 10, FontStyle.Bold);
+                case CPrintController.eFontType.bold_14:
+                    return new Font("Lucida Console", 14, FontStyle.Bold);
+                case CPrintController.eFontType.ds7p:
+                    return new Font("Lucida Console", 7, FontStyle.Regular);
+                case CPrintController.eFontType.ds8p:
+                    return new Font("Lucida Console", 8, FontStyle.Regular);
+                case CPrintController.eFontType.ds14:
+                    return new Font("Lucida Console", 14, FontStyle.Bold);
+                case CPrintController.eFontType.Value:
+                case CPrintController.eFontType.Text:
+                    return new Font("Lucida Console", 9, FontStyle.Regular);
+                case CPrintController.eFontType.Heading:
+                case CPrintController.eFontType.TitleBold:
+                    return new Font("Lucida Console", 12, FontStyle.Bold);
+                case CPrintController.eFontType.HeadingBold:
+                    return new Font("Lucida Console", 10, FontStyle.Bold);
                 default:
                     return new Font("Lucida Console", 10, FontStyle.Regular);
             }

@@ -7,7 +7,6 @@ using System.ComponentModel;
 using System.Data;
 using IXLEVEX.Class.Global;
 using IXLEVEX.Class.CustomEntities;
-using IXLEVEX_Library.Class.Logic.Reporting;
 
 
 namespace IXLEVEX.Class.Reporting

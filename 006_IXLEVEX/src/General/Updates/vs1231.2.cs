@@ -66,12 +66,12 @@ create table tblSMSMessage
 	SMSMessageStatusID		int				null,
 	Date_Created			datetime		null,
 	Date_Sent				datetime		null,
-	From_NakoUserID			int				null,
+	From_LanvatiaUserID			int				null,
 	To_SMSContactID			int				null,
-	To_NakoUserID			int				null,
-	To_NakoEmployeeID		int				null,
+	To_LanvatiaUserID			int				null,
+	To_LanvatiaEmployeeID		int				null,
 	To_SMSGroupID			int				null,
-	To_NakoDepartmentID		int				null,
+	To_LanvatiaDepartmentID		int				null,
 	Number_From				varchar(20)		null,
 	Number_To				varchar(20)		null,
 	[Message]				varchar(500)	null,
@@ -92,12 +92,12 @@ create table tblSMSDistributionOption
 "
                 },
                 {
-                    "tblSMSDistributionOptionNakoUser", 
+                    "tblSMSDistributionOptionLanvatiaUser", 
                     @"
-create table tblSMSDistributionOptionNakoUser
+create table tblSMSDistributionOptionLanvatiaUser
 (
 	SMSDistributionOptionID			int				not null,
-	NakoUserID						int				not null,
+	LanvatiaUserID						int				not null,
 	CustomValue						int				null
 )
 "
@@ -282,11 +282,11 @@ create table tblTnAEventCode
 "
                 }, 
                 {
-                    "tblNakoUser", 
+                    "tblLanvatiaUser", 
                     @"
-create table tblNakoUser
+create table tblLanvatiaUser
 (
-	NakoUserID		int				PRIMARY KEY,
+	LanvatiaUserID		int				PRIMARY KEY,
 	Firstname		nvarchar(75)	NULL,
 	Lastname		nvarchar(75)	NULL,
 	Username		nvarchar(75)	NULL,
@@ -307,11 +307,11 @@ create table tblPageAccess
 "
                 }, 
                 {
-                    "tblNakoUserPageAccess", 
+                    "tblLanvatiaUserPageAccess", 
                     @"
-create table tblNakoUserPageAccess
+create table tblLanvatiaUserPageAccess
 (
-	NakoUserID			int		NOT NULL,
+	LanvatiaUserID			int		NOT NULL,
 	PageAccessID		int		NOT NULL
 )
 "
@@ -385,24 +385,24 @@ create table tblLogEntryEvent
 "
                 }, 
                 {
-                    "tblNakoDepartment", 
+                    "tblLanvatiaDepartment", 
                     @"
-create table tblNakoDepartment
+create table tblLanvatiaDepartment
 (
-	NakoDepartmentID			int				Primary Key,
+	LanvatiaDepartmentID			int				Primary Key,
 	ClockSystemID				nvarchar(40)	null,
-	ParentNakoDepartmentID		int				NULL,
+	ParentLanvatiaDepartmentID		int				NULL,
 	[Name]						nvarchar(100)	NULL,
 	DisplayName					nvarchar(100)	NULL
 )
 "
                 }, 
                 {
-                    "tblNakoEmployee", 
+                    "tblLanvatiaEmployee", 
                     @"
-create table tblNakoEmployee
+create table tblLanvatiaEmployee
 (
-	NakoEmployeeID				int				Primary Key,
+	LanvatiaEmployeeID				int				Primary Key,
 	ClockSystemID				nvarchar(40)	NULL,
 	EmployeeCode				nvarchar(50)	NULL,
 	IDNumber					nvarchar(50)	NULL,
@@ -421,25 +421,25 @@ create table tblNakoEmployee
 "
                 }, 
                 {
-                    "tblNakoDepartmentNakoEmployee", 
+                    "tblLanvatiaDepartmentLanvatiaEmployee", 
                     @"
-create table tblNakoDepartmentNakoEmployee
+create table tblLanvatiaDepartmentLanvatiaEmployee
 (
-	NakoDepartmentNakoEmployeeID		int			Primary Key,
-	NakoDepartmentID					int			NULL,
-	NakoEmployeeID						int			NULL,
+	LanvatiaDepartmentLanvatiaEmployeeID		int			Primary Key,
+	LanvatiaDepartmentID					int			NULL,
+	LanvatiaEmployeeID						int			NULL,
 	Date_From							datetime	NULL,
 	Date_To								datetime	NULL
 )
 "
                 }, 
                 {
-                    "tblNakoEmployeeEmployementHistory", 
+                    "tblLanvatiaEmployeeEmployementHistory", 
                     @"
-create table tblNakoEmployeeEmployementHistory
+create table tblLanvatiaEmployeeEmployementHistory
 (
-	NakoEmployeeEmployementHistoryID			int				PRIMARY KEY,
-	NakoEmployeeID								int				NULL,
+	LanvatiaEmployeeEmployementHistoryID			int				PRIMARY KEY,
+	LanvatiaEmployeeID								int				NULL,
 	Date_FromEmployed							datetime		NULL,
 	Date_ToEmployed								datetime		NULL,
 	CancelReason								text			NULL
@@ -447,22 +447,22 @@ create table tblNakoEmployeeEmployementHistory
 "
                 }, 
                 {
-                    "tblNakoCustomField", 
+                    "tblLanvatiaCustomField", 
                     @"
-create table tblNakoCustomField
+create table tblLanvatiaCustomField
 (
-	NakoCustomFieldID			int				PRIMARY KEY,
+	LanvatiaCustomFieldID			int				PRIMARY KEY,
 	[Name]						nvarchar(150)	NULL
 )
 "
                 }, 
                 {
-                    "tblNakoEmployeeCustomField", 
+                    "tblLanvatiaEmployeeCustomField", 
                     @"
-create table tblNakoEmployeeCustomField
+create table tblLanvatiaEmployeeCustomField
 (
-	NakoEmployeeID				int				NOT NULL,
-	NakoCustomFieldID			int				NOT NULL,
+	LanvatiaEmployeeID				int				NOT NULL,
+	LanvatiaCustomFieldID			int				NOT NULL,
 	[Value]						text			NULL
 )
 "
@@ -478,34 +478,34 @@ create table tblBioStarField
 "
                 }, 
                 {
-                    "tblNakoCustomFieldBioStarField", 
+                    "tblLanvatiaCustomFieldBioStarField", 
                     @"
-create table tblNakoCustomFieldBioStarField
+create table tblLanvatiaCustomFieldBioStarField
 (
-	NakoCustomFieldID		int				NOT NULL,
+	LanvatiaCustomFieldID		int				NOT NULL,
 	BioStarFieldID			int				NOT NULL
 )
 "
                 }, 
                 {
-                    "tblNakoUserNakoDepartment", 
+                    "tblLanvatiaUserLanvatiaDepartment", 
                     @"
-create table tblNakoUserNakoDepartment
+create table tblLanvatiaUserLanvatiaDepartment
 (
-	NakoUserNakoDepartmentID	INT		Primary Key,
-	NakoUserID					int		NULL,
-	NakoDepartmentID			int		NULL
+	LanvatiaUserLanvatiaDepartmentID	INT		Primary Key,
+	LanvatiaUserID					int		NULL,
+	LanvatiaDepartmentID			int		NULL
 )
 "
                 }, 
                 {
-                    "tblExportBatchNakoDepartment", 
+                    "tblExportBatchLanvatiaDepartment", 
                     @"
-create table tblExportBatchNakoDepartment
+create table tblExportBatchLanvatiaDepartment
 (
-	ExportBatchNakoDepartmentID		int				PRIMARY KEY,
+	ExportBatchLanvatiaDepartmentID		int				PRIMARY KEY,
 	ExportBatchID					int				NULL,
-	NakoDepartmentID				int				NULL
+	LanvatiaDepartmentID				int				NULL
 )
 "
                 }, 
@@ -532,7 +532,7 @@ create table tblExportBatchRunExportBatchColumn
 (
 	ExportBatchRunExportBatchColumnID			int			Primary Key,
 	ExportBatchRunID							int			References tblExportBatchRun (ExportBatchRunID),
-	NakoEmployeeID								int			References tblNakoEmployee (NakoEmployeeID),
+	LanvatiaEmployeeID								int			References tblLanvatiaEmployee (LanvatiaEmployeeID),
 	ExportBatchColumnID							int			References tblExportBatchColumn (ExportBatchColumnID),
 	Date_LastCalculated							datetime	not null,
 	Total										float		not null
@@ -540,22 +540,22 @@ create table tblExportBatchRunExportBatchColumn
 "
                 }, 
                 {
-                    "tblNakoCustomFieldVIPColumn", 
+                    "tblLanvatiaCustomFieldVIPColumn", 
                     @"
-create table tblNakoCustomFieldVIPColumn
+create table tblLanvatiaCustomFieldVIPColumn
 (
-	NakoCustomFieldVIPColumnID	int				PRIMARY KEY,
+	LanvatiaCustomFieldVIPColumnID	int				PRIMARY KEY,
 	VIPPayrolCompanyID			int				NULL,	
 	VIPColumnID					int				NULL,
-	NakoCustomFieldID			int				NULL
+	LanvatiaCustomFieldID			int				NULL
 )"
                 }, 
                 {
-                    "tblNakoReportField", 
+                    "tblLanvatiaReportField", 
                     @"
-create table tblNakoReportField
+create table tblLanvatiaReportField
 (
-	NakoReportFieldID		INT		Primary Key,
+	LanvatiaReportFieldID		INT		Primary Key,
 	Description				nvarchar(100)		NULL
 )
 "
@@ -568,17 +568,17 @@ create table tblReportCustomField
 	ReportCustomFieldID		int				Primary Key,
 	FieldNumber				int				NULL,
 	Title					nvarchar(75)	NULL,
-	NakoReportFieldID		int				NULL,
-	NakoCustomFieldID		int				NULL
+	LanvatiaReportFieldID		int				NULL,
+	LanvatiaCustomFieldID		int				NULL
 )
 "
                 }, 
                 {
-                    "tblNakoReader", 
+                    "tblLanvatiaReader", 
                     @"
-create table tblNakoReader
+create table tblLanvatiaReader
 (
-	NakoReaderID			int				PRIMARY KEY,
+	LanvatiaReaderID			int				PRIMARY KEY,
 	ClockSystemID			int				NULL,
 	Name					nvarchar(150)	NULL,
 	Synchronize255Fields	bit				NULL,
@@ -610,7 +610,7 @@ CREATE TABLE tblFixedHoliday
 create table tblSMSContact
 (
 	SMSContactID			int				Primary Key,
-	NakoUserID				int				NULL,
+	LanvatiaUserID				int				NULL,
 	[Name]					varchar(100)	NULL,
 	[Surname]				varchar(100)	null,
 	[Initials]				varchar(15)		null,
@@ -644,29 +644,29 @@ create table tblSMSGroupSMSContact
 "
                         }, 
                         { 
-                            "tblSMSGroupNakoUser", @"
-create table tblSMSGroupNakoUser
+                            "tblSMSGroupLanvatiaUser", @"
+create table tblSMSGroupLanvatiaUser
 (
 	SMSGroupID			int				NOT NULL,
-	NakoUserID			int				NOT NULL
+	LanvatiaUserID			int				NOT NULL
 )
 "
                         }, 
                         { 
-                            "tblSMSGroupNakoDepartment", @"
-create table tblSMSGroupNakoDepartment
+                            "tblSMSGroupLanvatiaDepartment", @"
+create table tblSMSGroupLanvatiaDepartment
 (
 	SMSGroupID			int				NOT NULL,
-	NakoDepartmentID	int				NOT NULL
+	LanvatiaDepartmentID	int				NOT NULL
 )
 "
                         }, 
                         { 
-                            "tblSMSGroupNakoEmployee", @"
-create table tblSMSGroupNakoEmployee
+                            "tblSMSGroupLanvatiaEmployee", @"
+create table tblSMSGroupLanvatiaEmployee
 (
 	SMSGroupID			int				NOT NULL,
-	NakoEmployeeID		int				NOT NULL
+	LanvatiaEmployeeID		int				NOT NULL
 )
 "
                         }, 
@@ -687,7 +687,7 @@ create table tblAbsenteeismReason
 create table tblAbsenteeism
 (
 	AbsenteeismID			int			Primary Key,
-	NakoEmployeeID			int			References tblNakoEmployee (NakoEmployeeID),
+	LanvatiaEmployeeID			int			References tblLanvatiaEmployee (LanvatiaEmployeeID),
 	Date_Absent				datetime	not null,
 	AbsenteeismReasonID		int			References tblAbsenteeismReason (AbsenteeismReasonID),
 	ShiftID					int			References tblShift (ShiftID),
@@ -696,11 +696,11 @@ create table tblAbsenteeism
 )"
                         }, 
                         { 
-                            "tblNakoForm", 
+                            "tblLanvatiaForm", 
                             @"
-create table tblNakoForm
+create table tblLanvatiaForm
 (
-	NakoFormID					int			Primary Key,
+	LanvatiaFormID					int			Primary Key,
 	Name						varchar(150)	null,
 	FormName					varchar(150)	null,
 	LinkDisplayText				varchar(150)	null,
@@ -709,12 +709,12 @@ create table tblNakoForm
 )"
                         }, 
                         { 
-                            "tblNakoFormNakoUser", 
+                            "tblLanvatiaFormLanvatiaUser", 
                             @"
-create table tblNakoFormNakoUser
+create table tblLanvatiaFormLanvatiaUser
 (
-	NakoFormID					int			not null References tblNakoForm (NakoFormID),
-	NakoUserID					int			not null references tblNakoUser (NakoUserID),
+	LanvatiaFormID					int			not null References tblLanvatiaForm (LanvatiaFormID),
+	LanvatiaUserID					int			not null references tblLanvatiaUser (LanvatiaUserID),
 	[Weight]					float		null	
 )"
                         }, 
@@ -752,7 +752,7 @@ create table tblExportBatchRunLastShift
 create table tblLogEntryInstance
 (
 	LogEntryInstanceID				int			Primary Key,
-	NakoEmployeeID					int			References tblNakoEmployee (NakoEmployeeID),
+	LanvatiaEmployeeID					int			References tblLanvatiaEmployee (LanvatiaEmployeeID),
 	StartLogEntryID					int			References tblLogEntry (LogEntryID),
 	EndLogEntryID					int			References tblLogEntry (LogEntryID),
 	ShiftID							int			References tblShift (ShiftID),
@@ -778,7 +778,7 @@ create table tblLogEntryInstance
 create table tblLogEntryDailySummary
 (
 	LogEntryDailySummaryID			int		Primary Key,
-	NakoEmployeeID					int		References tblNakoEmployee (NakoEmployeeID),
+	LanvatiaEmployeeID					int		References tblLanvatiaEmployee (LanvatiaEmployeeID),
 	ShiftID							int		References tblShift (ShiftID),
 	RegistryDate					datetime	null,
 	TotalTime						float		null,
@@ -827,7 +827,7 @@ create table tblLogEntryLog
 (
 	LogEntryLogID				int			Primary Key,
 	LogEntryID					int			References tblLogEntry (LogEntryID),
-	NakoUserID					int			References tblNakoUser (NakoUserID),
+	LanvatiaUserID					int			References tblLanvatiaUser (LanvatiaUserID),
 	LogEntryLogTypeID			int			References tblLogEntryLogType (LogEntryLogTypeID),
 	DateModified				datetime	not null,
 	[Description]				varchar(450)	not null,
@@ -841,8 +841,8 @@ create table tblExportBatchRunDepartmentStatus
 (
 	ExportBatchRunDepartmentStatusID		int			Primary Key,
 	ExportBatchRunID						int			References tblExportBatchRun (ExportBatchRunID),
-	NakoDepartmentID						int			References tblNakoDepartment (NakoDepartmentID),	
-	NakoUserID								int			References tblNakoUser (NakoUSerID),
+	LanvatiaDepartmentID						int			References tblLanvatiaDepartment (LanvatiaDepartmentID),	
+	LanvatiaUserID								int			References tblLanvatiaUser (LanvatiaUSerID),
 	IsApproved				bit			not null,
 	DateApproved			datetime	not null
 )"
@@ -854,7 +854,7 @@ create table tblExportBatchRunColumnUpdate
 (
 	ExportBatchRunColumnUpdateID			int		Primary Key,
 	ExportBatchRunExportBatchColumnID		int		References tblExportBatchRunExportBatchColumn (ExportBatchRunExportBatchColumnID),
-	NakoUserID				int		References tblNakoUser (NakoUserID),
+	LanvatiaUserID				int		References tblLanvatiaUser (LanvatiaUserID),
 	DateModified			datetime not null,
 	ValuePreEdit			varchar(150) not null,
 	ValuePostEdit			varchar(150)	not null
@@ -877,7 +877,7 @@ create table tblUserReportSetup
 	UserReportSetupID		int			Primary Key,
 	Name					varchar(150)	null,
 	[Description]			varchar(450)	null,
-	NakoUserID				int				null
+	LanvatiaUserID				int				null
 )"
                         }, 
                         { 
@@ -930,11 +930,11 @@ create table tblUserReportShiftColumn
 "
                         }, 
                         { 
-                            "tblNakoFile", 
+                            "tblLanvatiaFile", 
                             @"
-create table tblNakoFile
+create table tblLanvatiaFile
 (
-	NakoFileID					int				Primary Key,
+	LanvatiaFileID					int				Primary Key,
 	[Name]						varchar(250)	null,
 	[Description]				text			null,
 	[FileName]					varchar(150)	null,
@@ -948,23 +948,23 @@ create table tblNakoFile
 )	"
                         }, 
                         { 
-                            "tblNakoFileNakoUserVersion", @"
-create table tblNakoFileNakoUserVersion
+                            "tblLanvatiaFileLanvatiaUserVersion", @"
+create table tblLanvatiaFileLanvatiaUserVersion
 (
-	NakoFileID					int			not null References tblNakoFile (NakoFileID),
-	NakoUserID					int			not null REferences tblNakoUser (NakoUserID),
+	LanvatiaFileID					int			not null References tblLanvatiaFile (LanvatiaFileID),
+	LanvatiaUserID					int			not null REferences tblLanvatiaUser (LanvatiaUserID),
 	DateLastDownload			datetime	not null,
 	LatestLocalVersion			float		not null
 )"
                         }, 
                         { 
-                            "tblNakoFileLog", 
+                            "tblLanvatiaFileLog", 
                             @"
-create table tblNakoFileLog
+create table tblLanvatiaFileLog
 (
-	NakoFileLogID				int				Primary Key,
-	NakoFileID					int				References tblNakoFile (NakoFileID),
-	NakoUserID					int				References tblNakoUser (NakoUserID),
+	LanvatiaFileLogID				int				Primary Key,
+	LanvatiaFileID					int				References tblLanvatiaFile (LanvatiaFileID),
+	LanvatiaUserID					int				References tblLanvatiaUser (LanvatiaUserID),
 	DateModified				datetime		null,
 	[Name]						varchar(250)	null,
 	[Description]				text			null,
@@ -974,12 +974,12 @@ create table tblNakoFileLog
 )"
                         }, 
                         { 
-                            "tblLeaveNakoFile", 
+                            "tblLeaveLanvatiaFile", 
                             @"
-            create table tblLeaveNakoFile
+            create table tblLeaveLanvatiaFile
 (
 	LeaveID					int			not null References tblLeave (LeaveID),
-	NakoFileID				int			not null REferences tblNakoFile (NakoFileID)
+	LanvatiaFileID				int			not null REferences tblLanvatiaFile (LanvatiaFileID)
 )"
                         }, 
                         { 
@@ -992,7 +992,7 @@ create table tblDayList
 	[Description]				varchar(450)	null,
 	DateCreated					varchar(150)	null,
 	IsSystemList				bit				null,
-	NakoUserID					int				References tblNakoUser (NakoUserID)
+	LanvatiaUserID					int				References tblLanvatiaUser (LanvatiaUserID)
 )
 "
                         }, 
@@ -1009,50 +1009,50 @@ create table tblDayListDay
 )"
                         }, 
                         { 
-                            "tblNakoEmployeeNakoFile", 
+                            "tblLanvatiaEmployeeLanvatiaFile", 
                             @"
-create table tblNakoEmployeeNakoFile
+create table tblLanvatiaEmployeeLanvatiaFile
 (
-	NakoEmployeeID					int			not null References tblNakoEmployee (NakoEmployeeID),
-	NakoFileID				int			not null REferences tblNakoFile (NakoFileID)
+	LanvatiaEmployeeID					int			not null References tblLanvatiaEmployee (LanvatiaEmployeeID),
+	LanvatiaFileID				int			not null REferences tblLanvatiaFile (LanvatiaFileID)
 )"
                         }, 
                         { 
-                            "tblNakoFileTypeSection", 
+                            "tblLanvatiaFileTypeSection", 
                             @"
-create table tblNakoFileTypeSection
+create table tblLanvatiaFileTypeSection
 (
-	NakoFileTypeSectionID		int			Primary Key,
+	LanvatiaFileTypeSectionID		int			Primary Key,
 	Description					varchar(150)	null
 )
 "
                         }, 
                         { 
-                            "tblNakoFileType", @"
-create table tblNakoFileType
+                            "tblLanvatiaFileType", @"
+create table tblLanvatiaFileType
 (
-	NakoFileTypeID			int			Primary Key,
-	NakoFileTypeSectionID	int			References tblNakoFileTypeSection (NakoFileTypeSectionID),
+	LanvatiaFileTypeID			int			Primary Key,
+	LanvatiaFileTypeSectionID	int			References tblLanvatiaFileTypeSection (LanvatiaFileTypeSectionID),
 	[Name]					varchar(150)	null,
 	[Description]			varchar(150)	null
 )"
                         }, 
                         { 
-                            "tblNakoDepartmentNakoFile", 
+                            "tblLanvatiaDepartmentLanvatiaFile", 
                             @"
-create table tblNakoDepartmentNakoFile
+create table tblLanvatiaDepartmentLanvatiaFile
 (
-	NakoDepartmentID		int			not null References tblNakoDepartment (NakoDepartmentID),
-	NakoFileID				int			not null REferences tblNakoFile (NakoFileID)
+	LanvatiaDepartmentID		int			not null References tblLanvatiaDepartment (LanvatiaDepartmentID),
+	LanvatiaFileID				int			not null REferences tblLanvatiaFile (LanvatiaFileID)
 )"
                         }, 
                         { 
-                            "tblNakoUserNakoFile", 
+                            "tblLanvatiaUserLanvatiaFile", 
                             @"
-create table tblNakoUserNakoFile
+create table tblLanvatiaUserLanvatiaFile
 (
-	NakoUserID		int			not null References tblNakoUser (NakoUserID),
-	NakoFileID				int			not null REferences tblNakoFile (NakoFileID)
+	LanvatiaUserID		int			not null References tblLanvatiaUser (LanvatiaUserID),
+	LanvatiaFileID				int			not null REferences tblLanvatiaFile (LanvatiaFileID)
 )"
                         }, 
                         { 
@@ -1073,41 +1073,41 @@ create table tblExportBatchRunStatus
 	ExportBatchRunID				int			References tblExportBatchRun (ExportBatchRunID),
 	BatchRunStatusID				int			References tblBatchRunStatus (BatchRunStatusID),
 	Date_Logged						datetime	not null,
-	LoggedByNakoUserID				int			References tblNakoUser (NakoUserID),
+	LoggedByLanvatiaUserID				int			References tblLanvatiaUser (LanvatiaUserID),
 	Comments						text		null
 )
 "
                         }, 
                         { 
-                            "tblNakoUserNakoDepartmentApprove", 
+                            "tblLanvatiaUserLanvatiaDepartmentApprove", 
                             @"
-create table tblNakoUserNakoDepartmentApprove
+create table tblLanvatiaUserLanvatiaDepartmentApprove
 (
-	NakoUserNakoDepartmentApproveID			int			Primary Key,
-	NakoUserID								int			References tblNakoUser (NakoUserID),
-	NakoDepartmentID						int			References tblNakoDepartment (NakoDepartmentID)
+	LanvatiaUserLanvatiaDepartmentApproveID			int			Primary Key,
+	LanvatiaUserID								int			References tblLanvatiaUser (LanvatiaUserID),
+	LanvatiaDepartmentID						int			References tblLanvatiaDepartment (LanvatiaDepartmentID)
 )
 "
                         }, 
                         { 
-                            "tblNakoEmployeeCalculationLog", 
+                            "tblLanvatiaEmployeeCalculationLog", 
                             @"
-create table tblNakoEmployeeCalculationLog
+create table tblLanvatiaEmployeeCalculationLog
 (
-	NakoEmployeeCalculationLogID		int			Primary Key,
-	NakoEmployeeID						int			References tblNakoEmployee (NakoEmployeeID),
+	LanvatiaEmployeeCalculationLogID		int			Primary Key,
+	LanvatiaEmployeeID						int			References tblLanvatiaEmployee (LanvatiaEmployeeID),
 	DateLogged							datetime	null,
 	LogValue							text		null
 )
 "
                         }, 
                         { 
-                            "tblEmployeeDataReportNakoCustomField", 
+                            "tblEmployeeDataReportLanvatiaCustomField", 
                             @"
-create table tblEmployeeDataReportNakoCustomField
+create table tblEmployeeDataReportLanvatiaCustomField
 (
-	NakoUserID								int			not null References tblNakoUser (NakoUserID),
-	NakoCustomFieldID						int			not null References tblNakoCustomField (NakoCustomFieldID)
+	LanvatiaUserID								int			not null References tblLanvatiaUser (LanvatiaUserID),
+	LanvatiaCustomFieldID						int			not null References tblLanvatiaCustomField (LanvatiaCustomFieldID)
 )
 "
                         }, 
@@ -1121,12 +1121,12 @@ create table tblErrorType
 )"
                         }, 
                         { 
-                            "tblNakoEmployeeError", 
+                            "tblLanvatiaEmployeeError", 
                             @"
-create table tblNakoEmployeeError
+create table tblLanvatiaEmployeeError
 (
-	NakoEmployeeErrorID			int		Primary Key,
-	NakoEmployeeID				int		References tblNakoEmployee (NakoEmployeeID),
+	LanvatiaEmployeeErrorID			int		Primary Key,
+	LanvatiaEmployeeID				int		References tblLanvatiaEmployee (LanvatiaEmployeeID),
 	ErrorTypeID					int		References tblErrorType (ErrorTypeID),
 	ErrorDate					datetime	not null,
 	IsLocked					bit			null
@@ -1134,11 +1134,11 @@ create table tblNakoEmployeeError
 "
                         }, 
                         { 
-                            "tblNakoEmployeeExportBatchRunLog", 
+                            "tblLanvatiaEmployeeExportBatchRunLog", 
                             @"
-create table tblNakoEmployeeExportBatchRunLog
+create table tblLanvatiaEmployeeExportBatchRunLog
 (
-	NakoEmployeeID		int		not null References tblNakoEmployee (NakoEmployeeID),
+	LanvatiaEmployeeID		int		not null References tblLanvatiaEmployee (LanvatiaEmployeeID),
 	ExportBatchRunID	int		not null REferences tblExportBatchRun (ExportBatchRunID),
 	MyLog				text	null,
 	DateLogged			datetime	null
@@ -1151,7 +1151,7 @@ create table tblNakoEmployeeExportBatchRunLog
 create table tblUserReportShare
 (
 	UserReportSetupID		int			not null References tblUserReportSetup (UserReportSetupID),
-	NakoUserID				int			not null References tblNakoUser (NakoUSerID)
+	LanvatiaUserID				int			not null References tblLanvatiaUser (LanvatiaUSerID)
 )
 "
                         }

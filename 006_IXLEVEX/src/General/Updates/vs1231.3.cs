@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-using IXLEVEX.Functions;
+using DataBaseUpdate = IXLEVEX.Class.DataBaseUpdate;
 using IXLEVEX.Class;
 using IXLEVEX.General;
 
@@ -19,9 +19,9 @@ namespace IXLEVEX.General.Updates
         {
             // The column is nullable with no default, so every existing user row gets NULL for
             // this access flag. Code reading it has to decide how NULL is treated.
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Synchronize_ClearSyncTimeEntries", 
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Synchronize_ClearSyncTimeEntries", 
                 @" 
-alter table tblNakoUser
+alter table tblLanvatiaUser
 	add Access_Synchronize_ClearSyncTimeEntries		bit	null
 ");
 
@@ -35,13 +35,13 @@ alter table tblLogEntry
 ");
 
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoEmployee", "EmployeeImage", @" 
-alter table tblNakoEmployee
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaEmployee", "EmployeeImage", @" 
+alter table tblLanvatiaEmployee
 	add	EmployeeImage					varchar(250)	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoEmployee", "EmployeeImageThumbnail", @" 
-alter table tblNakoEmployee
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaEmployee", "EmployeeImageThumbnail", @" 
+alter table tblLanvatiaEmployee
 	add	EmployeeImageThumbnail					varchar(250)	null
 ");
 
@@ -79,8 +79,8 @@ alter table tblUserReportSetup
 ");
 
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Setup_CustomizeReportField", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Setup_CustomizeReportField", @" 
+alter table tblLanvatiaUser
 	add Access_Setup_CustomizeReportField	bit	null
 ");
 
@@ -116,8 +116,8 @@ alter table tblUserReportColumn
 	add			BackColour		varchar(100)		null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoReader", "AutoSetMinuteLimit", @" 
-alter table tblNakoReader
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaReader", "AutoSetMinuteLimit", @" 
+alter table tblLanvatiaReader
 	add	AutoSetMinuteLimit			float			null
 ");
 
@@ -129,26 +129,26 @@ alter table tblUserReportColumn
 
             // Like the other Access_ flags, this bit is nullable, so existing users start at NULL
             // rather than 0.
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Setup_CustomReportColumns", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Setup_CustomReportColumns", @" 
+alter table tblLanvatiaUser
 	add Access_Setup_CustomReportColumns	bit	null
 ");
 
             // The name Abesnteeism is used exactly as written. Queries and mapping code must match
             // this spelling.
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Abesnteeism_Delete", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Abesnteeism_Delete", @" 
+alter table tblLanvatiaUser
 	add Access_Abesnteeism_Delete	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Setup_NakoSettings", @" 
-alter table tblNakoUser
-	add Access_Setup_NakoSettings	bit	null
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Setup_LanvatiaSettings", @" 
+alter table tblLanvatiaUser
+	add Access_Setup_LanvatiaSettings	bit	null
 ");
 
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_MyData_ApproveExportValues", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_MyData_ApproveExportValues", @" 
+alter table tblLanvatiaUser
 	add Access_MyData_ApproveExportValues	bit	null
 ");
 
@@ -188,8 +188,8 @@ alter table tblExportBatch
 ");
 
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_MyData_CalculateShiftRules", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_MyData_CalculateShiftRules", @" 
+alter table tblLanvatiaUser
 	add Access_MyData_CalculateShiftRules	bit	null
 ");
 
@@ -202,8 +202,8 @@ alter table TB_USER_DEPT
 ");
 
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Sync_BioStarDeptSyncSelection", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Sync_BioStarDeptSyncSelection", @" 
+alter table tblLanvatiaUser
 	add Access_Sync_BioStarDeptSyncSelection	bit	null
 ");
 
@@ -253,24 +253,24 @@ alter table tblAbsenteeism
 ");
 
             // This uses the same Abesnteeism spelling as the other absenteeism access flags.
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Abesnteeism_EditReasons", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Abesnteeism_EditReasons", @" 
+alter table tblLanvatiaUser
 	add Access_Abesnteeism_EditReasons	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Abesnteeism_View", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Abesnteeism_View", @" 
+alter table tblLanvatiaUser
 	add Access_Abesnteeism_View	bit	null
 ");
 
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Abesnteeism_Edit", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Abesnteeism_Edit", @" 
+alter table tblLanvatiaUser
 	add Access_Abesnteeism_Edit	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Abesnteeism_Report", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Abesnteeism_Report", @" 
+alter table tblLanvatiaUser
 	add Access_Abesnteeism_Report	bit	null
 ");
 
@@ -292,13 +292,13 @@ alter table tblShift
 ");
 
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoReader", "IsDisabled", @" 
-alter table tblNakoReader
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaReader", "IsDisabled", @" 
+alter table tblLanvatiaReader
 	add IsDisabled	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Analysis_ReaderLastDateSynced", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Analysis_ReaderLastDateSynced", @" 
+alter table tblLanvatiaUser
 	add Access_Analysis_ReaderLastDateSynced	bit	null
 ");
 
@@ -311,29 +311,29 @@ alter table tblExportBatchRun
 ");
 
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Reports_Latecomers", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Reports_Latecomers", @" 
+alter table tblLanvatiaUser
 	add Access_Reports_Latecomers	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Exporting_Delete", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Exporting_Delete", @" 
+alter table tblLanvatiaUser
 	add Access_Exporting_Delete	bit	null
 	");
 
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Exporting_ChangeValues", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Exporting_ChangeValues", @" 
+alter table tblLanvatiaUser
 	add Access_Exporting_ChangeValues	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Exporting_Submit", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Exporting_Submit", @" 
+alter table tblLanvatiaUser
 	add Access_Exporting_Submit			bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Exporting_ApproveDeny", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Exporting_ApproveDeny", @" 
+alter table tblLanvatiaUser
 	add Access_Exporting_ApproveDeny	bit	null
 ");
 
@@ -382,8 +382,8 @@ alter table tblLogEntry
 ");
 
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Analysis_LogBrowser", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Analysis_LogBrowser", @" 
+alter table tblLanvatiaUser
 	add Access_Analysis_LogBrowser	bit	null
 ");
 
@@ -445,38 +445,38 @@ alter table tblExportBatch
 
 
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Analysis_Daily", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Analysis_Daily", @" 
+alter table tblLanvatiaUser
 	add Access_Analysis_Daily	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Analysis_Shift", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Analysis_Shift", @" 
+alter table tblLanvatiaUser
 	add Access_Analysis_Shift	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Analysis_Export", @" 	
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Analysis_Export", @" 	
+alter table tblLanvatiaUser
 	add Access_Analysis_Export	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_ExportSetup_View", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_ExportSetup_View", @" 
+alter table tblLanvatiaUser
 	add Access_ExportSetup_View	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_ExportSetup_Add", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_ExportSetup_Add", @" 
+alter table tblLanvatiaUser
 	add Access_ExportSetup_Add	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_ExportSetup_Edit", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_ExportSetup_Edit", @" 
+alter table tblLanvatiaUser
 	add Access_ExportSetup_Edit	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_ExportSetup_Delete", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_ExportSetup_Delete", @" 
+alter table tblLanvatiaUser
 	add Access_ExportSetup_Delete	bit	null
 ");
 
@@ -514,319 +514,319 @@ alter table tblLogEntry
 ");
 
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_MyData_Employees_Delete", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_MyData_Employees_Delete", @" 
+alter table tblLanvatiaUser
 	add Access_MyData_Employees_Delete	bit	null
 ");
 
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_MyData_Departments_Delete", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_MyData_Departments_Delete", @" 
+alter table tblLanvatiaUser
 	add Access_MyData_Departments_Delete	bit	null
 ");
 
 
             // This is nullable, so existing users have NULL in this column until a value is set.
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "IsMasterAdmin", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "IsMasterAdmin", @" 
+alter table tblLanvatiaUser
 	add IsMasterAdmin			bit			null
 ");
 
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Reports_DailyAttendanceRegister", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Reports_DailyAttendanceRegister", @" 
+alter table tblLanvatiaUser
 	add Access_Reports_DailyAttendanceRegister	bit	null
 ");
 
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Reports_AttendanceRegister", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Reports_AttendanceRegister", @" 
+alter table tblLanvatiaUser
 	add Access_Reports_AttendanceRegister	bit	null
 ");
 
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Reports_BasicEmployeeReport", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Reports_BasicEmployeeReport", @" 
+alter table tblLanvatiaUser
 	add Access_Reports_BasicEmployeeReport	bit	null
 	");
 
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Reports_BasicEmployeeSummary", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Reports_BasicEmployeeSummary", @" 
+alter table tblLanvatiaUser
 	add Access_Reports_BasicEmployeeSummary	bit	null
 ");
 
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Reports_EmployeeReport", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Reports_EmployeeReport", @" 
+alter table tblLanvatiaUser
 	add Access_Reports_EmployeeReport	bit	null
 ");
 
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Reports_EmployeeSummary", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Reports_EmployeeSummary", @" 
+alter table tblLanvatiaUser
 	add Access_Reports_EmployeeSummary	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Exporting_View", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Exporting_View", @" 
+alter table tblLanvatiaUser
 	add Access_Exporting_View	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Exporting_Export", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Exporting_Export", @" 
+alter table tblLanvatiaUser
 	add Access_Exporting_Export	bit	null
 	");
 
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_ExportBatches_View", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_ExportBatches_View", @" 
+alter table tblLanvatiaUser
 	add Access_ExportBatches_View	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_ExportBatches_Add", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_ExportBatches_Add", @" 
+alter table tblLanvatiaUser
 	add Access_ExportBatches_Add	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_ExportBatches_Edit", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_ExportBatches_Edit", @" 
+alter table tblLanvatiaUser
 	add Access_ExportBatches_Edit	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_ExportBatches_Delete", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_ExportBatches_Delete", @" 
+alter table tblLanvatiaUser
 	add Access_ExportBatches_Delete	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_LeaveEntries_View", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_LeaveEntries_View", @" 
+alter table tblLanvatiaUser
 	add Access_LeaveEntries_View	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_LeaveEntries_Add", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_LeaveEntries_Add", @" 
+alter table tblLanvatiaUser
 	add Access_LeaveEntries_Add	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_LeaveEntries_Edit", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_LeaveEntries_Edit", @" 
+alter table tblLanvatiaUser
 	add Access_LeaveEntries_Edit	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_LeaveEntries_Delete", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_LeaveEntries_Delete", @" 
+alter table tblLanvatiaUser
 	add Access_LeaveEntries_Delete	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_GlobalLeaveEntry_AllowAccess", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_GlobalLeaveEntry_AllowAccess", @" 
+alter table tblLanvatiaUser
 	add Access_GlobalLeaveEntry_AllowAccess	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_LeaveTypes_View", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_LeaveTypes_View", @" 
+alter table tblLanvatiaUser
 	add Access_LeaveTypes_View	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_LeaveTypes_Add", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_LeaveTypes_Add", @" 
+alter table tblLanvatiaUser
 	add Access_LeaveTypes_Add	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_LeaveTypes_Edit", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_LeaveTypes_Edit", @" 
+alter table tblLanvatiaUser
 	add Access_LeaveTypes_Edit	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_LeaveTypes_Delete", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_LeaveTypes_Delete", @" 
+alter table tblLanvatiaUser
 	add Access_LeaveTypes_Delete	bit	null
 ");
 
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_ReasonCodes_View", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_ReasonCodes_View", @" 
+alter table tblLanvatiaUser
 	add Access_ReasonCodes_View	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_ReasonCodes_Add", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_ReasonCodes_Add", @" 
+alter table tblLanvatiaUser
 	add Access_ReasonCodes_Add	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_ReasonCodes_Edit", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_ReasonCodes_Edit", @" 
+alter table tblLanvatiaUser
 	add Access_ReasonCodes_Edit	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_ReasonCodes_Delete", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_ReasonCodes_Delete", @" 
+alter table tblLanvatiaUser
 	add Access_ReasonCodes_Delete	bit	null
 ");
 
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_ExportLeave_View", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_ExportLeave_View", @" 
+alter table tblLanvatiaUser
 	add Access_ExportLeave_View	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_ExportLeave_Export", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_ExportLeave_Export", @" 
+alter table tblLanvatiaUser
 	add Access_ExportLeave_Export	bit	null
 ");
 
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Statistics_DepartmentalStatistics", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Statistics_DepartmentalStatistics", @" 
+alter table tblLanvatiaUser
 	add Access_Statistics_DepartmentalStatistics	bit	null
 ");
 
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Synchronize_SoftlineVIP", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Synchronize_SoftlineVIP", @" 
+alter table tblLanvatiaUser
 	add Access_Synchronize_SoftlineVIP	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Synchronize_BioStarEmployeesTimeEntries", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Synchronize_BioStarEmployeesTimeEntries", @" 
+alter table tblLanvatiaUser
 	add Access_Synchronize_BioStarEmployeesTimeEntries	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Synchronize_ReloadBioStar", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Synchronize_ReloadBioStar", @" 
+alter table tblLanvatiaUser
 	add Access_Synchronize_ReloadBioStar	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Synchronize_BioStarLeave", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Synchronize_BioStarLeave", @" 
+alter table tblLanvatiaUser
 	add Access_Synchronize_BioStarLeave	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Synchronize_Readers", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Synchronize_Readers", @" 
+alter table tblLanvatiaUser
 	add Access_Synchronize_Readers	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Synchronize_ImportExportTimeEntries", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Synchronize_ImportExportTimeEntries", @" 
+alter table tblLanvatiaUser
 	add Access_Synchronize_ImportExportTimeEntries	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Synchronize_ExportEmployeesDepartments", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Synchronize_ExportEmployeesDepartments", @" 
+alter table tblLanvatiaUser
 	add Access_Synchronize_ExportEmployeesDepartments	bit	null
 ");
 
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_MyData_TimeEntries_View", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_MyData_TimeEntries_View", @" 
+alter table tblLanvatiaUser
 	add Access_MyData_TimeEntries_View	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_MyData_TimeEntries_Add", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_MyData_TimeEntries_Add", @" 
+alter table tblLanvatiaUser
 	add Access_MyData_TimeEntries_Add	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_MyData_TimeEntries_Edit", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_MyData_TimeEntries_Edit", @" 
+alter table tblLanvatiaUser
 	add Access_MyData_TimeEntries_Edit	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_MyData_TimeEntries_Delete", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_MyData_TimeEntries_Delete", @" 
+alter table tblLanvatiaUser
 	add Access_MyData_TimeEntries_Delete	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_MyData_GlobalTimeEntry_AllowAccess", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_MyData_GlobalTimeEntry_AllowAccess", @" 
+alter table tblLanvatiaUser
 	add Access_MyData_GlobalTimeEntry_AllowAccess	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_MyData_Employees_View", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_MyData_Employees_View", @" 
+alter table tblLanvatiaUser
 	add Access_MyData_Employees_View	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_MyData_Employees_Add", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_MyData_Employees_Add", @" 
+alter table tblLanvatiaUser
 	add Access_MyData_Employees_Add	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_MyData_Employees_Edit", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_MyData_Employees_Edit", @" 
+alter table tblLanvatiaUser
 	add Access_MyData_Employees_Edit	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_MyData_Departments_View", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_MyData_Departments_View", @" 
+alter table tblLanvatiaUser
 	add Access_MyData_Departments_View	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_MyData_Departments_Add", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_MyData_Departments_Add", @" 
+alter table tblLanvatiaUser
 	add Access_MyData_Departments_Add	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_MyData_Departments_Edit", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_MyData_Departments_Edit", @" 
+alter table tblLanvatiaUser
 	add Access_MyData_Departments_Edit	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_MyData_Shifts_View", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_MyData_Shifts_View", @" 
+alter table tblLanvatiaUser
 	add Access_MyData_Shifts_View	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_MyData_Shifts_Add", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_MyData_Shifts_Add", @" 
+alter table tblLanvatiaUser
 	add Access_MyData_Shifts_Add	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_MyData_Shifts_Edit", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_MyData_Shifts_Edit", @" 
+alter table tblLanvatiaUser
 	add Access_MyData_Shifts_Edit	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_MyData_Shifts_Delete", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_MyData_Shifts_Delete", @" 
+alter table tblLanvatiaUser
 	add Access_MyData_Shifts_Delete	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_MyData_Groups_View", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_MyData_Groups_View", @" 
+alter table tblLanvatiaUser
 	add Access_MyData_Groups_View	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_MyData_Groups_Add", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_MyData_Groups_Add", @" 
+alter table tblLanvatiaUser
 	add Access_MyData_Groups_Add	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_MyData_Groups_Edit", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_MyData_Groups_Edit", @" 
+alter table tblLanvatiaUser
 	add Access_MyData_Groups_Edit	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_MyData_Groups_Delete", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_MyData_Groups_Delete", @" 
+alter table tblLanvatiaUser
 	add Access_MyData_Groups_Delete	bit	null
 ");
 
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_MyData_DepartmentRules_View", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_MyData_DepartmentRules_View", @" 
+alter table tblLanvatiaUser
 	add Access_MyData_DepartmentRules_View	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_MyData_DepartmentRules_Add", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_MyData_DepartmentRules_Add", @" 
+alter table tblLanvatiaUser
 	add Access_MyData_DepartmentRules_Add	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_MyData_DepartmentRules_Edit", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_MyData_DepartmentRules_Edit", @" 
+alter table tblLanvatiaUser
 	add Access_MyData_DepartmentRules_Edit	bit	null
 ");
 
@@ -835,94 +835,94 @@ alter table tblGroupAllocation
 	add AddNormalTimeToShiftOvertime bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Setup_Users_View", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Setup_Users_View", @" 
+alter table tblLanvatiaUser
 	add Access_Setup_Users_View	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Setup_Users_Add", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Setup_Users_Add", @" 
+alter table tblLanvatiaUser
 	add Access_Setup_Users_Add	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Setup_Users_Edit", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Setup_Users_Edit", @" 
+alter table tblLanvatiaUser
 	add Access_Setup_Users_Edit	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Setup_Users_Delete", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Setup_Users_Delete", @" 
+alter table tblLanvatiaUser
 	add Access_Setup_Users_Delete	bit	null
 ");
 
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Setup_BioStarSyncSetup_View", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Setup_BioStarSyncSetup_View", @" 
+alter table tblLanvatiaUser
 	add Access_Setup_BioStarSyncSetup_View	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Setup_BioStarSyncSetup_Edit", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Setup_BioStarSyncSetup_Edit", @" 
+alter table tblLanvatiaUser
 	add Access_Setup_BioStarSyncSetup_Edit	bit	null
 ");
 
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Setup_NAKOLeaveSetup_View", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Setup_NAKOLeaveSetup_View", @" 
+alter table tblLanvatiaUser
 	add Access_Setup_NAKOLeaveSetup_View	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Setup_NAKOLeaveSetup_Edit", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Setup_NAKOLeaveSetup_Edit", @" 
+alter table tblLanvatiaUser
 	add Access_Setup_NAKOLeaveSetup_Edit	bit	null
 ");
 
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Setup_CompanyDetails_View", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Setup_CompanyDetails_View", @" 
+alter table tblLanvatiaUser
 	add Access_Setup_CompanyDetails_View	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Setup_CompanyDetails_Edit", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Setup_CompanyDetails_Edit", @" 
+alter table tblLanvatiaUser
 	add Access_Setup_CompanyDetails_Edit	bit	null
 ");
 
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Setup_CustomFields_View", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Setup_CustomFields_View", @" 
+alter table tblLanvatiaUser
 	add Access_Setup_CustomFields_View	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Setup_CustomFields_Add", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Setup_CustomFields_Add", @" 
+alter table tblLanvatiaUser
 	add Access_Setup_CustomFields_Add	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Setup_CustomFields_Edit", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Setup_CustomFields_Edit", @" 
+alter table tblLanvatiaUser
 	add Access_Setup_CustomFields_Edit	bit	null
 ");
 
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Setup_ReportFields_View", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Setup_ReportFields_View", @" 
+alter table tblLanvatiaUser
 	add Access_Setup_ReportFields_View	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Setup_ReportFields_Edit", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Setup_ReportFields_Edit", @" 
+alter table tblLanvatiaUser
 	add Access_Setup_ReportFields_Edit	bit	null
 ");
 
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Setup_ProxySettings_View", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Setup_ProxySettings_View", @" 
+alter table tblLanvatiaUser
 	add Access_Setup_ProxySettings_View	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Setup_ProxySettings_Edit", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Setup_ProxySettings_Edit", @" 
+alter table tblLanvatiaUser
 	add Access_Setup_ProxySettings_Edit	bit	null
 ");
 
@@ -933,8 +933,8 @@ alter table tblShift
 ");
 
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "DateLastLogin", @" 
-alter table tblNakoUser
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "DateLastLogin", @" 
+alter table tblLanvatiaUser
 	add		DateLastLogin		datetime		null
 ");
 
@@ -948,14 +948,14 @@ alter table tblGroupAllocation
 
             // A plain int with no reference constraint, so any value is accepted, including ids
             // that match no department.
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblImage", "NakoDepartmentID", @" 
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblImage", "LanvatiaDepartmentID", @" 
 alter table tblImage
-	add	NakoDepartmentID		int		null
+	add	LanvatiaDepartmentID		int		null
 ");
 
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoEmployee", "ShouldSyncFromVIP", @" 
-alter table tblNakoEmployee
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaEmployee", "ShouldSyncFromVIP", @" 
+alter table tblLanvatiaEmployee
 	add	ShouldSyncFromVIP		bit		null
 ");
 
@@ -1045,9 +1045,9 @@ alter table tblExportBatchColumnShift
 
 
             // This is nullable, so existing users have NULL here.
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "IsNumberVerified",
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "IsNumberVerified",
 @" 
-alter table tblNakoUser 
+alter table tblLanvatiaUser 
 	add		IsNumberVerified	bit		NULL
 ");
 
@@ -1070,10 +1070,10 @@ alter table tblExportBatchColumnShift
 
 
             // This is an unconstrained int user id.
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblSMSGroup", "NakoUserID",
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblSMSGroup", "LanvatiaUserID",
 @" 
 alter table tblSMSGroup
-	add NakoUserID		int				null
+	add LanvatiaUserID		int				null
 ");
 
 
@@ -1091,16 +1091,16 @@ alter table tblLeave
 ");
 
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoDepartmentNakoEmployee", "IsTerminated", 
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaDepartmentLanvatiaEmployee", "IsTerminated", 
 @" 
-alter table tblNakoDepartmentNakoEmployee
+alter table tblLanvatiaDepartmentLanvatiaEmployee
 	add IsTerminated	bit		NULL
 ");
 
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoEmployeeEmployementHistory", "IsTerminated", 
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaEmployeeEmployementHistory", "IsTerminated", 
 @" 
-alter table tblNakoEmployeeEmployementHistory
+alter table tblLanvatiaEmployeeEmployementHistory
 	add IsTerminated	bit		NULL
 ");
 
@@ -1196,10 +1196,10 @@ alter table tblExportBatchColumnShift
 ");
 
             // This is an unconstrained int, with no reference to an employee table.
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLeave", "NakoEmployeeID",
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLeave", "LanvatiaEmployeeID",
 @"
 alter table tblLeave 
-	add NakoEmployeeID		INT			NULL
+	add LanvatiaEmployeeID		INT			NULL
 ");
 
 
@@ -1438,79 +1438,79 @@ alter table tblGroupAllocation
 
             // TEXT is a legacy large-object type. It cannot be used with = comparisons or in ORDER
             // BY without a conversion.
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoDepartment", "Field1",
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaDepartment", "Field1",
 @"
-alter table tblNakoDepartment
+alter table tblLanvatiaDepartment
 	add		Field1				TEXT			NULL
 ");
 
             // This is TEXT, with the same comparison and sort limits as Field1.
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoDepartment", "Field2",
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaDepartment", "Field2",
 @"
-alter table tblNakoDepartment
+alter table tblLanvatiaDepartment
 	add		Field2				TEXT			NULL
 ");
 
             // This is TEXT, with the same comparison and sort limits as Field1.
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoDepartment", "Field3",
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaDepartment", "Field3",
 @"
-alter table tblNakoDepartment
+alter table tblLanvatiaDepartment
 	add		Field3				TEXT			NULL
 ");
 
             // This is TEXT, with the same comparison and sort limits as Field1.
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoDepartment", "Field4",
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaDepartment", "Field4",
 @"
-alter table tblNakoDepartment
+alter table tblLanvatiaDepartment
 	add		Field4				TEXT			NULL
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoDepartment", "LogoName",
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaDepartment", "LogoName",
 @"
-alter table tblNakoDepartment
+alter table tblLanvatiaDepartment
 	add		LogoName			nvarchar(50)	NULL
 ");
 
 
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoEmployee", "ClockSystemCode",
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaEmployee", "ClockSystemCode",
 @"
-alter table tblNakoEmployee
+alter table tblLanvatiaEmployee
 	add		ClockSystemCode		nvarchar(50)	NULL
 ");
 
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoCustomField", "IsFixed",
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaCustomField", "IsFixed",
 @"
-alter table tblNakoCustomField
+alter table tblLanvatiaCustomField
 	add		IsFixed			BIT				NULL
 ");
 
 
-            // This repeats the earlier ClockSystemCode registration on tblNakoEmployee. The column
+            // This repeats the earlier ClockSystemCode registration on tblLanvatiaEmployee. The column
             // is present by then, so the second one does not run.
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoEmployee", "ClockSystemCode",
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaEmployee", "ClockSystemCode",
 @"
-alter table tblNakoEmployee
+alter table tblLanvatiaEmployee
 	add		ClockSystemCode		nvarchar(50)	NULL
 ");
 
             // nvarchar(10) is short, so codes longer than 10 characters are rejected on write.
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoEmployee", "VIPCompanyID",
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaEmployee", "VIPCompanyID",
 @"
-alter table tblNakoEmployee
+alter table tblLanvatiaEmployee
 	add VIPCompanyID		nvarchar(10)			NULL
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoEmployee", "VIPEmployeeID",
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaEmployee", "VIPEmployeeID",
 @"
-alter table tblNakoEmployee
+alter table tblLanvatiaEmployee
 	add VIPEmployeeID		nvarchar(50)			NULL
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoEmployee", "FirstnameAndSurname",
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaEmployee", "FirstnameAndSurname",
 @"
-alter table tblNakoEmployee
+alter table tblLanvatiaEmployee
 	add FirstnameAndSurname	nvarchar(100)			NULL
 ");
 
@@ -1522,10 +1522,10 @@ alter table TB_USER
 ");
 
             // A plain int, so nothing in the schema ties this to an employee row.
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLogEntry", "NakoEmployeeID",
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLogEntry", "LanvatiaEmployeeID",
 @"
 alter table tblLogEntry
-	add	NakoEmployeeID		int			NULL
+	add	LanvatiaEmployeeID		int			NULL
 ");
 
             // A plain int with no reference constraint.
@@ -1607,9 +1607,9 @@ alter table tblShift
 ");
 
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoCustomField", "DisplayIndex",
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaCustomField", "DisplayIndex",
 @"
-alter table tblNakoCustomField 
+alter table tblLanvatiaCustomField 
 	add		DisplayIndex		int				NULL
 ");
 
@@ -1654,9 +1654,9 @@ alter table tblShift
 ");
 
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Reports_ShiftRuleReport",
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Reports_ShiftRuleReport",
 @"
-alter table tblNakoUser
+alter table tblLanvatiaUser
 	add Access_Reports_ShiftRuleReport	bit	null
 ");
 
@@ -1685,16 +1685,16 @@ alter table tblExportBatchColumn
 ");
 
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Setup_DayLists",
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Setup_DayLists",
 @"
-alter table tblNakoUser
+alter table tblLanvatiaUser
 	add Access_Setup_DayLists		bit	null
 ");
 
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Reports_DepartmentalAttendanceRegister",
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Reports_DepartmentalAttendanceRegister",
 @"
-alter table tblNakoUser
+alter table tblLanvatiaUser
 	add Access_Reports_DepartmentalAttendanceRegister	bit	null
 ");
 
@@ -1758,86 +1758,86 @@ alter table tblExportBatch
 ");
 
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoDepartment", "PayPointNumber",
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaDepartment", "PayPointNumber",
 @"	
-alter table tblNakoDepartment
+alter table tblLanvatiaDepartment
 	add PayPointNumber			varchar(150)	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoDepartment", "SiteAgent",
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaDepartment", "SiteAgent",
 @"	
-alter table tblNakoDepartment
+alter table tblLanvatiaDepartment
 	add SiteAgent				varchar(150)	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoDepartment", "CompanyName",
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaDepartment", "CompanyName",
 @"	
-alter table tblNakoDepartment
+alter table tblLanvatiaDepartment
 	add CompanyName				varchar(150)	null
 ");
 
 
-            // tblNakoFileType must exist before this column can reference it.
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoFile", "NakoFileTypeID",
+            // tblLanvatiaFileType must exist before this column can reference it.
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaFile", "LanvatiaFileTypeID",
 @"	
-alter table tblNakoFile 
-	add		NakoFileTypeID		int		References tblNakoFileType (NakoFileTypeID)
+alter table tblLanvatiaFile 
+	add		LanvatiaFileTypeID		int		References tblLanvatiaFileType (LanvatiaFileTypeID)
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Document_NakoFileTypes",
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Document_LanvatiaFileTypes",
 @"	
-alter table tblNakoUser
-	add		Access_Document_NakoFileTypes		bit			null
+alter table tblLanvatiaUser
+	add		Access_Document_LanvatiaFileTypes		bit			null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Document_Section",
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Document_Section",
 @"	
-alter table tblNakoUser
+alter table tblLanvatiaUser
 	add		Access_Document_Section		bit			null
 	");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Document_Leave",
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Document_Leave",
 @"	
-alter table tblNakoUser
+alter table tblLanvatiaUser
 	add		Access_Document_Leave		bit			null
 	");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Document_Employee",
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Document_Employee",
 @"	
-alter table tblNakoUser
+alter table tblLanvatiaUser
 	add		Access_Document_Employee		bit			null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Document_Department",
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Document_Department",
 @"		
-alter table tblNakoUser
+alter table tblLanvatiaUser
 	add		Access_Document_Department		bit			null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Document_Personal",
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Document_Personal",
 @"	
-alter table tblNakoUser
+alter table tblLanvatiaUser
 	add		Access_Document_Personal		bit			null
 ");
 
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoFileType", "IsRequired",
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaFileType", "IsRequired",
 @"	
-alter table tblNakoFileType
+alter table tblLanvatiaFileType
 	add		IsRequired			bit			null
 ");
 
 
-            // The key is the target name, so the rename runs only until NakoFileLogID exists.
-            // sp_RENAME raises an error when tblNakoFileLog has no column named tblNakoFileLogID.
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoFileLog", "NakoFileLogID",
+            // The key is the target name, so the rename runs only until LanvatiaFileLogID exists.
+            // sp_RENAME raises an error when tblLanvatiaFileLog has no column named tblLanvatiaFileLogID.
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaFileLog", "LanvatiaFileLogID",
 @"	
-sp_RENAME 'tblNakoFileLog.[tblNakoFileLogID]' , 'NakoFileLogID', 'COLUMN'
+sp_RENAME 'tblLanvatiaFileLog.[tblLanvatiaFileLogID]' , 'LanvatiaFileLogID', 'COLUMN'
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Reports_EmployeeDataReport",
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Reports_EmployeeDataReport",
 @"	
-alter table tblNakoUser
+alter table tblLanvatiaUser
 	add Access_Reports_EmployeeDataReport	bit	null
 ");
 
@@ -1870,9 +1870,9 @@ alter table tblLogEntryInstance
 	add	ErrorTypeID		int		References tblErrorType (ErrorTypeID)");
 
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_MyData_TimeEntries_LinkShift",
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_MyData_TimeEntries_LinkShift",
 @"	
-alter table tblNakoUser
+alter table tblLanvatiaUser
 	add Access_MyData_TimeEntries_LinkShift	bit	null
 ");
 
@@ -1893,15 +1893,15 @@ alter table tblLogEntryInstance
 
 
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Export_ExportAnalysisReport",
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Export_ExportAnalysisReport",
 @"	
-alter table tblNakoUser
+alter table tblLanvatiaUser
 	add Access_Export_ExportAnalysisReport	bit	null
 ");
 
-            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblNakoUser", "Access_Export_UnlockTimeEntries",
+            DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaUser", "Access_Export_UnlockTimeEntries",
 @"	
-alter table tblNakoUser
+alter table tblLanvatiaUser
 	add Access_Export_UnlockTimeEntries	bit	null
 ");
 

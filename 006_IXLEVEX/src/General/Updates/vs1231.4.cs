@@ -114,8 +114,6 @@ ALTER TABLE tblLogEntry DROP CONSTRAINT [FK_tblLogEntry_ParentLogEntryID]
             g_DataBaseUpdate.AddDropTableQuery("tblBioStarFixedSyncColumnVIPColumn");
             g_DataBaseUpdate.AddDropTableQuery("tblBioStarFixedSyncColumn");
             g_DataBaseUpdate.AddDropTableQuery("tblTB_User_CustomFieldVIPColumn");
-            g_DataBaseUpdate.AddDropTableQuery("tblLanvatiaUserPageAccess");
-            g_DataBaseUpdate.AddDropTableQuery("tblPageAccess");
             g_DataBaseUpdate.AddDropTableQuery("tblFixedHoliday");
             g_DataBaseUpdate.AddDropTableQuery("tblCountry");
         }

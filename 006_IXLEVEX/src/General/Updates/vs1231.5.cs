@@ -219,26 +219,26 @@ namespace IXLEVEX.General.Updates
 
             #endregion
 
-            #region "tblNakoCustomField"
+            #region "tblLanvatiaCustomField"
 
-            Dictionary<int, List<string>> dctNakoCustomField = new Dictionary<int, List<string>>();
+            Dictionary<int, List<string>> dctLanvatiaCustomField = new Dictionary<int, List<string>>();
 
-            AddFieldsToDictionary(dctNakoCustomField, 1, new string[] { "IDNumber", "1", "0", "null", "null" });
-            AddFieldsToDictionary(dctNakoCustomField, 2, new string[] { "Title", "1", "0", "null", "null" });
-            AddFieldsToDictionary(dctNakoCustomField, 3, new string[] { "Firstname", "1", "0", "null", "null" });
-            AddFieldsToDictionary(dctNakoCustomField, 4, new string[] { "Lastname", "1", "0", "null", "null" });
-            AddFieldsToDictionary(dctNakoCustomField, 5, new string[] { "KnownAsName", "1", "0", "null", "null" });
-            AddFieldsToDictionary(dctNakoCustomField, 6, new string[] { "JobGrade", "1", "0", "null", "null" });
-            AddFieldsToDictionary(dctNakoCustomField, 7, new string[] { "JobTitle", "1", "0", "null", "null" });
-            AddFieldsToDictionary(dctNakoCustomField, 8, new string[] { "TelNumber", "1", "0", "null", "null" });
-            AddFieldsToDictionary(dctNakoCustomField, 9, new string[] { "CellNumber", "1", "0", "null", "null" });
-            AddFieldsToDictionary(dctNakoCustomField, 10, new string[] { "FaxNumber", "1", "0", "null", "null" });
-            AddFieldsToDictionary(dctNakoCustomField, 11, new string[] { "Email", "1", "0", "null", "null" });
-            AddFieldsToDictionary(dctNakoCustomField, 12, new string[] { "Date_BirthDate", "1", "0", "null", "null" });
-            AddFieldsToDictionary(dctNakoCustomField, 13, new string[] { "ClockSystemCode", "1", "0", "null", "null" });
-            AddFieldsToDictionary(dctNakoCustomField, 14, new string[] { "FirstnameAndSurname", "1", "0", "null", "null" });
-            AddFieldsToDictionary(dctNakoCustomField, 15, new string[] { "VIP Company ID", "1", "0", "null", "null" });
-            AddFieldsToDictionary(dctNakoCustomField, 16, new string[] { "VIP Employee ID", "1", "0", "null", "null" });
+            AddFieldsToDictionary(dctLanvatiaCustomField, 1, new string[] { "IDNumber", "1", "0", "null", "null" });
+            AddFieldsToDictionary(dctLanvatiaCustomField, 2, new string[] { "Title", "1", "0", "null", "null" });
+            AddFieldsToDictionary(dctLanvatiaCustomField, 3, new string[] { "Firstname", "1", "0", "null", "null" });
+            AddFieldsToDictionary(dctLanvatiaCustomField, 4, new string[] { "Lastname", "1", "0", "null", "null" });
+            AddFieldsToDictionary(dctLanvatiaCustomField, 5, new string[] { "KnownAsName", "1", "0", "null", "null" });
+            AddFieldsToDictionary(dctLanvatiaCustomField, 6, new string[] { "JobGrade", "1", "0", "null", "null" });
+            AddFieldsToDictionary(dctLanvatiaCustomField, 7, new string[] { "JobTitle", "1", "0", "null", "null" });
+            AddFieldsToDictionary(dctLanvatiaCustomField, 8, new string[] { "TelNumber", "1", "0", "null", "null" });
+            AddFieldsToDictionary(dctLanvatiaCustomField, 9, new string[] { "CellNumber", "1", "0", "null", "null" });
+            AddFieldsToDictionary(dctLanvatiaCustomField, 10, new string[] { "FaxNumber", "1", "0", "null", "null" });
+            AddFieldsToDictionary(dctLanvatiaCustomField, 11, new string[] { "Email", "1", "0", "null", "null" });
+            AddFieldsToDictionary(dctLanvatiaCustomField, 12, new string[] { "Date_BirthDate", "1", "0", "null", "null" });
+            AddFieldsToDictionary(dctLanvatiaCustomField, 13, new string[] { "ClockSystemCode", "1", "0", "null", "null" });
+            AddFieldsToDictionary(dctLanvatiaCustomField, 14, new string[] { "FirstnameAndSurname", "1", "0", "null", "null" });
+            AddFieldsToDictionary(dctLanvatiaCustomField, 15, new string[] { "VIP Company ID", "1", "0", "null", "null" });
+            AddFieldsToDictionary(dctLanvatiaCustomField, 16, new string[] { "VIP Employee ID", "1", "0", "null", "null" });
 
             #endregion
 
@@ -373,13 +373,13 @@ values (3, 'Family Leave', 'Standard Family Leave', '0', '0', '', '0', '', '0', 
             #endregion
 
 
-            #region "tblNakoReportField"
+            #region "tblLanvatiaReportField"
 
 
-            Dictionary<int, List<string>> dctNakoReportField = new Dictionary<int, List<string>>();
+            Dictionary<int, List<string>> dctLanvatiaReportField = new Dictionary<int, List<string>>();
 
-            AddFieldsToDictionary(dctNakoReportField, 1, new string[] { "Department", "null", "null" });
-            AddFieldsToDictionary(dctNakoReportField, 2, new string[] { "Report Date Period", "null", "null" });
+            AddFieldsToDictionary(dctLanvatiaReportField, 1, new string[] { "Department", "null", "null" });
+            AddFieldsToDictionary(dctLanvatiaReportField, 2, new string[] { "Report Date Period", "null", "null" });
 
             #endregion
 
@@ -387,7 +387,7 @@ values (3, 'Family Leave', 'Standard Family Leave', '0', '0', '', '0', '', '0', 
 
             Dictionary<int, List<string>> dcttblReportCustomField = new Dictionary<int, List<string>>();
 
-            // The third field matches ids in dctNakoReportField: "1" is Department and "2" is
+            // The third field matches ids in dctLanvatiaReportField: "1" is Department and "2" is
             // Report Date Period. Rows 5 to 7 have empty names.
             AddFieldsToDictionary(dcttblReportCustomField, 1, new string[] { "1", "User ID", "null", "13", "null", "null" });
             AddFieldsToDictionary(dcttblReportCustomField, 2, new string[] { "2", "Name", "null", "14", "null", "null" });
@@ -520,71 +520,71 @@ values (3, 'Family Leave', 'Standard Family Leave', '0', '0', '', '0', '', '0', 
 
             #region "Forms"
             //Insert statements assigning forms
-            Dictionary<int, List<string>> dctblNakoForm = new Dictionary<int, List<string>>();
+            Dictionary<int, List<string>> dctblLanvatiaForm = new Dictionary<int, List<string>>();
             // This overload takes the fields as separate arguments instead of an array. Fields are
             // the menu caption, form class name, display title, icon name and access key, followed
             // by the two "null" values.
-            AddFieldsToDictionary(dctblNakoForm, 1, "Report - Daily Attendance Register", "frmDailyAttendanceRegister", "Daily Attendance Register", "ico_DailyAttendanceRegister", "Access_Reports_DailyAttendanceRegister", "null", "null");
-            AddFieldsToDictionary(dctblNakoForm, 2, "Report - Attendance Register", "frmAttendanceRegister", "Attendance Register", "ico_AttendanceRegister", "Access_Reports_AttendanceRegister", "null", "null");
-            AddFieldsToDictionary(dctblNakoForm, 3, "Report - Basic Employee Report", "frmBasicEmployeeReport", "Basic Employee Report", "ico_BasicEmployeeReport", "Access_Reports_BasicEmployeeReport", "null", "null");
-            AddFieldsToDictionary(dctblNakoForm, 4, "Report - Basic Employee Summary", "frmBasicEmployeeSummary", "Basic Employee Summary", "ico_BasicEmployeeSummary", "Access_Reports_BasicEmployeeSummary", "null", "null");
-            AddFieldsToDictionary(dctblNakoForm, 5, "Report - Employee Report", "frmEmployeeReport", "Employee Report", "ico_EmployeeReport", "Access_Reports_EmployeeReport", "null", "null");
-            AddFieldsToDictionary(dctblNakoForm, 6, "Report - Employee Summary", "frmEmployeeSummary", "Employee Summary", "ico_EmployeeSummary", "Access_Reports_EmployeeSummary", "null", "null");
-            AddFieldsToDictionary(dctblNakoForm, 7, "Report - Latecomers Report", "frmLatecomersReport", "Latecomers Report", "ico_latecomers", "Access_Reports_Latecomers", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 1, "Report - Daily Attendance Register", "frmDailyAttendanceRegister", "Daily Attendance Register", "ico_DailyAttendanceRegister", "Access_Reports_DailyAttendanceRegister", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 2, "Report - Attendance Register", "frmAttendanceRegister", "Attendance Register", "ico_AttendanceRegister", "Access_Reports_AttendanceRegister", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 3, "Report - Basic Employee Report", "frmBasicEmployeeReport", "Basic Employee Report", "ico_BasicEmployeeReport", "Access_Reports_BasicEmployeeReport", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 4, "Report - Basic Employee Summary", "frmBasicEmployeeSummary", "Basic Employee Summary", "ico_BasicEmployeeSummary", "Access_Reports_BasicEmployeeSummary", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 5, "Report - Employee Report", "frmEmployeeReport", "Employee Report", "ico_EmployeeReport", "Access_Reports_EmployeeReport", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 6, "Report - Employee Summary", "frmEmployeeSummary", "Employee Summary", "ico_EmployeeSummary", "Access_Reports_EmployeeSummary", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 7, "Report - Latecomers Report", "frmLatecomersReport", "Latecomers Report", "ico_latecomers", "Access_Reports_Latecomers", "null", "null");
 
-            AddFieldsToDictionary(dctblNakoForm, 8, "Export - Export", "frmExport", "Export", "ico_exportself", "Access_Exporting_View", "null", "null");
-            AddFieldsToDictionary(dctblNakoForm, 9, "Export - Export Batches", "frmExportBatchRuns", "Export Batches", "ico_exportbatches", "Access_ExportBatches_View", "null", "null");
-            AddFieldsToDictionary(dctblNakoForm, 10, "Export - Export Setup", "frmExportBatches", "Export Setup", "ico_setup", "Access_ExportSetup_View", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 8, "Export - Export", "frmExport", "Export", "ico_exportself", "Access_Exporting_View", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 9, "Export - Export Batches", "frmExportBatchRuns", "Export Batches", "ico_exportbatches", "Access_ExportBatches_View", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 10, "Export - Export Setup", "frmExportBatches", "Export Setup", "ico_setup", "Access_ExportSetup_View", "null", "null");
 
-            AddFieldsToDictionary(dctblNakoForm, 11, "Leave - Leave", "frmLeave", "Leave", "ico_leaves", "Access_LeaveEntries_View", "null", "null");
-            AddFieldsToDictionary(dctblNakoForm, 12, "Leave - Global Entry", "frmLeaveGlobalEntry", "Global Entry", "ico_globalentry", "Access_GlobalLeaveEntry_AllowAccess", "null", "null");
-            AddFieldsToDictionary(dctblNakoForm, 13, "Leave - Leave Types", "frmLeaveLeaveTypes", "Leave Types", "ico_leavetypes2", "Access_LeaveTypes_View", "null", "null");
-            AddFieldsToDictionary(dctblNakoForm, 14, "Leave - Reason Codes", "frmLeaveReasonCodes", "Reason Codes", "ico_reasoncodes", "Access_ReasonCodes_View", "null", "null");
-            AddFieldsToDictionary(dctblNakoForm, 15, "Leave - Export Leave", "frmLeaveExportLeave", "Export Leave", "ico_export", "Access_ExportLeave_View", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 11, "Leave - Leave", "frmLeave", "Leave", "ico_leaves", "Access_LeaveEntries_View", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 12, "Leave - Global Entry", "frmLeaveGlobalEntry", "Global Entry", "ico_globalentry", "Access_GlobalLeaveEntry_AllowAccess", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 13, "Leave - Leave Types", "frmLeaveLeaveTypes", "Leave Types", "ico_leavetypes2", "Access_LeaveTypes_View", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 14, "Leave - Reason Codes", "frmLeaveReasonCodes", "Reason Codes", "ico_reasoncodes", "Access_ReasonCodes_View", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 15, "Leave - Export Leave", "frmLeaveExportLeave", "Export Leave", "ico_export", "Access_ExportLeave_View", "null", "null");
 
-            AddFieldsToDictionary(dctblNakoForm, 16, "Absenteeism - Edit Absenteeisms", "frmEditAbsenteeisms", "Edit Absenteeisms", "ico_addabsenteeism", "Access_Abesnteeism_View", "null", "null");
-            AddFieldsToDictionary(dctblNakoForm, 17, "Absenteeism - Absenteeism Report", "frmAbsenteeismReport", "Absenteeism Report", "ico_absenteeismreport", "Access_Abesnteeism_Report", "null", "null");
-            AddFieldsToDictionary(dctblNakoForm, 18, "Absenteeism - Absenteeism Reasons", "frmAbsenteeismReasons", "Absenteeism Reasons", "ico_absenteeismreasons", "Access_Abesnteeism_EditReasons", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 16, "Absenteeism - Edit Absenteeisms", "frmEditAbsenteeisms", "Edit Absenteeisms", "ico_addabsenteeism", "Access_Abesnteeism_View", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 17, "Absenteeism - Absenteeism Report", "frmAbsenteeismReport", "Absenteeism Report", "ico_absenteeismreport", "Access_Abesnteeism_Report", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 18, "Absenteeism - Absenteeism Reasons", "frmAbsenteeismReasons", "Absenteeism Reasons", "ico_absenteeismreasons", "Access_Abesnteeism_EditReasons", "null", "null");
 
 
-            AddFieldsToDictionary(dctblNakoForm, 19, "Statistics - Departmental Summary", "frmStatsDepartmentSummary", "Departmental Summary", "ico_departmentstatistics", "Access_Statistics_DepartmentalStatistics", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 19, "Statistics - Departmental Summary", "frmStatsDepartmentSummary", "Departmental Summary", "ico_departmentstatistics", "Access_Statistics_DepartmentalStatistics", "null", "null");
 
-            AddFieldsToDictionary(dctblNakoForm, 20, "Synchronize - Synchronize Softline VIP", "frmVIPSync", "Synchronize Softline VIP", "ico_vipsoftline", "Access_Synchronize_SoftlineVIP", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 20, "Synchronize - Synchronize Softline VIP", "frmVIPSync", "Synchronize Softline VIP", "ico_vipsoftline", "Access_Synchronize_SoftlineVIP", "null", "null");
             // Ids 21 and 22 are not used in this table.
-            AddFieldsToDictionary(dctblNakoForm, 23, "Synchronize - BioStar Departments Sync Selection", "frmBiostarSelectDepartmentSync", "BioStar Departments Selection", "ico_biostardepartmentsyncselection", "Access_Sync_BioStarDeptSyncSelection", "null", "null");
-            AddFieldsToDictionary(dctblNakoForm, 24, "Synchronize - Synchronize BioStar Leave", "frmSyncBiostarLeave", "Synchronize BioStar Leave", "ico_syncbiostarleave", "Access_Synchronize_BioStarLeave", "null", "null");
-            AddFieldsToDictionary(dctblNakoForm, 25, "Synchronize - Synchronize Readers", "frmSyncReaders", "Synchronize Readers", "ico_syncreaders", "Access_Synchronize_Readers", "null", "null");
-            AddFieldsToDictionary(dctblNakoForm, 26, "Synchronize - Import/Export Time Entries", "frmSyncExportImportTimeEntries", "Import/Export Time Entries", "ico_importexporttimeentries", "Access_Synchronize_ImportExportTimeEntries", "null", "null");
-            AddFieldsToDictionary(dctblNakoForm, 27, "Synchronize - Export Employees/Departments", "frmAnalysis_LogBrowser", "Export Employees/Departments", "ico_empdepexport", "Access_Synchronize_ExportEmployeesDepartments", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 23, "Synchronize - BioStar Departments Sync Selection", "frmBiostarSelectDepartmentSync", "BioStar Departments Selection", "ico_biostardepartmentsyncselection", "Access_Sync_BioStarDeptSyncSelection", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 24, "Synchronize - Synchronize BioStar Leave", "frmSyncBiostarLeave", "Synchronize BioStar Leave", "ico_syncbiostarleave", "Access_Synchronize_BioStarLeave", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 25, "Synchronize - Synchronize Readers", "frmSyncReaders", "Synchronize Readers", "ico_syncreaders", "Access_Synchronize_Readers", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 26, "Synchronize - Import/Export Time Entries", "frmSyncExportImportTimeEntries", "Import/Export Time Entries", "ico_importexporttimeentries", "Access_Synchronize_ImportExportTimeEntries", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 27, "Synchronize - Export Employees/Departments", "frmAnalysis_LogBrowser", "Export Employees/Departments", "ico_empdepexport", "Access_Synchronize_ExportEmployeesDepartments", "null", "null");
 
-            AddFieldsToDictionary(dctblNakoForm, 28, "Data Analysis - Calculation Log Browser", "", "Calculation Log Browser", "ico_logbrowser", "Access_Analysis_LogBrowser", "null", "null");
-            AddFieldsToDictionary(dctblNakoForm, 29, "Data Analysis - Readers Connected/Synchronized", "frmAnalysis_LastReaderDateSynched", "Readers Connected/Synchronized", "ico_readerslastdatesync", "Access_Analysis_ReaderLastDateSynced", "null", "null");
-            AddFieldsToDictionary(dctblNakoForm, 30, "Data Analysis - Daily Time Entry Analysis", "frmAnalysis_LogEntryInstance", "Daily Time Entry Analysis", "ico_analysisdaily", "Access_Analysis_Daily", "null", "null");
-            AddFieldsToDictionary(dctblNakoForm, 31, "Data Analysis - Shift Time Analysis", "frmAnalysis_LogEntryDailySummary", "Shift Time Analysis", "ico_analysisshift", "Access_Analysis_Shift", "null", "null");
-            AddFieldsToDictionary(dctblNakoForm, 32, "Data Analysis - Export Time Analysis", "frmAnalysis_ExportBatchRunExportBatchColumn", "Export Time Analysis", "ico_analysisexport", "Access_Analysis_Export", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 28, "Data Analysis - Calculation Log Browser", "", "Calculation Log Browser", "ico_logbrowser", "Access_Analysis_LogBrowser", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 29, "Data Analysis - Readers Connected/Synchronized", "frmAnalysis_LastReaderDateSynched", "Readers Connected/Synchronized", "ico_readerslastdatesync", "Access_Analysis_ReaderLastDateSynced", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 30, "Data Analysis - Daily Time Entry Analysis", "frmAnalysis_LogEntryInstance", "Daily Time Entry Analysis", "ico_analysisdaily", "Access_Analysis_Daily", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 31, "Data Analysis - Shift Time Analysis", "frmAnalysis_LogEntryDailySummary", "Shift Time Analysis", "ico_analysisshift", "Access_Analysis_Shift", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 32, "Data Analysis - Export Time Analysis", "frmAnalysis_ExportBatchRunExportBatchColumn", "Export Time Analysis", "ico_analysisexport", "Access_Analysis_Export", "null", "null");
 
-            AddFieldsToDictionary(dctblNakoForm, 33, "MyData - Edit Time Entries", "frmDataTimeEntries", "Edit Time Entries", "ico_timeentries", "Access_MyData_TimeEntries_View", "null", "null");
-            AddFieldsToDictionary(dctblNakoForm, 34, "MyData - Insert Global Time Entry", "frmDataGlobalEntry", "Insert Global Time Entry", "ico_insertglobaltimeentry", "Access_MyData_GlobalTimeEntry_AllowAccess", "null", "null");
-            AddFieldsToDictionary(dctblNakoForm, 35, "MyData - Employees", "frmDataEmployees", "Employees", "ico_employees", "Access_MyData_Employees_View", "null", "null");
-            AddFieldsToDictionary(dctblNakoForm, 36, "MyData - Departments", "frmDataDepartments", "Departments", "ico_departments", "Access_MyData_Departments_View", "null", "null");
-            AddFieldsToDictionary(dctblNakoForm, 37, "MyData - Shifts", "frmDataShifts", "Shifts", "ico_shifts", "Access_MyData_Shifts_View", "null", "null");
-            AddFieldsToDictionary(dctblNakoForm, 38, "MyData - Department Rules", "frmDataDepartmentRules", "Department Rules", "ico_departmentrules", "Access_MyData_DepartmentRules_View", "null", "null");
-            AddFieldsToDictionary(dctblNakoForm, 39, "MyData - Groups", "frmDataGroups", "Groups", "ico_groups", "Access_MyData_Groups_View", "null", "null");
-            AddFieldsToDictionary(dctblNakoForm, 40, "MyData - Calculate Shift Rules", "frmTimeEntryCalculationsSelection", "Calculate Shift Rules", "ico_calculateshiftrules", "Access_MyData_CalculateShiftRules", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 33, "MyData - Edit Time Entries", "frmDataTimeEntries", "Edit Time Entries", "ico_timeentries", "Access_MyData_TimeEntries_View", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 34, "MyData - Insert Global Time Entry", "frmDataGlobalEntry", "Insert Global Time Entry", "ico_insertglobaltimeentry", "Access_MyData_GlobalTimeEntry_AllowAccess", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 35, "MyData - Employees", "frmDataEmployees", "Employees", "ico_employees", "Access_MyData_Employees_View", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 36, "MyData - Departments", "frmDataDepartments", "Departments", "ico_departments", "Access_MyData_Departments_View", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 37, "MyData - Shifts", "frmDataShifts", "Shifts", "ico_shifts", "Access_MyData_Shifts_View", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 38, "MyData - Department Rules", "frmDataDepartmentRules", "Department Rules", "ico_departmentrules", "Access_MyData_DepartmentRules_View", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 39, "MyData - Groups", "frmDataGroups", "Groups", "ico_groups", "Access_MyData_Groups_View", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 40, "MyData - Calculate Shift Rules", "frmTimeEntryCalculationsSelection", "Calculate Shift Rules", "ico_calculateshiftrules", "Access_MyData_CalculateShiftRules", "null", "null");
 
-            AddFieldsToDictionary(dctblNakoForm, 41, "Setup - User Access Control", "frmSetupAccessControl", "User Access Control", "ico_useraccesscontrol", "Access_Setup_Users_View", "null", "null");
-            AddFieldsToDictionary(dctblNakoForm, 42, "Setup - BioStar Synchronize Setup", "frmSetupBioStarSyncSetup", "BioStar Synchronize Setup", "ico_biostar1", "Access_Setup_BioStarSyncSetup_View", "null", "null");
-            AddFieldsToDictionary(dctblNakoForm, 43, "Setup - NAKO Leave Setup", "frmSetupNakoLeaveSetup", "NAKO Leave Setup", "ico_leavesetup", "Access_Setup_NAKOLeaveSetup_View", "null", "null");
-            AddFieldsToDictionary(dctblNakoForm, 44, "Setup - Company Details", "frmSetupCompanyDetails", "Company Details", "ico_companydetails", "Access_Setup_CompanyDetails_View", "null", "null");
-            AddFieldsToDictionary(dctblNakoForm, 45, "Setup - Custom Fields", "frmSetupCustomFields", "Custom Fields", "ico_customfields", "Access_Setup_CustomFields_View", "null", "null");
-            AddFieldsToDictionary(dctblNakoForm, 46, "Setup - Customize Report Fields", "frmSetupCustomizeReportFields", "Customize Report Fields", "ico_customizereportfields", "Access_Setup_ReportFields_View", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 41, "Setup - User Access Control", "frmSetupAccessControl", "User Access Control", "ico_useraccesscontrol", "Access_Setup_Users_View", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 42, "Setup - BioStar Synchronize Setup", "frmSetupBioStarSyncSetup", "BioStar Synchronize Setup", "ico_biostar1", "Access_Setup_BioStarSyncSetup_View", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 43, "Setup - NAKO Leave Setup", "frmSetupNakoLeaveSetup", "NAKO Leave Setup", "ico_leavesetup", "Access_Setup_NAKOLeaveSetup_View", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 44, "Setup - Company Details", "frmSetupCompanyDetails", "Company Details", "ico_companydetails", "Access_Setup_CompanyDetails_View", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 45, "Setup - Custom Fields", "frmSetupCustomFields", "Custom Fields", "ico_customfields", "Access_Setup_CustomFields_View", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 46, "Setup - Customize Report Fields", "frmSetupCustomizeReportFields", "Customize Report Fields", "ico_customizereportfields", "Access_Setup_ReportFields_View", "null", "null");
 
-            AddFieldsToDictionary(dctblNakoForm, 47, "Reports - Shift Rules Report", "frmShiftRulesReport", "Shift Rules Report", "ico_shiftrulereport", "Access_Reports_ShiftRuleReport", "null", "null");
-            AddFieldsToDictionary(dctblNakoForm, 48, "Setup - Day Lists", "frmDayLists", "Day Lists", "ico_daylists", "Access_Setup_DayLists", "null", "null");
-            AddFieldsToDictionary(dctblNakoForm, 49, "Reports - Departmental Attendance Register", "frmDepartmentalAttendanceRegister", "Departmental Attendance Register", "ico_departmentalsummary", "Access_Reports_DepartmentalAttendanceRegister", "null", "null");
-            AddFieldsToDictionary(dctblNakoForm, 50, "Document Management - Nako File Types", "frmDocumentManagementNakoFileTypes", "NAKO File Types", "ico_documentfiletypes", "Access_Document_NakoFileeTypes", "null", "null");
-            AddFieldsToDictionary(dctblNakoForm, 51, "Employee Data Report", "frmEmployeeDataReport", "Employee Data Report", "ico_employeedatareport", "Access_Reports_EmployeeDataReport", "null", "null");
-            AddFieldsToDictionary(dctblNakoForm, 52, "Export Analysis Report", "frmExportAnalysisRepotr", "Export Analysis Report", "ico_exportanalysisreport", "Access_Export_ExportAnalysisReport", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 47, "Reports - Shift Rules Report", "frmShiftRulesReport", "Shift Rules Report", "ico_shiftrulereport", "Access_Reports_ShiftRuleReport", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 48, "Setup - Day Lists", "frmDayLists", "Day Lists", "ico_daylists", "Access_Setup_DayLists", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 49, "Reports - Departmental Attendance Register", "frmDepartmentalAttendanceRegister", "Departmental Attendance Register", "ico_departmentalsummary", "Access_Reports_DepartmentalAttendanceRegister", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 50, "Document Management - Nako File Types", "frmDocumentManagementNakoFileTypes", "NAKO File Types", "ico_documentfiletypes", "Access_Document_LanvatiaFileTypes", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 51, "Employee Data Report", "frmEmployeeDataReport", "Employee Data Report", "ico_employeedatareport", "Access_Reports_EmployeeDataReport", "null", "null");
+            AddFieldsToDictionary(dctblLanvatiaForm, 52, "Export Analysis Report", "frmExportAnalysisRepotr", "Export Analysis Report", "ico_exportanalysisreport", "Access_Export_ExportAnalysisReport", "null", "null");
 
 
             #endregion
@@ -642,14 +642,14 @@ values (3, 'Family Leave', 'Standard Family Leave', '0', '0', '', '0', '', '0', 
 
             #endregion
 
-            #region "tblNakoFileTypeSection"
+            #region "tblLanvatiaFileTypeSection"
 
-            Dictionary<int, List<string>> dcttblNakoFileTypeSection = new Dictionary<int, List<string>>();
+            Dictionary<int, List<string>> dcttblLanvatiaFileTypeSection = new Dictionary<int, List<string>>();
 
-            AddFieldsToDictionary(dcttblNakoFileTypeSection, 1, new string[] { "Leave Documents", "null", "null" });
-            AddFieldsToDictionary(dcttblNakoFileTypeSection, 2, new string[] { "Employee Documents", "null", "null" });
-            AddFieldsToDictionary(dcttblNakoFileTypeSection, 3, new string[] { "Department Documents", "null", "null" });
-            AddFieldsToDictionary(dcttblNakoFileTypeSection, 4, new string[] { "Personal Documents", "null", "null" });
+            AddFieldsToDictionary(dcttblLanvatiaFileTypeSection, 1, new string[] { "Leave Documents", "null", "null" });
+            AddFieldsToDictionary(dcttblLanvatiaFileTypeSection, 2, new string[] { "Employee Documents", "null", "null" });
+            AddFieldsToDictionary(dcttblLanvatiaFileTypeSection, 3, new string[] { "Department Documents", "null", "null" });
+            AddFieldsToDictionary(dcttblLanvatiaFileTypeSection, 4, new string[] { "Personal Documents", "null", "null" });
 
             #endregion
 
@@ -672,7 +672,7 @@ values (3, 'Family Leave', 'Standard Family Leave', '0', '0', '', '0', '', '0', 
             // Each dictionary is paired with its table and id column. The only ordering between
             // tables shown here is day lists before their days.
             g_DataBaseUpdate.AddInsertStatements(dcttblErrorType, "tblErrorType", "ErrorTypeID");
-            g_DataBaseUpdate.AddInsertStatements(dcttblNakoFileTypeSection, "tblNakoFileTypeSection", "NakoFileTypeSectionID");
+            g_DataBaseUpdate.AddInsertStatements(dcttblLanvatiaFileTypeSection, "tblLanvatiaFileTypeSection", "LanvatiaFileTypeSectionID");
             g_DataBaseUpdate.AddInsertStatements(dcttblStandardReportColumn, "tblStandardReportColumn", "StandardReportColumnID");
             g_DataBaseUpdate.AddInsertStatements(dctblLogEntryLogType, "tblLogEntryLogType", "LogEntryLogTypeID");
             g_DataBaseUpdate.AddInsertStatements(dctBatchRunStatus, "tblBatchRunStatus", "BatchRunStatusID");
@@ -680,7 +680,7 @@ values (3, 'Family Leave', 'Standard Family Leave', '0', '0', '', '0', '', '0', 
             // added first.
             g_DataBaseUpdate.AddInsertStatements(dctHoliday, "tblDayList", "DayListID");
             g_DataBaseUpdate.AddInsertStatements(dctHolidayDates, "tblDayListDay", "DayListDayID");
-            g_DataBaseUpdate.AddInsertStatements(dctNakoReportField, "tblNakoReportField", "NakoReportFieldID");
+            g_DataBaseUpdate.AddInsertStatements(dctLanvatiaReportField, "tblLanvatiaReportField", "LanvatiaReportFieldID");
             g_DataBaseUpdate.AddInsertStatements(dcttblLogEntryEvent, "tblLogEntryEvent", "LogEntryEventID");
             g_DataBaseUpdate.AddInsertStatements(dcttblSplitLunch_Option, "tblSplitLunch_Option", "SplitLunch_OptionID");
             g_DataBaseUpdate.AddInsertStatements(dctExportBatchType, "tblExportBatchType", "ExportBatchTypeID");
@@ -697,10 +697,10 @@ values (3, 'Family Leave', 'Standard Family Leave', '0', '0', '', '0', '', '0', 
             // row also carries its own code value as the first field.
             g_DataBaseUpdate.AddInsertStatements(dctTnAEventCodes, "tblTnAEventCode", "TnAEventCode");
             g_DataBaseUpdate.AddInsertStatements(dcttblBioStarField, "tblBioStarField", "BioStarFieldID");
-            g_DataBaseUpdate.AddInsertStatements(dctNakoCustomField, "tblNakoCustomField", "NakoCustomFieldID");
+            g_DataBaseUpdate.AddInsertStatements(dctLanvatiaCustomField, "tblLanvatiaCustomField", "LanvatiaCustomFieldID");
             g_DataBaseUpdate.AddInsertStatements(dctReasonCode, "tblReasonCode", "ReasonCodeID");
             g_DataBaseUpdate.AddInsertStatements(dcttblReportCustomField, "tblReportCustomField", "ReportCustomFieldID");
-            g_DataBaseUpdate.AddInsertStatements(dctblNakoForm, "tblNakoForm", "NakoFormID");
+            g_DataBaseUpdate.AddInsertStatements(dctblLanvatiaForm, "tblLanvatiaForm", "LanvatiaFormID");
 
             #endregion
 

@@ -7,7 +7,7 @@ namespace IXLEVEX.General.Updates
     public partial class vs1231
     {
 
-        private void AddFieldsToDictionary(Dictionary<int, List<string>> dict, int ID, string[] values)
+        private void AddFieldsToDictionary(Dictionary<int, List<string>> dict, int ID, params string[] values)
         {
             dict.Add(ID, new List<string>());
             for (int i = 0; i < values.Length; i++)

@@ -18,12 +18,12 @@ namespace IXLEVEX.forms_export
         private int m_iTotal;
         private int m_iCurrent;
         private GridData objGridData;
-        private CNakoDepartmentList lstNakoDepartments;
+        private CLanvatiaDepartmentList lstLanvatiaDepartments;
         private int m_iTotalEmails;
         private CAccess objApproveData;
         private List<CExportBatchColumn> lstExportBatchColumnIndex;
         private CExportBatchRun m_SelectedExportBatchRun { get; set; }
-        private CNakoEmployeeErrorFactory NakoEmployeeError = new CNakoEmployeeErrorFactory();
+        private CLanvatiaEmployeeErrorFactory LanvatiaEmployeeError = new CLanvatiaEmployeeErrorFactory();
         BackgroundWorker bwLoadData = new BackgroundWorker();
         ucBusy ucBusy = new ucBusy();
 
@@ -43,7 +43,7 @@ namespace IXLEVEX.forms_export
 
             // Without the unlock right, the second tab (department un-approval) is removed
             // entirely.
-            if (!CustomEntities.g_Login.CurrentUser.Access_Export_UnlockTimeEntries)
+            if (!Class.CustomEntities.g_Login.CurrentUser.Access_Export_UnlockTimeEntries)
             {
                 tcExportData.TabPages.Remove(tcExportData.TabPages[1]);
             }
@@ -107,11 +107,11 @@ namespace IXLEVEX.forms_export
 select * from tblExportBatch
 where ExportBatchID in
 	(
-		select ExportBatchID from tblExportBatchNakoDepartment
-		where NakoDepartmentID in
+		select ExportBatchID from tblExportBatchLanvatiaDepartment
+		where LanvatiaDepartmentID in
 		(
-			select NakoDepartmentID from tblNakoUserNakoDepartment
-			where NakoUserID = " + CustomEntities.g_Login.CurrentUser.NakoUserID + @"
+			select LanvatiaDepartmentID from tblLanvatiaUserLanvatiaDepartment
+			where LanvatiaUserID = " + Class.CustomEntities.g_Login.CurrentUser.LanvatiaUserID + @"
 		)
 	)
 and (IsDisabled = 0 or IsDisabled is null)
@@ -142,12 +142,12 @@ select * from tblExportBatchRun
 where
 exists (
 	select tblExportBatch.ExportBatchID from tblExportBatch 
-		inner join tblExportBatchnakoDepartment on tblExportBatchnakoDepartment.ExportBatchID = tblExportBatch.ExportBatchID
+		inner join tblExportBatchLanvatiaDepartment on tblExportBatchLanvatiaDepartment.ExportBatchID = tblExportBatch.ExportBatchID
 		where tblExportBatch.ExportBatchID = tblExportBatchRun.ExportBatchID
 			and exists 
-			(select NakoDepartmentID from tblNakoUserNakoDepartmentApprove
-			where tblNakoUserNakoDepartmentApprove.NakoDepartmentID = tblExportBatchnakoDepartment.NakoDepartmentID
-			and NakoUserID = " + CustomEntities.g_Login.CurrentUser.NakoUserID + @"
+			(select LanvatiaDepartmentID from tblLanvatiaUserLanvatiaDepartmentApprove
+			where tblLanvatiaUserLanvatiaDepartmentApprove.LanvatiaDepartmentID = tblExportBatchLanvatiaDepartment.LanvatiaDepartmentID
+			and LanvatiaUserID = " + Class.CustomEntities.g_Login.CurrentUser.LanvatiaUserID + @"
 			)
 	)
 and BatchRunStatusID = 5
@@ -186,7 +186,7 @@ order by DateFrom Desc
             // check the email settings, abort if not all filled
             if (String.IsNullOrEmpty(CSetting.Email_ServerAddress))
             {
-                Global.g_GlobalData.ShowMessageBox("Invalid E-Mail Settings", "Please update your e-mail server settings under NAKO Settings. E-Mails were not sent.");
+                Class.Global.g_GlobalData.ShowMessageBox("Invalid E-Mail Settings", "Please update your e-mail server settings under NAKO Settings. E-Mails were not sent.");
                 return;
             }
 
@@ -210,9 +210,9 @@ order by DateFrom Desc
 
             // The lock prompt is only shown when the run is not yet locked. On an already locked
             // run the save goes ahead without asking.
-            if (!ForceLock && !objExportBatchRun.IsLocked && !Global.g_GlobalData.ShowMessageBoxYesNo("Confirm Entry Lock", "Changing values will lock the specific employee, which means new time entries logged will not be added to this employee. Are you sure you want to continue?")) return false;
+            if (!ForceLock && !objExportBatchRun.IsLocked && !Class.Global.g_GlobalData.ShowMessageBoxYesNo("Confirm Entry Lock", "Changing values will lock the specific employee, which means new time entries logged will not be added to this employee. Are you sure you want to continue?")) return false;
 
-            if (ForceLock && !objExportBatchRun.IsLocked && !Global.g_GlobalData.ShowMessageBoxYesNo("Confirm Entry Lock", "Approving this export batch run will lock all employees, which means new time entries logged will not be added to any employees currently visible. Are you sure you want to continue?")) return false;
+            if (ForceLock && !objExportBatchRun.IsLocked && !Class.Global.g_GlobalData.ShowMessageBoxYesNo("Confirm Entry Lock", "Approving this export batch run will lock all employees, which means new time entries logged will not be added to any employees currently visible. Are you sure you want to continue?")) return false;
 
             // background task to save new values
             BackgroundWorker bwSaveChanges = new BackgroundWorker();
@@ -230,25 +230,25 @@ order by DateFrom Desc
                 foreach (DataRow objDataRow in objDataTable.Rows)
                 {
                     // find the employee...
-                    CNakoEmployeeList lstNakoEmployee = new CNakoEmployeeList(@"select * from tblNakoEmployee where VIPEmployeeID = '" + objDataRow[1].ToString().Replace("'", "''") + "'");
-                    CNakoEmployee objNakoEmployee = null;
+                    CLanvatiaEmployeeList lstLanvatiaEmployee = new CLanvatiaEmployeeList(@"select * from tblLanvatiaEmployee where VIPEmployeeID = '" + objDataRow[1].ToString().Replace("'", "''") + "'");
+                    CLanvatiaEmployee objLanvatiaEmployee = null;
                     string test = "";
-                    if (lstNakoEmployee.Count > 0)
+                    if (lstLanvatiaEmployee.Count > 0)
                     {
-                        objNakoEmployee = lstNakoEmployee[0];
+                        objLanvatiaEmployee = lstLanvatiaEmployee[0];
                     }
                     // When more than one employee shares the ID, the first one is still used, and
                     // the user is told which names matched.
-                    if (lstNakoEmployee.Count > 1)
+                    if (lstLanvatiaEmployee.Count > 1)
                     {
-                        foreach (CNakoEmployee item in lstNakoEmployee)
+                        foreach (CLanvatiaEmployee item in lstLanvatiaEmployee)
                         {
                             test += item.FirstnameAndSurname + ", ";
                         }
-                        Global.g_GlobalData.ShowMessageBox("Multiple employees found", "Multiple employees were found with a VIP employee ID of " + objDataRow[1] + " (" + test + "). Using the first employee found.");
+                        Class.Global.g_GlobalData.ShowMessageBox("Multiple employees found", "Multiple employees were found with a VIP employee ID of " + objDataRow[1] + " (" + test + "). Using the first employee found.");
                     }
 
-                    if (objNakoEmployee != null)
+                    if (objLanvatiaEmployee != null)
                     {
                         // Grid column 2 is the inserted Name column, so from column 3 on, grid
                         // column j maps to batch column j - 1. For example, grid column 3 is
@@ -259,7 +259,7 @@ order by DateFrom Desc
                             // get the new value
                             string newValue = objDataRow[j].ToString();
 
-                            CExportBatchRunExportBatchColumn objExportBatchRunExportBatchColumn = m_SelectedExportBatchRun.ExportBatchRunExportBatchColumns.FirstOrDefault(x => x.NakoEmployeeID == objNakoEmployee.NakoEmployeeID && x.ExportBatchColumnID == lstExportBatchColumnIndex[j - 1].ExportBatchColumnID);
+                            CExportBatchRunExportBatchColumn objExportBatchRunExportBatchColumn = m_SelectedExportBatchRun.ExportBatchRunExportBatchColumns.FirstOrDefault(x => x.LanvatiaEmployeeID == objLanvatiaEmployee.LanvatiaEmployeeID && x.ExportBatchColumnID == lstExportBatchColumnIndex[j - 1].ExportBatchColumnID);
                             double newTotal = 0;
                             // A value containing ":" is read as hours and converted to a decimal.
                             // Anything else goes through double.Parse, and text that fails to
@@ -282,7 +282,7 @@ order by DateFrom Desc
                             // types below 3 are compared against the stored Total. Only a real
                             // difference is saved and logged, so unchanged cells leave no audit
                             // entry.
-                            if (objExportBatchRunExportBatchColumn != null && objExportBatchRunExportBatchColumn.ExportBatchColumn.ExportDataTypeID == Global.g_GlobalData.ExportDataType_UNITS && newTotal != double.Parse(objExportBatchRunExportBatchColumn.GetDisplayValue) ||
+                            if (objExportBatchRunExportBatchColumn != null && objExportBatchRunExportBatchColumn.ExportBatchColumn.ExportDataTypeID == Class.Global.g_GlobalData.ExportDataType_UNITS && newTotal != double.Parse(objExportBatchRunExportBatchColumn.GetDisplayValue) ||
                                 objExportBatchRunExportBatchColumn != null && objExportBatchRunExportBatchColumn.ExportBatchColumn.ExportDataTypeID < 3 && newTotal != objExportBatchRunExportBatchColumn.Total)
                             {
 
@@ -295,7 +295,7 @@ order by DateFrom Desc
                                 new CExportBatchRunColumnUpdate()
                                 {
                                     ExportBatchRunExportBatchColumnID = objExportBatchRunExportBatchColumn.ExportBatchRunExportBatchColumnID,
-                                    NakoUserID = CustomEntities.g_Login.CurrentUser.NakoUserID,
+                                    LanvatiaUserID = Class.CustomEntities.g_Login.CurrentUser.LanvatiaUserID,
                                     DateModified = DateTime.Now,
                                     ValuePreEdit = preValue.ToString(),
                                     ValuePostEdit = objExportBatchRunExportBatchColumn.Total.ToString()
@@ -384,28 +384,28 @@ order by DateFrom Desc
             int iTotalEmailsSent = 0;
 
             // lock the entries 
-            foreach (CExportBatchNakoDepartment objExportBatchNakoDepartment in objExportBatchRun.ExportBatch.ExportBatchNakoDepartments)
+            foreach (CExportBatchLanvatiaDepartment objExportBatchLanvatiaDepartment in objExportBatchRun.ExportBatch.ExportBatchLanvatiaDepartments)
             {
                 // A user with several approve rows for one department produces one status row,
                 // lock call and e-mail per row.
-                foreach (CNakoUserNakoDepartmentApprove objUserDepartmentApprove in CustomEntities.g_Login.CurrentUser.NakoUserNakoDepartmentApproves.Where(x => x.NakoDepartmentID == objExportBatchNakoDepartment.NakoDepartmentID))
+                foreach (CLanvatiaUserLanvatiaDepartmentApprove objUserDepartmentApprove in Class.CustomEntities.g_Login.CurrentUser.LanvatiaUserLanvatiaDepartmentApproves.Where(x => x.LanvatiaDepartmentID == objExportBatchLanvatiaDepartment.LanvatiaDepartmentID))
                 {
                     new CExportBatchRunDepartmentStatus()
                     {
                         ExportBatchRunID = objExportBatchRun.ExportBatchRunID,
-                        NakoDepartmentID = objUserDepartmentApprove.NakoDepartmentID,
-                        NakoUserID = CustomEntities.g_Login.CurrentUser.NakoUserID,
+                        LanvatiaDepartmentID = objUserDepartmentApprove.LanvatiaDepartmentID,
+                        LanvatiaUserID = Class.CustomEntities.g_Login.CurrentUser.LanvatiaUserID,
                         IsApproved = true,
                         DateApproved = DateTime.Now
                     }.Save();
 
                     iTotalEmailsSent++;
 
-                    objExportBatchRun.LockUnlockDepartmentEntries(objUserDepartmentApprove.NakoDepartment, true);
+                    objExportBatchRun.LockUnlockDepartmentEntries(objUserDepartmentApprove.LanvatiaDepartment, true);
                 }
                 // Errors are locked for every department of the batch, including ones the user
                 // cannot approve.
-                objExportBatchRun.LockUnlockError(objExportBatchNakoDepartment.NakoDepartment, true);
+                objExportBatchRun.LockUnlockError(objExportBatchLanvatiaDepartment.LanvatiaDepartment, true);
             }
 
             // send the e-mail's
@@ -413,11 +413,11 @@ order by DateFrom Desc
             // The counter is reset so it can count e-mails actually sent for the "CurrentEmail"
             // progress.
             iTotalEmailsSent = 0;
-            foreach (CExportBatchNakoDepartment objExportBatchNakoDepartment in objExportBatchRun.ExportBatch.ExportBatchNakoDepartments)
+            foreach (CExportBatchLanvatiaDepartment objExportBatchLanvatiaDepartment in objExportBatchRun.ExportBatch.ExportBatchLanvatiaDepartments)
             {
-                foreach (CNakoUserNakoDepartmentApprove objUserDepartmentApprove in CustomEntities.g_Login.CurrentUser.NakoUserNakoDepartmentApproves.Where(x => x.NakoDepartmentID == objExportBatchNakoDepartment.NakoDepartmentID))
+                foreach (CLanvatiaUserLanvatiaDepartmentApprove objUserDepartmentApprove in Class.CustomEntities.g_Login.CurrentUser.LanvatiaUserLanvatiaDepartmentApproves.Where(x => x.LanvatiaDepartmentID == objExportBatchLanvatiaDepartment.LanvatiaDepartmentID))
                 {
-                    objExportBatchRun.SendApproveCSVEmail(objUserDepartmentApprove, bwSaveChanges, NakoEmployeeError);
+                    objExportBatchRun.SendApproveCSVEmail(objUserDepartmentApprove, bwSaveChanges, LanvatiaEmployeeError);
                     iTotalEmailsSent++;
                     bwSaveChanges.ReportProgress(iTotalEmailsSent, "CurrentEmail");
                 }
@@ -428,12 +428,12 @@ order by DateFrom Desc
             // The run is marked locked only when every department in the batch appeared among the
             // departments found while loading the grid. One missing department leaves the run
             // unlocked.
-            foreach (CExportBatchNakoDepartment objExportBatchNakoDepartment in objExportBatchRun.ExportBatch.ExportBatchNakoDepartments)
+            foreach (CExportBatchLanvatiaDepartment objExportBatchLanvatiaDepartment in objExportBatchRun.ExportBatch.ExportBatchLanvatiaDepartments)
             {
                 bool bExists = false;
-                foreach (CNakoDepartment objNakoDepartment in lstNakoDepartments)
+                foreach (CLanvatiaDepartment objLanvatiaDepartment in lstLanvatiaDepartments)
                 {
-                    if (objNakoDepartment.NakoDepartmentID == objExportBatchNakoDepartment.NakoDepartmentID)
+                    if (objLanvatiaDepartment.LanvatiaDepartmentID == objExportBatchLanvatiaDepartment.LanvatiaDepartmentID)
                     {
                         bExists = true;
                     }
@@ -459,7 +459,7 @@ order by DateFrom Desc
 
         private void UpdateErrors(CExportBatchRun objExportBatchRun)
         {
-            NakoEmployeeError.BuildErrors(objExportBatchRun, CustomEntities.g_Login.CurrentUser);
+            LanvatiaEmployeeError.BuildErrors(objExportBatchRun, Class.CustomEntities.g_Login.CurrentUser);
         }
 
         private void btnViewEditLog_Click(object sender, EventArgs e)
@@ -471,7 +471,7 @@ order by DateFrom Desc
 
         private void btnViewWarnings_Click(object sender, EventArgs e)
         {
-            frmWarnings frmWarnings = new frmWarnings(NakoEmployeeError);
+            frmWarnings frmWarnings = new frmWarnings(LanvatiaEmployeeError);
             frmWarnings.ShowDialog();
         }
 
@@ -532,7 +532,7 @@ order by DateFrom Desc
 
         /// <summary>
         /// Runs on bwLoadData. It builds the grid table and the parallel GridData records, and it
-        /// rebuilds lstNakoDepartments, which approval later uses to decide whether the whole run
+        /// rebuilds lstLanvatiaDepartments, which approval later uses to decide whether the whole run
         /// is locked.
         /// </summary>
         private void LoadExportBatchRunDetails()
@@ -541,29 +541,29 @@ order by DateFrom Desc
 
             CExportBatchRun objExportBatchRun = m_SelectedExportBatchRun;
 
-            lstNakoDepartments = new CNakoDepartmentList(false);
+            lstLanvatiaDepartments = new CLanvatiaDepartmentList(false);
             CAccess objAccess = new CAccess();
 
             // Selects the distinct employees in the run that belong to a department the user
             // approves, whose membership overlaps the run dates and whose company matches the
             // batch. Terminated employees are only kept if their membership ends on or after
             // DateFrom.
-            objAccess.ExecuteSelect(@"select Distinct tblExportBatchRunExportBatchColumn.NakoEmployeeID,
+            objAccess.ExecuteSelect(@"select Distinct tblExportBatchRunExportBatchColumn.LanvatiaEmployeeID,
 VIPEmployeeID, FirstnameAndSurname
 from tblExportBatchRunExportBatchColumn
-inner join tblNakoEmployee on tblExportBatchRunExportBatchColumn.NakoEmployeeID = tblNakoEmployee.NakoEmployeeID
+inner join tblLanvatiaEmployee on tblExportBatchRunExportBatchColumn.LanvatiaEmployeeID = tblLanvatiaEmployee.LanvatiaEmployeeID
 where exists
-	(select NakoEmployeeID from tblNakoDepartmentNakoEmployee
+	(select LanvatiaEmployeeID from tblLanvatiaDepartmentLanvatiaEmployee
 		
-		Where tblNakoDepartmentNakoEmployee.NakoEmployeeID = tblExportBatchRunExportBatchColumn.NakoEmployeeID
-		and exists (select NakoDepartmentID from tblNakoUserNakoDepartmentApprove
-						where tblNakoUserNakoDepartmentApprove.NakoDepartmentID = tblNakoDepartmentNakoEmployee.NakoDepartmentID
-						and NakoUserID = " + CustomEntities.g_Login.CurrentUser.NakoUserID + @")
+		Where tblLanvatiaDepartmentLanvatiaEmployee.LanvatiaEmployeeID = tblExportBatchRunExportBatchColumn.LanvatiaEmployeeID
+		and exists (select LanvatiaDepartmentID from tblLanvatiaUserLanvatiaDepartmentApprove
+						where tblLanvatiaUserLanvatiaDepartmentApprove.LanvatiaDepartmentID = tblLanvatiaDepartmentLanvatiaEmployee.LanvatiaDepartmentID
+						and LanvatiaUserID = " + Class.CustomEntities.g_Login.CurrentUser.LanvatiaUserID + @")
         and Date_From <= '" + Date.GetSQLDate(objExportBatchRun.DateTo) + " " + Date.GetSQLTime(objExportBatchRun.DateTo) + @"'
         and ( (IsTerminated is null or IsTerminated = 0) or Date_To >= '" + Date.GetSQLDate(objExportBatchRun.DateFrom) + " " + Date.GetSQLTime(objExportBatchRun.DateFrom) + @"' )
 		)
 		and ExportBatchRunID = " + objExportBatchRun.ExportBatchRunID + @"
-        and tblNakoEmployee.VIPCompanyID = '" + (objExportBatchRun.ExportBatch.CompanyNo ?? "").Replace("'", "''") + @"'
+        and tblLanvatiaEmployee.VIPCompanyID = '" + (objExportBatchRun.ExportBatch.CompanyNo ?? "").Replace("'", "''") + @"'
 
 Order by VIPEmployeeID");
             // Reported first so the progress maximum is set before any "Current" updates arrive.
@@ -613,36 +613,36 @@ Order by VIPEmployeeID");
                 CExportBatchRunExportBatchColumnList objExportBatchRunExportBatchColumns = new CExportBatchRunExportBatchColumnList(@"
 select * from tblExportBatchRunExportBatchColumn
 where exists
-	(select NakoEmployeeID from tblNakoDepartmentNakoEmployee
+	(select LanvatiaEmployeeID from tblLanvatiaDepartmentLanvatiaEmployee
 		
-		Where tblNakoDepartmentNakoEmployee.NakoEmployeeID = tblExportBatchRunExportBatchColumn.NakoEmployeeID
-		and exists (select NakoDepartmentID from tblNakoUserNakoDepartmentApprove
-						where tblNakoUserNakoDepartmentApprove.NakoDepartmentID = tblNakoDepartmentNakoEmployee.NakoDepartmentID
-						and NakoUserID = " + CustomEntities.g_Login.CurrentUser.NakoUserID + @")
+		Where tblLanvatiaDepartmentLanvatiaEmployee.LanvatiaEmployeeID = tblExportBatchRunExportBatchColumn.LanvatiaEmployeeID
+		and exists (select LanvatiaDepartmentID from tblLanvatiaUserLanvatiaDepartmentApprove
+						where tblLanvatiaUserLanvatiaDepartmentApprove.LanvatiaDepartmentID = tblLanvatiaDepartmentLanvatiaEmployee.LanvatiaDepartmentID
+						and LanvatiaUserID = " + Class.CustomEntities.g_Login.CurrentUser.LanvatiaUserID + @")
 		)
 		and ExportBatchRunID = " + objExportBatchRun.ExportBatchRunID + @"
-        and NakoEmployeeID = " + objAccess.GetCellValue(i, "NakoEmployeeID") + @"
-Order by NakoEmployeeID
+        and LanvatiaEmployeeID = " + objAccess.GetCellValue(i, "LanvatiaEmployeeID") + @"
+Order by LanvatiaEmployeeID
 ");
 
                 int iRowID = 0;
-                CNakoEmployee objNakoEmployee = new CNakoEmployee(int.Parse(objAccess.GetCellValue(i, "NakoEmployeeID")));
+                CLanvatiaEmployee objLanvatiaEmployee = new CLanvatiaEmployee(int.Parse(objAccess.GetCellValue(i, "LanvatiaEmployeeID")));
                 // The department active at DateTo is used first, with DateFrom as the fallback. An
                 // employee with neither gets no grid row, but still counts toward progress.
-                CNakoDepartment objNakoDepartment = objNakoEmployee.ActiveDepartmentAtDate(objExportBatchRun.DateTo);
-                if (objNakoDepartment == null)
+                CLanvatiaDepartment objLanvatiaDepartment = objLanvatiaEmployee.ActiveDepartmentAtDate(objExportBatchRun.DateTo);
+                if (objLanvatiaDepartment == null)
                 {
-                    objNakoDepartment = objNakoEmployee.ActiveDepartmentAtDate(objExportBatchRun.DateFrom);
+                    objLanvatiaDepartment = objLanvatiaEmployee.ActiveDepartmentAtDate(objExportBatchRun.DateFrom);
                 }
 
-                if (objNakoDepartment != null)
+                if (objLanvatiaDepartment != null)
                 {
                     CExportBatchRunDepartmentStatus objExportBatchRunDepartmentStatus =
-                        objNakoDepartment.GetExportBatchRunCurrentStatus(objExportBatchRun);
+                        objLanvatiaDepartment.GetExportBatchRunCurrentStatus(objExportBatchRun);
 
-                    if (objNakoDepartment != null && !lstNakoDepartments.Contains(objNakoDepartment))
+                    if (objLanvatiaDepartment != null && !lstLanvatiaDepartments.Contains(objLanvatiaDepartment))
                     {
-                        lstNakoDepartments.Add(objNakoDepartment);
+                        lstLanvatiaDepartments.Add(objLanvatiaDepartment);
                     }
                     Color objColor = Color.White;
                     bool bIsLocked = false;
@@ -658,19 +658,19 @@ Order by NakoEmployeeID
                     // Grid records and data table rows are only added together inside this block,
                     // so index i in one always matches index i in the other. The completed handler
                     // relies on that.
-                    objGridRecord = objGridData.AddRecord(objNakoEmployee, iPosHeading, objColor, bIsLocked);
+                    objGridRecord = objGridData.AddRecord(objLanvatiaEmployee, iPosHeading, objColor, bIsLocked);
 
                     // load the approve data table.
 
                     DataRow objDataRowApproveData = objApproveData.GetDataTable().NewRow();
-                    objDataRowApproveData["Name"] = objNakoEmployee.FirstnameAndSurname;
+                    objDataRowApproveData["Name"] = objLanvatiaEmployee.FirstnameAndSurname;
 
                     int iColumnIndex = 0;
                     foreach (CExportBatchRunExportBatchColumn objExportBatchRunExportBatchColumn in objExportBatchRunExportBatchColumns)
                     {
                         if (iColumnIndex == 2)
                         {
-                            objGridRecord.AddColumn(0, iRowID, objNakoEmployee.FirstnameAndSurname, 0);
+                            objGridRecord.AddColumn(0, iRowID, objLanvatiaEmployee.FirstnameAndSurname, 0);
                         }
                         // convert value to textvalue
                         if (objExportBatchRunExportBatchColumn.TextValue != "")
@@ -734,7 +734,7 @@ Order by NakoEmployeeID
                 dgvData.Rows[i].DefaultCellStyle.BackColor = objGridData.GridRecords[i].MyColour;
                 dgvData.Rows[i].ReadOnly = objGridData.GridRecords[i].IsLocked;
             }
-            if (NakoEmployeeError.RowCount > 0)
+            if (LanvatiaEmployeeError.RowCount > 0)
             {
                 btnViewWarnings.Enabled = true;
             }
@@ -756,13 +756,13 @@ Order by NakoEmployeeID
             // empties the list.
             if (objExportBatchRun != null && objExportBatchRun.BatchRunStatusID == 5)
             {
-                CNakoDepartmentList lstNakoDepartments = objExportBatchRun.GetApprovedDepartmentList(true);
+                CLanvatiaDepartmentList lstLanvatiaDepartments = objExportBatchRun.GetApprovedDepartmentList(true);
                 lvUnlockDepartments.Items.Clear();
 
-                foreach (CNakoDepartment objNakoDepartment in lstNakoDepartments)
+                foreach (CLanvatiaDepartment objLanvatiaDepartment in lstLanvatiaDepartments)
                 {
-                    ListViewItem objListViewItem = new ListViewItem(objNakoDepartment.DisplayName);
-                    objListViewItem.Tag = objNakoDepartment;
+                    ListViewItem objListViewItem = new ListViewItem(objLanvatiaDepartment.DisplayName);
+                    objListViewItem.Tag = objLanvatiaDepartment;
                     lvUnlockDepartments.Items.Add(objListViewItem);
                 }
             }
@@ -781,18 +781,18 @@ Order by NakoEmployeeID
         {
             // Unlocking sets the checked departments back to unapproved. The run is reloaded
             // before refreshing the lists and grid so they show the new status.
-            if (Global.g_GlobalData.ShowMessageBoxYesNo("Confirm unlocking departments","Are you sure you want to unlock the selected departments? Unlocking departments will prevent the export batch from being approved."))
+            if (Class.Global.g_GlobalData.ShowMessageBoxYesNo("Confirm unlocking departments","Are you sure you want to unlock the selected departments? Unlocking departments will prevent the export batch from being approved."))
             {
                 CExportBatchRun objExportBatchRun = cbExportBatches.SelectedItem as CExportBatchRun;
-                CNakoDepartmentList lstNakoDepartments = new CNakoDepartmentList(false);
+                CLanvatiaDepartmentList lstLanvatiaDepartments = new CLanvatiaDepartmentList(false);
                 foreach (ListViewItem objItem in lvUnlockDepartments.CheckedItems)
                 {
-                    CNakoDepartment objNakoDepartment = objItem.Tag as CNakoDepartment;
-                    lstNakoDepartments.Add(objNakoDepartment);
+                    CLanvatiaDepartment objLanvatiaDepartment = objItem.Tag as CLanvatiaDepartment;
+                    lstLanvatiaDepartments.Add(objLanvatiaDepartment);
                 }
-                objExportBatchRun.ApproveDepartment(lstNakoDepartments, false);
+                objExportBatchRun.ApproveDepartment(lstLanvatiaDepartments, false);
                 objExportBatchRun.Reload();
-                Global.g_GlobalData.ShowMessageBox("Departments status changed", "The selected departments have been reverted to an unapproved status.");
+                Class.Global.g_GlobalData.ShowMessageBox("Departments status changed", "The selected departments have been reverted to an unapproved status.");
                 LoadUnlockDepartments(objExportBatchRun);
                 LoadAllRecords();
                 tcExportData.SelectedTabPageIndex = 0;
@@ -828,7 +828,7 @@ Order by NakoEmployeeID
         private void UpdateButtonsStatus(CExportBatchRun objExportBatchRun)
         {
             btnRecalculate.Enabled = true;
-            if (objExportBatchRun.isApprovedByAllUsers(CustomEntities.g_Login.CurrentUser) || objExportBatchRun.BatchRunStatusID != 5)
+            if (objExportBatchRun.isApprovedByAllUsers(Class.CustomEntities.g_Login.CurrentUser) || objExportBatchRun.BatchRunStatusID != 5)
             {
                 btnApprove.Enabled = false;
                 btnSave.Enabled = false;
@@ -851,7 +851,7 @@ Order by NakoEmployeeID
         /// </summary>
         void Recalculate()
         {
-            if (m_SelectedExportBatchRun.isApprovedByAllUsers(CustomEntities.g_Login.CurrentUser) || m_SelectedExportBatchRun.BatchRunStatusID != 5)
+            if (m_SelectedExportBatchRun.isApprovedByAllUsers(Class.CustomEntities.g_Login.CurrentUser) || m_SelectedExportBatchRun.BatchRunStatusID != 5)
             {
                 m_SelectedExportBatchRun.Recalculated = true;
                 CompleteRecalc();

@@ -110,11 +110,11 @@ namespace TelraNia.forms_export
         {
             sbBuildReport.Append("<h4>Department Required Hours:</h4>");
             sbBuildReport.Append("<p>");
-            foreach (CExportBatchNakoDepartment objNakoDepartment in objExportBatchRun.ExportBatch.ExportBatchNakoDepartments)
+            foreach (CExportBatchLanvatiaDepartment objLanvatiaDepartment in objExportBatchRun.ExportBatch.ExportBatchLanvatiaDepartments)
             {
                 // Hours are computed for the run's own date range, one line per department linked
                 // to the batch.
-                sbBuildReport.Append(objNakoDepartment.NakoDepartment.DisplayName + ": " + Global.g_GlobalData.HoursRequired(objNakoDepartment.NakoDepartment, objExportBatchRun.DateFrom, objExportBatchRun.DateTo) + "<br />");
+                sbBuildReport.Append(objLanvatiaDepartment.LanvatiaDepartment.DisplayName + ": " + IXLEVEX.Class.Global.g_GlobalData.HoursRequired(objLanvatiaDepartment.LanvatiaDepartment, objExportBatchRun.DateFrom, objExportBatchRun.DateTo) + "<br />");
             }
             sbBuildReport.Append("</p>");
         }
@@ -202,12 +202,12 @@ namespace TelraNia.forms_export
             // Recomputed for each department; only strResult decides whether the section appears.
             bool blnHasAllocations = true;
             string strResult = "";
-            foreach (CExportBatchNakoDepartment objExportBatchNakoDepartment in objExportBatchRun.ExportBatch.ExportBatchNakoDepartments)
+            foreach (CExportBatchLanvatiaDepartment objExportBatchLanvatiaDepartment in objExportBatchRun.ExportBatch.ExportBatchLanvatiaDepartments)
             {
-                blnHasAllocations = objExportBatchNakoDepartment.NakoDepartment.GroupAllocation.GroupGroupAllocations.Count > 0;
+                blnHasAllocations = objExportBatchLanvatiaDepartment.LanvatiaDepartment.GroupAllocation.GroupGroupAllocations.Count > 0;
                 if (blnHasAllocations == false)
                 {
-                    strResult += "<b style='color: red;'>" + objExportBatchNakoDepartment.NakoDepartment.DisplayName + ":</b> Not linked to any group allocations (rules).<br />";
+                    strResult += "<b style='color: red;'>" + objExportBatchLanvatiaDepartment.LanvatiaDepartment.DisplayName + ":</b> Not linked to any group allocations (rules).<br />";
                 }
             }
 

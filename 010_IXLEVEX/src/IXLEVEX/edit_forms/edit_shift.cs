@@ -269,8 +269,8 @@ namespace IXLEVEX.edit_forms
         public edit_shift(CShift shift)
         {
             InitializeComponent();
-            Global.g_GlobalData.FormatDevExpressCalendarXpressions(deActiveFrom);
-            Global.g_GlobalData.FormatDevExpressCalendarXpressions(deActiveTo);
+            Class.Global.g_GlobalData.FormatDevExpressCalendarXpressions(deActiveFrom);
+            Class.Global.g_GlobalData.FormatDevExpressCalendarXpressions(deActiveTo);
 
             cbHolidayList.DisplayMember = "Name";
             cbHolidayList.ValueMember = "DayListID";
@@ -604,7 +604,7 @@ namespace IXLEVEX.edit_forms
             m_Shift.SetShiftDetails();
             m_Shift.Save();
 
-            Global.g_GlobalData.ShowMessageBox("Saved Successfully", "Remember to update the export batch columns under the current export batch!");
+            Class.Global.g_GlobalData.ShowMessageBox("Saved Successfully", "Remember to update the export batch columns under the current export batch!");
             this.Close();
         }
 

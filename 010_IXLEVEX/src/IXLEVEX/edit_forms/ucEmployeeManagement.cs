@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using NAKOzLibrary.Properties;
+using LanvatiaNetworkAdapter;
 
 namespace IXLEVEX.edit_forms
 {
@@ -101,6 +102,16 @@ namespace IXLEVEX.edit_forms
             }
 
             this.Load += new EventHandler(ucEmployeeManagement_Load);
+
+            // The selected employee's deleted clockings (TorroRo_BioStarLogEntries.frmDeletedEntries).
+            Button btnDeletedEntries = new Button();
+            btnDeletedEntries.BackColor = Color.White;
+            btnDeletedEntries.Location = new Point(3, 3);
+            btnDeletedEntries.Name = "btnDeletedEntries";
+            btnDeletedEntries.Size = new Size(120, 38);
+            btnDeletedEntries.Text = "Deleted Entries";
+            btnDeletedEntries.Click += new EventHandler(btnDeletedEntries_Click);
+            panel3.Controls.Add(btnDeletedEntries);
 
 
             // The documents tab needs both the section flag and the employee flag.
@@ -1010,7 +1021,7 @@ VIPEmployeeID like '%" + filter + @"%'
         {
 
             lstCustomField = new CLanvatiaCustomFieldList();
-            LanvatiaEmployeeFieldList = new CLanvatiaEmployeeCustomFieldList(CLanvatiaEmployeeCustomFieldList.FilterBy.EmployeeID, cEmployee.LanvatiaEmployeeID);
+            LanvatiaEmployeeFieldList = new CLanvatiaEmployeeCustomFieldList(CLanvatiaEmployeeCustomFieldList.FilterBy.LanvatiaEmployee, cEmployee.LanvatiaEmployeeID);
 
             if (tlpCustomDetails.Controls.Count > 0)
             {
@@ -1218,6 +1229,14 @@ VIPEmployeeID like '%" + filter + @"%'
             LoadEmployees();
             // The displayed text is saved and read back in the constructor as the selected item.
             CSetting.SetValue("ShowTop", Class.CustomEntities.g_Login.CurrentUser.LanvatiaUserID, cbTop.SelectedItem.ToString());
+        }
+
+        private void btnDeletedEntries_Click(object sender, EventArgs e)
+        {
+            if (cEmployee != null)
+            {
+                new TorroRo_BioStarLogEntries.frmDeletedEntries(cEmployee).ShowDialog();
+            }
         }
 
         private void btnCapture_Click(object sender, EventArgs e)

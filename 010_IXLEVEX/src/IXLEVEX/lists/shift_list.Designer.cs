@@ -489,6 +489,7 @@ namespace IXLEVEX.lists
 		{
 			Cancelled = ((edit_shift)sender).Cancelled;
 			Refresh();
+			Cancelled = false;
 		}
 
 		private void lvShifts_SelectedIndexChanged(object sender, EventArgs e)

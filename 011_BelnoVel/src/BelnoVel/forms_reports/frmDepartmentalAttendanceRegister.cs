@@ -1,3 +1,4 @@
+using IXLEVEX;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -17,7 +18,7 @@ namespace BelnoVel.forms_reports
         System.ComponentModel.BackgroundWorker bwBuildReport = new System.ComponentModel.BackgroundWorker();
         IXLEVEX.General.frmBusy frmBusy = new IXLEVEX.General.frmBusy();
 
-        List<IXLEVEX.CNakoDepartment> lstNakoDepartments;
+        List<IXLEVEX.CLanvatiaDepartment> lstLanvatiaDepartments;
 
         private int m_TotalItems;
         private int m_CurrentItem;
@@ -26,7 +27,7 @@ namespace BelnoVel.forms_reports
         private bool m_isPreview;
         private bool m_isExport;
 
-        private IXLEVEX.CNakoDepartment m_SelectedNakoDepartment { get; set; }
+        private IXLEVEX.CLanvatiaDepartment m_SelectedLanvatiaDepartment { get; set; }
 
         BelnoVel.forms_sharedcontrols.ucDepartmentalAttendanceRegisterSelection ucDepartmentalAttendanceRegisterSelection = new BelnoVel.forms_sharedcontrols.ucDepartmentalAttendanceRegisterSelection();
 
@@ -77,38 +78,38 @@ namespace BelnoVel.forms_reports
 
         private void StartBackgroundWorker()
         {
-            // A selection that is null or has NakoDepartmentID 0 means "all departments", so both
-            // reset m_SelectedNakoDepartment to null.
-            if (ucDepartmentalAttendanceRegisterSelection.SelectedNakoDepartment == null || ucDepartmentalAttendanceRegisterSelection.SelectedNakoDepartment.NakoDepartmentID == 0)
+            // A selection that is null or has LanvatiaDepartmentID 0 means "all departments", so both
+            // reset m_SelectedLanvatiaDepartment to null.
+            if (ucDepartmentalAttendanceRegisterSelection.SelectedLanvatiaDepartment == null || ucDepartmentalAttendanceRegisterSelection.SelectedLanvatiaDepartment.LanvatiaDepartmentID == 0)
             {
-                m_SelectedNakoDepartment = null;
+                m_SelectedLanvatiaDepartment = null;
             }
             else
             {
-                m_SelectedNakoDepartment = ucDepartmentalAttendanceRegisterSelection.SelectedNakoDepartment;
+                m_SelectedLanvatiaDepartment = ucDepartmentalAttendanceRegisterSelection.SelectedLanvatiaDepartment;
             }
 
-            lstNakoDepartments = new List<IXLEVEX.CNakoDepartment>();
+            lstLanvatiaDepartments = new List<IXLEVEX.CLanvatiaDepartment>();
 
-            if (m_SelectedNakoDepartment != null)
+            if (m_SelectedLanvatiaDepartment != null)
             {
                 // With one department chosen, the report covers that department and everything
                 // reached from it through AddDepartmentChildren.
-                AddDepartmentChildren(m_SelectedNakoDepartment);
+                AddDepartmentChildren(m_SelectedLanvatiaDepartment);
             }
             else
             {
                 // With no department chosen, the walk starts from every entry in
-                // NakoDepartmentList_Parents and the results go into one list.
-                foreach (IXLEVEX.CNakoDepartment objNakoDepartment in g_GlobalData.NakoDepartmentList_Parents)
+                // LanvatiaDepartmentList_Parents and the results go into one list.
+                foreach (IXLEVEX.CLanvatiaDepartment objLanvatiaDepartment in g_GlobalData.LanvatiaDepartmentList_Parents)
                 {
-                    AddDepartmentChildren(objNakoDepartment);
+                    AddDepartmentChildren(objLanvatiaDepartment);
                 }
             }
 
             // This is set before the worker starts because BuildReport reads it for the progress
             // maximum and for the "Departments:" header line.
-            m_TotalItems = lstNakoDepartments.Count;
+            m_TotalItems = lstLanvatiaDepartments.Count;
 
             bwBuildReport.RunWorkerAsync();
             // The dialog is modal and blocks here until bwBuildReport_RunWorkerCompleted closes
@@ -198,7 +199,7 @@ namespace BelnoVel.forms_reports
 
             DateTime dtSelected = ucDepartmentalAttendanceRegisterSelection.SelectedDateTime;
 
-            foreach (IXLEVEX.CNakoDepartment objNakoDepartment in lstNakoDepartments)
+            foreach (IXLEVEX.CLanvatiaDepartment objLanvatiaDepartment in lstLanvatiaDepartments)
             {
                 if (bwBuildReport.CancellationPending)
                 {
@@ -211,41 +212,41 @@ namespace BelnoVel.forms_reports
                 intCurrentCount = 0;
 
                 intY = 25;
-                List<IXLEVEX.CNakoDepartmentNakoEmployee> lstNakoEmployees;
+                List<IXLEVEX.CLanvatiaDepartmentLanvatiaEmployee> lstLanvatiaEmployees;
                 if (IXLEVEX.CSetting.DepartmentalAttendance_OrderByEmployeeCode)
                 {
                     // An assignment counts if it began on or before the selected date and either
                     // ends on or after that date or is not terminated. For example, with Date_From
                     // 1 Mar, Date_To 10 Mar and a selected date of 12 Mar, a terminated assignment
                     // is left out and a non-terminated one is kept.
-                    lstNakoEmployees =
-                        (from do_NakoDepartmentNakoEmployee in objNakoDepartment.NakoDepartmentNakoEmployees
-                         where (dtSelected.Date >= do_NakoDepartmentNakoEmployee.Date_From.Date && (do_NakoDepartmentNakoEmployee.Date_To.Date >= dtSelected.Date || do_NakoDepartmentNakoEmployee.IsTerminated == false))
-                         orderby do_NakoDepartmentNakoEmployee.NakoEmployee.ActiveCode
-                         select do_NakoDepartmentNakoEmployee).ToList();
+                    lstLanvatiaEmployees =
+                        (from do_LanvatiaDepartmentLanvatiaEmployee in objLanvatiaDepartment.LanvatiaDepartmentLanvatiaEmployees
+                         where (dtSelected.Date >= do_LanvatiaDepartmentLanvatiaEmployee.Date_From.Date && (do_LanvatiaDepartmentLanvatiaEmployee.Date_To.Date >= dtSelected.Date || do_LanvatiaDepartmentLanvatiaEmployee.IsTerminated == false))
+                         orderby do_LanvatiaDepartmentLanvatiaEmployee.LanvatiaEmployee.ActiveCode
+                         select do_LanvatiaDepartmentLanvatiaEmployee).ToList();
                 }
                 else
                 {
-                    lstNakoEmployees =
-                        (from do_NakoDepartmentNakoEmployee in objNakoDepartment.NakoDepartmentNakoEmployees
-                         where (dtSelected.Date >= do_NakoDepartmentNakoEmployee.Date_From.Date && (do_NakoDepartmentNakoEmployee.Date_To.Date >= dtSelected.Date || do_NakoDepartmentNakoEmployee.IsTerminated == false))
-                         orderby do_NakoDepartmentNakoEmployee.NakoEmployee.FirstnameAndSurname
-                         select do_NakoDepartmentNakoEmployee).ToList();
+                    lstLanvatiaEmployees =
+                        (from do_LanvatiaDepartmentLanvatiaEmployee in objLanvatiaDepartment.LanvatiaDepartmentLanvatiaEmployees
+                         where (dtSelected.Date >= do_LanvatiaDepartmentLanvatiaEmployee.Date_From.Date && (do_LanvatiaDepartmentLanvatiaEmployee.Date_To.Date >= dtSelected.Date || do_LanvatiaDepartmentLanvatiaEmployee.IsTerminated == false))
+                         orderby do_LanvatiaDepartmentLanvatiaEmployee.LanvatiaEmployee.FirstnameAndSurname
+                         select do_LanvatiaDepartmentLanvatiaEmployee).ToList();
                 }
 
-                bwBuildReport.ReportProgress(lstNakoEmployees.Count, "TotalRecords");
+                bwBuildReport.ReportProgress(lstLanvatiaEmployees.Count, "TotalRecords");
 
-                objPrintController.AddSubHeading(objNakoDepartment.DisplayName, intY);
+                objPrintController.AddSubHeading(objLanvatiaDepartment.DisplayName, intY);
 
                 // Summary lines and the column headings all start at Y 35. The controller
                 // positions the later strings.
                 intY = 35;
-                objPrintController.AddString("Total Employees: " + lstNakoEmployees.Count, CPrintController.eFontType.Text, intY, intX, intP);
+                objPrintController.AddString("Total Employees: " + lstLanvatiaEmployees.Count, CPrintController.eFontType.Text, intY, intX, intP);
 
-                List<IXLEVEX.CNakoDepartmentNakoEmployee> lstNakoEmployeesPresent = new List<IXLEVEX.CNakoDepartmentNakoEmployee>();
-                List<IXLEVEX.CNakoDepartmentNakoEmployee> lstNakoEmployeesNotPresent = new List<IXLEVEX.CNakoDepartmentNakoEmployee>();
+                List<IXLEVEX.CLanvatiaDepartmentLanvatiaEmployee> lstLanvatiaEmployeesPresent = new List<IXLEVEX.CLanvatiaDepartmentLanvatiaEmployee>();
+                List<IXLEVEX.CLanvatiaDepartmentLanvatiaEmployee> lstLanvatiaEmployeesNotPresent = new List<IXLEVEX.CLanvatiaDepartmentLanvatiaEmployee>();
 
-                foreach (IXLEVEX.CNakoDepartmentNakoEmployee objNakoDepartmentNakoEmployee in lstNakoEmployees)
+                foreach (IXLEVEX.CLanvatiaDepartmentLanvatiaEmployee objLanvatiaDepartmentLanvatiaEmployee in lstLanvatiaEmployees)
                 {
                     if (bwBuildReport.CancellationPending)
                     {
@@ -254,10 +255,10 @@ namespace BelnoVel.forms_reports
 
                     // An employee is present if a log entry instance spans the selected minute.
                     // Seconds are fixed at :00 on both bounds.
-                    IXLEVEX.CLogEntryInstanceList objLogEntryInstanceList = new IXLEVEX.CLogEntryInstanceList("select * from tblLogEntryInstance where NakoEmployeeID = " + objNakoDepartmentNakoEmployee.NakoEmployeeID + "\r\nand StartTime <= '" + g_GlobalData.CorrectDateTime(dtSelected) + " " + dtSelected.Hour + ":" + dtSelected.Minute + ":00'\r\nand EndTime >= '" + g_GlobalData.CorrectDateTime(dtSelected) + " " + dtSelected.Hour + ":" + dtSelected.Minute + ":00'");
+                    IXLEVEX.CLogEntryInstanceList objLogEntryInstanceList = new IXLEVEX.CLogEntryInstanceList("select * from tblLogEntryInstance where LanvatiaEmployeeID = " + objLanvatiaDepartmentLanvatiaEmployee.LanvatiaEmployeeID + "\r\nand StartTime <= '" + g_GlobalData.CorrectDateTime(dtSelected) + " " + dtSelected.Hour + ":" + dtSelected.Minute + ":00'\r\nand EndTime >= '" + g_GlobalData.CorrectDateTime(dtSelected) + " " + dtSelected.Hour + ":" + dtSelected.Minute + ":00'");
                     if (objLogEntryInstanceList.Count > 0)
                     {
-                        lstNakoEmployeesPresent.Add(objNakoDepartmentNakoEmployee);
+                        lstLanvatiaEmployeesPresent.Add(objLanvatiaDepartmentLanvatiaEmployee);
                     }
                     else
                     {
@@ -272,11 +273,11 @@ namespace BelnoVel.forms_reports
                             // previous day at 14:30:00 through today at 14:30:59, counting only
                             // entries with ErrorTypeID 1 that are not disabled.
                             DateTime dtIn = dtSelected.AddHours(-24);
-                            IXLEVEX.CLogEntryList objClockIns = new IXLEVEX.CLogEntryList("select * from tblLogEntry where isDisabled = 0 and NakoEmployeeiD = " + objNakoDepartmentNakoEmployee.NakoEmployeeID + " and ErrorTypeID = 1 \r\nand LoggedTime >= '" + g_GlobalData.CorrectDateTime(dtIn) + " " + dtIn.Hour + ":" + dtIn.Minute + ":00'\r\nand LoggedTime <= '" + g_GlobalData.CorrectDateTime(dtSelected) + " " + dtSelected.Hour + ":" + dtSelected.Minute + ":59'");
+                            IXLEVEX.CLogEntryList objClockIns = new IXLEVEX.CLogEntryList("select * from tblLogEntry where isDisabled = 0 and LanvatiaEmployeeiD = " + objLanvatiaDepartmentLanvatiaEmployee.LanvatiaEmployeeID + " and ErrorTypeID = 1 \r\nand LoggedTime >= '" + g_GlobalData.CorrectDateTime(dtIn) + " " + dtIn.Hour + ":" + dtIn.Minute + ":00'\r\nand LoggedTime <= '" + g_GlobalData.CorrectDateTime(dtSelected) + " " + dtSelected.Hour + ":" + dtSelected.Minute + ":59'");
                             if (objClockIns.Count > 0)
                             {
                                 blnDisplay = true;
-                                lstNakoEmployeesPresent.Add(objNakoDepartmentNakoEmployee);
+                                lstLanvatiaEmployeesPresent.Add(objLanvatiaDepartmentLanvatiaEmployee);
                             }
                         }
 
@@ -287,12 +288,12 @@ namespace BelnoVel.forms_reports
                             DateTime dtOut = dtSelected.AddHours(24);
                             // The forward window runs from the selected minute at :00 to 24 hours
                             // later at :59, counting entries with ErrorTypeID 2.
-                            IXLEVEX.CLogEntryList objClockOuts = new IXLEVEX.CLogEntryList("select * from tblLogEntry where isDisabled = 0 and NakoEmployeeiD = " + objNakoDepartmentNakoEmployee.NakoEmployeeID + " and ErrorTypeID = 2\r\nand LoggedTime >= '" + g_GlobalData.CorrectDateTime(dtSelected) + " " + dtSelected.Hour + ":" + dtSelected.Minute + ":00'\r\nand LoggedTime <= '" + g_GlobalData.CorrectDateTime(dtOut) + " " + dtOut.Hour + ":" + dtOut.Minute + ":59'");
+                            IXLEVEX.CLogEntryList objClockOuts = new IXLEVEX.CLogEntryList("select * from tblLogEntry where isDisabled = 0 and LanvatiaEmployeeiD = " + objLanvatiaDepartmentLanvatiaEmployee.LanvatiaEmployeeID + " and ErrorTypeID = 2\r\nand LoggedTime >= '" + g_GlobalData.CorrectDateTime(dtSelected) + " " + dtSelected.Hour + ":" + dtSelected.Minute + ":00'\r\nand LoggedTime <= '" + g_GlobalData.CorrectDateTime(dtOut) + " " + dtOut.Hour + ":" + dtOut.Minute + ":59'");
                             if (objClockOuts.Count > 0)
                             {
 
                                 blnDisplay = true;
-                                lstNakoEmployeesPresent.Add(objNakoDepartmentNakoEmployee);
+                                lstLanvatiaEmployeesPresent.Add(objLanvatiaDepartmentLanvatiaEmployee);
                             }
                         }
 
@@ -300,7 +301,7 @@ namespace BelnoVel.forms_reports
                         // absent equals "Total Employees".
                         if (blnDisplay == false)
                         {
-                            lstNakoEmployeesNotPresent.Add(objNakoDepartmentNakoEmployee);
+                            lstLanvatiaEmployeesNotPresent.Add(objLanvatiaDepartmentLanvatiaEmployee);
                         }
                     }
 
@@ -310,8 +311,8 @@ namespace BelnoVel.forms_reports
 
                 if (IXLEVEX.CSetting.DepartmentalAttendance_ShowTotal)
                 {
-                    objPrintController.AddString("Employees Present: " + lstNakoEmployeesPresent.Count, CPrintController.eFontType.Text, intY, intX, intP);
-                    objPrintController.AddString("Employees Absent: " + lstNakoEmployeesNotPresent.Count, CPrintController.eFontType.Text, intY, intX, intP); ;
+                    objPrintController.AddString("Employees Present: " + lstLanvatiaEmployeesPresent.Count, CPrintController.eFontType.Text, intY, intX, intP);
+                    objPrintController.AddString("Employees Absent: " + lstLanvatiaEmployeesNotPresent.Count, CPrintController.eFontType.Text, intY, intX, intP); ;
                 }
 
                 if (IXLEVEX.CSetting.DepartmentalAttendance_ShowAttended)
@@ -320,11 +321,11 @@ namespace BelnoVel.forms_reports
                     objPrintController.AddThirdHeading("Present Employees:", intY, 5);
 
                     intY = 45;
-                    if (lstNakoEmployeesPresent.Count > 0)
+                    if (lstLanvatiaEmployeesPresent.Count > 0)
                     {
-                        foreach (IXLEVEX.CNakoDepartmentNakoEmployee objNakoDepartmentNakoEmployee in lstNakoEmployeesPresent)
+                        foreach (IXLEVEX.CLanvatiaDepartmentLanvatiaEmployee objLanvatiaDepartmentLanvatiaEmployee in lstLanvatiaEmployeesPresent)
                         {
-                            objPrintController.AddString(objNakoDepartmentNakoEmployee.NakoEmployee.ActiveCode + ": " + objNakoDepartmentNakoEmployee.NakoEmployee.FirstnameAndSurname, CPrintController.eFontType.Text, intY, intX, intP);                    
+                            objPrintController.AddString(objLanvatiaDepartmentLanvatiaEmployee.LanvatiaEmployee.ActiveCode + ": " + objLanvatiaDepartmentLanvatiaEmployee.LanvatiaEmployee.FirstnameAndSurname, CPrintController.eFontType.Text, intY, intX, intP);                    
                         }
                     }
                     else
@@ -343,11 +344,11 @@ namespace BelnoVel.forms_reports
                     objPrintController.AddThirdHeading("Absent Employees:", intY, 5);
 
                     intY = 45;
-                    if (lstNakoEmployeesNotPresent.Count > 0)
+                    if (lstLanvatiaEmployeesNotPresent.Count > 0)
                     {
-                        foreach (IXLEVEX.CNakoDepartmentNakoEmployee objNakoDepartmentNakoEmployee in lstNakoEmployeesNotPresent)
+                        foreach (IXLEVEX.CLanvatiaDepartmentLanvatiaEmployee objLanvatiaDepartmentLanvatiaEmployee in lstLanvatiaEmployeesNotPresent)
                         {
-                            objPrintController.AddString(objNakoDepartmentNakoEmployee.NakoEmployee.ActiveCode + ": " + objNakoDepartmentNakoEmployee.NakoEmployee.FirstnameAndSurname, CPrintController.eFontType.Text, intY, intX, intP);                    
+                            objPrintController.AddString(objLanvatiaDepartmentLanvatiaEmployee.LanvatiaEmployee.ActiveCode + ": " + objLanvatiaDepartmentLanvatiaEmployee.LanvatiaEmployee.FirstnameAndSurname, CPrintController.eFontType.Text, intY, intX, intP);                    
                         }
                     }
                     else
@@ -378,9 +379,9 @@ namespace BelnoVel.forms_reports
             // m_TotalItems here counts every department in the walk, not only the selected one.
             objPrintController.Header.AddHeadingValue(3, CPrintController.eFontType.Text, "Departments: " + m_TotalItems);
 
-            if (this.m_SelectedNakoDepartment != null)
+            if (this.m_SelectedLanvatiaDepartment != null)
             {
-                objPrintController.Header.AddHeadingValue(3, CPrintController.eFontType.Text, "Selected Department: " + m_SelectedNakoDepartment.DisplayName);
+                objPrintController.Header.AddHeadingValue(3, CPrintController.eFontType.Text, "Selected Department: " + m_SelectedLanvatiaDepartment.DisplayName);
             }
             else
             {
@@ -395,19 +396,19 @@ namespace BelnoVel.forms_reports
         }
 
         /// <summary>
-        /// This adds the department, then recurses into each entry of ParentNakoDepartments. The
+        /// This adds the department, then recurses into each entry of ParentLanvatiaDepartments. The
         /// Contains check keeps a department listed once when it is reached by more than one path.
         /// </summary>
-        private void AddDepartmentChildren(IXLEVEX.CNakoDepartment objNakoDepartment)
+        private void AddDepartmentChildren(IXLEVEX.CLanvatiaDepartment objLanvatiaDepartment)
         {
-            if (lstNakoDepartments.Contains(objNakoDepartment) == false)
+            if (lstLanvatiaDepartments.Contains(objLanvatiaDepartment) == false)
             {
-                lstNakoDepartments.Add(objNakoDepartment);
+                lstLanvatiaDepartments.Add(objLanvatiaDepartment);
             }
 
-            foreach (IXLEVEX.CNakoDepartment objNakoDepartment_Child in objNakoDepartment.ParentNakoDepartments)
+            foreach (IXLEVEX.CLanvatiaDepartment objLanvatiaDepartment_Child in objLanvatiaDepartment.ParentLanvatiaDepartments)
             {
-                AddDepartmentChildren(objNakoDepartment_Child);
+                AddDepartmentChildren(objLanvatiaDepartment_Child);
             }
         }
 

@@ -6,9 +6,9 @@ using IXLEVEX;
 using IXLEVEX.forms_reports;
 using DevExpress.XtraEditors;
 using IXLEVEX.Class;
-using IXLEVEX.Class.RSBinaryStorageWrapper;
 using IXLEVEX.Class.Printing;
 using IXLEVEX.forms_display;
+using CustomEntities = IXLEVEX.Class.CustomEntities;
 
 namespace BelnoVel.forms_reports
 {
@@ -300,7 +300,7 @@ and " + whereClause + @"
 
             // Get custom field list - order by display index
 
-            IXLEVEX.CEmployeeDataReportLanvatiaCustomFieldList objLanvatiaCustomFieldList = new IXLEVEX.CEmployeeDataReportLanvatiaCustomFieldList("\r\nselect tblEmployeeDataReportLanvatiaCustomField.* from tblEmployeeDataReportLanvatiaCustomField\r\ninner join tblLanvatiaCustomField on tblLanvatiaCustomField.LanvatiaCustomFieldID = tblEmployeeDataReportLanvatiaCustomField.LanvatiaCustomFieldID\r\nwhere NakouserID = " + CustomEntities.g_Login.CurrentUser.LanvatiaUserID + "\r\nOrder by DisplayIndex\r\n");
+            IXLEVEX.CEmployeeDataReportLanvatiaCustomFieldList objLanvatiaCustomFieldList = new IXLEVEX.CEmployeeDataReportLanvatiaCustomFieldList("\r\nselect tblEmployeeDataReportLanvatiaCustomField.* from tblEmployeeDataReportLanvatiaCustomField\r\ninner join tblLanvatiaCustomField on tblLanvatiaCustomField.LanvatiaCustomFieldID = tblEmployeeDataReportLanvatiaCustomField.LanvatiaCustomFieldID\r\nwhere LanvatiauserID = " + CustomEntities.g_Login.CurrentUser.LanvatiaUserID + "\r\nOrder by DisplayIndex\r\n");
 
             DataTable dt = new DataTable();
             foreach (IXLEVEX.CEmployeeDataReportLanvatiaCustomField objLanvatiaCustomField in objLanvatiaCustomFieldList)

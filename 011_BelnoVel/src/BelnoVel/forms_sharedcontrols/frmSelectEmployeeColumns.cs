@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using IXLEVEX;
 using IXLEVEX.Class;
-using IXLEVEX_ReportLibrary;
+using CustomEntities = IXLEVEX.Class.CustomEntities;
 
 namespace BelnoVel.forms_sharedcontrols
 {
@@ -19,8 +19,8 @@ namespace BelnoVel.forms_sharedcontrols
         {
             InitializeComponent();
 
-            CNakoCustomFieldList objNakoCustomFields = new CNakoCustomFieldList("select * from tblNakoCustomField Order By Name");
-            CEmployeeDataReportNakoCustomFieldList objEmployeeReportFields = new CEmployeeDataReportNakoCustomFieldList("select * from tblEmployeeDataReportNakoCustomField where NakoUserID = " + CustomEntities.g_Login.CurrentUser.NakoUserID);
+            CLanvatiaCustomFieldList objLanvatiaCustomFields = new CLanvatiaCustomFieldList("select * from tblLanvatiaCustomField Order By Name");
+            CEmployeeDataReportLanvatiaCustomFieldList objEmployeeReportFields = new CEmployeeDataReportLanvatiaCustomFieldList("select * from tblEmployeeDataReportLanvatiaCustomField where LanvatiaUserID = " + CustomEntities.g_Login.CurrentUser.LanvatiaUserID);
 
             // Each list keeps its own counter because SetItemChecked takes a position within that
             // list. With fields fixed, custom, fixed, the second fixed field is at index 1 in
@@ -28,14 +28,14 @@ namespace BelnoVel.forms_sharedcontrols
             int iFixedCheckedIndex = 0;
             int iCustomCheckedIndex = 0;
 
-            foreach (CNakoCustomField objNakoCustom in objNakoCustomFields)
+            foreach (CLanvatiaCustomField objLanvatiaCustom in objLanvatiaCustomFields)
             {
-                if (objNakoCustom.IsFixed)
+                if (objLanvatiaCustom.IsFixed)
                 {
-                    clbFixedColumns.Items.Add(objNakoCustom);
+                    clbFixedColumns.Items.Add(objLanvatiaCustom);
                     // A field starts checked only if this user's saved rows hold its ID. Saved
                     // rows whose ID matches no listed field are ignored.
-                    if (objEmployeeReportFields.FirstOrDefault(x => x.NakoCustomFieldID == objNakoCustom.NakoCustomFieldID) != null)
+                    if (objEmployeeReportFields.FirstOrDefault(x => x.LanvatiaCustomFieldID == objLanvatiaCustom.LanvatiaCustomFieldID) != null)
                     {
                         clbFixedColumns.SetItemChecked(iFixedCheckedIndex, true);
                     }
@@ -43,8 +43,8 @@ namespace BelnoVel.forms_sharedcontrols
                 }
                 else
                 {
-                    clbCustomColumns.Items.Add(objNakoCustom);
-                    if (objEmployeeReportFields.FirstOrDefault(x => x.NakoCustomFieldID == objNakoCustom.NakoCustomFieldID) != null)
+                    clbCustomColumns.Items.Add(objLanvatiaCustom);
+                    if (objEmployeeReportFields.FirstOrDefault(x => x.LanvatiaCustomFieldID == objLanvatiaCustom.LanvatiaCustomFieldID) != null)
                     {
                         clbCustomColumns.SetItemChecked(iCustomCheckedIndex, true);
                     }
@@ -68,26 +68,26 @@ namespace BelnoVel.forms_sharedcontrols
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            //Remove from tblEmployeeDataReportNakoCustomFields and add new ones
+            //Remove from tblEmployeeDataReportLanvatiaCustomFields and add new ones
             CAccess objAccess = new CAccess();
             // Every row for this user is removed before the checked items are written. The stored
             // set then matches exactly what is checked: unchecked fields lose their row, and
             // saving twice adds no duplicates.
-            objAccess.ExecuteDelete("delete from tblEmployeeDataReportNakoCustomField where NakoUserID = " + CustomEntities.g_Login.CurrentUser.NakoUserID);
+            objAccess.ExecuteDelete("delete from tblEmployeeDataReportLanvatiaCustomField where LanvatiaUserID = " + CustomEntities.g_Login.CurrentUser.LanvatiaUserID);
 
             for (int iFixedChecked = 0; iFixedChecked < clbFixedColumns.CheckedItems.Count; iFixedChecked++)
             {
-                // Only CNakoCustomField objects are ever added to these lists, so the cast yields
+                // Only CLanvatiaCustomField objects are ever added to these lists, so the cast yields
                 // the field.
-                CNakoCustomField objCustom = clbFixedColumns.CheckedItems[iFixedChecked] as CNakoCustomField;
-                CEmployeeDataReportNakoCustomField objEmpCus = new CEmployeeDataReportNakoCustomField(CustomEntities.g_Login.CurrentUser.NakoUserID, objCustom.NakoCustomFieldID);
+                CLanvatiaCustomField objCustom = clbFixedColumns.CheckedItems[iFixedChecked] as CLanvatiaCustomField;
+                CEmployeeDataReportLanvatiaCustomField objEmpCus = new CEmployeeDataReportLanvatiaCustomField(CustomEntities.g_Login.CurrentUser.LanvatiaUserID, objCustom.LanvatiaCustomFieldID);
                 objEmpCus.Save();
             }
 
             for (int iCustomChecked = 0; iCustomChecked < clbCustomColumns.CheckedItems.Count; iCustomChecked++)
             {
-                CNakoCustomField objCustom = clbCustomColumns.CheckedItems[iCustomChecked] as CNakoCustomField;
-                CEmployeeDataReportNakoCustomField objEmpCus = new CEmployeeDataReportNakoCustomField(CustomEntities.g_Login.CurrentUser.NakoUserID, objCustom.NakoCustomFieldID);
+                CLanvatiaCustomField objCustom = clbCustomColumns.CheckedItems[iCustomChecked] as CLanvatiaCustomField;
+                CEmployeeDataReportLanvatiaCustomField objEmpCus = new CEmployeeDataReportLanvatiaCustomField(CustomEntities.g_Login.CurrentUser.LanvatiaUserID, objCustom.LanvatiaCustomFieldID);
                 objEmpCus.Save();
             }
 

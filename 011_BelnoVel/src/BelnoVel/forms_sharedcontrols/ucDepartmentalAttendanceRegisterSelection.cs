@@ -1,3 +1,4 @@
+using IXLEVEX;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -324,7 +325,7 @@ namespace BelnoVel.forms_sharedcontrols
 
             // Binding the list selects its first item, which raises SelectedIndexChanged and saves
             // that item's ID. An empty list leaves the selection null, so the ID is saved as 0.
-            this.cbDepartment.DataSource = g_Login.CurrentUser.Get_NakoDepartmentList_WithAccess;
+            this.cbDepartment.DataSource = g_Login.CurrentUser.Get_LanvatiaDepartmentList_WithAccess;
         }
 
         private void deReportDateTime_EditValueChanged(object sender, EventArgs e)
@@ -350,16 +351,16 @@ namespace BelnoVel.forms_sharedcontrols
         private void cbDepartment_SelectedIndexChanged(object sender, EventArgs e)
         {
             // A null or non-department selection falls to the else branch. That stores ID 0 and
-            // clears SelectedNakoDepartment, so callers see no department.
-            if (cbDepartment.SelectedItem is IXLEVEX.CNakoDepartment)
+            // clears SelectedLanvatiaDepartment, so callers see no department.
+            if (cbDepartment.SelectedItem is IXLEVEX.CLanvatiaDepartment)
             {
-                IXLEVEX.CSetting.DepartmentalAttendance_NakoDepartmentID = (cbDepartment.SelectedItem as IXLEVEX.CNakoDepartment).NakoDepartmentID;
-                SelectedNakoDepartment = cbDepartment.SelectedItem as IXLEVEX.CNakoDepartment;
+                IXLEVEX.CSetting.DepartmentalAttendance_LanvatiaDepartmentID = (cbDepartment.SelectedItem as IXLEVEX.CLanvatiaDepartment).LanvatiaDepartmentID;
+                SelectedLanvatiaDepartment = cbDepartment.SelectedItem as IXLEVEX.CLanvatiaDepartment;
             }
             else
             {
-                IXLEVEX.CSetting.DepartmentalAttendance_NakoDepartmentID = 0;
-                SelectedNakoDepartment = null;
+                IXLEVEX.CSetting.DepartmentalAttendance_LanvatiaDepartmentID = 0;
+                SelectedLanvatiaDepartment = null;
             }
         }
 

@@ -10,7 +10,6 @@ using IXLEVEX.General;
 using IXLEVEX.forms_reports.sharedcontrols;
 using IXLEVEX.Class.Reporting;
 using IXLEVEX.Class;
-using IXLEVEX.forms_reports.sharedcontrols.UserControls;
 
 namespace IXLEVEX.forms_reports
 {
@@ -411,7 +410,7 @@ namespace IXLEVEX.forms_reports
                 {
                     dictUserDataKeyValues[fakeUserID].Add("Department", "N/A");
                 }
-                dictUserDataKeyValues[fakeUserID].Add("Date", Helper.Date.GetDateDisplay(this.ucLateComersSelections.ActualStartDate) + " - " + Helper.Date.GetDateDisplay(this.ucLateComersSelections.ActualEndDate));
+                dictUserDataKeyValues[fakeUserID].Add("Date", Date.GetDateDisplay(this.ucLateComersSelections.ActualStartDate) + " - " + Date.GetDateDisplay(this.ucLateComersSelections.ActualEndDate));
             }
         }
         #endregion

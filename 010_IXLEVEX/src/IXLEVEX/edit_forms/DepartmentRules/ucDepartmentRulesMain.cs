@@ -172,6 +172,7 @@ namespace IXLEVEX.edit_forms.DepartmentRules
             groupAllocationCurrent.TakeFromSmallest = parent.TakeFromSmallest;
             groupAllocationCurrent.SubtractShortTimeFromNormalHours = parent.SubtractShortTimeFromNormalHours;
             groupAllocationCurrent.AddNormalTimeToOvertime = parent.AddNormalTimeToOvertime;
+            groupAllocationCurrent.AddNormalTimeToShiftOvertime = parent.AddNormalTimeToShiftOvertime;
             groupAllocationCurrent.MultiplyOvertimeByMultiplierFirst = parent.MultiplyOvertimeByMultiplierFirst;
             groupAllocationCurrent.NoOvertime = parent.NoOvertime;
             groupAllocationCurrent.TotalClockTimeToCalenderTime = parent.TotalClockTimeToCalenderTime;
@@ -189,7 +190,7 @@ namespace IXLEVEX.edit_forms.DepartmentRules
         /// </summary>
         private void ClearCurrentDepartment(CLanvatiaDepartment department)
         {
-            CGroupAllocationList parentList = new CGroupAllocationList(CGroupAllocationList.FilterBy.LanvatiaDepartmentID, department.LanvatiaDepartmentID);
+            CGroupAllocationList parentList = new CGroupAllocationList(CGroupAllocationList.FilterBy.LanvatiaDepartment, department.LanvatiaDepartmentID);
 
             foreach (var groupAllocation in parentList)
             {
@@ -197,8 +198,8 @@ namespace IXLEVEX.edit_forms.DepartmentRules
                 {
                     subGroup.Delete();
                 }
-                var subList1 = new CGroupAllocationSubtractRateList(CGroupAllocationSubtractRateList.FilterBy.GroupAllocationID, groupAllocation.GroupAllocationID);
-                var subList2 = new CGroupAllocationNoOvertimeRateList(CGroupAllocationNoOvertimeRateList.FilterBy.GroupAllocationID, groupAllocation.GroupAllocationID);
+                var subList1 = new CGroupAllocationSubtractRateList(CGroupAllocationSubtractRateList.FilterBy.GroupAllocation, groupAllocation.GroupAllocationID);
+                var subList2 = new CGroupAllocationNoOvertimeRateList(CGroupAllocationNoOvertimeRateList.FilterBy.GroupAllocation, groupAllocation.GroupAllocationID);
 
                 foreach(var sub2 in subList2)
                 {

@@ -35,6 +35,7 @@ namespace IXLEVEX.edit_forms.DepartmentRules
       txtCompulsoryHours.Text = "0";
       txtMaximumNormalHours.Text = "0";
       txtRequiredHours.Text = "0";
+      txtHoursPerDayForShortTime.Text = "0";
       if (lanvatiaDepartment == null)
       {
         lblHeading.Text = "New Allocation";
@@ -145,8 +146,8 @@ namespace IXLEVEX.edit_forms.DepartmentRules
         cbSetClockTimeToMonthTime.Checked = groupAllocation.TotalClockTimeToCalenderTime;
         txtHoursPerDayForShortTime.Text = groupAllocation.HoursPerDayForShortTime.ToString();
 
-        CGroupAllocationNoOvertimeRateList noOvertimeRateFilter = new CGroupAllocationNoOvertimeRateList(CGroupAllocationNoOvertimeRateList.FilterBy.GroupAllocationID, groupAllocation.GroupAllocationID);
-        CGroupAllocationSubtractRateList subtractFromRateFilter = new CGroupAllocationSubtractRateList(CGroupAllocationSubtractRateList.FilterBy.GroupAllocationID, groupAllocation.GroupAllocationID);
+        CGroupAllocationNoOvertimeRateList noOvertimeRateFilter = new CGroupAllocationNoOvertimeRateList(CGroupAllocationNoOvertimeRateList.FilterBy.GroupAllocation, groupAllocation.GroupAllocationID);
+        CGroupAllocationSubtractRateList subtractFromRateFilter = new CGroupAllocationSubtractRateList(CGroupAllocationSubtractRateList.FilterBy.GroupAllocation, groupAllocation.GroupAllocationID);
 
         foreach (CGroupAllocationSubtractRate groupAllocationSubtractRate in subtractFromRateFilter)
         {
@@ -179,7 +180,7 @@ namespace IXLEVEX.edit_forms.DepartmentRules
     private void LoadGroupGroupAllocations(CGroupAllocation ga)
     {
       CGroupList gl = new CGroupList(false);
-      gl.AddFilter(CGroup.Fields.Show, FieldComparer.Equal, false);
+      gl.AddFilter(CGroup.Fields.isDisabled, FieldComparer.Equal, false);
       gl.OrderBy = CGroup.Fields.Name;
       gl.Reload();
 
@@ -192,7 +193,7 @@ namespace IXLEVEX.edit_forms.DepartmentRules
       {
         cgaFilter.AddFilter(CGroupGroupAllocation.Fields.GroupAllocationID, FieldComparer.Equal, ga.GroupAllocationID);
       }
-      cgaFilter.AddFilter(CGroupGroupAllocation.Fields.DoNotShow, FieldComparer.Equal, true);
+      cgaFilter.AddFilter(CGroupGroupAllocation.Fields.isActive, FieldComparer.Equal, true);
       cgaFilter.Reload();
 
       foreach (var g in gl)

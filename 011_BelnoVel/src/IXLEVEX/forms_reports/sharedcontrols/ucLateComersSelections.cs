@@ -9,8 +9,8 @@ using System.Drawing.Printing;
 
 using IXLEVEX.Class;
 using FENTEVEX;
-using IXLEVEX.ReportLibrary;
 using DevExpress.XtraEditors.Controls;
+using Global = IXLEVEX.Class.Global;
 namespace IXLEVEX.forms_reports.sharedcontrols 
 {
     /// <summary>

@@ -3,15 +3,8 @@ using System.Linq;
 using System.Windows.Forms;
 using IXLEVEX.Class.Global;
 using IXLEVEX.Class;
-using IXLEVEX.NETLib;
 using IXLEVEX.Class.CustomEntities;
 using IXLEVEX.forms_reports;
-using IXLEVEX.Class.EntityChildList;
-using IXLEVEX.View;
-using IXLEVEX.report_library;
-using IXLEVEX.Class.Entity;
-using IXLEVEX.Class.FixedEntity;
-using IXLEVEX.Class.Singleton;
 using System.Data;
 
 namespace IXLEVEX.forms_reports.sharedcontrols
@@ -50,8 +43,8 @@ namespace IXLEVEX.forms_reports.sharedcontrols
             CUserReportSetupList userrepsetuplist = new CUserReportSetupList(
                 @"
 select * from tblUserReportSetup
-where NakoUserID = " + IXLEVEX.Class.CustomEntities.g_Login.CurrentUser.NakoUserID + @" 
-or UserReportSetupID in (select UserReportSetupID from tblUserReportShare where NakoUserID = " + IXLEVEX.Class.CustomEntities.g_Login.CurrentUser.NakoUserID + @")
+where LanvatiaUserID = " + IXLEVEX.Class.CustomEntities.g_Login.CurrentUser.LanvatiaUserID + @" 
+or UserReportSetupID in (select UserReportSetupID from tblUserReportShare where LanvatiaUserID = " + IXLEVEX.Class.CustomEntities.g_Login.CurrentUser.LanvatiaUserID + @")
 Order by Name
 ");
 
@@ -283,32 +276,32 @@ Delete from tblUserReportStandardColumn Where UserReportColumnID = " + col.UserR
 
             // Nothing is copied when the dialog closes with no user and neither "everyone" option
             // chosen.
-            if (frm.NakoUser != null || frm.CopyToEveryone || frm.CopyToEveryoneExceptMe)
+            if (frm.LanvatiaUser != null || frm.CopyToEveryone || frm.CopyToEveryoneExceptMe)
             {
-                CNakoUserList users = new CNakoUserList(false);
+                CLanvatiaUserList users = new CLanvatiaUserList(false);
                 // "Everyone" includes the current user, who also receives a copy.
                 if (frm.CopyToEveryone)
-                    users = new CNakoUserList(
+                    users = new CLanvatiaUserList(
                         @"
-select * from tbLNakoUser");
+select * from tbLLanvatiaUser");
                 else if (frm.CopyToEveryoneExceptMe)
-                    users = new CNakoUserList(
+                    users = new CLanvatiaUserList(
                         @"
-select * from tbLNakoUser where NakouserID <> " + IXLEVEX.Class.CustomEntities.g_Login.CurrentUser.NakoUserID + @"
+select * from tbLLanvatiaUser where LanvatiauserID <> " + IXLEVEX.Class.CustomEntities.g_Login.CurrentUser.LanvatiaUserID + @"
 ");
                 else
-                    users.Add(frm.NakoUser);
+                    users.Add(frm.LanvatiaUser);
 
                 CUserReportSetup objUserReportSetup = cbReportSetupSelection.SelectedItem as CUserReportSetup;
                 
-                foreach (CNakoUser user in users)
+                foreach (CLanvatiaUser user in users)
                 {
                     // Each target user gets a separate setup named with " (copy)" and owned by
                     // them. It is saved before its columns so UserReportSetupID is set.
                     CUserReportSetup newuserreportsetup = new CUserReportSetup();
                     newuserreportsetup.Name = objUserReportSetup.Name + " (copy)";
                     newuserreportsetup.Description = objUserReportSetup.Description;
-                    newuserreportsetup.NakoUserID = user.NakoUserID;
+                    newuserreportsetup.LanvatiaUserID = user.LanvatiaUserID;
                     newuserreportsetup.Save();
 
                     foreach (CUserReportColumn reportcolumn in objUserReportSetup.UserReportColumns)
@@ -471,8 +464,8 @@ select * from tbLNakoUser where NakouserID <> " + IXLEVEX.Class.CustomEntities.g
 
         private bool VerifyAccess(CUserReportSetup objUserReportSetup)
         {
-            // Ownership is the only test: the setup's NakoUserID must equal the logged-in user's.
-            if (objUserReportSetup.NakoUserID != IXLEVEX.Class.CustomEntities.g_Login.CurrentUser.NakoUserID)
+            // Ownership is the only test: the setup's LanvatiaUserID must equal the logged-in user's.
+            if (objUserReportSetup.LanvatiaUserID != IXLEVEX.Class.CustomEntities.g_Login.CurrentUser.LanvatiaUserID)
             {
                 g_GlobalData.ShowMessageBox("Access Denied", "You can not delete this report setup since it was not created by you.");
                 return false;

@@ -24,7 +24,7 @@ namespace IXLEVEX.forms_reports.sharedcontrols {
             ppcPreview.StartPageChanged += new EventHandler(ppcPreview_StartPageChanged);
 
             //Set variables
-            string sResult = CSetting.GetValue("PrintingSettings_PageTypeIsLandscape", Class.CustomEntities.g_Login.CurrentUser.NakoUserID);
+            string sResult = CSetting.GetValue("PrintingSettings_PageTypeIsLandscape", Class.CustomEntities.g_Login.CurrentUser.LanvatiaUserID);
             // A missing or empty setting keeps the designer default of landscape. A stored value
             // must be "True" or "False", as SaveSettings writes it, or bool.Parse throws here.
             if (!string.IsNullOrEmpty(sResult)) {
@@ -110,7 +110,7 @@ namespace IXLEVEX.forms_reports.sharedcontrols {
         }
 
         private  void SaveSettings() {
-            CSetting.SetValue("PrintingSettings_PageTypeIsLandscape", Class.CustomEntities.g_Login.CurrentUser.NakoUserID, rbLandscape.Checked.ToString());   
+            CSetting.SetValue("PrintingSettings_PageTypeIsLandscape", Class.CustomEntities.g_Login.CurrentUser.LanvatiaUserID, rbLandscape.Checked.ToString());   
         }
 
         /// <summary>
@@ -153,21 +153,21 @@ namespace IXLEVEX.forms_reports.sharedcontrols {
         }
         #endregion
 
-        public CNakoEmployeeList GetEmployeeList() {
+        public CLanvatiaEmployeeList GetEmployeeList() {
              DateTime dtStartDate = this.ucBaseSelection.ActualStartDate;
              DateTime dtEndDate = this.ucBaseSelection.ActualEndDate;
 
-             CNakoEmployeeList arrEmployees = null;
+             CLanvatiaEmployeeList arrEmployees = null;
 
              // Precedence is the selection's department list first, then the single selected
              // department, then every department the current user has access to.
              if (SelectedDepartmentList != null && SelectedDepartmentList.Count > 0) {
-                 arrEmployees = CNakoDepartment.GetNakoEmployeeList(SelectedDepartmentList, dtStartDate, dtEndDate);
-             } else if (ucBaseSelection.SelectedNakoDepartment != null) {
-                 arrEmployees = ucBaseSelection.SelectedNakoDepartment.GetNakoEmployeeList(dtStartDate, dtEndDate);
+                 arrEmployees = CLanvatiaDepartment.GetLanvatiaEmployeeList(SelectedDepartmentList, dtStartDate, dtEndDate);
+             } else if (ucBaseSelection.SelectedLanvatiaDepartment != null) {
+                 arrEmployees = ucBaseSelection.SelectedLanvatiaDepartment.GetLanvatiaEmployeeList(dtStartDate, dtEndDate);
              } else {
-                 CNakoDepartmentList llNakoDepartments = Class.CustomEntities.g_Login.CurrentUser.Get_NakoDepartmentList_WithAccess;
-                 arrEmployees = CNakoDepartment.GetNakoEmployeeList(llNakoDepartments, dtStartDate, dtEndDate);
+                 CLanvatiaDepartmentList llLanvatiaDepartments = Class.CustomEntities.g_Login.CurrentUser.Get_LanvatiaDepartmentList_WithAccess;
+                 arrEmployees = CLanvatiaDepartment.GetLanvatiaEmployeeList(llLanvatiaDepartments, dtStartDate, dtEndDate);
              }
             return arrEmployees;
         }
@@ -176,15 +176,15 @@ namespace IXLEVEX.forms_reports.sharedcontrols {
         /// Each read builds a new list. With no department selected, it also reloads every
         /// department ordered by name, so each read repeats that load.
         /// </summary>
-        public CNakoDepartmentList SelectedDepartmentList {
+        public CLanvatiaDepartmentList SelectedDepartmentList {
             get {
-                if (ucBaseSelection.SelectedNakoDepartment != null) {
-                    CNakoDepartmentList list = new CNakoDepartmentList(false);
-                    list.Add(ucBaseSelection.SelectedNakoDepartment);
+                if (ucBaseSelection.SelectedLanvatiaDepartment != null) {
+                    CLanvatiaDepartmentList list = new CLanvatiaDepartmentList(false);
+                    list.Add(ucBaseSelection.SelectedLanvatiaDepartment);
                     return list;
                 } else {
-                    CNakoDepartmentList list2 = new CNakoDepartmentList(false);
-                    list2.OrderBy = CNakoDepartment.Fields.Name_as_same;
+                    CLanvatiaDepartmentList list2 = new CLanvatiaDepartmentList(false);
+                    list2.OrderBy = CLanvatiaDepartment.Fields.Name;
                     list2.Reload();
                     return list2;
                 }
@@ -223,9 +223,9 @@ namespace IXLEVEX.forms_reports.sharedcontrols {
             objRepLib.NakoLogo = NAKOzLibrary.Properties.Resources.nako_logo;
             objRepLib.ReportHasNakoLogo = true;
 
-            CNakoDepartment objNakoDepartment = ucBaseSelection.SelectedNakoDepartment;
-            if (objNakoDepartment != null && objNakoDepartment.LogoName != "") {
-                objRepLib.NakoLogo = Class.Global.g_GlobalData.ConvertByteToImage(Class.Global.g_GlobalData.GetLogoByteArray(objNakoDepartment.LogoName, objNakoDepartment.NakoDepartmentID));
+            CLanvatiaDepartment objLanvatiaDepartment = ucBaseSelection.SelectedLanvatiaDepartment;
+            if (objLanvatiaDepartment != null && objLanvatiaDepartment.LogoName != "") {
+                objRepLib.NakoLogo = Class.Global.g_GlobalData.ConvertByteToImage(Class.Global.g_GlobalData.GetLogoByteArray(objLanvatiaDepartment.LogoName, objLanvatiaDepartment.LanvatiaDepartmentID));
 
             }
 
@@ -370,13 +370,13 @@ namespace IXLEVEX.forms_reports.sharedcontrols {
         /// </summary>
         public void SetReportLogo(ReportClass objReportLibrary) {
             try {
-                CNakoDepartment objNakoDepartment = this.ucBaseSelection.SelectedNakoDepartment;
-                if (objNakoDepartment != null && objNakoDepartment.LogoName != "") {
-                    objReportLibrary.ReportLogo = objNakoDepartment.GetLogo();
-                    objReportLibrary.Line1 = objNakoDepartment.Field1;
-                    objReportLibrary.Line2 = objNakoDepartment.Field2;
-                    objReportLibrary.Line3 = objNakoDepartment.Field3;
-                    objReportLibrary.Line4 = objNakoDepartment.Field4;
+                CLanvatiaDepartment objLanvatiaDepartment = this.ucBaseSelection.SelectedLanvatiaDepartment;
+                if (objLanvatiaDepartment != null && objLanvatiaDepartment.LogoName != "") {
+                    objReportLibrary.ReportLogo = objLanvatiaDepartment.GetLogo();
+                    objReportLibrary.Line1 = objLanvatiaDepartment.Field1;
+                    objReportLibrary.Line2 = objLanvatiaDepartment.Field2;
+                    objReportLibrary.Line3 = objLanvatiaDepartment.Field3;
+                    objReportLibrary.Line4 = objLanvatiaDepartment.Field4;
 
                 } else if (CSetting.GetValue("CompanyLogo") != "") {
                     objReportLibrary.ReportLogo = Class.Global.g_GlobalData.GetCompanyLogo();

@@ -3,7 +3,7 @@ namespace IXLEVEX.Class.Printing
     /// <summary>
     /// One line of header text and the font type it prints with.
     /// </summary>
-    public class CPrintNakoHeaderValue
+    public class CPrintLanvatiaHeaderValue
     {
         public CPrintController.eFontType FontType
         {
@@ -17,7 +17,7 @@ namespace IXLEVEX.Class.Printing
             set;
         }
 
-        public CPrintNakoHeaderValue(CPrintController.eFontType objFontType, string sValue)
+        public CPrintLanvatiaHeaderValue(CPrintController.eFontType objFontType, string sValue)
         {
             FontType = objFontType;
             Value = sValue;

@@ -10,15 +10,15 @@ namespace IXLEVEX.Class.Printing
     /// Header for a printed page: a logo plus three columns of text lines, each with its own font
     /// type.
     /// </summary>
-    public class CPrintNakoHeader
+    public class CPrintLanvatiaHeader
     {
-        public CNakoDepartment NakoDepartment
+        public CLanvatiaDepartment LanvatiaDepartment
         {
             get;
             set;
         }
 
-        public CNakoEmployee NakoEmployee
+        public CLanvatiaEmployee LanvatiaEmployee
         {
             get;
             set;
@@ -47,29 +47,29 @@ namespace IXLEVEX.Class.Printing
         }
 
 
-        public List<CPrintNakoHeaderValue> Column1Values
+        public List<CPrintLanvatiaHeaderValue> Column1Values
         {
             get;
             set;
         }
 
-        public List<CPrintNakoHeaderValue> Column2Values
+        public List<CPrintLanvatiaHeaderValue> Column2Values
         {
             get;
             set;
         }
 
-        public List<CPrintNakoHeaderValue> Column3Values
+        public List<CPrintLanvatiaHeaderValue> Column3Values
         {
             get;
             set;
         }
 
-        public CPrintNakoHeader()
+        public CPrintLanvatiaHeader()
         {
-            Column1Values = new List<CPrintNakoHeaderValue>();
-            Column2Values = new List<CPrintNakoHeaderValue>();
-            Column3Values = new List<CPrintNakoHeaderValue>();
+            Column1Values = new List<CPrintLanvatiaHeaderValue>();
+            Column2Values = new List<CPrintLanvatiaHeaderValue>();
+            Column3Values = new List<CPrintLanvatiaHeaderValue>();
         }
 
         /// <summary>
@@ -79,15 +79,15 @@ namespace IXLEVEX.Class.Printing
         private Image GetImage()
         {
             Image objReturn = null;
-            if (NakoDepartment == null && NakoEmployee != null)
+            if (LanvatiaDepartment == null && LanvatiaEmployee != null)
             {
                 // Try and obtain the department logo using the active department at the current date
-                NakoDepartment = NakoEmployee.ActiveDepartmentAtDate(DateTime.Now);
+                LanvatiaDepartment = LanvatiaEmployee.ActiveDepartmentAtDate(DateTime.Now);
             }
 
-            if (NakoDepartment != null)
+            if (LanvatiaDepartment != null)
             {
-                objReturn = g_GlobalData.ConvertByteToImage(g_GlobalData.GetLogoByteArray(NakoDepartment.LogoName, NakoDepartment.NakoDepartmentID));
+                objReturn = g_GlobalData.ConvertByteToImage(g_GlobalData.GetLogoByteArray(LanvatiaDepartment.LogoName, LanvatiaDepartment.LanvatiaDepartmentID));
             }
 
             // Obtain the company logo if we cannot obtain the department logo
@@ -112,15 +112,15 @@ namespace IXLEVEX.Class.Printing
         {
             if (iColumn == 1)
             {
-                Column1Values.Add(new CPrintNakoHeaderValue(objFontType, sValue));
+                Column1Values.Add(new CPrintLanvatiaHeaderValue(objFontType, sValue));
             }
             else if (iColumn == 2)
             {
-                Column2Values.Add(new CPrintNakoHeaderValue(objFontType, sValue));
+                Column2Values.Add(new CPrintLanvatiaHeaderValue(objFontType, sValue));
             }
             else if (iColumn == 3)
             {
-                Column3Values.Add(new CPrintNakoHeaderValue(objFontType, sValue));
+                Column3Values.Add(new CPrintLanvatiaHeaderValue(objFontType, sValue));
             }
         }
     }

@@ -1,0 +1,332 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+
+namespace IXLEVEX
+{
+    /// <summary>
+    /// List of employee-to-custom field links from tblLanvatiaEmployeeCustomField, optionally limited to one employee or one
+    /// custom field.
+    /// </summary>
+    public class CLanvatiaEmployeeCustomFieldList : List<CLanvatiaEmployeeCustomField>
+    {
+        #region Properties
+
+        private CAccess m_objAccess;
+        private List<string> m_strFilters;
+
+        private CLanvatiaEmployeeCustomField.Fields m_eOrderBy = CLanvatiaEmployeeCustomField.Fields.None;
+        private bool m_blnOrderDesc = false;
+
+
+        public enum FilterBy
+        {
+            LanvatiaEmployee,
+            LanvatiaCustomField
+        }
+
+        /// <summary>
+        /// -1 means no employee or custom field limit; the FilterBy constructor sets a real ID.
+        /// </summary>
+        private int m_intID = -1;
+
+        private FilterBy m_eFilterBy;
+
+        public bool OrderByDescending
+        {
+          get { return m_blnOrderDesc; }
+          set { m_blnOrderDesc = value; SetSelectSQL(); }
+        }
+
+        public CLanvatiaEmployeeCustomField.Fields OrderBy
+        {
+          get { return m_eOrderBy; }
+          set { m_eOrderBy = value; SetSelectSQL(); }
+        }
+
+        public int GetID
+        {
+            get { return m_intID; }
+        }
+
+        public FilterBy GetFilterBy
+        {
+            get { return m_eFilterBy; }
+        }
+
+        public DataTable GetDataTable
+        {
+          get { return m_objAccess.GetDataTable(); }
+        }
+
+        #endregion
+
+        #region Constructors
+
+        public CLanvatiaEmployeeCustomFieldList()
+        {
+            m_objAccess = new CAccess();
+            m_strFilters = new List<string>();
+
+            SetSelectSQL();
+            Reload();
+        }
+
+        public CLanvatiaEmployeeCustomFieldList(bool blnReload)
+        {
+            m_objAccess = new CAccess();
+            m_strFilters = new List<string>();
+
+            SetSelectSQL();
+            if (blnReload)
+            {
+                Reload();
+            }
+        }
+
+        public CLanvatiaEmployeeCustomFieldList(string strSelectSQL)
+        {
+            m_objAccess = new CAccess();
+            m_strFilters = new List<string>();
+
+            m_objAccess.SelectSQL = strSelectSQL;
+            Reload();
+        }
+
+        /// <summary>
+        /// Limits rows to one employee's or one custom field's links; the enum name plus "ID" is the column,
+        /// e.g. LanvatiaEmployee with 5 gives LanvatiaEmployeeID = 5.
+        /// </summary>
+        public CLanvatiaEmployeeCustomFieldList(FilterBy eFilterBy, int intID)
+        {
+            m_objAccess = new CAccess();
+            m_strFilters = new List<string>();
+
+            m_intID = intID;
+            m_eFilterBy = eFilterBy;
+
+            SetSelectSQL();
+            Reload();
+        }
+
+        #endregion
+
+        public static CLanvatiaEmployeeCustomField FirstOrNull(string selectQuery)
+        {
+            CAccess a = new CAccess();
+            a.ExecuteSelect(selectQuery);
+
+            if (a.RowCount > 0)
+            {
+                CLanvatiaEmployeeCustomField b = new CLanvatiaEmployeeCustomField();
+                b.Load(a.GetDataTable(), 0);
+                return b;
+            }
+            else
+            {
+                return null;
+            }
+        }
+
+        public static CLanvatiaEmployeeCustomField FirstOrNew(string selectQuery)
+        {
+            CLanvatiaEmployeeCustomField a = FirstOrNull(selectQuery);
+            return a != null ? a : new CLanvatiaEmployeeCustomField();
+        }
+
+        #region Private Methods
+
+        /// <summary>
+        /// Any added filter replaces the employee or custom field limit instead of joining it, so an AddFilter
+        /// on a FilterBy list drops that limit.
+        /// </summary>
+        private void SetSelectSQL()
+        {
+            if (m_strFilters.Count > 0)
+            {
+                string[] strFilters = new string[m_strFilters.Count];
+                m_strFilters.CopyTo(strFilters);
+                m_objAccess.SelectSQL = "SELECT * FROM [tblLanvatiaEmployeeCustomField] WHERE " + string.Join(" AND ", strFilters);
+            }
+            else
+            {
+                // An ID of 0 still counts as a limit; only negative IDs give the unfiltered query.
+                if (m_intID > -1)
+                {
+                    m_objAccess.SelectSQL = "SELECT * FROM [tblLanvatiaEmployeeCustomField] WHERE " + m_eFilterBy + "ID = " + m_intID;
+                }
+                else
+                {
+                    m_objAccess.SelectSQL = "SELECT * FROM [tblLanvatiaEmployeeCustomField]";
+                }
+            }
+
+            if (m_eOrderBy != CLanvatiaEmployeeCustomField.Fields.None)
+            {
+                m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
+            }
+
+            // DESC is appended even without an ORDER BY.
+            if (m_blnOrderDesc)
+            {
+                m_objAccess.SelectSQL += " DESC";
+            }
+        }
+
+        #endregion
+
+        #region Methods
+
+        /// <summary>
+        /// The empty string only fills the value slot; IsNull and IsNotNull do not use it.
+        /// </summary>
+        public void AddFilter(CLanvatiaEmployeeCustomField.Fields objField, FieldComparer objCompareMethod)
+        {
+            AddFilter(objField, objCompareMethod, "");
+            SetSelectSQL();
+        }
+
+        public void AddFilter(CLanvatiaEmployeeCustomField.Fields objField, FieldComparer objCompareMethod, object objValue)
+        {
+            string strValue;
+
+            // The exact runtime type decides quoting: only int goes in bare, other numeric types
+            // are quoted as text.
+            if (objValue.GetType() == typeof(int))
+            {
+                strValue = objValue.ToString();
+            }
+            else if (objValue.GetType() == typeof(DateTime))
+            {
+                strValue = String.Format("'{0}'", m_objAccess.GetValidDateTimeString((DateTime)objValue));
+            }
+            else if (objValue.GetType() == typeof(bool))
+            {
+                strValue = String.Format("{0}", CAccess.GetBooleanString((bool)objValue));
+            }
+            else
+            {
+                // LIKE comparers get their wildcards here; everything else is quoted as is.
+                switch (objCompareMethod)
+                {
+                    case FieldComparer.StartsWith:
+                        strValue = String.Format("'{0}%'", new CEncoder().Encode(objValue.ToString()));
+                        break;
+                    case FieldComparer.EndsWith:
+                        strValue = String.Format("'%{0}'", new CEncoder().Encode(objValue.ToString()));
+                        break;
+                    case FieldComparer.Contains:
+                        strValue = String.Format("'%{0}%'", new CEncoder().Encode(objValue.ToString()));
+                        break;
+                    default:
+                        strValue = String.Format("'{0}'", new CEncoder().Encode(objValue.ToString()));
+                        break;
+                }
+            }
+
+            switch (objCompareMethod)
+            {
+                case FieldComparer.Equal:
+                    m_strFilters.Add(objField + " = " + strValue);
+                    break;
+                case FieldComparer.NotEqual:
+                    m_strFilters.Add(objField + " != " + strValue);
+                    break;
+                case FieldComparer.Greater:
+                    m_strFilters.Add(objField + " > " + strValue);
+                    break;
+                case FieldComparer.GreaterOrEqual:
+                    m_strFilters.Add(objField + " >= " + strValue);
+                    break;
+                case FieldComparer.Smaller:
+                    m_strFilters.Add(objField + " < " + strValue);
+                    break;
+                case FieldComparer.SmallerOrEqual:
+                    m_strFilters.Add(objField + " <= " + strValue);
+                    break;
+                case FieldComparer.IsNull:
+                    m_strFilters.Add(objField + " IS NULL");
+                    break;
+                case FieldComparer.IsNotNull:
+                    m_strFilters.Add(objField + " IS NOT NULL");
+                    break;
+                case FieldComparer.StartsWith:
+                    m_strFilters.Add(objField + " LIKE " + strValue);
+                    break;
+                case FieldComparer.EndsWith:
+                    m_strFilters.Add(objField + " LIKE " + strValue);
+                    break;
+                case FieldComparer.Contains:
+                    m_strFilters.Add(objField + " LIKE " + strValue);
+                    break;
+            }
+            
+            SetSelectSQL();
+        }
+
+
+        /// <summary>
+        /// Replaces all items with the result of the current select text.
+        /// </summary>
+        public void Reload()
+        {
+            m_objAccess.ExecuteSelect();
+            this.Clear();
+
+            if (m_objAccess.RowCount > 0)
+            {
+                for (int i = 0; i < m_objAccess.RowCount; i++)
+                {
+                    CLanvatiaEmployeeCustomField temp = new CLanvatiaEmployeeCustomField();
+                    temp.Load(m_objAccess.GetDataTable(), i);
+                    this.Add(temp);
+                }
+            }
+        }
+
+        public void Reload(DataTable dt)
+        {
+            this.Clear();
+
+            for (int i = 0; i < dt.Rows.Count; i++)
+            {
+                CLanvatiaEmployeeCustomField temp = new CLanvatiaEmployeeCustomField();
+                temp.Load(dt, i);
+                this.Add(temp);
+            }
+        }
+
+        public void Delete(int intLanvatiaEmployeeID, int intLanvatiaCustomFieldID)
+        {
+            Remove(intLanvatiaEmployeeID, intLanvatiaCustomFieldID);
+        }
+
+        /// <summary>
+        /// A link is matched on both employee and custom field ID; every match is removed.
+        /// </summary>
+        public void Remove(int intLanvatiaEmployeeID, int intLanvatiaCustomFieldID)
+        {
+            // Iterates a copy because Remove changes the list during the walk.
+            foreach (CLanvatiaEmployeeCustomField temp in this.ToArray())
+            {
+                if (temp.LanvatiaEmployeeID == intLanvatiaEmployeeID && temp.LanvatiaCustomFieldID == intLanvatiaCustomFieldID )
+                {
+                    this.Remove(temp);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Deletes the row in the database only if the item was in the list; there is no index to
+        /// rebuild here.
+        /// </summary>
+        public new void Remove(CLanvatiaEmployeeCustomField objLanvatiaEmployeeCustomField)
+        {
+            if (base.Remove(objLanvatiaEmployeeCustomField))
+            {
+                objLanvatiaEmployeeCustomField.Delete();
+            }
+        }
+        #endregion
+    }
+}

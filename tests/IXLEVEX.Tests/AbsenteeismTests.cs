@@ -1,0 +1,118 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using IXLEVEX.Class.CustomEntities;
+using IXLEVEX.forms_absenteeisms;
+using IXLEVEX.forms_reports.sharedcontrols;
+using Xunit;
+
+namespace IXLEVEX.Tests
+{
+    // The absenteeism report of part 004 over Monday to Wednesday for one department, as a
+    // signed-in user with access to it sees it.
+    public class AbsenteeismTests : IClassFixture<TestDatabase>, IDisposable
+    {
+        private static readonly DateTime MONDAY = new DateTime(2024, 3, 4);
+
+        public AbsenteeismTests(TestDatabase database)
+        {
+        }
+
+        public void Dispose()
+        {
+            g_Login.Logout();
+        }
+
+        // Thabo clocks Monday and Tuesday; Naledi clocks Monday and has a "Sick" record on Tuesday
+        // (with a clocking too); Zanele leaves the department after Monday and is left out after.
+        [Fact]
+        public void ReportListsAbsentDaysWithReasonsAndLeavesOutEmployeesWithoutDepartment()
+        {
+            CLanvatiaUser objUser = new CLanvatiaUser();
+            objUser.Username = "absent" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            objUser.Save();
+            CLanvatiaDepartment objDepartment = new CLanvatiaDepartment();
+            objDepartment.Name = objDepartment.DisplayName = "Dept " + objUser.Username;
+            objDepartment.Save();
+            CLanvatiaUserLanvatiaDepartment objAccess = new CLanvatiaUserLanvatiaDepartment();
+            objAccess.LanvatiaUserID = objUser.LanvatiaUserID;
+            objAccess.LanvatiaDepartmentID = objDepartment.LanvatiaDepartmentID;
+            objAccess.Save();
+            g_Login.Login(new CLanvatiaUser(objUser.LanvatiaUserID));
+
+            CLanvatiaEmployee objThabo = CreateEmployee(objDepartment, "Thabo Nkosi", "301", null);
+            CLanvatiaEmployee objNaledi = CreateEmployee(objDepartment, "Naledi Mokoena", "302", null);
+            CreateEmployee(objDepartment, "Zanele Dlamini", "303", MONDAY);
+            objThabo.CreateLogEntry(MONDAY.AddHours(8), 1);
+            objThabo.CreateLogEntry(MONDAY.AddDays(1).AddHours(8), 1);
+            objNaledi.CreateLogEntry(MONDAY.AddHours(8), 1);
+            objNaledi.CreateLogEntry(MONDAY.AddDays(1).AddHours(8), 1);
+            CAbsenteeismReason objReason = new CAbsenteeismReason();
+            objReason.Name = "Sick";
+            objReason.Save();
+            CAbsenteeism objAbsent = new CAbsenteeism();
+            objAbsent.LanvatiaEmployeeID = objNaledi.LanvatiaEmployeeID;
+            objAbsent.Date_Absent = MONDAY.AddDays(1).AddHours(9);
+            objAbsent.AbsenteeismReasonID = objReason.AbsenteeismReasonid;
+            objAbsent.Comments = "Flu";
+            objAbsent.Save();
+
+            using (frmAbsenteeismReport frm = new frmAbsenteeismReport())
+            {
+                ucAbsenteeismReportSelection objSelection = Field<ucAbsenteeismReportSelection>(frm, "ucAbsenteeismReportSelection");
+                objSelection.DateStart = MONDAY;
+                objSelection.DateEnd = MONDAY.AddDays(2);
+                objSelection.SelectedLanvatiaDepartmentList = new CLanvatiaDepartmentList(false) { objDepartment };
+
+                try
+                {
+                    frm.GetType().GetMethod("LoadData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, null);
+                }
+                catch (TargetInvocationException ex)
+                {
+                    throw ex.InnerException;
+                }
+
+                Dictionary<DateTime, Dictionary<int, DataTable>> dictDays = Field<Dictionary<DateTime, Dictionary<int, DataTable>>>(frm, "dictDailyDatatables");
+                Func<int, string> Rows = iDay => string.Join("; ", dictDays[MONDAY.AddDays(iDay)].Values.SelectMany(x => x.Rows.Cast<DataRow>())
+                    .Select(x => x["Name"] + ": " + x["Reason"] + (x["Comments"].ToString() == "" ? "" : " (" + x["Comments"] + ")")).OrderBy(x => x));
+                Assert.Equal("Zanele Dlamini: Absent", Rows(0));
+                Assert.Equal("Naledi Mokoena: Sick (Flu)", Rows(1));
+                Assert.Equal("Naledi Mokoena: Absent; Thabo Nkosi: Absent", Rows(2));
+                Assert.Equal(new[] { objDepartment.LanvatiaDepartmentID }, Field<CLanvatiaDepartmentList>(frm, "lstLanvatiaDepartments").Select(x => x.LanvatiaDepartmentID));
+            }
+        }
+
+        private static T Field<T>(object obj, string sName)
+        {
+            return (T)obj.GetType().GetField(sName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(obj);
+        }
+
+        private static CLanvatiaEmployee CreateEmployee(CLanvatiaDepartment objDepartment, string sName, string sCode, DateTime? dtLeftDepartment)
+        {
+            CLanvatiaEmployee objEmployee = new CLanvatiaEmployee();
+            objEmployee.Firstname = sName.Split(' ')[0];
+            objEmployee.Lastname = sName.Split(' ')[1];
+            objEmployee.FirstnameAndSurname = sName;
+            objEmployee.ClockSystemCode = sCode;
+            objEmployee.Save();
+            CLanvatiaEmployeeEmployementHistory objHistory = new CLanvatiaEmployeeEmployementHistory();
+            objHistory.LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID;
+            objHistory.Date_FromEmployed = new DateTime(2020, 1, 1);
+            objHistory.Save();
+            CLanvatiaDepartmentLanvatiaEmployee objLink = new CLanvatiaDepartmentLanvatiaEmployee();
+            objLink.LanvatiaDepartmentID = objDepartment.LanvatiaDepartmentID;
+            objLink.LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID;
+            objLink.Date_From = new DateTime(2020, 1, 1);
+            if (dtLeftDepartment.HasValue)
+            {
+                objLink.Date_To = dtLeftDepartment.Value;
+                objLink.IsTerminated = true;
+            }
+            objLink.Save();
+            return new CLanvatiaEmployee(objEmployee.LanvatiaEmployeeID);
+        }
+    }
+}

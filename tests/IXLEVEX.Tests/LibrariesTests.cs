@@ -1,0 +1,104 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using Xunit;
+
+namespace IXLEVEX.Tests
+{
+    public class LibrariesTests
+    {
+        // Bar chart (Pelravel through CBuildGraph, with the gdi32 stand-in behind the chart's
+        // constructor): two rows give two bars whose heights follow their values.
+        [Fact]
+        public void BarGraphOfTwoRowsDrawsBarsOfDifferentHeights()
+        {
+            DataTable dt = new DataTable();
+            dt.Columns.Add("Department", typeof(string));
+            dt.Columns.Add("Hours", typeof(double));
+            dt.Rows.Add("Packing", 10.0);
+            dt.Rows.Add("Dispatch", 40.0);
+
+            using (Bitmap graph = CBuildGraph.BuildBarGraph("Hours", dt, "hours", 600, 400, 400, 300))
+            {
+                // The legend (60 px right of the 410 px chart area) shows each bar's front colour
+                // as a 15 px square, in row order; the bar's front face is a column of that colour.
+                List<Color> legend = LegendColours(graph, 460);
+                Assert.Equal(2, legend.Count);
+                int packing = LongestRun(graph, legend[0], 0, 460);
+                int dispatch = LongestRun(graph, legend[1], 0, 460);
+                Assert.True(packing > 0, "no bar drawn for the first row");
+                Assert.True(dispatch > 2 * packing, "bar heights " + packing + " and " + dispatch);
+            }
+        }
+
+        // Image library: a picture is resized to the requested size and keeps its content
+        // (left half red, right half blue).
+        [Fact]
+        public void ZalneTraResizesAnImageToTheRequestedSize()
+        {
+            using (Bitmap source = new Bitmap(400, 200))
+            {
+                using (Graphics g = Graphics.FromImage(source))
+                {
+                    g.FillRectangle(Brushes.Red, 0, 0, 200, 200);
+                    g.FillRectangle(Brushes.Blue, 200, 0, 200, 200);
+                }
+
+                Bitmap resized = new ZalneTra.Image(source).Resize(new Size(100, 50)).BitmapSource;
+
+                Assert.Equal(new Size(100, 50), resized.Size);
+                Assert.Equal(Color.Red.ToArgb(), resized.GetPixel(20, 25).ToArgb());
+                Assert.Equal(Color.Blue.ToArgb(), resized.GetPixel(80, 25).ToArgb());
+            }
+        }
+
+        private static List<Color> LegendColours(Bitmap bmp, int fromX)
+        {
+            List<Color> colours = new List<Color>();
+            for (int y = 0; y < bmp.Height; y++)
+            {
+                for (int x = fromX; x < bmp.Width; x++)
+                {
+                    Color c = bmp.GetPixel(x, y);
+                    if (c.ToArgb() == Color.White.ToArgb() || colours.Contains(c))
+                        continue;
+                    if (RunDown(bmp, c, x, y) == 15 && RunRight(bmp, c, x, y) == 15)
+                        colours.Add(c);
+                }
+            }
+            return colours;
+        }
+
+        private static int LongestRun(Bitmap bmp, Color c, int fromX, int toX)
+        {
+            int longest = 0;
+            for (int x = fromX; x < toX; x++)
+            {
+                for (int y = 0; y < bmp.Height; y++)
+                {
+                    int run = RunDown(bmp, c, x, y);
+                    if (run > longest)
+                        longest = run;
+                    y += run;
+                }
+            }
+            return longest;
+        }
+
+        private static int RunDown(Bitmap bmp, Color c, int x, int y)
+        {
+            int n = 0;
+            while (y + n < bmp.Height && bmp.GetPixel(x, y + n) == c)
+                n++;
+            return n;
+        }
+
+        private static int RunRight(Bitmap bmp, Color c, int x, int y)
+        {
+            int n = 0;
+            while (x + n < bmp.Width && bmp.GetPixel(x + n, y) == c)
+                n++;
+            return n;
+        }
+    }
+}

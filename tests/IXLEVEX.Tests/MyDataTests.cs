@@ -1,0 +1,224 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using IXLEVEX.Class.CustomEntities;
+using IXLEVEX.edit_forms;
+using IXLEVEX.edit_forms.DepartmentRules;
+using IXLEVEX.lists;
+using Xunit;
+
+namespace IXLEVEX.Tests
+{
+    // The MyData screens of part 010 (Shifts, Department Rules), driven through their own handlers
+    // as the buttons call them, on a user who may edit them.
+    public class MyDataTests : IClassFixture<TestDatabase>
+    {
+        public MyDataTests(TestDatabase database)
+        {
+            CLanvatiaUser objUser = new CLanvatiaUser();
+            objUser.Username = "planner";
+            objUser.Access_MyData_Shifts_Add = true;
+            objUser.Access_MyData_Shifts_Edit = true;
+            objUser.Access_MyData_Shifts_Delete = true;
+            objUser.Access_MyData_Departments_Add = true;
+            objUser.Access_MyData_DepartmentRules_Edit = true;
+            objUser.Save();
+            g_Login.Login(objUser);
+
+            // The rounding methods the shift editor chooses from.
+            if (new CShiftRoundingList(true).Count == 0)
+            {
+                foreach (string sRounding in new[] { "None", "Up", "Down", "Fixed" })
+                    new CShiftRounding { Description = sRounding }.Save();
+            }
+        }
+
+        // A new shift as the Shifts list's Add makes it, saved by edit_shift with a fixed lunch, a
+        // 30-minute break, rounding up at the start and an end date; all of it reads back.
+        [Fact]
+        public void EditShiftSavesTheShiftRulesAndTheyReloadIntoTheEditor()
+        {
+            CShift objShift = new CShift { isAdd = true, isLunch = true, isBreak = true, Name = "Day", Description = "Day shift",
+                Date_ActiveFrom = new DateTime(2024, 1, 1), SalaryMultiplier = 1m, SalaryMultiplier_Overtime = 1.5m };
+            using (edit_shift frmEdit = new edit_shift(objShift))
+            {
+                Field<RadioButton>(frmEdit, "rbFixedLunch").Checked = true;
+                Field<ComboBox>(frmEdit, "cbBreakTime_Minutes").SelectedItem = "30";
+                Field<ComboBox>(frmEdit, "cbShiftStart_Round").SelectedValue = 2;
+                Field<CheckBox>(frmEdit, "cbActoveToActive").Checked = true;
+                Field<DevExpress.XtraEditors.DateEdit>(frmEdit, "deActiveTo").DateTime = new DateTime(2024, 12, 31, 17, 0, 0);
+                CloseMessageBoxes(() => Call(frmEdit, "btnSave_Click"));
+                Assert.False(frmEdit.Cancelled);
+            }
+
+            CShift objLoaded = new CShift(objShift.ShiftID);
+            Assert.Equal("Day", objLoaded.Name);
+            Assert.True(objLoaded.isFixedLunch);
+            Assert.False(objLoaded.isLunch);
+            Assert.Equal(30, objLoaded.Break_Minutes);
+            Assert.Equal(2, objLoaded.From_ShiftRoundingID);
+            Assert.Equal(1.5m, objLoaded.SalaryMultiplier_Overtime);
+            Assert.Equal(new DateTime(2024, 12, 31), objLoaded.Date_ActiveTo.Date);
+
+            using (edit_shift frmAgain = new edit_shift(objLoaded))
+            {
+                Assert.True(Field<RadioButton>(frmAgain, "rbFixedLunch").Checked);
+                Assert.Equal("30", Field<ComboBox>(frmAgain, "cbBreakTime_Minutes").SelectedItem);
+                Assert.True(Field<CheckBox>(frmAgain, "cbActoveToActive").Checked);
+            }
+        }
+
+        // The Shifts list's Delete removes a shift no group uses, disables one a group uses, and
+        // Enable brings that one back.
+        [Fact]
+        public void DeletingAShiftRemovesAnUnusedOneAndDisablesAUsedOne()
+        {
+            CShift objUnused = NewShift("Unused");
+            CShift objUsed = NewShift("Used");
+            CGroup objGroup = new CGroup { Name = "Weekdays", Description = "Mon-Fri" };
+            objGroup.Save();
+            new CShiftGroup(objUsed.ShiftID, objGroup.GroupID) { isEnabled = true }.Save();
+
+            using (shift_list ucList = new shift_list())
+            {
+                Call(ucList, "ChangeShiftStatus", new CShift(objUnused.ShiftID));
+                Call(ucList, "ChangeShiftStatus", new CShift(objUsed.ShiftID));
+                Assert.DoesNotContain(ucList.shiftList, x => x.ShiftID == objUnused.ShiftID || x.ShiftID == objUsed.ShiftID);
+            }
+            Assert.DoesNotContain(new CShiftList(true), x => x.ShiftID == objUnused.ShiftID);
+            Assert.True(new CShift(objUsed.ShiftID).isDisabled);
+
+            using (shift_list ucList = new shift_list())
+            {
+                Call(ucList, "ChangeShiftStatus", new CShift(objUsed.ShiftID));
+            }
+            Assert.False(new CShift(objUsed.ShiftID).isDisabled);
+        }
+
+        // Department Rules: the rules of one department, saved on its screen with two other
+        // departments ticked, replace the rules of all three.
+        [Fact]
+        public void DepartmentRulesAreCopiedToTheTickedDepartments()
+        {
+            CLanvatiaDepartment objSource = NewDepartment("Assembly");
+            CLanvatiaDepartment objTargetA = NewDepartment("Packing");
+            CLanvatiaDepartment objTargetB = NewDepartment("Stores");
+            CGroup objGroup = new CGroup { Name = "Rules group", Description = "" };
+            objGroup.isDisabled = false;
+            objGroup.Save();
+
+            using (Form frmHost = new Form())
+            {
+                ucDepartmentRulesMain ucMain = new ucDepartmentRulesMain();
+                frmHost.Controls.Add(ucMain);
+                ComboBox cbDepartments = Field<ComboBox>(ucMain, "cbDepartments");
+                cbDepartments.SelectedItem = cbDepartments.Items.Cast<CLanvatiaDepartment>().First(x => x.LanvatiaDepartmentID == objSource.LanvatiaDepartmentID);
+
+                ucDepartmentCheckboxSelection ucCheck = Field<ucDepartmentCheckboxSelection>(ucMain, "m_ucCheck");
+                ucCheck.SelectDepartment(objTargetA);
+                ucCheck.SelectDepartment(objTargetB);
+                Assert.Equal(3, ucCheck.CheckedDepartments.Count);
+
+                ucDepartmentRulesScreen ucScreen = (ucDepartmentRulesScreen)Field<Panel>(ucMain, "panMain").Controls[0];
+                Field<ComboBox>(ucScreen, "cbRequiredHours").SelectedIndex = 0;
+                Field<TextBox>(ucScreen, "txtRequiredHours").Text = "176";
+                Field<CheckBox>(ucScreen, "cbNoOvertime").Checked = true;
+                Field<ListView>(ucScreen, "lvGroups").Items.Cast<ListViewItem>().First(x => (x.Tag as CGroup).GroupID == objGroup.GroupID).Checked = true;
+                CloseMessageBoxes(() => Call(ucScreen, "btnSave_Click"));
+            }
+
+            foreach (CLanvatiaDepartment objDepartment in new[] { objSource, objTargetA, objTargetB })
+            {
+                CGroupAllocation objAllocation = new CGroupAllocationList(CGroupAllocationList.FilterBy.LanvatiaDepartment, objDepartment.LanvatiaDepartmentID).Single();
+                Assert.Equal(176m, objAllocation.HoursRequired);
+                Assert.Equal(4, objAllocation.HoursRequiredIntervalID);
+                Assert.True(objAllocation.NoOvertime);
+                Assert.True(objAllocation.GroupGroupAllocations.Single(x => x.GroupID == objGroup.GroupID).isActive);
+            }
+        }
+
+        // Employees: an employee of one of the user's departments is listed, and a value typed
+        // into its custom field is saved by the Custom Fields tab's Save.
+        [Fact]
+        public void TheEmployeeScreenListsTheDepartmentsEmployeesAndSavesACustomField()
+        {
+            CLanvatiaDepartment objDepartment = NewDepartment("Dispatch");
+            CLanvatiaEmployee objEmployee = new CLanvatiaEmployee { Firstname = "Thandi", Lastname = "Mokoena", FirstnameAndSurname = "Thandi Mokoena", ClockSystemCode = "77" };
+            objEmployee.Save();
+            new CLanvatiaDepartmentLanvatiaEmployee { LanvatiaDepartmentID = objDepartment.LanvatiaDepartmentID, LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID, Date_From = new DateTime(2024, 1, 1) }.Save();
+            CLanvatiaCustomField objField = new CLanvatiaCustomField { Name = "Shoe size", IsFixed = false };
+            objField.Save();
+
+            using (Form frmHost = new Form())
+            {
+                ucEmployeeManagement ucEmployees = new ucEmployeeManagement();
+                frmHost.Controls.Add(ucEmployees);
+                Field<RadioButton>(ucEmployees, "rbAllEmployees").Checked = true;
+                Call(ucEmployees, "ucEmployeeManagement_Load");
+                ListView lvEmployees = Field<ListView>(ucEmployees, "lvEmployees");
+                IntPtr hList = lvEmployees.Handle;
+                ListViewItem objItem = lvEmployees.Items.Cast<ListViewItem>().Single(x => (x.Tag as CLanvatiaEmployee).LanvatiaEmployeeID == objEmployee.LanvatiaEmployeeID);
+                objItem.Selected = true;
+                Call(ucEmployees, "lstvEmployee_SelectedIndexChanged");
+
+                TextBox txtValue = Field<TableLayoutPanel>(ucEmployees, "tlpCustomDetails").Controls.OfType<TextBox>()
+                    .Single(x => (x.Tag as CLanvatiaCustomField).LanvatiaCustomFieldID == objField.LanvatiaCustomFieldID);
+                txtValue.Text = "9";
+                CloseMessageBoxes(() => Call(ucEmployees, "btnSaveField_Click"));
+            }
+
+            Assert.Equal("9", new CLanvatiaEmployeeCustomField(objEmployee.LanvatiaEmployeeID, objField.LanvatiaCustomFieldID).Value);
+        }
+
+        private static CShift NewShift(string sName)
+        {
+            CShift objShift = new CShift { Name = sName, Description = sName, Date_ActiveFrom = new DateTime(2024, 1, 1), SalaryMultiplier = 1m, SalaryMultiplier_Overtime = 1.5m };
+            objShift.Save();
+            return objShift;
+        }
+
+        private static CLanvatiaDepartment NewDepartment(string sName)
+        {
+            CLanvatiaDepartment objDepartment = new CLanvatiaDepartment { Name = sName, DisplayName = sName };
+            objDepartment.Save();
+            new CLanvatiaUserLanvatiaDepartment { LanvatiaUserID = g_Login.CurrentUser.LanvatiaUserID, LanvatiaDepartmentID = objDepartment.LanvatiaDepartmentID }.Save();
+            return objDepartment;
+        }
+
+        private static T Field<T>(object obj, string sName)
+        {
+            return (T)obj.GetType().GetField(sName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(obj);
+        }
+
+        private static void Call(object obj, string sName, params object[] args)
+        {
+            MethodInfo objMethod = obj.GetType().GetMethod(sName, BindingFlags.Instance | BindingFlags.NonPublic);
+            if (args.Length == 0 && objMethod.GetParameters().Length == 2)
+                args = new object[] { null, EventArgs.Empty };
+            try
+            {
+                objMethod.Invoke(obj, args);
+            }
+            catch (TargetInvocationException ex)
+            {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
+            }
+        }
+
+        // The screens confirm a save in a message box; a timer on the UI thread answers it.
+        private static void CloseMessageBoxes(Action objAction)
+        {
+            using (Timer objTimer = new Timer { Interval = 100 })
+            {
+                objTimer.Tick += delegate
+                {
+                    foreach (Form frm in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name.Contains("MessageBox")).ToList())
+                        frm.Close();
+                };
+                objTimer.Start();
+                objAction();
+            }
+        }
+    }
+}

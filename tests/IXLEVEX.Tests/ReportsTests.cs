@@ -1,0 +1,238 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using BelnoVel;
+using IXLEVEX.Class.CustomEntities;
+using IXLEVEX.forms_reports;
+using IXLEVEX.forms_reports.sharedcontrols;
+using IXLEVEX.TimeEntryFactory;
+using Xunit;
+
+namespace IXLEVEX.Tests
+{
+    // The reports of part 011 on clockings entered through the program: one employee of one
+    // department on an 08:00-17:00 weekday shift, seen by a signed-in user with access to it.
+    public class ReportsTests : IClassFixture<TestDatabase>, IDisposable
+    {
+        private static readonly DateTime MONDAY = new DateTime(2024, 3, 4);
+
+        private readonly CLanvatiaDepartment m_Department;
+        private readonly CLanvatiaEmployee m_Employee;
+
+        public ReportsTests(TestDatabase database)
+        {
+            CLanvatiaUser objUser = new CLanvatiaUser();
+            objUser.Username = "reports" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            objUser.Save();
+            m_Department = new CLanvatiaDepartment();
+            m_Department.Name = m_Department.DisplayName = "Dept " + objUser.Username;
+            m_Department.Save();
+            CLanvatiaUserLanvatiaDepartment objAccess = new CLanvatiaUserLanvatiaDepartment();
+            objAccess.LanvatiaUserID = objUser.LanvatiaUserID;
+            objAccess.LanvatiaDepartmentID = m_Department.LanvatiaDepartmentID;
+            objAccess.Save();
+            g_Login.Login(new CLanvatiaUser(objUser.LanvatiaUserID));
+            m_Employee = CreateEmployeeOnShift(m_Department, "Sipho Dube", "201");
+        }
+
+        public void Dispose()
+        {
+            g_Login.Logout();
+        }
+
+        // Latecomers: a clock-in at 08:25 on an 08:00 shift is a late-in of 25 minutes; an employee
+        // on time gives no row.
+        [Fact]
+        public void LatecomersReportListsTheLateClockIn()
+        {
+            CLanvatiaEmployee objOnTime = CreateEmployeeOnShift(m_Department, "Lerato Mokoena", "202");
+            m_Employee.CreateLogEntry(MONDAY.AddHours(8).AddMinutes(25), 1);
+            m_Employee.CreateLogEntry(MONDAY.AddHours(17), 2);
+            objOnTime.CreateLogEntry(MONDAY.AddHours(7).AddMinutes(55), 1);
+            objOnTime.CreateLogEntry(MONDAY.AddHours(17), 2);
+            Recalculate(m_Employee);
+            Recalculate(objOnTime);
+
+            using (frmLatecomersReport frm = new frmLatecomersReport())
+            {
+                ucLateComersSelections objSelection = Field<ucLateComersSelections>(frm, "ucLateComersSelections");
+                objSelection.DateStart = objSelection.DateEnd = MONDAY;
+                objSelection.FromHour = objSelection.FromMinute = "00";
+                objSelection.ToHour = "23";
+                objSelection.ToMinute = "59";
+                objSelection.LateIn = true;
+                objSelection.EarlyOut = false;
+                CLanvatiaDepartmentList lstDepartments = new CLanvatiaDepartmentList(false);
+                lstDepartments.Add(m_Department);
+                objSelection.SelectedLanvatiaDepartmentList = lstDepartments;
+                CSetting.LatecomersReport_PrintPerDayPerPage = false;
+
+                Invoke(frm, "LoadData");
+
+                DataTable dtReport = Field<Dictionary<int, DataTable>>(frm, "dictUserDataTables")[0];
+                DataRow drLate = Assert.Single(dtReport.Rows.Cast<DataRow>());
+                Assert.Equal("Sipho Dube", drLate["Name"]);
+                Assert.Equal("08:25", drLate["Late In"]);
+                Assert.Equal("0h 25m ", drLate["Arrived Late"]);
+            }
+        }
+
+        // Daily attendance register at 10:00: the employee clocked in from 08:00 to 17:00 is
+        // present, the one clocked out at 09:30 is not, and the one on leave shows the leave type.
+        [Fact]
+        public void DailyAttendanceRegisterTellsPresentAbsentAndLeave()
+        {
+            CLanvatiaEmployee objGone = CreateEmployeeOnShift(m_Department, "Ayanda Zulu", "203");
+            CLanvatiaEmployee objOnLeave = CreateEmployeeOnShift(m_Department, "Bongani Khumalo", "204");
+            m_Employee.CreateLogEntry(MONDAY.AddHours(8), 1);
+            m_Employee.CreateLogEntry(MONDAY.AddHours(17), 2);
+            objGone.CreateLogEntry(MONDAY.AddHours(8), 1);
+            objGone.CreateLogEntry(MONDAY.AddHours(9).AddMinutes(30), 2);
+            CLeaveType objLeaveType = new CLeaveTypeList(true).First();
+            CLeave objLeave = new CLeave();
+            objLeave.LanvatiaEmployeeID = objOnLeave.LanvatiaEmployeeID;
+            objLeave.LeaveTypeID = objLeaveType.LeaveTypeID;
+            objLeave.LeaveTakenFrom = MONDAY;
+            objLeave.LeaveTakenTo = MONDAY;
+            objLeave.Save();
+
+            using (ucDailyAttendanceRegister uc = new ucDailyAttendanceRegister())
+            {
+                CLanvatiaDepartmentList lstDepartments = new CLanvatiaDepartmentList(false);
+                lstDepartments.Add(m_Department);
+                uc.LanvatiaDepartments = lstDepartments;
+                uc.StartHour = "10";
+                uc.StartMinute = "00";
+                Field<System.Windows.Forms.DateTimePicker>(uc, "dtpStart").Value = MONDAY;
+
+                Invoke(uc, "LoadData");
+
+                Dictionary<string, string> dictPresent = uc.ReportDataTable.Rows.Cast<DataRow>()
+                    .ToDictionary(x => x["Employee"].ToString(), x => x["Present"].ToString());
+                Assert.Equal("YES", dictPresent["201. Sipho Dube"]);
+                Assert.Equal("NO", dictPresent["203. Ayanda Zulu"]);
+                Assert.Equal(objLeaveType.Name.ToUpper(), dictPresent["204. Bongani Khumalo"]);
+            }
+        }
+
+        // Employee report rows: a column linked to Total Time and one linked to a leave type sum
+        // what each row adds, per day and over the whole report.
+        [Fact]
+        public void EmployeeReportTableSumsLinkedColumnsPerDayAndInTotal()
+        {
+            CUserReportSetup objSetup = new CUserReportSetup();
+            objSetup.Name = "Totals";
+            objSetup.LanvatiaUserID = g_Login.CurrentUser.LanvatiaUserID;
+            objSetup.Save();
+            CUserReportColumn colTime = NewColumn(objSetup, 1, "Total Time");
+            new CUserReportStandardColumn(colTime.UserReportColumnID, (int)CUserReportStandardColumn.StandardReportColumnType.HoursTotal).Save();
+            CLeaveType objLeaveType = new CLeaveTypeList(true).First();
+            CUserReportColumn colLeave = NewColumn(objSetup, 2, objLeaveType.Name);
+            new CUserReportLeaveColumn(colLeave.UserReportColumnID, objLeaveType.LeaveTypeID).Save();
+            objSetup = new CUserReportSetup(objSetup.UserReportSetupID);
+
+            LanvatiaEmployeeTable objTable = new LanvatiaEmployeeTable(objSetup, m_Employee);
+            objTable.AddLanvatiaEmployeeRecord(MONDAY).AddTotalTime(480);
+            objTable.ClearDailyTotals();
+            LanvatiaEmployeeRecord objTuesday = objTable.AddLanvatiaEmployeeRecord(MONDAY.AddDays(1));
+            objTuesday.AddTotalTime(240);
+            objTuesday.AddLeaveByType(objLeaveType, 240);
+
+            CUserReportColumn colTimeLoaded = objSetup.UserReportColumns.Single(x => x.Index == 1);
+            CUserReportColumn colLeaveLoaded = objSetup.UserReportColumns.Single(x => x.Index == 2);
+            Assert.Equal(720, objTable.GrandTotalByColumn(colTimeLoaded));
+            Assert.Equal(240, objTable.DailyTotalByColumn(colTimeLoaded));
+            Assert.Equal(240, objTable.GrandTotalByColumn(colLeaveLoaded));
+            Assert.Equal("04:00", objTuesday.ColumnRecords.Single(x => x.UserReportColumn == colLeaveLoaded).GetDisplay);
+        }
+
+        private static CUserReportColumn NewColumn(CUserReportSetup objSetup, int iIndex, string sHeading)
+        {
+            CUserReportColumn col = new CUserReportColumn()
+            {
+                UserReportSetupID = objSetup.UserReportSetupID, Index = iIndex, Heading = sHeading, Visible = true,
+                BackColour = "-1", Colour = "-16777216", FontType = "Regular", HorizontalAlignment = "Left", TextDivider = ","
+            };
+            col.Save();
+            return col;
+        }
+
+        private static T Field<T>(object obj, string sName)
+        {
+            return (T)obj.GetType().GetField(sName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(obj);
+        }
+
+        private static void Invoke(object obj, string sMethod)
+        {
+            try
+            {
+                obj.GetType().GetMethod(sMethod, BindingFlags.Instance | BindingFlags.NonPublic, null, Type.EmptyTypes, null).Invoke(obj, null);
+            }
+            catch (TargetInvocationException ex)
+            {
+                throw ex.InnerException;
+            }
+        }
+
+        private static void Recalculate(CLanvatiaEmployee objEmployee)
+        {
+            CTimeEntryFactory objFactory = new CTimeEntryFactory(objEmployee);
+            ManualResetEvent mreDone = new ManualResetEvent(false);
+            objFactory.Completed += () => mreDone.Set();
+            objFactory.ExecuteCalculations(MONDAY, MONDAY.AddDays(1), true, false, false, true, true, null, false);
+            Assert.True(mreDone.WaitOne(TimeSpan.FromMinutes(2)));
+        }
+
+        private static CLanvatiaEmployee CreateEmployeeOnShift(CLanvatiaDepartment objDepartment, string sName, string sCode)
+        {
+            CLanvatiaEmployee objEmployee = new CLanvatiaEmployee();
+            objEmployee.Firstname = sName.Split(' ')[0];
+            objEmployee.Lastname = sName.Split(' ')[1];
+            objEmployee.FirstnameAndSurname = sName;
+            objEmployee.ClockSystemCode = sCode;
+            objEmployee.Save();
+
+            CLanvatiaEmployeeEmployementHistory objHistory = new CLanvatiaEmployeeEmployementHistory();
+            objHistory.LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID;
+            objHistory.Date_FromEmployed = new DateTime(2020, 1, 1);
+            objHistory.Save();
+
+            CLanvatiaDepartmentLanvatiaEmployee objLink = new CLanvatiaDepartmentLanvatiaEmployee();
+            objLink.LanvatiaDepartmentID = objDepartment.LanvatiaDepartmentID;
+            objLink.LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID;
+            objLink.Date_From = new DateTime(2020, 1, 1);
+            objLink.Save();
+
+            if (objDepartment.GroupAllocation.GroupAllocationID > 0 && new CShiftList(true).Any(x => x.Name == "Report shift " + objDepartment.LanvatiaDepartmentID))
+                return new CLanvatiaEmployee(objEmployee.LanvatiaEmployeeID);
+
+            CShift objShift = new CShift();
+            objShift.Name = objShift.Description = "Report shift " + objDepartment.LanvatiaDepartmentID;
+            objShift.Time_ShiftStart = new DateTime(1900, 1, 1, 8, 0, 0);
+            objShift.Time_ShiftEnd = new DateTime(1900, 1, 1, 17, 0, 0);
+            objShift.Time_LunchStart = new DateTime(1900, 1, 1, 12, 0, 0);
+            objShift.Time_LunchEnd = new DateTime(1900, 1, 1, 13, 0, 0);
+            objShift.BorderStart = objShift.BorderEnd = 60;
+            objShift.SalaryMultiplier = 1;
+            objShift.SalaryMultiplier_Overtime = 1.5m;
+            objShift.CountAsNormalShift = true;
+            objShift.TotalTime_Hours = 8;
+            objShift.Save();
+            CGroup objGroup = new CGroup();
+            objGroup.Name = objGroup.Description = "Weekdays " + objDepartment.LanvatiaDepartmentID;
+            objGroup.Day_Monday = objGroup.Day_Tuesday = objGroup.Day_Wednesday = objGroup.Day_Thursday = objGroup.Day_Friday = true;
+            objGroup.WorkDay_Monday = objGroup.WorkDay_Tuesday = objGroup.WorkDay_Wednesday = objGroup.WorkDay_Thursday = objGroup.WorkDay_Friday = true;
+            objGroup.Save();
+            CGroupGroupAllocation objGroupAllocation = new CGroupGroupAllocation(objDepartment.GroupAllocation.GroupAllocationID, objGroup.GroupID);
+            objGroupAllocation.isActive = true;
+            objGroupAllocation.Save();
+            CShiftGroup objShiftGroup = new CShiftGroup(objShift.ShiftID, objGroup.GroupID);
+            objShiftGroup.isEnabled = true;
+            objShiftGroup.Save();
+            return new CLanvatiaEmployee(objEmployee.LanvatiaEmployeeID);
+        }
+    }
+}

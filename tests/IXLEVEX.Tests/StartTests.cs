@@ -1,0 +1,82 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using IXLEVEX.Class.CustomEntities;
+using IXLEVEX.Class.Database;
+using IXLEVEX.General;
+using Xunit;
+
+namespace IXLEVEX.Tests
+{
+    // The start (part 003): the database setup dialog and the main window's menu and tabs.
+    public class StartTests : IClassFixture<TestDatabase>, IDisposable
+    {
+        public void Dispose()
+        {
+            g_Login.Logout();
+        }
+
+        private static T Field<T>(object obj, string sName)
+        {
+            return (T)obj.GetType().GetField(sName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(obj);
+        }
+
+        private static void Fill(frmSetupDatabase frm, string sPassword)
+        {
+            Field<TextBox>(frm, "txtServer").Text = TestDatabase.SERVER;
+            Field<TextBox>(frm, "txtDatabase").Text = TestDatabase.NAME;
+            Field<TextBox>(frm, "txtUsername").Text = TestDatabase.USER;
+            Field<TextBox>(frm, "txtPassword").Text = sPassword;
+        }
+
+        [Fact]
+        public void SetupDatabaseSavesOnlyAConnectionThatAnswersTheProbe()
+        {
+            File.Delete(TestDatabase.DbTxt);
+            using (frmSetupDatabase frm = new frmSetupDatabase("probe failed"))
+            {
+                Fill(frm, "wrong");
+                Field<Button>(frm, "btnSave").PerformClick();
+                Assert.False(frm.Success);
+                Assert.False(File.Exists(TestDatabase.DbTxt));
+                Assert.Contains("denied", Field<Label>(frm, "lblMessage").Text);
+
+                Fill(frm, TestDatabase.PASSWORD);
+                Field<Button>(frm, "btnSave").PerformClick();
+                Assert.True(frm.Success);
+            }
+            Assert.Equal(TestDatabase.ConnectionString(TestDatabase.PASSWORD), File.ReadAllText(TestDatabase.DbTxt));
+            new CAccess().ExecuteSelect("Select * from TB_User");
+        }
+
+        [Fact]
+        public void TheMenuHoldsTheSignedInUsersRowsAndOpensAScreenInATab()
+        {
+            CLanvatiaUser objUser = new CLanvatiaUser();
+            objUser.Username = "clerk";
+            objUser.Access_Reports_Latecomers = true;
+            objUser.Access_MyData_Shifts_View = true;
+            objUser.Save();
+            g_Login.Login(new CLanvatiaUser(objUser.LanvatiaUserID));
+
+            using (frmMain frm = new frmMain())
+            {
+                frm.GetType().GetMethod("BuildMenu", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, null);
+                MenuStrip mnuMain = Field<MenuStrip>(frm, "mnuMain");
+                string[] sItems = mnuMain.Items.OfType<ToolStripMenuItem>().Where(x => x.Text != "Tools")
+                    .SelectMany(x => x.DropDownItems.OfType<ToolStripMenuItem>().Select(y => x.Text + "/" + y.Text)).ToArray();
+                Assert.Equal(new[] { "Report/Latecomers Report", "MyData/Shifts" }, sItems);
+
+                frm.OpenScreen("frmDataShifts");
+                frm.OpenScreen("frmDataShifts");
+                TabControl tabScreens = Field<TabControl>(frm, "tabScreens");
+                Assert.Equal(1, tabScreens.TabPages.Count);
+                Assert.Equal("frmDataShifts", frm.MdiChildren.Single().Name);
+                frm.MdiChildren.Single().Close();
+                Assert.Empty(frm.MdiChildren);
+            }
+        }
+    }
+}

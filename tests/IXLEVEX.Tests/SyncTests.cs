@@ -1,0 +1,159 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using IXLEVEX.Class.CustomEntities;
+using MySqlConnector;
+using TelraNia;
+using TorroRo_BioStarLogEntries;
+using Xunit;
+
+namespace IXLEVEX.Tests
+{
+    // Part 013: the BioStar sync (Sync_BiostarTimeEntries) and the time-entry CSV import
+    // (ucSyncExportTimeEntries), on rows put into the BioStar stand-in tables.
+    public class SyncTests : IClassFixture<TestDatabase>
+    {
+        private readonly TestDatabase m_objDatabase;
+
+        public SyncTests(TestDatabase database)
+        {
+            m_objDatabase = database;
+            CLanvatiaUser objUser = new CLanvatiaUser();
+            objUser.Firstname = "Sync";
+            objUser.Lastname = "Operator";
+            objUser.Username = "sync";
+            objUser.Access_Synchronize_BioStarEmployeesTimeEntries = true;
+            objUser.Save();
+            g_Login.CurrentUser = objUser;
+            // Recalculation without a prompt; no field-mapping prompt (sUserName fills FirstnameAndSurname).
+            CSetting.SetValue("AutoBiostarSync_AutomaticallyCalculateRules", objUser.LanvatiaUserID, "true");
+            if (new CLanvatiaCustomFieldBioStarFieldList().Count == 0)
+                new CLanvatiaCustomFieldBioStarField(14, 1).Save();
+        }
+
+        private void Execute(string sSQL)
+        {
+            using (MySqlConnection objConnection = m_objDatabase.Open())
+            using (MySqlCommand objCommand = new MySqlCommand(sSQL, objConnection))
+                objCommand.ExecuteNonQuery();
+        }
+
+        private static long Unix(DateTime dt)
+        {
+            return (long)(dt - new DateTime(1970, 1, 1)).TotalSeconds;
+        }
+
+        private static bool RunSync()
+        {
+            BackgroundWorker bwMain = new BackgroundWorker();
+            bwMain.WorkerReportsProgress = true;
+            bwMain.WorkerSupportsCancellation = true;
+            return new Sync_BiostarTimeEntries().SyncBiostar(bwMain);
+        }
+
+        // A BioStar department, its user and the user's clock-in and clock-out become a department,
+        // an employee in it and two clockings (In, then Out), and the BioStar rows are flagged as
+        // synced; a second run finds nothing new and adds nothing.
+        [Fact]
+        public void BioStarUserAndEventsBecomeAnEmployeeAndClockingsOnce()
+        {
+            DateTime dtIn = DateTime.Today.AddDays(-1).AddHours(8);
+            Execute("INSERT INTO TB_USER_DEPT (nDepartmentIdn, sName, sDepartment, nParentIdn) VALUES (10, 'Sales', 'Sales Department', 0)");
+            Execute("INSERT INTO TB_USER (nUserIdn, sUserID, sUserName, nDepartmentIdn, nStartDate, nEndDate) VALUES (5, '1005', 'Jane Doe', 10, "
+                + Unix(new DateTime(2020, 1, 1)) + ", " + Unix(new DateTime(2030, 12, 31)) + ")");
+            Execute("INSERT INTO TB_READER (nReaderIdn, sName) VALUES (1, 'Front Door')");
+            Execute("INSERT INTO TB_EVENT_LOG (nEventLogIdn, nDateTime, nReaderIdn, nEventIdn, nUserID, nTNAEvent, nIsUseTA) VALUES (101, "
+                + Unix(dtIn) + ", 1, 55, 1005, 0, 1), (102, " + Unix(dtIn.AddHours(9)) + ", 1, 55, 1005, 1, 1)");
+
+            RunSync();
+
+            CLanvatiaDepartment objDepartment = new CLanvatiaDepartmentList().Single(x => x.ClockSystemID == "10");
+            Assert.Equal("Sales", objDepartment.Name);
+            CLanvatiaEmployee objEmployee = new CLanvatiaEmployeeList().Single(x => x.ClockSystemID == "5");
+            Assert.Equal("Jane Doe", objEmployee.FirstnameAndSurname);
+            Assert.Equal(objDepartment.LanvatiaDepartmentID, objEmployee.LanvatiaDepartmentLanvatiaEmployees.Single().LanvatiaDepartmentID);
+            List<CLogEntry> lstLogs = new CLogEntryList().Where(x => x.LanvatiaEmployeeID == objEmployee.LanvatiaEmployeeID).OrderBy(x => x.LoggedTime).ToList();
+            Assert.Equal(new[] { 101, 102 }, lstLogs.Select(x => x.ClockSystemID));
+            Assert.Equal(new[] { 1, 2 }, lstLogs.Select(x => x.LogEntryEventID));
+            Assert.Equal(dtIn, lstLogs[0].LoggedTime);
+
+            Assert.False(RunSync());
+            Assert.Single(new CLanvatiaEmployeeList(), x => x.ClockSystemID == "5");
+            Assert.Single(new CLanvatiaDepartmentList(), x => x.ClockSystemID == "10");
+            Assert.Equal(2, new CLogEntryList().Count(x => x.LanvatiaEmployeeID == objEmployee.LanvatiaEmployeeID));
+        }
+
+        // A basic-format CSV (BioStar user ID, date, time, IN/OUT) adds one clocking per
+        // good line; a line naming no employee is not imported but listed as failed.
+        [Fact]
+        public void BasicCsvImportAddsGoodLinesAndListsTheBadOne()
+        {
+            CLanvatiaEmployee objEmployee = new CLanvatiaEmployee();
+            objEmployee.FirstnameAndSurname = "Csv Person";
+            objEmployee.ClockSystemID = "77";
+            objEmployee.ClockSystemCode = "1077";
+            objEmployee.Save();
+            string sFile = Path.GetTempFileName();
+            File.WriteAllLines(sFile, new[]
+            {
+                "1077,2024/03/04,08-30,IN",
+                "999999,2024/03/04,09-00,IN",
+                "1077,2024/03/04,17-00,OUT"
+            });
+
+            ucSyncExportTimeEntries ucImport = new ucSyncExportTimeEntries();
+            Type t = typeof(ucSyncExportTimeEntries);
+            BindingFlags eFlags = BindingFlags.NonPublic | BindingFlags.Instance;
+            ((RadioButton)t.GetField("rdbBasic", eFlags).GetValue(ucImport)).Checked = true;
+            t.GetField("iSelectedIndex", eFlags).SetValue(ucImport, 1);
+            t.GetField("dtImport", eFlags).SetValue(ucImport, ucImport.BuildImportTable(ucImport.ParseCSV(sFile)));
+            t.GetMethod("StartImport", eFlags).Invoke(ucImport, null);
+            File.Delete(sFile);
+
+            List<CLogEntry> lstLogs = new CLogEntryList().Where(x => x.LanvatiaEmployeeID == objEmployee.LanvatiaEmployeeID).OrderBy(x => x.LoggedTime).ToList();
+            Assert.Equal(new[] { new DateTime(2024, 3, 4, 8, 30, 0), new DateTime(2024, 3, 4, 17, 0, 0) }, lstLogs.Select(x => x.LoggedTime));
+            Assert.Equal(new[] { 1, 2 }, lstLogs.Select(x => x.LogEntryEventID));
+            Assert.Equal(1, (int)t.GetField("iFailedImportCount", eFlags).GetValue(ucImport));
+            Assert.Contains("999999, 2024/03/04 09:00, IN", (string)t.GetField("sFailedImports", eFlags).GetValue(ucImport));
+        }
+
+        // Two consecutive sick-leave days of a BioStar user (TB_TA_RESULT) show as one period; once
+        // it has a reason code, Import saves it as one tblLeave row of the employee and marks both
+        // BioStar days as synced.
+        [Fact]
+        public void BioStarLeaveDaysBecomeOneLeavePeriod()
+        {
+            CSetting.SetValue("Leave_SickLeave", "5");
+            CSetting.SetValue("Leave_AnnualLeave", "8");
+            CSetting.SetValue("Leave_MonthlyLeave", "9");
+            CLanvatiaEmployee objEmployee = new CLanvatiaEmployee();
+            objEmployee.FirstnameAndSurname = "Leave Person";
+            objEmployee.ClockSystemID = "88";
+            objEmployee.Save();
+            Execute("INSERT INTO TB_USER (nUserIdn, sUserID, sUserName, nDepartmentIdn) VALUES (88, '1088', 'Leave Person', 0)");
+            Execute("INSERT INTO TB_TA_RESULT (nUserIdn, nDateTime, nShiftIdn, nTAResult) VALUES (88, " + Unix(new DateTime(2024, 5, 6)) + ", 0, 5), (88, "
+                + Unix(new DateTime(2024, 5, 7)) + ", 0, 5)");
+
+            ucSyncBiostarLeaveToNako ucLeave = new ucSyncBiostarLeaveToNako();
+            Type t = typeof(ucSyncBiostarLeaveToNako);
+            BindingFlags eFlags = BindingFlags.NonPublic | BindingFlags.Instance;
+            DataGridView dgvLeave = (DataGridView)t.GetField("dgvLeaveSync", eFlags).GetValue(ucLeave);
+            Assert.Equal(1, dgvLeave.RowCount);
+            dgvLeave["ReasonCode", 0].Value = "2";
+            dgvLeave["DaysTaken", 0].Value = "2";
+            t.GetMethod("SyncData", eFlags).Invoke(ucLeave, null);
+
+            CLeave objLeave = new CLeaveList().Single(x => x.LanvatiaEmployeeID == objEmployee.LanvatiaEmployeeID);
+            Assert.Equal(new DateTime(2024, 5, 6), objLeave.LeaveTakenFrom.Date);
+            Assert.Equal(new DateTime(2024, 5, 7), objLeave.LeaveTakenTo.Date);
+            Assert.Equal(2, objLeave.ReasonCodeID);
+            using (MySqlConnection objConnection = m_objDatabase.Open())
+                Assert.Equal(2L, Convert.ToInt64(new MySqlCommand("SELECT COUNT(*) FROM TB_TA_RESULT WHERE nUserIdn = 88 AND isSyncToNAKO = 1", objConnection).ExecuteScalar()));
+        }
+    }
+}

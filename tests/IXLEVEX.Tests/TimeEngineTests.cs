@@ -1,0 +1,186 @@
+using System;
+using System.Linq;
+using System.Threading;
+using IXLEVEX.Class.Global;
+using IXLEVEX.TimeEntryFactory;
+using Xunit;
+
+namespace IXLEVEX.Tests
+{
+    // The time engine (CTimeEntryFactory) and the day rules of g_GlobalData, on one employee of one
+    // department whose work group runs an 08:00-17:00 shift (8 hours required, 1 hour fixed lunch
+    // once 5 hours are worked) from Monday to Friday, with a public holiday group beside it.
+    public class TimeEngineTests : IClassFixture<TestDatabase>
+    {
+        private static readonly DateTime MONDAY = new DateTime(2024, 3, 4);
+        private static readonly DateTime HOLIDAY = new DateTime(2024, 3, 21);   // a Thursday
+
+        private readonly CLanvatiaEmployee m_Employee;
+
+        public TimeEngineTests(TestDatabase database)
+        {
+            // The program calculates for a signed-in user (the employee codes follow the user's
+            // settings).
+            CLanvatiaUser objUser = new CLanvatiaUser();
+            objUser.Username = "clerk";
+            objUser.Save();
+            IXLEVEX.Class.CustomEntities.g_Login.Login(objUser);
+            m_Employee = CreateEmployeeOnShift();
+        }
+
+        // Monday 07:58-17:32 is 574 minutes: the fixed lunch takes 60, the 480 required minutes are
+        // normal time and the 34 left over are overtime. Tuesday's clock-in has no clock-out.
+        [Fact]
+        public void ClockingsGiveTheDailySummaryOfTheShiftAndAMissingClockOutItsError()
+        {
+            m_Employee.CreateLogEntry(MONDAY.AddHours(7).AddMinutes(58), 1);
+            m_Employee.CreateLogEntry(MONDAY.AddHours(17).AddMinutes(32), 2);
+            CLogEntry objLoneIn = m_Employee.CreateLogEntry(MONDAY.AddDays(1).AddHours(8), 1);
+
+            Recalculate(MONDAY, MONDAY.AddDays(2));
+
+            CLogEntryDailySummary objSummary = new CLogEntryDailySummaryList(CLogEntryDailySummaryList.FilterBy.LanvatiaEmployee, m_Employee.LanvatiaEmployeeID)
+                .Single(x => x.RegistryDate.Date == MONDAY);
+            Assert.Equal(480, objSummary.NormalTime);
+            Assert.Equal(34, objSummary.Overtime);
+            Assert.Equal(60, objSummary.LunchTime);
+            Assert.Equal(1, new CLogEntry(objLoneIn.LogEntryID).ErrorTypeID);
+        }
+
+        // A working weekday requires the shift's minutes; the special day of the holiday group is a
+        // public holiday, which requires nothing unless holidays are included; a Saturday is no
+        // working day.
+        [Fact]
+        public void WorkingDaysAndPublicHolidaysFollowTheGroups()
+        {
+            Assert.Equal(480, g_GlobalData.DayFallsinWorkingGroupNormal(m_Employee, MONDAY));
+            Assert.False(g_GlobalData.IsDayFallsinWorkingGroupHoliday(m_Employee, MONDAY));
+
+            Assert.True(g_GlobalData.IsDayFallsinWorkingGroupHoliday(m_Employee, HOLIDAY));
+            Assert.Equal(0, g_GlobalData.DayFallsinWorkingGroupNormal(m_Employee, HOLIDAY));
+            Assert.Equal(480, g_GlobalData.DayFallsinWorkingGroupNormal(m_Employee, HOLIDAY, true, true));
+
+            Assert.False(g_GlobalData.IsDayFallsinWorkingGroupNormal(m_Employee, MONDAY.AddDays(5), true));
+        }
+
+        // Overlap in minutes by time of day; a period past midnight counts on both sides of it.
+        [Fact]
+        public void ClashingTimesCountTheOverlapAcrossMidnight()
+        {
+            DateTime dtDay = new DateTime(2024, 3, 4);
+            Assert.Equal(60, g_GlobalData.CalculateClashingTimes(dtDay.AddHours(22), dtDay.AddHours(6), dtDay.AddHours(5), dtDay.AddHours(7)));
+            Assert.Equal(120, g_GlobalData.CalculateClashingTimes(dtDay.AddHours(22), dtDay.AddHours(6), dtDay.AddHours(21), dtDay.AddDays(1).AddHours(0)));
+            Assert.Equal(0, g_GlobalData.CalculateClashingTimes(dtDay.AddHours(8), dtDay.AddHours(12), dtDay.AddHours(13), dtDay.AddHours(17)));
+        }
+
+        private void Recalculate(DateTime dtFrom, DateTime dtTo)
+        {
+            // As CLanvatiaEmployee.RecalculateForPeriod starts it, waiting for the workers.
+            CTimeEntryFactory objFactory = new CTimeEntryFactory(m_Employee);
+            ManualResetEvent mreDone = new ManualResetEvent(false);
+            objFactory.Completed += () => mreDone.Set();
+            objFactory.ExecuteCalculations(dtFrom, dtTo, true, false, false, true, true, null, false);
+            Assert.True(mreDone.WaitOne(TimeSpan.FromMinutes(2)));
+        }
+
+        private static CLanvatiaEmployee CreateEmployeeOnShift()
+        {
+            CLanvatiaDepartment objDepartment = new CLanvatiaDepartment();
+            objDepartment.Name = "Workshop";
+            objDepartment.DisplayName = "Workshop";
+            objDepartment.Save();
+
+            CLanvatiaEmployee objEmployee = new CLanvatiaEmployee();
+            objEmployee.Firstname = "Thandi";
+            objEmployee.Lastname = "Nkosi";
+            objEmployee.FirstnameAndSurname = "Thandi Nkosi";
+            objEmployee.ClockSystemCode = "101";
+            objEmployee.Save();
+
+            CLanvatiaEmployeeEmployementHistory objHistory = new CLanvatiaEmployeeEmployementHistory();
+            objHistory.LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID;
+            objHistory.Date_FromEmployed = new DateTime(2020, 1, 1);
+            objHistory.Save();
+
+            CLanvatiaDepartmentLanvatiaEmployee objLink = new CLanvatiaDepartmentLanvatiaEmployee();
+            objLink.LanvatiaDepartmentID = objDepartment.LanvatiaDepartmentID;
+            objLink.LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID;
+            objLink.Date_From = new DateTime(2020, 1, 1);
+            objLink.Save();
+
+            int iAllocationID = objDepartment.GroupAllocation.GroupAllocationID;
+
+            CShift objShift = NewShift("Day shift");
+            objShift.TotalTime_Hours = 8;
+            objShift.isFixedLunch = true;
+            objShift.FixedLunch_Hours = 1;
+            objShift.IncludeFixedLunchIfLessThanMinutes = 300;
+            objShift.Save();
+            CGroup objGroup = NewGroup("Weekdays", null);
+            Link(iAllocationID, objGroup, objShift);
+
+            CDayList objHolidays = new CDayList();
+            objHolidays.Name = "Public holidays";
+            objHolidays.Save();
+            CDayListDay objHoliday = new CDayListDay();
+            objHoliday.DayListID = objHolidays.DayListID;
+            objHoliday.Date = HOLIDAY;
+            objHoliday.Save();
+
+            CShift objHolidayShift = NewShift("Public holiday");
+            objHolidayShift.IsHolidayShift = true;
+            objHolidayShift.HolidayNormalHours = 8;
+            objHolidayShift.Save();
+            CGroup objHolidayGroup = NewGroup("Holidays", objHolidays);
+            Link(iAllocationID, objHolidayGroup, objHolidayShift);
+
+            return new CLanvatiaEmployee(objEmployee.LanvatiaEmployeeID);
+        }
+
+        private static CShift NewShift(string sName)
+        {
+            CShift objShift = new CShift();
+            objShift.Name = sName;
+            objShift.Description = sName;
+            objShift.Time_ShiftStart = new DateTime(1900, 1, 1, 8, 0, 0);
+            objShift.Time_ShiftEnd = new DateTime(1900, 1, 1, 17, 0, 0);
+            objShift.Time_LunchStart = new DateTime(1900, 1, 1, 12, 0, 0);
+            objShift.Time_LunchEnd = new DateTime(1900, 1, 1, 13, 0, 0);
+            objShift.BorderStart = 60;
+            objShift.BorderEnd = 60;
+            objShift.SalaryMultiplier = 1;
+            objShift.SalaryMultiplier_Overtime = 1.5m;
+            objShift.CountAsNormalShift = true;
+            return objShift;
+        }
+
+        // Shift rules and working days from Monday to Friday; a special day list makes those days
+        // the group's own.
+        private static CGroup NewGroup(string sName, CDayList objSpecialDays)
+        {
+            CGroup objGroup = new CGroup();
+            objGroup.Name = sName;
+            objGroup.Description = sName;
+            objGroup.Day_Monday = objGroup.Day_Tuesday = objGroup.Day_Wednesday = objGroup.Day_Thursday = objGroup.Day_Friday = objSpecialDays == null;
+            objGroup.WorkDay_Monday = objGroup.WorkDay_Tuesday = objGroup.WorkDay_Wednesday = objGroup.WorkDay_Thursday = objGroup.WorkDay_Friday = objSpecialDays == null;
+            if (objSpecialDays != null)
+            {
+                objGroup.SpecialDayListID = objSpecialDays.DayListID;
+            }
+            objGroup.Save();
+            return objGroup;
+        }
+
+        private static void Link(int iAllocationID, CGroup objGroup, CShift objShift)
+        {
+            // An unknown key pair gives a new record holding the two IDs.
+            CGroupGroupAllocation objGroupAllocation = new CGroupGroupAllocation(iAllocationID, objGroup.GroupID);
+            objGroupAllocation.isActive = true;
+            objGroupAllocation.Save();
+
+            CShiftGroup objShiftGroup = new CShiftGroup(objShift.ShiftID, objGroup.GroupID);
+            objShiftGroup.isEnabled = true;
+            objShiftGroup.Save();
+        }
+    }
+}

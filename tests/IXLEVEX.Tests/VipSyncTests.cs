@@ -1,0 +1,141 @@
+using System;
+using System.Data;
+using System.Linq;
+using TorroRo.Class;
+using Xunit;
+
+namespace IXLEVEX.Tests
+{
+    // The VIP payroll sync (TorroRo CVIPRecord): one VIP row, read as frmVIPSync reads it (every
+    // value as text), against the employees of the program, with VIP company "001" whose columns
+    // FullNames, Surname, EmployeeCode and the clock card are mapped to the employee's Firstname,
+    // Lastname, VIP Employee ID and ClockSystemCode.
+    public class VipSyncTests : IClassFixture<TestDatabase>
+    {
+        private const string COMPANY = "001";
+
+        public VipSyncTests(TestDatabase database)
+        {
+            if (new CLanvatiaCustomFieldVIPColumnList().Count == 0)
+            {
+                CVIPPayrolCompany objCompany = new CVIPPayrolCompany();
+                objCompany.Name = COMPANY;
+                objCompany.Save();
+                // tblVIPColumn rows of the seed: 2 EmployeeCode, 5 FullNames, 7 Surname, 26 the clock
+                // card; tblLanvatiaCustomField fixed fields: 3 Firstname, 4 Lastname, 13
+                // ClockSystemCode, 16 VIP Employee ID.
+                foreach (int[] arrMap in new int[][] { new int[] { 2, 16 }, new int[] { 5, 3 }, new int[] { 7, 4 }, new int[] { 26, 13 } })
+                {
+                    CLanvatiaCustomFieldVIPColumn objMap = new CLanvatiaCustomFieldVIPColumn();
+                    objMap.VIPPayrolCompanyID = objCompany.VIPPayrolCompanyID;
+                    objMap.VIPColumnID = arrMap[0];
+                    objMap.LanvatiaCustomFieldID = arrMap[1];
+                    objMap.Save();
+                }
+            }
+        }
+
+        // An employee equal to its VIP row is not changed; once VIP has another first name the row
+        // is seen as changed, and the sync saves the new name on the same employee.
+        [Fact]
+        public void AVipRecordThatDiffersFromItsEmployeeIsSeenAsChangedAndSaved()
+        {
+            CLanvatiaEmployee objEmployee = new CLanvatiaEmployee();
+            objEmployee.Title = "Mr";
+            objEmployee.Firstname = "John";
+            objEmployee.Lastname = "Sample";
+            objEmployee.KnownAsName = "";
+            objEmployee.IDNumber = "8001015009087";
+            objEmployee.JobGrade = "Grade A1";
+            objEmployee.JobTitle = "Clerk";
+            objEmployee.TelNumber = "0110000001";
+            objEmployee.CellNumber = "0820000001";
+            objEmployee.Email = "john.sample@example.com";
+            objEmployee.Date_BirthDate = new DateTime(1980, 1, 1);
+            objEmployee.ClockSystemCode = "1001";
+            objEmployee.VIPCompanyID = COMPANY;
+            objEmployee.VIPEmployeeID = "E001";
+            objEmployee.ShouldSyncFromVIP = true;
+            objEmployee.Save();
+
+            DataTable dt = VipTable();
+            DataRow dr = AddVipRow(dt, "E001", "1001", "John", "Sample", "2010-03-01");
+            Assert.False(new CVIPRecord(dt, dr, new CLanvatiaEmployeeList(), COMPANY).IsUpdated);
+
+            dr["FullNames"] = "Johnny";
+            CVIPRecord objRecord = new CVIPRecord(dt, dr, new CLanvatiaEmployeeList(), COMPANY);
+            Assert.False(objRecord.IsNew);
+            Assert.True(objRecord.IsUpdated);
+
+            objRecord.PerformSync(new CLanvatiaCustomFieldVIPColumnList(), new CLanvatiaCustomFieldList());
+
+            CLanvatiaEmployee objSaved = new CLanvatiaEmployee(objEmployee.LanvatiaEmployeeID);
+            Assert.Equal("Johnny", objSaved.Firstname);
+            Assert.Equal("Johnny Sample", objSaved.FirstnameAndSurname);
+            Assert.Single(new CLanvatiaEmployeeList(), x => x.VIPEmployeeID == "E001");
+        }
+
+        // A VIP row that matches no employee (by clock card or VIP code) creates one, employed from
+        // the VIP engagement date, in the department chosen for it.
+        [Fact]
+        public void ANewVipRecordCreatesTheEmployee()
+        {
+            CLanvatiaDepartment objDepartment = new CLanvatiaDepartment();
+            objDepartment.Name = "Production";
+            objDepartment.DisplayName = "Production";
+            objDepartment.Save();
+
+            DataTable dt = VipTable();
+            CVIPRecord objRecord = new CVIPRecord(dt, AddVipRow(dt, "E002", "1002", "Mary", "Example", "2012-06-15"), new CLanvatiaEmployeeList(), COMPANY);
+            objRecord.LanvatiaDepartment = objDepartment.LanvatiaDepartmentID;
+            Assert.True(objRecord.IsNew);
+
+            objRecord.PerformSync(new CLanvatiaCustomFieldVIPColumnList(), new CLanvatiaCustomFieldList());
+
+            CLanvatiaEmployee objCreated = new CLanvatiaEmployeeList().Single(x => x.VIPEmployeeID == "E002");
+            Assert.Equal("1002", objCreated.ClockSystemCode);
+            Assert.Equal("Mary Example", objCreated.FirstnameAndSurname);
+            Assert.Equal(COMPANY, objCreated.VIPCompanyID);
+            CLanvatiaEmployeeEmployementHistory objHistory = Assert.Single(new CLanvatiaEmployeeEmployementHistoryList(CLanvatiaEmployeeEmployementHistoryList.FilterBy.LanvatiaEmployee, objCreated.LanvatiaEmployeeID));
+            Assert.Equal(new DateTime(2012, 6, 15), objHistory.Date_FromEmployed.Date);
+            Assert.False(objHistory.IsTerminated);
+            CLanvatiaDepartmentLanvatiaEmployee objLink = Assert.Single(new CLanvatiaDepartmentLanvatiaEmployeeList(CLanvatiaDepartmentLanvatiaEmployeeList.FilterBy.LanvatiaEmployee, objCreated.LanvatiaEmployeeID));
+            Assert.Equal(objDepartment.LanvatiaDepartmentID, objLink.LanvatiaDepartmentID);
+        }
+
+        // The columns of frmVIPSync's VIP query, all text.
+        private static DataTable VipTable()
+        {
+            DataTable dt = new DataTable();
+            foreach (string sColumn in new string[] { "EmployeeCode", "Surname", "IDNumber", "DateOfBirth", "DateEngaged", "TerminationDate",
+                "EmployeeTitle", "Initials", "FullNames", "KnownAsName", "HomeTelNo", "WorkTelNo", "CellPhoneNo", "EMailAddress", "Manager",
+                "ClockCardNumber", "Department", "JobGradeCode", "JobTitleCode" })
+            {
+                dt.Columns.Add(sColumn);
+            }
+            return dt;
+        }
+
+        private static DataRow AddVipRow(DataTable dt, string sCode, string sClockCard, string sFullNames, string sSurname, string sDateEngaged)
+        {
+            DataRow dr = dt.NewRow();
+            dr["EmployeeCode"] = sCode;
+            dr["ClockCardNumber"] = sClockCard;
+            dr["FullNames"] = sFullNames;
+            dr["Surname"] = sSurname;
+            dr["KnownAsName"] = "";
+            dr["EmployeeTitle"] = "Mr";
+            dr["IDNumber"] = "8001015009087";
+            dr["JobGradeCode"] = "Grade A1";
+            dr["JobTitleCode"] = "Clerk";
+            dr["HomeTelNo"] = "0110000001";
+            dr["CellPhoneNo"] = "0820000001";
+            dr["EMailAddress"] = sFullNames.ToLower() + "." + sSurname.ToLower() + "@example.com";
+            dr["DateOfBirth"] = "1980-01-01";
+            dr["DateEngaged"] = sDateEngaged;
+            dr["TerminationDate"] = "";
+            dt.Rows.Add(dr);
+            return dr;
+        }
+    }
+}
