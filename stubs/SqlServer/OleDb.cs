@@ -249,9 +249,36 @@ namespace System.Data.OleDb
             return Connection.CreateSession();
         }
 
+        /// <summary>Each database's bit (TINYINT(1)) column names, read when a statement holds 'True' or
+        /// 'False'; forgotten when a statement changes the tables.</summary>
+        private static readonly Dictionary<string, HashSet<string>> s_BitColumns = new Dictionary<string, HashSet<string>>();
+
+        private static ICollection<string> BitColumns(MySqlConnection session, string sql)
+        {
+            lock (s_BitColumns)
+            {
+                if (Regex.IsMatch(sql, @"^\s*(CREATE|ALTER|DROP|sp_RENAME)\b", RegexOptions.IgnoreCase | RegexOptions.Multiline))
+                    s_BitColumns.Clear();
+                if (!Regex.IsMatch(sql, "'(true|false)'", RegexOptions.IgnoreCase))
+                    return new string[0];
+                HashSet<string> columns;
+                if (!s_BitColumns.TryGetValue(session.Database, out columns))
+                {
+                    // Names that are bit in every table that has them.
+                    columns = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+                    using (MySqlCommand command = new MySqlCommand("SELECT COLUMN_NAME FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE() GROUP BY COLUMN_NAME HAVING MIN(COLUMN_TYPE = 'tinyint(1)') = 1", session))
+                    using (MySqlDataReader reader = command.ExecuteReader())
+                        while (reader.Read())
+                            columns.Add(reader.GetString(0));
+                    s_BitColumns[session.Database] = columns;
+                }
+                return columns;
+            }
+        }
+
         internal MySqlCommand CreateCommand(MySqlConnection session)
         {
-            MySqlCommand command = new MySqlCommand(TSqlRewriter.Rewrite(CommandText), session);
+            MySqlCommand command = new MySqlCommand(TSqlRewriter.Rewrite(CommandText, BitColumns(session, CommandText ?? "")), session);
             for (int i = 0; i < m_Parameters.Count; i++)
                 command.Parameters.AddWithValue("@p" + i, m_Parameters[i].Value ?? DBNull.Value);
             return command;

@@ -32,9 +32,11 @@ namespace System.Data.OleDb
             public G(IEnumerable<N> items) { Items.AddRange(items); }
         }
 
-        public static string Rewrite(string sql)
+        /// <summary>bitColumns: the names of the database's bit (TINYINT(1)) columns.</summary>
+        public static string Rewrite(string sql, ICollection<string> bitColumns)
         {
             List<N> tree = Parse(Tokenize(sql ?? ""));
+            RewriteBitLiterals(tree, bitColumns);
             List<string> statements = new List<string>();
             foreach (List<N> statement in SplitStatements(tree))
             {
@@ -577,6 +579,29 @@ namespace System.Data.OleDb
             RewriteSelects(items);
         }
 
+        /// <summary>
+        /// bitColumn = 'True' (or 'False', also with &lt;&gt; or !=) becomes bitColumn = 1 (0): SQL Server
+        /// converts the string for a bit column, MariaDB would read 0.
+        /// </summary>
+        static void RewriteBitLiterals(List<N> items, ICollection<string> bitColumns)
+        {
+            for (int i = 0; i < items.Count; i++)
+            {
+                G g = items[i] as G;
+                if (g != null) RewriteBitLiterals(g.Items, bitColumns);
+                T t = items[i] as T;
+                if (t == null || t.Kind != K.Str || !Regex.IsMatch(t.Text, "^'(true|false)'$", RegexOptions.IgnoreCase)) continue;
+                int op = i - 1;
+                while (op >= 0 && IsWs(items[op])) op--;
+                int column = op - 1;
+                while (column >= 0 && IsWs(items[column])) column--;
+                if (column < 0 || !(IsSym(items[op], "=") || IsSym(items[op], "<>") || IsSym(items[op], "!="))) continue;
+                T name = items[column] as T;
+                if (name != null && (name.Kind == K.Word || name.Kind == K.Quoted) && bitColumns.Contains(Name(name)))
+                    t.Text = t.Text.Equals("'true'", StringComparison.OrdinalIgnoreCase) ? "1" : "0";
+            }
+        }
+
         static string MapCastType(string type)
         {
             Match m = Regex.Match(type.Replace("[", "").Replace("]", ""), @"^\s*(\w+)\s*(\(\s*([^)]*)\))?\s*$");
@@ -751,12 +776,54 @@ namespace System.Data.OleDb
                 }
                 items.RemoveRange(i, from - i);
                 items.InsertRange(i, rebuilt);
+                from = items.FindIndex(i, x => IsWord(x, "FROM", "UNION"));
+                if (from < 0) from = items.Count;
+                columns = SplitCommas(items.GetRange(i, from - i));
             }
+            RewriteOrderByAliases(items, columns);
             if (limit != null)
             {
                 int union = items.FindIndex(i, x => IsWord(x, "UNION"));
                 items.Insert(union < 0 ? items.Count : union, new T(K.Word, " LIMIT " + limit + " "));
             }
+        }
+
+        /// <summary>
+        /// ORDER BY expr, where expr repeats a select item "expr AS alias", becomes ORDER BY alias:
+        /// SQL Server takes the expression after a UNION, MariaDB only the result's column names.
+        /// </summary>
+        static void RewriteOrderByAliases(List<N> items, List<List<N>> columns)
+        {
+            int order = items.FindLastIndex(x => IsWord(x, "ORDER"));
+            if (order < 0 || !IsWord(At(items, Next(items, order + 1)), "BY")) return;
+            int by = Next(items, order + 1);
+            Dictionary<string, string> aliases = new Dictionary<string, string>();
+            foreach (List<N> column in columns)
+            {
+                List<N> parts = column.Where(x => !IsWs(x)).ToList();
+                if (parts.Count > 2 && IsWord(parts[parts.Count - 2], "AS"))
+                    aliases[Key(parts.Take(parts.Count - 2))] = "[" + Name(parts[parts.Count - 1]) + "]";
+            }
+            List<List<N>> keys = SplitCommas(items.GetRange(by + 1, items.Count - by - 1));
+            List<N> rebuilt = new List<N>();
+            for (int k = 0; k < keys.Count; k++)
+            {
+                if (k > 0) rebuilt.Add(new T(K.Sym, ","));
+                List<N> parts = keys[k].Where(x => !IsWs(x)).ToList();
+                bool desc = parts.Count > 1 && IsWord(parts[parts.Count - 1], "ASC", "DESC");
+                string alias;
+                if (aliases.TryGetValue(Key(desc ? parts.Take(parts.Count - 1) : parts), out alias))
+                    rebuilt.Add(new T(K.Word, " " + alias + (desc ? " " + ((T)parts[parts.Count - 1]).Text : "") + " "));
+                else
+                    rebuilt.AddRange(keys[k]);
+            }
+            items.RemoveRange(by + 1, items.Count - by - 1);
+            items.AddRange(rebuilt);
+        }
+
+        static string Key(IEnumerable<N> expression)
+        {
+            return Regex.Replace(Text(expression), @"\s+", "").ToUpperInvariant();
         }
 
         static bool IsAliasAssignment(List<N> column)

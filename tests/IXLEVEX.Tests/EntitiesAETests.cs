@@ -10,6 +10,11 @@ namespace IXLEVEX.Tests
     {
         public EntitiesAETests(TestDatabase database)
         {
+            // A run's status log names the signed-in user, who must be a user of this database.
+            CLanvatiaUser objUser = new CLanvatiaUser();
+            objUser.Username = "exports";
+            objUser.Save();
+            IXLEVEX.Class.CustomEntities.g_Login.Login(new CLanvatiaUser(objUser.LanvatiaUserID));
         }
 
         [Fact]

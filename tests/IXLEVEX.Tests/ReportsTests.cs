@@ -97,6 +97,7 @@ namespace IXLEVEX.Tests
             objLeave.LeaveTypeID = objLeaveType.LeaveTypeID;
             objLeave.LeaveTakenFrom = MONDAY;
             objLeave.LeaveTakenTo = MONDAY;
+            objLeave.ReasonCodeID = new CReasonCodeList(true).First().ReasonCodeID;
             objLeave.Save();
 
             using (ucDailyAttendanceRegister uc = new ucDailyAttendanceRegister())

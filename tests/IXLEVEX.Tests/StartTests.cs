@@ -23,6 +23,11 @@ namespace IXLEVEX.Tests
             return (T)obj.GetType().GetField(sName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(obj);
         }
 
+        private static void Save(frmSetupDatabase frm)
+        {
+            frm.GetType().GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, EventArgs.Empty });
+        }
+
         private static void Fill(frmSetupDatabase frm, string sPassword)
         {
             Field<TextBox>(frm, "txtServer").Text = TestDatabase.SERVER;
@@ -35,16 +40,28 @@ namespace IXLEVEX.Tests
         public void SetupDatabaseSavesOnlyAConnectionThatAnswersTheProbe()
         {
             File.Delete(TestDatabase.DbTxt);
+            try
+            {
+                SetupDatabase();
+            }
+            finally
+            {
+                File.WriteAllText(TestDatabase.DbTxt, TestDatabase.ConnectionString(TestDatabase.PASSWORD));
+            }
+        }
+
+        private static void SetupDatabase()
+        {
             using (frmSetupDatabase frm = new frmSetupDatabase("probe failed"))
             {
                 Fill(frm, "wrong");
-                Field<Button>(frm, "btnSave").PerformClick();
+                Save(frm);
                 Assert.False(frm.Success);
                 Assert.False(File.Exists(TestDatabase.DbTxt));
                 Assert.Contains("denied", Field<Label>(frm, "lblMessage").Text);
 
                 Fill(frm, TestDatabase.PASSWORD);
-                Field<Button>(frm, "btnSave").PerformClick();
+                Save(frm);
                 Assert.True(frm.Success);
             }
             Assert.Equal(TestDatabase.ConnectionString(TestDatabase.PASSWORD), File.ReadAllText(TestDatabase.DbTxt));
