@@ -36,7 +36,7 @@ namespace IXLEVEX.General
             foreach (CLanvatiaUser objUser in objUsers)
             {
                 if (string.Equals(objUser.Username, txtUsername.Text.Trim(), StringComparison.OrdinalIgnoreCase) &&
-                    !string.IsNullOrEmpty(objUser.Password) && enc.DecreyptText(objUser.Password) == txtPassword.Text)
+                    !string.IsNullOrEmpty(objUser.Password) && enc.EncrypText(txtPassword.Text) == objUser.Password)
                 {
                     User = objUser;
                     Close();

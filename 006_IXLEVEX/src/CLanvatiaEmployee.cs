@@ -68,7 +68,7 @@ namespace IXLEVEX
 			/// Used to decrypt the file server address, user, password and port read from the
 			/// settings.
 			/// </summary>
-			private CEncrypt objEncrypt = new CEncrypt("FTP_SETTINGS_KEY_PLACEHOLDER");
+			private CEncrypt objEncrypt = new CEncrypt("ENCRYPTION_KEY_PLACEHOLDER");
 
 			public event Action PortraitsDownloaded;
 

@@ -6,7 +6,7 @@ namespace IXLEVEX.forms_setup
 {
     public partial class frmNakoSettings : IXLEVEX.forms_display.frmBase
     {
-        CEncrypt objEncrypt = new CEncrypt("<encryption-key>");
+        CEncrypt objEncrypt = new CEncrypt("ENCRYPTION_KEY_PLACEHOLDER");
         private bool load = true;
 
         public frmNakoSettings()

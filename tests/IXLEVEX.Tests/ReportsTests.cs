@@ -207,8 +207,11 @@ namespace IXLEVEX.Tests
             objLink.Date_From = new DateTime(2020, 1, 1);
             objLink.Save();
 
-            if (objDepartment.GroupAllocation.GroupAllocationID > 0 && new CShiftList(true).Any(x => x.Name == "Report shift " + objDepartment.LanvatiaDepartmentID))
+            // The department's group allocation is read once: each read of GroupAllocation on a
+            // department whose loaded list is empty saves another allocation.
+            if (new CShiftList(true).Any(x => x.Name == "Report shift " + objDepartment.LanvatiaDepartmentID))
                 return new CLanvatiaEmployee(objEmployee.LanvatiaEmployeeID);
+            int iAllocationID = objDepartment.GroupAllocation.GroupAllocationID;
 
             CShift objShift = new CShift();
             objShift.Name = objShift.Description = "Report shift " + objDepartment.LanvatiaDepartmentID;
@@ -227,7 +230,7 @@ namespace IXLEVEX.Tests
             objGroup.Day_Monday = objGroup.Day_Tuesday = objGroup.Day_Wednesday = objGroup.Day_Thursday = objGroup.Day_Friday = true;
             objGroup.WorkDay_Monday = objGroup.WorkDay_Tuesday = objGroup.WorkDay_Wednesday = objGroup.WorkDay_Thursday = objGroup.WorkDay_Friday = true;
             objGroup.Save();
-            CGroupGroupAllocation objGroupAllocation = new CGroupGroupAllocation(objDepartment.GroupAllocation.GroupAllocationID, objGroup.GroupID);
+            CGroupGroupAllocation objGroupAllocation = new CGroupGroupAllocation(iAllocationID, objGroup.GroupID);
             objGroupAllocation.isActive = true;
             objGroupAllocation.Save();
             CShiftGroup objShiftGroup = new CShiftGroup(objShift.ShiftID, objGroup.GroupID);

@@ -69,6 +69,30 @@ namespace IXLEVEX.Tests
         }
 
         [Fact]
+        public void SignInTakesOnlyTheUsersOwnPassword()
+        {
+            CLanvatiaUser objUser = new CLanvatiaUser();
+            objUser.Username = "signin";
+            objUser.Password = new CEncrypt("ENCRYPTION_KEY_PLACEHOLDER").EncrypText("s3cret");
+            objUser.Save();
+            // The seeded admin's stored password does not decrypt: no typed text may match it.
+            Assert.Null(SignIn("admin", "false"));
+            Assert.Null(SignIn("signin", "wrong"));
+            Assert.Equal(objUser.LanvatiaUserID, SignIn("signin", "s3cret").LanvatiaUserID);
+        }
+
+        private static CLanvatiaUser SignIn(string sUsername, string sPassword)
+        {
+            using (frmLogin frm = new frmLogin())
+            {
+                Field<TextBox>(frm, "txtUsername").Text = sUsername;
+                Field<TextBox>(frm, "txtPassword").Text = sPassword;
+                frm.GetType().GetMethod("btnLogin_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, EventArgs.Empty });
+                return frm.User;
+            }
+        }
+
+        [Fact]
         public void TheMenuHoldsTheSignedInUsersRowsAndOpensAScreenInATab()
         {
             CLanvatiaUser objUser = new CLanvatiaUser();

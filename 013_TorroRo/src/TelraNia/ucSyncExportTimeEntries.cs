@@ -574,7 +574,8 @@ where LoggedTime between '" + dtpFrom.Value.ToShortDateString() + " 00:00:00' an
         }
         /// <summary>
         /// Saves a basic-format row for the employee that GetLogEntry put in cBasicEmp. Any failure
-        /// is counted in iFailedImportCount instead of thrown, so the caller's catch never sees it.
+        /// (cBasicEmp is null when no employee matches) is counted in iFailedImportCount and the row
+        /// listed in sFailedImports instead of thrown, so the caller's catch never sees it.
         /// </summary>
         private void AddNewLogEntryFromBasicCSV(DataRow dr, bool isChanged = false)
         {
@@ -606,6 +607,7 @@ where LoggedTime between '" + dtpFrom.Value.ToShortDateString() + " 00:00:00' an
             catch
             {
                 iFailedImportCount++;
+                FailedImports(dr);
             }
         }
 
@@ -720,9 +722,8 @@ where LoggedTime between '" + dtpFrom.Value.ToShortDateString() + " 00:00:00' an
             {
                 if (iSelectedIndex == 1) // BioStar Id
                 {
-                    // When no employee matches, cBasicEmp is null and the next line throws. The
-                    // catch below then records the row in sFailedImports and returns null, so the
-                    // caller goes on to treat the row as new.
+                    // When no employee matches, cBasicEmp is null and log stays null, so the
+                    // caller goes on to treat the row as new and AddNewLogEntryFromBasicCSV lists it.
                     cBasicEmp = lstBaiscEmp.FirstOrDefault(x => x.ClockSystemCode == dtImport.Rows[i][CLogEntry.Fields.LanvatiaEmployeeID.ToString()].ToString());
 
                     log = lst.FirstOrDefault(x => x.ClockSystemID.ToString() == cBasicEmp.ClockSystemID && x.LoggedTime == DateTime.Parse(dtImport.Rows[i][CLogEntry.Fields.LoggedTime.ToString()].ToString()));
@@ -738,7 +739,6 @@ where LoggedTime between '" + dtpFrom.Value.ToShortDateString() + " 00:00:00' an
             }
             catch
             {
-                FailedImports(dtImport.Rows[i]);
             }
             
             return log;
