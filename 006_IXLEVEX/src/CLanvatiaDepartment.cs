@@ -560,6 +560,7 @@ namespace IXLEVEX
                     m_GroupAllocation = new CGroupAllocation();
                     m_GroupAllocation.LanvatiaDepartmentID = this.LanvatiaDepartmentID;
                     m_GroupAllocation.Save();
+                    GroupAllocations.Add(m_GroupAllocation);
                 }
                 m_GroupAllocation.LanvatiaDepartment = this;
                 return m_GroupAllocation;

@@ -22,10 +22,14 @@ namespace IXLEVEX.Tests
             {
                 // The legend (60 px right of the 410 px chart area) shows each bar's front colour
                 // as a 15 px square, in row order; the bar's front face is a column of that colour.
+                // Bar colours are random and both bars may get the same one (a colour whose
+                // brightest channel is 130 or less darkens to black), so each bar is measured in
+                // its own column: 18 px wide, the first 25 px inside the axis at x 80, the next
+                // 36 px on.
                 List<Color> legend = LegendColours(graph, 460);
                 Assert.Equal(2, legend.Count);
-                int packing = LongestRun(graph, legend[0], 0, 460);
-                int dispatch = LongestRun(graph, legend[1], 0, 460);
+                int packing = LongestRun(graph, legend[0], 114, 115);
+                int dispatch = LongestRun(graph, legend[1], 150, 151);
                 Assert.True(packing > 0, "no bar drawn for the first row");
                 Assert.True(dispatch > 2 * packing, "bar heights " + packing + " and " + dispatch);
             }
@@ -60,7 +64,7 @@ namespace IXLEVEX.Tests
                 for (int x = fromX; x < bmp.Width; x++)
                 {
                     Color c = bmp.GetPixel(x, y);
-                    if (c.ToArgb() == Color.White.ToArgb() || colours.Contains(c))
+                    if (c.ToArgb() == Color.White.ToArgb())
                         continue;
                     if (RunDown(bmp, c, x, y) == 15 && RunRight(bmp, c, x, y) == 15)
                         colours.Add(c);

@@ -44,7 +44,8 @@ namespace IXLEVEX.Tests
         }
 
         // Latecomers: a clock-in at 08:25 on an 08:00 shift is a late-in of 25 minutes; an employee
-        // on time gives no row.
+        // on time gives no row. The report reads the calculated instances; times show as the
+        // user's setting says (24-hour here).
         [Fact]
         public void LatecomersReportListsTheLateClockIn()
         {
@@ -69,6 +70,7 @@ namespace IXLEVEX.Tests
                 lstDepartments.Add(m_Department);
                 objSelection.SelectedLanvatiaDepartmentList = lstDepartments;
                 CSetting.LatecomersReport_PrintPerDayPerPage = false;
+                CSetting.TimeDisplay_24Hours = true;
 
                 Invoke(frm, "LoadData");
 
