@@ -130,7 +130,7 @@ namespace IXLEVEX.Tests
         [Fact]
         public void TestSettingsSendsAMailToTheSmtpServer()
         {
-            string sMailDir = Path.Combine(Environment.GetEnvironmentVariable("IXLEVEX_REPO") ?? "/work/main", "stubs/.data/mail");
+            string sMailDir = Path.Combine(TestDatabase.FindRepository(), "stubs/.data/mail");
             int iBefore = Directory.Exists(sMailDir) ? Directory.GetFiles(sMailDir).Length : 0;
             string sMessage = null;
             using (frmNakoSettings frm = new frmNakoSettings())

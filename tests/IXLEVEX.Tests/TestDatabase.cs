@@ -105,7 +105,7 @@ namespace IXLEVEX.Tests
 
         /// <summary>The repository holding the setup SQL: above the test output, else IXLEVEX_REPO,
         /// else /work/main (where a copy of the tests elsewhere comes from).</summary>
-        private static string FindRepository()
+        internal static string FindRepository()
         {
             DirectoryInfo objDir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             while (objDir != null && !File.Exists(Path.Combine(objDir.FullName, "stubs/start-hosts.sh")))

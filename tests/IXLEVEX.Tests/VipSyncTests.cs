@@ -1,6 +1,10 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using TorroRo;
 using TorroRo.Class;
 using Xunit;
 
@@ -15,6 +19,11 @@ namespace IXLEVEX.Tests
         private const string COMPANY = "001";
 
         public VipSyncTests(TestDatabase database)
+        {
+            SetUpCompany();
+        }
+
+        internal static void SetUpCompany()
         {
             if (new CLanvatiaCustomFieldVIPColumnList().Count == 0)
             {
@@ -136,6 +145,72 @@ namespace IXLEVEX.Tests
             dr["TerminationDate"] = "";
             dt.Rows.Add(dr);
             return dr;
+        }
+    }
+
+    // frmVIPSync end to end on the VIP stand-in (stubs/VIP, DSN VIP_Company001 of company "001"),
+    // with a database of its own: with selection allowed its first run reads the VIP employees over
+    // ODBC and shows the active ones as new (E003 is terminated); the department set for all new
+    // employees and Continue write them with their department link.
+    public class VipSyncFormTests : IClassFixture<TestDatabase>
+    {
+        public VipSyncFormTests(TestDatabase database)
+        {
+            VipSyncTests.SetUpCompany();
+        }
+
+        [Fact]
+        public void FrmVipSyncShowsTheVipEmployeesAndContinueWritesThem()
+        {
+            CLanvatiaDepartment objFirst = new CLanvatiaDepartment();
+            objFirst.Name = objFirst.DisplayName = "Production";
+            objFirst.Save();
+            CLanvatiaDepartment objDepartment = new CLanvatiaDepartment();
+            objDepartment.Name = objDepartment.DisplayName = "Administration";
+            objDepartment.Save();
+            CSetting.SetValue("AllowUserToSelectEmployeesToSync", "TRUE");
+
+            using (frmVIPSync frm = new frmVIPSync())
+            {
+                frm.Show();
+                WaitForWorker(frm);
+                TabPage tpCompany = Assert.Single(Field<TabControl>(frm, "tcResults").TabPages.Cast<TabPage>());
+                Assert.Equal("001", tpCompany.Text);
+                TabControl tcCompany = (TabControl)tpCompany.Controls[0];
+                Assert.Equal(new[] { "New Employees", "Current Updated Employees" }, tcCompany.TabPages.Cast<TabPage>().Select(x => x.Text));
+                DataGridView dgvNew = (DataGridView)tcCompany.TabPages[0].Controls[0];
+                Assert.Equal(new[] { "E001", "E002" }, dgvNew.Rows.Cast<DataGridViewRow>().Select(x => x.Cells["EmployeeCode"].Value.ToString()));
+
+                ComboBox cbDepartments = Field<ComboBox>(frm, "cbAllEmpDepartments");
+                Assert.NotEqual(objDepartment.LanvatiaDepartmentID.ToString(), cbDepartments.SelectedValue.ToString());
+                cbDepartments.SelectedValue = objDepartment.LanvatiaDepartmentID.ToString();
+                Field<Button>(frm, "btnContinueSync").PerformClick();
+                WaitForWorker(frm);
+            }
+
+            CLanvatiaEmployeeList lstEmployees = new CLanvatiaEmployeeList();
+            Assert.DoesNotContain(lstEmployees, x => x.VIPEmployeeID == "E003");
+            CLanvatiaEmployee objMary = Assert.Single(lstEmployees, x => x.VIPEmployeeID == "E002");
+            Assert.Equal("1002", objMary.ClockSystemCode);
+            Assert.Equal("Mary Example", objMary.FirstnameAndSurname);
+            CLanvatiaDepartmentLanvatiaEmployee objLink = Assert.Single(new CLanvatiaDepartmentLanvatiaEmployeeList(CLanvatiaDepartmentLanvatiaEmployeeList.FilterBy.LanvatiaEmployee, objMary.LanvatiaEmployeeID));
+            Assert.Equal(objDepartment.LanvatiaDepartmentID, objLink.LanvatiaDepartmentID);
+            Assert.Equal(new DateTime(2012, 6, 15), objLink.Date_From.Date);
+            Assert.Single(lstEmployees, x => x.VIPEmployeeID == "E001" && x.FirstnameAndSurname == "Johnny Sample");
+        }
+
+        // The form's worker reports to the UI thread: pump its messages until the run has ended.
+        private static void WaitForWorker(frmVIPSync frm)
+        {
+            System.ComponentModel.BackgroundWorker bwSync = Field<System.ComponentModel.BackgroundWorker>(frm, "bwSync");
+            for (DateTime dtGiveUp = DateTime.Now.AddMinutes(1); bwSync.IsBusy && DateTime.Now < dtGiveUp; Thread.Sleep(20))
+                Application.DoEvents();
+            Assert.False(bwSync.IsBusy);
+        }
+
+        private static T Field<T>(object obj, string sName)
+        {
+            return (T)obj.GetType().GetField(sName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(obj);
         }
     }
 }
