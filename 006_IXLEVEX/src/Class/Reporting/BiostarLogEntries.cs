@@ -402,7 +402,7 @@ Select
 
                         sTemp += " tblLanvatiaEmployee.LanvatiaEmployeeID = " + emp.LanvatiaEmployeeID + "";
                     }
-
+                    SqlLanvatiaEmployee += "(" + sTemp + ")";
                     
             }
             else if (lstLanvatiaDepartments != null && lstLanvatiaDepartments.Count > 0)
