@@ -333,16 +333,16 @@ namespace BelnoVel
             // The grid has no columns until the first load is bound.
             if (dgvResults.Columns.Count > 0)
             {
-                dgvResults.Columns["LanvatiaEmployeeID"].Width = 50;
-                dgvResults.Columns["FirstnameAndSurname"].Width = 200;
-                dgvResults.Columns["Shift"].Width = 150;
-                dgvResults.Columns["LoggedTime"].Width = 150;
-                dgvResults.Columns["Computed_Time"].Width = 150;
-                dgvResults.Columns["nTNAEvent"].Width = 75;
-                dgvResults.Columns["nReaderIdn"].Width = 75;
-                dgvResults.Columns["Deleted"].Visible = false;
+                SetWidth(dgvResults.Columns["LanvatiaEmployeeID"], 50);
+                SetWidth(dgvResults.Columns["FirstnameAndSurname"], 200);
+                SetWidth(dgvResults.Columns["Shift"], 150);
+                SetWidth(dgvResults.Columns["LoggedTime"], 150);
+                SetWidth(dgvResults.Columns["Computed_Time"], 150);
+                SetWidth(dgvResults.Columns["nTNAEvent"], 75);
+                SetWidth(dgvResults.Columns["nReaderIdn"], 75);
+                if (dgvResults.Columns["Deleted"].Visible) dgvResults.Columns["Deleted"].Visible = false;
                 
-                dgvResults.Columns["Duration"].Width = 60;
+                SetWidth(dgvResults.Columns["Duration"], 60);
 
                 foreach (DataGridViewRow row in dgvResults.Rows)
                 {
@@ -350,20 +350,32 @@ namespace BelnoVel
                     {
                         // The styles are shared instances, so changing one recolours every row
                         // that uses it.
-                        row.DefaultCellStyle = styleInvalid;
+                        SetStyle(row, styleInvalid);
                     }
                     else if (row.Cells["nTNAEvent"].Value != null && row.Cells["nTNAEvent"].Value.ToString() == "0")
                     {
-                        row.DefaultCellStyle = styleStart;
+                        SetStyle(row, styleStart);
                     }
                     else
                     {
-                        row.DefaultCellStyle = styleEnd;
+                        SetStyle(row, styleEnd);
                     }
                 }
             }
         }
 
+
+        // UpdateColours runs on every paint: a width or style is set only when it changes, since
+        // setting it repaints the grid again (under Mono even when the value is the same).
+        private static void SetWidth(DataGridViewColumn column, int iWidth)
+        {
+            if (column.Width != iWidth) column.Width = iWidth;
+        }
+
+        private static void SetStyle(DataGridViewRow row, DataGridViewCellStyle style)
+        {
+            if (row.DefaultCellStyle != style) row.DefaultCellStyle = style;
+        }
 
         private void ucReportData_Load(object sender, EventArgs e)
         {
