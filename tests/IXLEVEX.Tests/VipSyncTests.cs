@@ -25,6 +25,13 @@ namespace IXLEVEX.Tests
 
         internal static void SetUpCompany()
         {
+            // The VIP DSN files of the stand-in, as .ci/run and the start command name them.
+            string sVip = System.IO.Path.Combine(TestDatabase.FindRepository(), "stubs/VIP");
+            if (Environment.GetEnvironmentVariable("ODBCINI") == null)
+            {
+                Environment.SetEnvironmentVariable("ODBCINI", System.IO.Path.Combine(sVip, "odbc.ini"));
+                Environment.SetEnvironmentVariable("ODBCSYSINI", sVip);
+            }
             if (new CLanvatiaCustomFieldVIPColumnList().Count == 0)
             {
                 CVIPPayrolCompany objCompany = new CVIPPayrolCompany();
