@@ -83,3 +83,5 @@ bash "$STUBS/VIP/setup.sh"
 # SMTP (e-mail) and FTP (documents, portraits, updates) on 127.0.0.1 (stubs/Mail/, stubs/Ftp/).
 bash "$STUBS/Mail/start.sh"
 bash "$STUBS/Ftp/start.sh"
+# A printer (CUPS, PDF queue) for print preview and printing (stubs/Printer/).
+bash "$STUBS/Printer/start.sh"

@@ -644,7 +644,7 @@ namespace System.Data.OleDb
         {
             string prefix = literal.StartsWith("'") ? "" : literal.Substring(0, 1);
             if (literal.Length < prefix.Length + 2 || !literal.EndsWith("'")) return literal;
-            string value = Unquote(literal);
+            string value = Unquote(literal).Trim();
             if (value.Length < 8 || value.Length > 30 || !char.IsDigit(value[0])) return literal;
             Match m = Regex.Match(value, @"^(\d{1,2})/(\d{1,2})/(\d{4})" + TimePattern);
             int year, month, day;
@@ -672,7 +672,7 @@ namespace System.Data.OleDb
             return prefix + "'" + date + " " + hour.ToString("00") + ":" + minute.ToString("00") + ":" + second.ToString("00") + "." + fraction + "'";
         }
 
-        const string TimePattern = @"(?:[ T](\d{1,2}):(\d{2})(?::(\d{2})(?:[:.](\d{1,3}))?)?\s*(AM|PM|am|pm)?)?$";
+        const string TimePattern = @"(?:[ T](\d{1,2}):(\d{1,2})(?::(\d{1,2})(?:[:.](\d{1,3}))?)?\s*(AM|PM|am|pm)?)?$";
 
         static string Unquote(string literal)
         {

@@ -1,21 +1,38 @@
 using System;
+using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using IXLEVEX.Class;
 using IXLEVEX.Class.CustomEntities;
+using IXLEVEX.forms_export;
+using IXLEVEX.TimeEntryFactory;
+using MySqlConnector;
 using TelraNia;
+using TelraNia.forms_export;
 using Xunit;
 
 namespace IXLEVEX.Tests
 {
-    // Part 008: export batch setup, export batch runs and their approval, driven through the
-    // screens' own handlers as their buttons call them.
+    // Part 008: export batch setup, export batch runs and their approval, the export analysis
+    // and the BioStar user export, driven through the screens' own handlers as their buttons
+    // call them.
     public class ExportTests : IClassFixture<TestDatabase>
     {
+        private readonly TestDatabase m_Database;
+        private CLanvatiaEmployee m_Employee;
+
         public ExportTests(TestDatabase database)
         {
+            m_Database = database;
             CLanvatiaUser objUser = new CLanvatiaUser();
             objUser.Username = "payroll";
+            objUser.EMailAddress = "payroll." + Guid.NewGuid().ToString("N") + "@mail.example";
             objUser.Access_ExportSetup_Add = true;
             objUser.Access_ExportSetup_Edit = true;
             objUser.Access_ExportSetup_Delete = true;
@@ -74,30 +91,215 @@ namespace IXLEVEX.Tests
             Assert.Equal(objRun.ExportBatchRunID, new CExportBatch(objBatch.ExportBatchID).GetExportBatchRun(new DateTime(2024, 3, 15), null).ExportBatchRunID);
         }
 
-        // Approving a department records its approval and locks the run's values of that
-        // department's employees only; un-approving unlocks them again.
+        // The approval screen's Recalculate posts the time engine's daily summaries into the run:
+        // 8 hours normal time on each of the two days, and 34 and 60 minutes overtime, each day
+        // rounded to hundredths of an hour.
         [Fact]
-        public void ApprovingADepartmentLocksOnlyItsEmployeesEntries()
+        public void ApprovalScreenShowsTheRunTotalsOfTheDailySummaries()
         {
-            CLanvatiaDepartment objApproved = NewDepartment("Packing");
-            CLanvatiaDepartment objOther = NewDepartment("Transport");
-            CExportBatch objBatch = NewBatchWithDepartment("Approval", objApproved);
-            CExportBatchColumn objColumn = new CExportBatchColumn { ExportBatchID = objBatch.ExportBatchID, ColumnName = "Normal", ColumnHeading = "Normal" };
-            objColumn.Save();
-            CExportBatchRun objRun = objBatch.CreateNewExportBatchRun(new DateTime(2024, 4, 1), new DateTime(2024, 4, 30), objApproved, false, false, true, false, 160, 0);
+            CExportBatchRun objRun = NewBatchRunForMarchOfWork("Packing");
+            using (frmApproveExportValues frm = OpenAndRecalculate(objRun))
+            {
+                DataRow objRow = Assert.Single((Field<DataGridView>(frm, "dgvData").DataSource as DataTable).Rows.Cast<DataRow>());
+                Assert.Equal(new object[] { "1", "ESipho", "Sipho Test", "16.00", "1.57" }, objRow.ItemArray);
+            }
+        }
 
-            int iInDepartment = NewRunValue(objRun, objColumn, NewEmployee("Sipho", objApproved));
-            int iElsewhere = NewRunValue(objRun, objColumn, NewEmployee("Lerato", objOther));
+        // Approve records the department as approved, locks the run, its values and the daily
+        // summaries and clockings behind them, and mails the approver the values as a CSV file
+        // through the SMTP stand-in (stubs/.data/mail).
+        [Fact]
+        public void ApprovingARunLocksItAndItsEntriesAndMailsTheApprover()
+        {
+            CExportBatchRun objRun = NewBatchRunForMarchOfWork("Dispatch");
+            CSetting.Email_ServerAddress = "127.0.0.1";
+            CSetting.Email_Port = "2525";
+            CSetting.Email_Username = "attendance@mail.example";
+            CSetting.Email_Password = "secret";
+            string sMailDir = Path.Combine(TestDatabase.FindRepository(), "stubs/.data/mail");
+            string[] arrBefore = Directory.Exists(sMailDir) ? Directory.GetFiles(sMailDir) : new string[0];
 
-            objRun.ApproveDepartment(new CLanvatiaDepartmentList(false) { objApproved }, true);
-
-            Assert.True(new CExportBatchRunExportBatchColumn(iInDepartment).IsLocked);
-            Assert.False(new CExportBatchRunExportBatchColumn(iElsewhere).IsLocked);
-            Assert.True(objApproved.GetExportBatchRunCurrentStatus(objRun).IsApproved);
+            using (frmApproveExportValues frm = OpenAndRecalculate(objRun))
+                AnswerDialogs(() => Call(frm, "btnApprove_Click"));
 
             objRun = new CExportBatchRun(objRun.ExportBatchRunID);
-            objRun.ApproveDepartment(new CLanvatiaDepartmentList(false) { objApproved }, false);
-            Assert.False(new CExportBatchRunExportBatchColumn(iInDepartment).IsLocked);
+            Assert.True(objRun.IsLocked);
+            Assert.True(objRun.isApprovedByForeman);
+            Assert.All(objRun.ExportBatchRunExportBatchColumns, x => Assert.True(x.IsLocked));
+            Assert.All(new CLogEntryDailySummaryList(CLogEntryDailySummaryList.FilterBy.LanvatiaEmployee, m_Employee.LanvatiaEmployeeID), x => Assert.True(x.IsLocked));
+            Assert.All(new CLogEntryList("select * from tblLogEntry where LanvatiaEmployeeID = " + m_Employee.LanvatiaEmployeeID), x => Assert.True(x.IsLocked));
+
+            string sMail = File.ReadAllText(Assert.Single(Directory.GetFiles(sMailDir).Except(arrBefore), x => File.ReadAllText(x).Contains("To: " + g_Login.CurrentUser.EMailAddress)));
+            Assert.Contains("Subject: Approved export values: Dispatch - 2024/03/01 - 2024/03/31", sMail);
+            string sCSV = Encoding.UTF8.GetString(Convert.FromBase64String(Regex.Replace(Regex.Match(sMail, @"filename=ExportBatchRun_\S+\s+([A-Za-z0-9+/=\s]+)").Groups[1].Value, @"\s", "")));
+            Assert.Contains("\"ESipho\",\"Sipho Test\",\"1\",\"ESipho\",\"16.00\",\"1.57\"", sCSV);
+        }
+
+        // View writes the analysis of the chosen runs (LogFiles/ExportBatchRunLogFile.html beside
+        // the program) for the browser: the normal columns and their shifts, each department's
+        // required hours (21 weekdays of 8 hours in March 2024) and the column overtime moves to.
+        [Fact]
+        public void ExportAnalysisReportDescribesTheChosenRun()
+        {
+            CExportBatchRun objRun = NewBatchRunForMarchOfWork("Stores");
+            string sFile = Application.StartupPath + @"\LogFiles\" + "ExportBatchRunLogFile.html";
+            using (frmExportAnalysisReport frm = new frmExportAnalysisReport())
+            {
+                Field<CheckedComboBoxEdit>(frm, "cbExportBatch").Properties.Items[objRun.ExportBatchID].CheckState = CheckState.Checked;
+                Field<CheckedComboBoxEdit>(frm, "cbExportBatchRun").Properties.Items[objRun.ExportBatchRunID].CheckState = CheckState.Checked;
+                Call(frm, "btnView_Click");
+            }
+            string sReport = File.ReadAllText(sFile);
+            File.Delete(sFile);
+            Assert.Contains("<h2>" + objRun.DisplayForSelection + "</h2><h4>Normal Columns/Shifts:</h4><h5>Normal: </h5><p>Day shift (Day shift)<br /></p>", sReport);
+            Assert.Contains("<p>Stores: 168<br /></p>", sReport);
+            Assert.Contains("<p>Move overtime to: Normal</p>", sReport);
+        }
+
+        // The BioStar export lists the employees whose clock code is not in BioStar's TB_USER, and
+        // Export builds the BioStar user CSV of the ticked ones, giving a blank clock code the next
+        // free number at once. (The file itself is written by the Save dialog, closed here.)
+        [Fact]
+        public void BioStarExportListsEmployeesMissingInBioStarAndBuildsTheirUserFile()
+        {
+            CLanvatiaEmployee objKnown = NewEmployee("Known", NewDepartment("Yard"), "9001");
+            CLanvatiaEmployee objNew = NewEmployee("Lerato", NewDepartment("Gate"), "");
+            using (MySqlConnection objConnection = m_Database.Open())
+                new MySqlCommand("insert into TB_USER (nUserIdn, sUserID, sUserName) values (9001, '9001', 'Known Test')", objConnection).ExecuteNonQuery();
+            int iNext = new CLanvatiaEmployeeList().Max(x => { int i; return int.TryParse(x.ClockSystemCode, out i) ? i : 0; }) + 1;
+
+            using (ucBioStarExport uc = new ucBioStarExport())
+            {
+                ListViewItem[] arrItems = Field<ListView>(uc, "lvEmployees").Items.Cast<ListViewItem>().ToArray();
+                Assert.DoesNotContain(arrItems, x => ((CLanvatiaEmployee)x.Tag).LanvatiaEmployeeID == objKnown.LanvatiaEmployeeID);
+                arrItems.Single(x => ((CLanvatiaEmployee)x.Tag).LanvatiaEmployeeID == objNew.LanvatiaEmployeeID).Checked = true;
+                AnswerDialogs(() => Call(uc, "btnExport_Click"));
+                string[] arrLines = uc.DataString.Split('\n');
+                Assert.Equal("UserID,Name,Department,Email,Telephone,Start Date,Expire Date,Auth Mode,Section,Gender,VIP Co No,VIP Emp Code", arrLines[0]);
+                Assert.StartsWith(iNext + ",\"Test,Lerato\",Gate,,,", Assert.Single(arrLines.Skip(1)));
+                Assert.EndsWith(",,,,1,ELerato", arrLines[1]);
+            }
+            Assert.Equal(iNext.ToString(), new CLanvatiaEmployee(objNew.LanvatiaEmployeeID).ClockSystemCode);
+        }
+
+        // A department on an 08:00-17:00 day shift (rate 1, overtime 1.5, an hour's fixed lunch)
+        // from Monday to Friday; its employee of company 1 clocks Monday 4 March 2024 07:58-17:32
+        // and Tuesday 08:00-18:00, and the time engine makes the daily summaries. Export Setup makes
+        // a batch for company 1 and the department with a Normal and an Overtime column, ticking
+        // the shift at its normal and at its overtime rate; the signed-in user approves the
+        // department. The batch gets a run for March.
+        private CExportBatchRun NewBatchRunForMarchOfWork(string sDepartment)
+        {
+            CLanvatiaDepartment objDepartment = NewDepartment(sDepartment);
+            CShift objShift = new CShift { Name = "Day shift", Description = "Day shift", SalaryMultiplier = 1, SalaryMultiplier_Overtime = 1.5m, CountAsNormalShift = true, TotalTime_Hours = 8, isFixedLunch = true, FixedLunch_Hours = 1, IncludeFixedLunchIfLessThanMinutes = 300, BorderStart = 60, BorderEnd = 60 };
+            objShift.Time_ShiftStart = new DateTime(1900, 1, 1, 8, 0, 0);
+            objShift.Time_ShiftEnd = new DateTime(1900, 1, 1, 17, 0, 0);
+            objShift.Time_LunchStart = new DateTime(1900, 1, 1, 12, 0, 0);
+            objShift.Time_LunchEnd = new DateTime(1900, 1, 1, 13, 0, 0);
+            objShift.Save();
+            CGroup objGroup = new CGroup { Name = "Weekdays", Description = "Weekdays" };
+            objGroup.Day_Monday = objGroup.Day_Tuesday = objGroup.Day_Wednesday = objGroup.Day_Thursday = objGroup.Day_Friday = true;
+            objGroup.WorkDay_Monday = objGroup.WorkDay_Tuesday = objGroup.WorkDay_Wednesday = objGroup.WorkDay_Thursday = objGroup.WorkDay_Friday = true;
+            objGroup.Save();
+            CGroupGroupAllocation objGroupAllocation = new CGroupGroupAllocation(objDepartment.GroupAllocation.GroupAllocationID, objGroup.GroupID);
+            objGroupAllocation.isActive = true;
+            objGroupAllocation.Save();
+            CShiftGroup objShiftGroup = new CShiftGroup(objShift.ShiftID, objGroup.GroupID);
+            objShiftGroup.isEnabled = true;
+            objShiftGroup.Save();
+
+            m_Employee = NewEmployee("Sipho", objDepartment, "101");
+            new CLanvatiaEmployeeCustomField(m_Employee.LanvatiaEmployeeID, 15) { Value = "1" }.Save();
+            DateTime dtMonday = new DateTime(2024, 3, 4);
+            m_Employee.CreateLogEntry(dtMonday.AddHours(7).AddMinutes(58), 1);
+            m_Employee.CreateLogEntry(dtMonday.AddHours(17).AddMinutes(32), 2);
+            m_Employee.CreateLogEntry(dtMonday.AddDays(1).AddHours(8), 1);
+            m_Employee.CreateLogEntry(dtMonday.AddDays(1).AddHours(18), 2);
+            CTimeEntryFactory objFactory = new CTimeEntryFactory(m_Employee);
+            ManualResetEvent mreDone = new ManualResetEvent(false);
+            objFactory.Completed += () => mreDone.Set();
+            objFactory.ExecuteCalculations(dtMonday, dtMonday.AddDays(2), true, false, false, true, false, null, false);
+            Assert.True(mreDone.WaitOne(TimeSpan.FromMinutes(2)));
+
+            int iUserID = g_Login.CurrentUser.LanvatiaUserID;
+            new CLanvatiaUserLanvatiaDepartment { LanvatiaUserID = iUserID, LanvatiaDepartmentID = objDepartment.LanvatiaDepartmentID }.Save();
+            new CLanvatiaUserLanvatiaDepartmentApprove { LanvatiaUserID = iUserID, LanvatiaDepartmentID = objDepartment.LanvatiaDepartmentID }.Save();
+            g_Login.Login(new CLanvatiaUser(iUserID));
+
+            CExportBatch objBatch;
+            using (Form frmHost = new Form())
+            using (ucExportBatches ucSetup = new ucExportBatches())
+            {
+                frmHost.Controls.Add(ucSetup);
+                frmHost.Show();
+                Call(ucSetup, "btnNewExportBatch_Click");
+                objBatch = ucSetup.CurrentExportBatch;
+                Field<ComboBox>(ucSetup, "cbCompanyNo").SelectedItem = "1";
+                Call(ucSetup, "btnSave_Click");
+                CheckedListBox clbDepartments = Field<CheckedListBox>(ucSetup, "cblDepartments");
+                clbDepartments.SetItemChecked(clbDepartments.Items.IndexOf(objDepartment), true);
+                Call(ucSetup, "btnSaveDepartments_Click");
+                foreach (decimal dRate in new[] { 1m, 1.5m })
+                {
+                    Call(ucSetup, "btnNewBatchColumn_Click");
+                    foreach (string sTextBox in new[] { "txtColumnName", "txtColumnHeading" })
+                    {
+                        // Typed text reaches the column when the box is left (validated).
+                        Field<TextBox>(ucSetup, sTextBox).Text = dRate == 1 ? "Normal" : "Overtime";
+                        Field<TextBox>(ucSetup, sTextBox).DataBindings["Text"].WriteValue();
+                    }
+                    TabPage tpRate = Field<TabControl>(ucSetup, "tcColumnShifts").TabPages.Cast<TabPage>().Single(x => decimal.Parse(x.Tag.ToString()) == dRate);
+                    tpRate.Controls[0].Controls.OfType<CheckBox>().Single(x => x.Tag is CShift && ((CShift)x.Tag).ShiftID == objShift.ShiftID).Checked = true;
+                    Call(ucSetup, "btnSaveBatchColumn_Click");
+                }
+            }
+            return new CExportBatch(objBatch.ExportBatchID).CreateNewExportBatchRun(new DateTime(2024, 3, 1), new DateTime(2024, 3, 31, 23, 59, 59), objDepartment, false, false, true, false, 160, 0);
+        }
+
+        // Opens the approval screen on the run and recalculates it, as Approve and Save need.
+        private static frmApproveExportValues OpenAndRecalculate(CExportBatchRun objRun)
+        {
+            frmApproveExportValues frm = new frmApproveExportValues();
+            frm.Show();
+            ComboBox cbBatch = Field<ComboBox>(frm, "cbExportBatch");
+            cbBatch.SelectedItem = cbBatch.Items.OfType<CExportBatch>().Single(x => x.ExportBatchID == objRun.ExportBatchID);
+            ComboBox cbRun = Field<ComboBox>(frm, "cbExportBatches");
+            cbRun.SelectedItem = cbRun.Items.OfType<CExportBatchRun>().Single(x => x.ExportBatchRunID == objRun.ExportBatchRunID);
+            DataGridView dgvData = Field<DataGridView>(frm, "dgvData");
+            WaitFor(() => dgvData.Enabled);
+            Call(frm, "btnRecalculate_Click");
+            WaitFor(() => dgvData.Enabled);
+            return frm;
+        }
+
+        // The grid loads on a background worker whose end re-enables it.
+        private static void WaitFor(Func<bool> fnDone)
+        {
+            for (DateTime dtGiveUp = DateTime.Now.AddMinutes(1); !fnDone() && DateTime.Now < dtGiveUp; Thread.Sleep(20))
+                Application.DoEvents();
+            Assert.True(fnDone());
+        }
+
+        // Answers the message boxes with Yes (or OK) and cancels a Save dialog, from a timer on the
+        // UI thread while the action waits for them.
+        private static void AnswerDialogs(Action objAction)
+        {
+            using (System.Windows.Forms.Timer tmr = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                tmr.Tick += delegate
+                {
+                    foreach (Form frm in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm" || x.GetType().Name == "DialogForm").ToList())
+                    {
+                        Button btnYes = frm.Controls.OfType<Button>().FirstOrDefault(x => x.Text == "Yes");
+                        if (btnYes != null)
+                            btnYes.PerformClick();
+                        else
+                            frm.Close();
+                    }
+                };
+                tmr.Start();
+                objAction();
+            }
         }
 
         private static CLanvatiaDepartment NewDepartment(string sName)
@@ -115,28 +317,13 @@ namespace IXLEVEX.Tests
             return new CExportBatch(objBatch.ExportBatchID);
         }
 
-        private static CLanvatiaEmployee NewEmployee(string sName, CLanvatiaDepartment objDepartment)
+        private static CLanvatiaEmployee NewEmployee(string sName, CLanvatiaDepartment objDepartment, string sClockSystemCode)
         {
-            CLanvatiaEmployee objEmployee = new CLanvatiaEmployee { Firstname = sName, Lastname = "Test", FirstnameAndSurname = sName + " Test" };
+            CLanvatiaEmployee objEmployee = new CLanvatiaEmployee { Firstname = sName, Lastname = "Test", FirstnameAndSurname = sName + " Test", ClockSystemCode = sClockSystemCode, VIPCompanyID = "1", VIPEmployeeID = "E" + sName };
             objEmployee.Save();
             new CLanvatiaEmployeeEmployementHistory { LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID, Date_FromEmployed = new DateTime(2020, 1, 1) }.Save();
             new CLanvatiaDepartmentLanvatiaEmployee { LanvatiaDepartmentID = objDepartment.LanvatiaDepartmentID, LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID, Date_From = new DateTime(2020, 1, 1) }.Save();
             return objEmployee;
-        }
-
-        private static int NewRunValue(CExportBatchRun objRun, CExportBatchColumn objColumn, CLanvatiaEmployee objEmployee)
-        {
-            CExportBatchRunExportBatchColumn objValue = new CExportBatchRunExportBatchColumn
-            {
-                ExportBatchRunID = objRun.ExportBatchRunID,
-                ExportBatchColumnID = objColumn.ExportBatchColumnID,
-                LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID,
-                Total = 8,
-                DateStart = objRun.DateFrom,
-                DateEnd = objRun.DateTo
-            };
-            objValue.Save();
-            return objValue.ExportBatchRunExportBatchColumnID;
         }
 
         private static T Field<T>(object obj, string sName)

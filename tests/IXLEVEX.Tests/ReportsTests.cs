@@ -1,10 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing.Printing;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using BelnoVel;
+using BelnoVel.forms_reports;
+using BelnoVel.forms_sharedcontrols;
+using IXLEVEX.Class.Global;
+using IXLEVEX.Class.Printing;
 using IXLEVEX.Class.CustomEntities;
 using IXLEVEX.forms_reports;
 using IXLEVEX.forms_reports.sharedcontrols;
@@ -35,12 +41,16 @@ namespace IXLEVEX.Tests
             objAccess.LanvatiaDepartmentID = m_Department.LanvatiaDepartmentID;
             objAccess.Save();
             g_Login.Login(new CLanvatiaUser(objUser.LanvatiaUserID));
+            // The register screens take the one shared report data screen and dispose it with
+            // themselves: each test starts on a fresh one.
+            ActiveScreens.ucReportData = null;
             m_Employee = CreateEmployeeOnShift(m_Department, "Sipho Dube", "201");
         }
 
         public void Dispose()
         {
             g_Login.Logout();
+            ActiveScreens.ucReportData = null;
         }
 
         // Latecomers: a clock-in at 08:25 on an 08:00 shift is a late-in of 25 minutes; an employee
@@ -66,9 +76,7 @@ namespace IXLEVEX.Tests
                 objSelection.ToMinute = "59";
                 objSelection.LateIn = true;
                 objSelection.EarlyOut = false;
-                CLanvatiaDepartmentList lstDepartments = new CLanvatiaDepartmentList(false);
-                lstDepartments.Add(m_Department);
-                objSelection.SelectedLanvatiaDepartmentList = lstDepartments;
+                objSelection.SelectedLanvatiaDepartmentList = DepartmentList();
                 CSetting.LatecomersReport_PrintPerDayPerPage = false;
                 CSetting.TimeDisplay_24Hours = true;
 
@@ -93,23 +101,14 @@ namespace IXLEVEX.Tests
             m_Employee.CreateLogEntry(MONDAY.AddHours(17), 2);
             objGone.CreateLogEntry(MONDAY.AddHours(8), 1);
             objGone.CreateLogEntry(MONDAY.AddHours(9).AddMinutes(30), 2);
-            CLeaveType objLeaveType = new CLeaveTypeList(true).First();
-            CLeave objLeave = new CLeave();
-            objLeave.LanvatiaEmployeeID = objOnLeave.LanvatiaEmployeeID;
-            objLeave.LeaveTypeID = objLeaveType.LeaveTypeID;
-            objLeave.LeaveTakenFrom = MONDAY;
-            objLeave.LeaveTakenTo = MONDAY;
-            objLeave.ReasonCodeID = new CReasonCodeList(true).First().ReasonCodeID;
-            objLeave.Save();
+            CLeaveType objLeaveType = AddLeave(objOnLeave, MONDAY);
 
             using (ucDailyAttendanceRegister uc = new ucDailyAttendanceRegister())
             {
-                CLanvatiaDepartmentList lstDepartments = new CLanvatiaDepartmentList(false);
-                lstDepartments.Add(m_Department);
-                uc.LanvatiaDepartments = lstDepartments;
+                uc.LanvatiaDepartments = DepartmentList();
                 uc.StartHour = "10";
                 uc.StartMinute = "00";
-                Field<System.Windows.Forms.DateTimePicker>(uc, "dtpStart").Value = MONDAY;
+                Field<DateTimePicker>(uc, "dtpStart").Value = MONDAY;
 
                 Invoke(uc, "LoadData");
 
@@ -152,6 +151,178 @@ namespace IXLEVEX.Tests
             Assert.Equal("04:00", objTuesday.ColumnRecords.Single(x => x.UserReportColumn == colLeaveLoaded).GetDisplay);
         }
 
+        // Attendance register, Monday to Wednesday: the day worked shows its hours (the shift has no
+        // lunch rule), the shift day on leave the leave type, the shift day without clockings "Absent".
+        [Fact]
+        public void AttendanceRegisterShowsHoursLeaveAndAbsentPerDay()
+        {
+            m_Employee.CreateLogEntry(MONDAY.AddHours(8), 1);
+            m_Employee.CreateLogEntry(MONDAY.AddHours(17), 2);
+            Recalculate(m_Employee);
+            CLeaveType objLeaveType = AddLeave(m_Employee, MONDAY.AddDays(1));
+
+            using (ucAttendanceRegister uc = new ucAttendanceRegister())
+            {
+                SelectDepartmentMondayToWednesday(ActiveScreens.ucReportData);
+
+                Invoke(uc, "BuildReport");
+
+                DataRow drEmployee = Assert.Single(uc.ReportDatatable.Rows.Cast<DataRow>());
+                Assert.Equal(new object[] { "201", "Sipho Dube", m_Department.Name, "09:00", objLeaveType.Name, "Absent" }, drEmployee.ItemArray);
+            }
+        }
+
+        // The register's preview draws its table into pages and shows the count. Mono's preview
+        // and print need a printer queue (CUPS with a PDF printer here).
+        [Fact]
+        public void AttendanceRegisterPreviewShowsItsPages()
+        {
+            Assert.True(PrinterSettings.InstalledPrinters.Count > 0, "no printer installed: the preview would stop at Mono's message box");
+            using (Form frm = new Form() { Size = new System.Drawing.Size(1000, 800) })
+            using (ucAttendanceRegister uc = new ucAttendanceRegister() { Dock = DockStyle.Fill })
+            {
+                frm.Controls.Add(uc);
+                frm.Show();
+                SelectDepartmentMondayToWednesday(ActiveScreens.ucReportData);
+                Invoke(uc, "BuildReport");
+
+                // As the Preview button leaves it when the build completes.
+                typeof(ucAttendanceRegister).GetField("IsPreview", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(uc, true);
+                Invoke(uc, "bwBuildReport_RunWorkerCompleted", null, null);
+
+                Label lblPage = Field<Label>(Field<ucPrinting>(uc, "printReport"), "lblCurrentPage");
+                for (DateTime dtGiveUp = DateTime.Now.AddMinutes(1); lblPage.Text != "1 of 1" && DateTime.Now < dtGiveUp; Thread.Sleep(20))
+                    Application.DoEvents();
+                Assert.Equal("1 of 1", lblPage.Text);
+            }
+        }
+
+        // Departmental attendance register at Monday 10:00: totals and the present and absent
+        // employees of the department, from Preview as the screen runs it.
+        [Fact]
+        public void DepartmentalAttendanceRegisterCountsPresentAndAbsent()
+        {
+            CreateEmployeeOnShift(m_Department, "Lerato Mokoena", "205");
+            m_Employee.CreateLogEntry(MONDAY.AddHours(8), 1);
+            m_Employee.CreateLogEntry(MONDAY.AddHours(17), 2);
+            Recalculate(m_Employee);
+            CSetting.DepartmentalAttendance_Date = MONDAY.AddHours(10);
+            CSetting.DepartmentalAttendance_ShowTotal = CSetting.DepartmentalAttendance_ShowAttended = CSetting.DepartmentalAttendance_ShowAbsent = true;
+            CSetting.DepartmentalAttendance_IncludeInEntries = CSetting.DepartmentalAttendance_IncludeOutEntries = false;
+
+            using (frmDepartmentalAttendanceRegister frm = new frmDepartmentalAttendanceRegister())
+            {
+                List<string> lstLines = Preview(frm);
+
+                Assert.Equal(new[] { "Total Employees: 2", "Employees Present: 1", "Employees Absent: 1",
+                    "Present Employees:", "201: Sipho Dube", "Absent Employees:", "205: Lerato Mokoena" },
+                    lstLines.SkipWhile(x => x != m_Department.DisplayName).Skip(1).ToArray());
+            }
+        }
+
+        // Shift rules report: a shift's block tells its times and adding rules in words; the
+        // early-out rule gives its own border.
+        [Fact]
+        public void ShiftRulesReportDescribesTheSelectedShift()
+        {
+            CShift objShift = new CShift();
+            objShift.Name = objShift.Description = "Rules shift";
+            objShift.Time_ShiftStart = new DateTime(1900, 1, 1, 7, 30, 0);
+            objShift.Time_ShiftEnd = new DateTime(1900, 1, 1, 16, 0, 0);
+            objShift.Add_EarlyOut_Minutes = 5;
+            objShift.Add_EarlyOut_Border = 10;
+            objShift.SalaryMultiplier = 1;
+            objShift.Save();
+
+            using (frmShiftRulesReport frm = new frmShiftRulesReport())
+            {
+                ucShiftRulesReportSelection objSelection = Field<ucShiftRulesReportSelection>(frm, "ucShiftRulesReportSelection");
+                foreach (string sList in new[] { "clbShifts", "clbGroups", "clbDepartments", "clbExportBatches" })
+                {
+                    CheckedListBox clb = Field<CheckedListBox>(objSelection, sList);
+                    for (int i = 0; i < clb.Items.Count; i++)
+                        clb.SetItemChecked(i, (clb.Items[i] as CShift)?.ShiftID == objShift.ShiftID);
+                }
+
+                List<string> lstLines = Preview(frm);
+
+                Assert.Equal("Shifts", lstLines[0]);
+                Assert.Equal(objShift.DisplayName, lstLines[1]);
+                Assert.Contains("Shift Start Time: 07:30", lstLines);
+                Assert.Contains("Shift End Time: 16:00", lstLines);
+                Assert.Contains("Add 5 minutes for clock entries within 10 minutes before the end of the shift.", lstLines);
+                Assert.DoesNotContain("Groups", lstLines);
+            }
+        }
+
+        // Employee data report: the columns picked in Select Columns (a fixed field and both
+        // histories) for each employee of the department.
+        [Fact]
+        public void EmployeeDataReportListsTheChosenFieldsAndHistories()
+        {
+            using (frmSelectEmployeeColumns frmColumns = new frmSelectEmployeeColumns())
+            {
+                CheckedListBox clbFixed = Field<CheckedListBox>(frmColumns, "clbFixedColumns");
+                for (int i = 0; i < clbFixed.Items.Count; i++)
+                    clbFixed.SetItemChecked(i, ((CLanvatiaCustomField)clbFixed.Items[i]).LanvatiaCustomFieldID == 3);
+                Field<CheckBox>(frmColumns, "cbIncludeEmploymentHistory").Checked = true;
+                Field<CheckBox>(frmColumns, "cbIncludeDepartmentHistory").Checked = true;
+                Invoke(frmColumns, "btnSave_Click", null, EventArgs.Empty);
+            }
+            string sFirstname = new CLanvatiaCustomField(3).Name;
+
+            using (frmEmployeeDataReport frm = new frmEmployeeDataReport())
+            {
+                Preview(frm);
+
+                DataTable dtReport = Field<List<CPrintRecord>>(Field<CPrintController>(frm, "objPrintController"), "lstPrintRecords").Single(x => x.DataTable != null).DataTable;
+                DataRow drEmployee = Assert.Single(dtReport.Rows.Cast<DataRow>());
+                string sSince = Date.GetDateDisplay(new DateTime(2020, 1, 1));
+                Assert.Equal(new[] { sFirstname, "Employment History", "Department History" }, dtReport.Columns.Cast<DataColumn>().Select(x => x.ColumnName));
+                Assert.Equal(new object[] { "Sipho", sSince + " - present; ", m_Department.Name + " @ " + sSince + " - present; " }, drEmployee.ItemArray);
+            }
+        }
+
+        /// <summary>
+        /// Clicks Preview on a report form's print area: the report builds behind the busy dialog,
+        /// which closes when it is done. Returns the text lines of the built report.
+        /// </summary>
+        private static List<string> Preview(Form frm)
+        {
+            Invoke(Field<ucPrintArea>(frm, "ucPrintArea"), "btnPreview_Click", null, EventArgs.Empty);
+            return Field<List<CPrintRecord>>(Field<CPrintController>(frm, "objPrintController"), "lstPrintRecords")
+                .Where(x => x.RecordType == CPrintController.eRecordType.String).Select(x => x.Value).ToList();
+        }
+
+        /// <summary>The register's choices as its print tab hands them to the report data screen.</summary>
+        private void SelectDepartmentMondayToWednesday(ucReportData objReportData)
+        {
+            objReportData.DateStart = MONDAY;
+            objReportData.DateEnd = MONDAY.AddDays(2);
+            objReportData.SelectDepartment = true;
+            objReportData.SelectedLanvatiaDepartmentList = DepartmentList();
+        }
+
+        private CLanvatiaDepartmentList DepartmentList()
+        {
+            CLanvatiaDepartmentList lstDepartments = new CLanvatiaDepartmentList(false);
+            lstDepartments.Add(m_Department);
+            return lstDepartments;
+        }
+
+        private static CLeaveType AddLeave(CLanvatiaEmployee objEmployee, DateTime dtDay)
+        {
+            CLeaveType objLeaveType = new CLeaveTypeList(true).First();
+            CLeave objLeave = new CLeave();
+            objLeave.LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID;
+            objLeave.LeaveTypeID = objLeaveType.LeaveTypeID;
+            objLeave.LeaveTakenFrom = dtDay;
+            objLeave.LeaveTakenTo = dtDay;
+            objLeave.ReasonCodeID = new CReasonCodeList(true).First().ReasonCodeID;
+            objLeave.Save();
+            return objLeaveType;
+        }
+
         private static CUserReportColumn NewColumn(CUserReportSetup objSetup, int iIndex, string sHeading)
         {
             CUserReportColumn col = new CUserReportColumn()
@@ -168,11 +339,11 @@ namespace IXLEVEX.Tests
             return (T)obj.GetType().GetField(sName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(obj);
         }
 
-        private static void Invoke(object obj, string sMethod)
+        private static void Invoke(object obj, string sMethod, params object[] arrArguments)
         {
             try
             {
-                obj.GetType().GetMethod(sMethod, BindingFlags.Instance | BindingFlags.NonPublic, null, Type.EmptyTypes, null).Invoke(obj, null);
+                obj.GetType().GetMethod(sMethod, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(obj, arrArguments);
             }
             catch (TargetInvocationException ex)
             {

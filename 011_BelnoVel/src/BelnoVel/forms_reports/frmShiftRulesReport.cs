@@ -349,9 +349,9 @@ namespace BelnoVel.forms_reports
       {
         objPrintController.AddString("Add " + objShift.Add_LateIn_Minutes + " minutes for clock entries within " + objShift.Add_LateIn_Border + " minutes after the start of the shift.", CPrintController.eFontType.Value, iXOffset, iYOffset, iBottomMargin);
       }
-      if (objShift.Add_EarlyOut_Minutes > 0 || objShift.Add_EarlyIn_Border > 0)
+      if (objShift.Add_EarlyOut_Minutes > 0 || objShift.Add_EarlyOut_Border > 0)
       {
-        objPrintController.AddString("Add " + objShift.Add_EarlyOut_Minutes + " minutes for clock entries within " + objShift.Add_EarlyIn_Border + " minutes before the end of the shift.", CPrintController.eFontType.Value, iXOffset, iYOffset, iBottomMargin);
+        objPrintController.AddString("Add " + objShift.Add_EarlyOut_Minutes + " minutes for clock entries within " + objShift.Add_EarlyOut_Border + " minutes before the end of the shift.", CPrintController.eFontType.Value, iXOffset, iYOffset, iBottomMargin);
       }
       if (objShift.Add_LateOut_Minutes > 0 || objShift.Add_LateOut_Border > 0)
       {
