@@ -11,7 +11,6 @@ using DevExpress.XtraEditors;
 using IXLEVEX.Class;
 using IXLEVEX.Class.CustomEntities;
 using IXLEVEX.forms_export;
-using IXLEVEX.TimeEntryFactory;
 using MySqlConnector;
 using TelraNia;
 using TelraNia.forms_export;
@@ -191,22 +190,13 @@ namespace IXLEVEX.Tests
         private CExportBatchRun NewBatchRunForMarchOfWork(string sDepartment)
         {
             CLanvatiaDepartment objDepartment = NewDepartment(sDepartment);
-            CShift objShift = new CShift { Name = "Day shift", Description = "Day shift", SalaryMultiplier = 1, SalaryMultiplier_Overtime = 1.5m, CountAsNormalShift = true, TotalTime_Hours = 8, isFixedLunch = true, FixedLunch_Hours = 1, IncludeFixedLunchIfLessThanMinutes = 300, BorderStart = 60, BorderEnd = 60 };
-            objShift.Time_ShiftStart = new DateTime(1900, 1, 1, 8, 0, 0);
-            objShift.Time_ShiftEnd = new DateTime(1900, 1, 1, 17, 0, 0);
-            objShift.Time_LunchStart = new DateTime(1900, 1, 1, 12, 0, 0);
-            objShift.Time_LunchEnd = new DateTime(1900, 1, 1, 13, 0, 0);
+            CShift objShift = TestShifts.NewShift("Day shift");
+            objShift.TotalTime_Hours = 8;
+            objShift.isFixedLunch = true;
+            objShift.FixedLunch_Hours = 1;
+            objShift.IncludeFixedLunchIfLessThanMinutes = 300;
             objShift.Save();
-            CGroup objGroup = new CGroup { Name = "Weekdays", Description = "Weekdays" };
-            objGroup.Day_Monday = objGroup.Day_Tuesday = objGroup.Day_Wednesday = objGroup.Day_Thursday = objGroup.Day_Friday = true;
-            objGroup.WorkDay_Monday = objGroup.WorkDay_Tuesday = objGroup.WorkDay_Wednesday = objGroup.WorkDay_Thursday = objGroup.WorkDay_Friday = true;
-            objGroup.Save();
-            CGroupGroupAllocation objGroupAllocation = new CGroupGroupAllocation(objDepartment.GroupAllocation.GroupAllocationID, objGroup.GroupID);
-            objGroupAllocation.isActive = true;
-            objGroupAllocation.Save();
-            CShiftGroup objShiftGroup = new CShiftGroup(objShift.ShiftID, objGroup.GroupID);
-            objShiftGroup.isEnabled = true;
-            objShiftGroup.Save();
+            TestShifts.Link(objDepartment.GroupAllocation.GroupAllocationID, TestShifts.NewGroup("Weekdays", null), objShift);
 
             m_Employee = NewEmployee("Sipho", objDepartment, "101");
             new CLanvatiaEmployeeCustomField(m_Employee.LanvatiaEmployeeID, 15) { Value = "1" }.Save();
@@ -215,11 +205,7 @@ namespace IXLEVEX.Tests
             m_Employee.CreateLogEntry(dtMonday.AddHours(17).AddMinutes(32), 2);
             m_Employee.CreateLogEntry(dtMonday.AddDays(1).AddHours(8), 1);
             m_Employee.CreateLogEntry(dtMonday.AddDays(1).AddHours(18), 2);
-            CTimeEntryFactory objFactory = new CTimeEntryFactory(m_Employee);
-            ManualResetEvent mreDone = new ManualResetEvent(false);
-            objFactory.Completed += () => mreDone.Set();
-            objFactory.ExecuteCalculations(dtMonday, dtMonday.AddDays(2), true, false, false, true, false, null, false);
-            Assert.True(mreDone.WaitOne(TimeSpan.FromMinutes(2)));
+            TestShifts.Recalculate(m_Employee, dtMonday, dtMonday.AddDays(2), false);
 
             int iUserID = g_Login.CurrentUser.LanvatiaUserID;
             new CLanvatiaUserLanvatiaDepartment { LanvatiaUserID = iUserID, LanvatiaDepartmentID = objDepartment.LanvatiaDepartmentID }.Save();

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using BelnoVel;
 using IXLEVEX.Class.CustomEntities;
 using IXLEVEX.Class.Global;
-using IXLEVEX.TimeEntryFactory;
 using Xunit;
 
 namespace IXLEVEX.Tests
@@ -47,11 +46,7 @@ namespace IXLEVEX.Tests
             objEmployee.CreateLogEntry(dtMonday.AddHours(8), 1);
             objEmployee.CreateLogEntry(dtMonday.AddHours(17), 2);
             objEmployee.CreateLogEntry(dtMonday.AddDays(1).AddHours(8), 1);
-            CTimeEntryFactory objFactory = new CTimeEntryFactory(objEmployee);
-            ManualResetEvent mreDone = new ManualResetEvent(false);
-            objFactory.Completed += () => mreDone.Set();
-            objFactory.ExecuteCalculations(dtMonday, dtMonday.AddDays(2), true, false, false, true, true, null, false);
-            Assert.True(mreDone.WaitOne(TimeSpan.FromMinutes(2)));
+            TestShifts.Recalculate(objEmployee, dtMonday, dtMonday.AddDays(2));
 
             ucReportData uc = ActiveScreens.ucReportData;
             using (Form frm = new Form())

@@ -14,7 +14,6 @@ using IXLEVEX.Class.Printing;
 using IXLEVEX.Class.CustomEntities;
 using IXLEVEX.forms_reports;
 using IXLEVEX.forms_reports.sharedcontrols;
-using IXLEVEX.TimeEntryFactory;
 using Xunit;
 
 namespace IXLEVEX.Tests
@@ -64,8 +63,8 @@ namespace IXLEVEX.Tests
             m_Employee.CreateLogEntry(MONDAY.AddHours(17), 2);
             objOnTime.CreateLogEntry(MONDAY.AddHours(7).AddMinutes(55), 1);
             objOnTime.CreateLogEntry(MONDAY.AddHours(17), 2);
-            Recalculate(m_Employee);
-            Recalculate(objOnTime);
+            TestShifts.Recalculate(m_Employee, MONDAY, MONDAY.AddDays(1));
+            TestShifts.Recalculate(objOnTime, MONDAY, MONDAY.AddDays(1));
 
             using (frmLatecomersReport frm = new frmLatecomersReport())
             {
@@ -158,7 +157,7 @@ namespace IXLEVEX.Tests
         {
             m_Employee.CreateLogEntry(MONDAY.AddHours(8), 1);
             m_Employee.CreateLogEntry(MONDAY.AddHours(17), 2);
-            Recalculate(m_Employee);
+            TestShifts.Recalculate(m_Employee, MONDAY, MONDAY.AddDays(1));
             CLeaveType objLeaveType = AddLeave(m_Employee, MONDAY.AddDays(1));
 
             using (ucAttendanceRegister uc = new ucAttendanceRegister())
@@ -205,7 +204,7 @@ namespace IXLEVEX.Tests
             CreateEmployeeOnShift(m_Department, "Lerato Mokoena", "205");
             m_Employee.CreateLogEntry(MONDAY.AddHours(8), 1);
             m_Employee.CreateLogEntry(MONDAY.AddHours(17), 2);
-            Recalculate(m_Employee);
+            TestShifts.Recalculate(m_Employee, MONDAY, MONDAY.AddDays(1));
             CSetting.DepartmentalAttendance_Date = MONDAY.AddHours(10);
             CSetting.DepartmentalAttendance_ShowTotal = CSetting.DepartmentalAttendance_ShowAttended = CSetting.DepartmentalAttendance_ShowAbsent = true;
             CSetting.DepartmentalAttendance_IncludeInEntries = CSetting.DepartmentalAttendance_IncludeOutEntries = false;
@@ -351,15 +350,6 @@ namespace IXLEVEX.Tests
             }
         }
 
-        private static void Recalculate(CLanvatiaEmployee objEmployee)
-        {
-            CTimeEntryFactory objFactory = new CTimeEntryFactory(objEmployee);
-            ManualResetEvent mreDone = new ManualResetEvent(false);
-            objFactory.Completed += () => mreDone.Set();
-            objFactory.ExecuteCalculations(MONDAY, MONDAY.AddDays(1), true, false, false, true, true, null, false);
-            Assert.True(mreDone.WaitOne(TimeSpan.FromMinutes(2)));
-        }
-
         private static CLanvatiaEmployee CreateEmployeeOnShift(CLanvatiaDepartment objDepartment, string sName, string sCode)
         {
             CLanvatiaEmployee objEmployee = new CLanvatiaEmployee();
@@ -386,29 +376,10 @@ namespace IXLEVEX.Tests
                 return new CLanvatiaEmployee(objEmployee.LanvatiaEmployeeID);
             int iAllocationID = objDepartment.GroupAllocation.GroupAllocationID;
 
-            CShift objShift = new CShift();
-            objShift.Name = objShift.Description = "Report shift " + objDepartment.LanvatiaDepartmentID;
-            objShift.Time_ShiftStart = new DateTime(1900, 1, 1, 8, 0, 0);
-            objShift.Time_ShiftEnd = new DateTime(1900, 1, 1, 17, 0, 0);
-            objShift.Time_LunchStart = new DateTime(1900, 1, 1, 12, 0, 0);
-            objShift.Time_LunchEnd = new DateTime(1900, 1, 1, 13, 0, 0);
-            objShift.BorderStart = objShift.BorderEnd = 60;
-            objShift.SalaryMultiplier = 1;
-            objShift.SalaryMultiplier_Overtime = 1.5m;
-            objShift.CountAsNormalShift = true;
+            CShift objShift = TestShifts.NewShift("Report shift " + objDepartment.LanvatiaDepartmentID);
             objShift.TotalTime_Hours = 8;
             objShift.Save();
-            CGroup objGroup = new CGroup();
-            objGroup.Name = objGroup.Description = "Weekdays " + objDepartment.LanvatiaDepartmentID;
-            objGroup.Day_Monday = objGroup.Day_Tuesday = objGroup.Day_Wednesday = objGroup.Day_Thursday = objGroup.Day_Friday = true;
-            objGroup.WorkDay_Monday = objGroup.WorkDay_Tuesday = objGroup.WorkDay_Wednesday = objGroup.WorkDay_Thursday = objGroup.WorkDay_Friday = true;
-            objGroup.Save();
-            CGroupGroupAllocation objGroupAllocation = new CGroupGroupAllocation(iAllocationID, objGroup.GroupID);
-            objGroupAllocation.isActive = true;
-            objGroupAllocation.Save();
-            CShiftGroup objShiftGroup = new CShiftGroup(objShift.ShiftID, objGroup.GroupID);
-            objShiftGroup.isEnabled = true;
-            objShiftGroup.Save();
+            TestShifts.Link(iAllocationID, TestShifts.NewGroup("Weekdays " + objDepartment.LanvatiaDepartmentID, null), objShift);
             return new CLanvatiaEmployee(objEmployee.LanvatiaEmployeeID);
         }
     }

@@ -1,9 +1,8 @@
 using System;
 using System.Linq;
-using System.Threading;
 using IXLEVEX.Class.Global;
-using IXLEVEX.TimeEntryFactory;
 using Xunit;
+using static IXLEVEX.Tests.TestShifts;
 
 namespace IXLEVEX.Tests
 {
@@ -37,7 +36,7 @@ namespace IXLEVEX.Tests
             m_Employee.CreateLogEntry(MONDAY.AddHours(17).AddMinutes(32), 2);
             CLogEntry objLoneIn = m_Employee.CreateLogEntry(MONDAY.AddDays(1).AddHours(8), 1);
 
-            Recalculate(MONDAY, MONDAY.AddDays(2));
+            Recalculate(m_Employee, MONDAY, MONDAY.AddDays(2));
 
             CLogEntryDailySummary objSummary = new CLogEntryDailySummaryList(CLogEntryDailySummaryList.FilterBy.LanvatiaEmployee, m_Employee.LanvatiaEmployeeID)
                 .Single(x => x.RegistryDate.Date == MONDAY);
@@ -71,16 +70,6 @@ namespace IXLEVEX.Tests
             Assert.Equal(60, g_GlobalData.CalculateClashingTimes(dtDay.AddHours(22), dtDay.AddHours(6), dtDay.AddHours(5), dtDay.AddHours(7)));
             Assert.Equal(120, g_GlobalData.CalculateClashingTimes(dtDay.AddHours(22), dtDay.AddHours(6), dtDay.AddHours(21), dtDay.AddDays(1).AddHours(0)));
             Assert.Equal(0, g_GlobalData.CalculateClashingTimes(dtDay.AddHours(8), dtDay.AddHours(12), dtDay.AddHours(13), dtDay.AddHours(17)));
-        }
-
-        private void Recalculate(DateTime dtFrom, DateTime dtTo)
-        {
-            // As CLanvatiaEmployee.RecalculateForPeriod starts it, waiting for the workers.
-            CTimeEntryFactory objFactory = new CTimeEntryFactory(m_Employee);
-            ManualResetEvent mreDone = new ManualResetEvent(false);
-            objFactory.Completed += () => mreDone.Set();
-            objFactory.ExecuteCalculations(dtFrom, dtTo, true, false, false, true, true, null, false);
-            Assert.True(mreDone.WaitOne(TimeSpan.FromMinutes(2)));
         }
 
         private static CLanvatiaEmployee CreateEmployeeOnShift()
@@ -135,52 +124,6 @@ namespace IXLEVEX.Tests
             Link(iAllocationID, objHolidayGroup, objHolidayShift);
 
             return new CLanvatiaEmployee(objEmployee.LanvatiaEmployeeID);
-        }
-
-        private static CShift NewShift(string sName)
-        {
-            CShift objShift = new CShift();
-            objShift.Name = sName;
-            objShift.Description = sName;
-            objShift.Time_ShiftStart = new DateTime(1900, 1, 1, 8, 0, 0);
-            objShift.Time_ShiftEnd = new DateTime(1900, 1, 1, 17, 0, 0);
-            objShift.Time_LunchStart = new DateTime(1900, 1, 1, 12, 0, 0);
-            objShift.Time_LunchEnd = new DateTime(1900, 1, 1, 13, 0, 0);
-            objShift.BorderStart = 60;
-            objShift.BorderEnd = 60;
-            objShift.SalaryMultiplier = 1;
-            objShift.SalaryMultiplier_Overtime = 1.5m;
-            objShift.CountAsNormalShift = true;
-            return objShift;
-        }
-
-        // Shift rules and working days from Monday to Friday; a special day list makes those days
-        // the group's own.
-        private static CGroup NewGroup(string sName, CDayList objSpecialDays)
-        {
-            CGroup objGroup = new CGroup();
-            objGroup.Name = sName;
-            objGroup.Description = sName;
-            objGroup.Day_Monday = objGroup.Day_Tuesday = objGroup.Day_Wednesday = objGroup.Day_Thursday = objGroup.Day_Friday = objSpecialDays == null;
-            objGroup.WorkDay_Monday = objGroup.WorkDay_Tuesday = objGroup.WorkDay_Wednesday = objGroup.WorkDay_Thursday = objGroup.WorkDay_Friday = objSpecialDays == null;
-            if (objSpecialDays != null)
-            {
-                objGroup.SpecialDayListID = objSpecialDays.DayListID;
-            }
-            objGroup.Save();
-            return objGroup;
-        }
-
-        private static void Link(int iAllocationID, CGroup objGroup, CShift objShift)
-        {
-            // An unknown key pair gives a new record holding the two IDs.
-            CGroupGroupAllocation objGroupAllocation = new CGroupGroupAllocation(iAllocationID, objGroup.GroupID);
-            objGroupAllocation.isActive = true;
-            objGroupAllocation.Save();
-
-            CShiftGroup objShiftGroup = new CShiftGroup(objShift.ShiftID, objGroup.GroupID);
-            objShiftGroup.isEnabled = true;
-            objShiftGroup.Save();
         }
     }
 }
