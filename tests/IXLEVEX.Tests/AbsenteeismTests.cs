@@ -2,11 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using IXLEVEX.Class.CustomEntities;
 using IXLEVEX.forms_absenteeisms;
 using IXLEVEX.forms_reports.sharedcontrols;
 using Xunit;
+using static IXLEVEX.Tests.TestScreens;
 
 namespace IXLEVEX.Tests
 {
@@ -66,14 +66,7 @@ namespace IXLEVEX.Tests
                 objSelection.DateEnd = MONDAY.AddDays(2);
                 objSelection.SelectedLanvatiaDepartmentList = new CLanvatiaDepartmentList(false) { objDepartment };
 
-                try
-                {
-                    frm.GetType().GetMethod("LoadData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, null);
-                }
-                catch (TargetInvocationException ex)
-                {
-                    throw ex.InnerException;
-                }
+                Call(frm, "LoadData");
 
                 Dictionary<DateTime, Dictionary<int, DataTable>> dictDays = Field<Dictionary<DateTime, Dictionary<int, DataTable>>>(frm, "dictDailyDatatables");
                 Func<int, string> Rows = iDay => string.Join("; ", dictDays[MONDAY.AddDays(iDay)].Values.SelectMany(x => x.Rows.Cast<DataRow>())
@@ -83,11 +76,6 @@ namespace IXLEVEX.Tests
                 Assert.Equal("Naledi Mokoena: Absent; Thabo Nkosi: Absent", Rows(2));
                 Assert.Equal(new[] { objDepartment.LanvatiaDepartmentID }, Field<CLanvatiaDepartmentList>(frm, "lstLanvatiaDepartments").Select(x => x.LanvatiaDepartmentID));
             }
-        }
-
-        private static T Field<T>(object obj, string sName)
-        {
-            return (T)obj.GetType().GetField(sName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(obj);
         }
 
         private static CLanvatiaEmployee CreateEmployee(CLanvatiaDepartment objDepartment, string sName, string sCode, DateTime? dtLeftDepartment)

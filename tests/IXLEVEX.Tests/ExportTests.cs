@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -15,6 +14,7 @@ using MySqlConnector;
 using TelraNia;
 using TelraNia.forms_export;
 using Xunit;
+using static IXLEVEX.Tests.TestScreens;
 
 namespace IXLEVEX.Tests
 {
@@ -310,23 +310,6 @@ namespace IXLEVEX.Tests
             new CLanvatiaEmployeeEmployementHistory { LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID, Date_FromEmployed = new DateTime(2020, 1, 1) }.Save();
             new CLanvatiaDepartmentLanvatiaEmployee { LanvatiaDepartmentID = objDepartment.LanvatiaDepartmentID, LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID, Date_From = new DateTime(2020, 1, 1) }.Save();
             return objEmployee;
-        }
-
-        private static T Field<T>(object obj, string sName)
-        {
-            return (T)obj.GetType().GetField(sName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(obj);
-        }
-
-        private static void Call(object obj, string sName)
-        {
-            try
-            {
-                obj.GetType().GetMethod(sName, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(obj, new object[] { null, EventArgs.Empty });
-            }
-            catch (TargetInvocationException ex)
-            {
-                throw ex.InnerException;
-            }
         }
     }
 }

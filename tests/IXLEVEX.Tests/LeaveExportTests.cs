@@ -1,11 +1,11 @@
 using System;
 using System.Data;
-using System.Reflection;
 using System.Windows.Forms;
 using IXLEVEX.Class.CustomEntities;
 using MySqlConnector;
 using TelraNia;
 using Xunit;
+using static IXLEVEX.Tests.TestScreens;
 
 namespace IXLEVEX.Tests
 {
@@ -26,16 +26,6 @@ namespace IXLEVEX.Tests
             objUser.Access_ExportLeave_Export = true;
             objUser.Save();
             g_Login.CurrentUser = objUser;
-        }
-
-        private static T Field<T>(object obj, string sName)
-        {
-            return (T)obj.GetType().GetField(sName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(obj);
-        }
-
-        private static object Call(object obj, string sName, params object[] arrArgs)
-        {
-            return obj.GetType().GetMethod(sName, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(obj, arrArgs);
         }
 
         private static void AddLeave(string sName, string sPayroll, int iLeaveTypeID, DateTime dtFrom, DateTime dtTo, double dHours, bool blnNote, string sDoctor)
@@ -76,7 +66,7 @@ namespace IXLEVEX.Tests
                 Field<DateTimePicker>(uc, "dtpStart").Value = new DateTime(2024, 3, 1);
                 Field<DateTimePicker>(uc, "dtpEnd").Value = new DateTime(2024, 3, 31);
                 Field<RadioButton>(uc, "radRecord").Checked = true;
-                Call(uc, "btnBuild_Click", null, EventArgs.Empty);
+                Call(uc, "btnBuild_Click");
 
                 DataTable dtRecord = (DataTable)Field<DataGridView>(uc, "dgvExport").DataSource;
                 Assert.Equal(2, dtRecord.Rows.Count);

@@ -7,6 +7,7 @@ using IXLEVEX.edit_forms;
 using IXLEVEX.edit_forms.DepartmentRules;
 using IXLEVEX.lists;
 using Xunit;
+using static IXLEVEX.Tests.TestScreens;
 
 namespace IXLEVEX.Tests
 {
@@ -184,26 +185,6 @@ namespace IXLEVEX.Tests
             objDepartment.Save();
             new CLanvatiaUserLanvatiaDepartment { LanvatiaUserID = g_Login.CurrentUser.LanvatiaUserID, LanvatiaDepartmentID = objDepartment.LanvatiaDepartmentID }.Save();
             return objDepartment;
-        }
-
-        private static T Field<T>(object obj, string sName)
-        {
-            return (T)obj.GetType().GetField(sName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(obj);
-        }
-
-        private static void Call(object obj, string sName, params object[] args)
-        {
-            MethodInfo objMethod = obj.GetType().GetMethod(sName, BindingFlags.Instance | BindingFlags.NonPublic);
-            if (args.Length == 0 && objMethod.GetParameters().Length == 2)
-                args = new object[] { null, EventArgs.Empty };
-            try
-            {
-                objMethod.Invoke(obj, args);
-            }
-            catch (TargetInvocationException ex)
-            {
-                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
-            }
         }
 
         // The screens confirm a save in a message box; a timer on the UI thread answers it.

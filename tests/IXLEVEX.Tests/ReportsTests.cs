@@ -15,6 +15,7 @@ using IXLEVEX.Class.CustomEntities;
 using IXLEVEX.forms_reports;
 using IXLEVEX.forms_reports.sharedcontrols;
 using Xunit;
+using static IXLEVEX.Tests.TestScreens;
 
 namespace IXLEVEX.Tests
 {
@@ -79,7 +80,7 @@ namespace IXLEVEX.Tests
                 CSetting.LatecomersReport_PrintPerDayPerPage = false;
                 CSetting.TimeDisplay_24Hours = true;
 
-                Invoke(frm, "LoadData");
+                Call(frm, "LoadData");
 
                 DataTable dtReport = Field<Dictionary<int, DataTable>>(frm, "dictUserDataTables")[0];
                 DataRow drLate = Assert.Single(dtReport.Rows.Cast<DataRow>());
@@ -109,7 +110,7 @@ namespace IXLEVEX.Tests
                 uc.StartMinute = "00";
                 Field<DateTimePicker>(uc, "dtpStart").Value = MONDAY;
 
-                Invoke(uc, "LoadData");
+                Call(uc, "LoadData");
 
                 Dictionary<string, string> dictPresent = uc.ReportDataTable.Rows.Cast<DataRow>()
                     .ToDictionary(x => x["Employee"].ToString(), x => x["Present"].ToString());
@@ -164,7 +165,7 @@ namespace IXLEVEX.Tests
             {
                 SelectDepartmentMondayToWednesday(ActiveScreens.ucReportData);
 
-                Invoke(uc, "BuildReport");
+                Call(uc, "BuildReport");
 
                 DataRow drEmployee = Assert.Single(uc.ReportDatatable.Rows.Cast<DataRow>());
                 Assert.Equal(new object[] { "201", "Sipho Dube", m_Department.Name, "09:00", objLeaveType.Name, "Absent" }, drEmployee.ItemArray);
@@ -183,11 +184,11 @@ namespace IXLEVEX.Tests
                 frm.Controls.Add(uc);
                 frm.Show();
                 SelectDepartmentMondayToWednesday(ActiveScreens.ucReportData);
-                Invoke(uc, "BuildReport");
+                Call(uc, "BuildReport");
 
                 // As the Preview button leaves it when the build completes.
                 typeof(ucAttendanceRegister).GetField("IsPreview", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(uc, true);
-                Invoke(uc, "bwBuildReport_RunWorkerCompleted", null, null);
+                Call(uc, "bwBuildReport_RunWorkerCompleted", null, null);
 
                 Label lblPage = Field<Label>(Field<ucPrinting>(uc, "printReport"), "lblCurrentPage");
                 for (DateTime dtGiveUp = DateTime.Now.AddMinutes(1); lblPage.Text != "1 of 1" && DateTime.Now < dtGiveUp; Thread.Sleep(20))
@@ -266,7 +267,7 @@ namespace IXLEVEX.Tests
                     clbFixed.SetItemChecked(i, ((CLanvatiaCustomField)clbFixed.Items[i]).LanvatiaCustomFieldID == 3);
                 Field<CheckBox>(frmColumns, "cbIncludeEmploymentHistory").Checked = true;
                 Field<CheckBox>(frmColumns, "cbIncludeDepartmentHistory").Checked = true;
-                Invoke(frmColumns, "btnSave_Click", null, EventArgs.Empty);
+                Call(frmColumns, "btnSave_Click");
             }
             string sFirstname = new CLanvatiaCustomField(3).Name;
 
@@ -288,7 +289,7 @@ namespace IXLEVEX.Tests
         /// </summary>
         private static List<string> Preview(Form frm)
         {
-            Invoke(Field<ucPrintArea>(frm, "ucPrintArea"), "btnPreview_Click", null, EventArgs.Empty);
+            Call(Field<ucPrintArea>(frm, "ucPrintArea"), "btnPreview_Click");
             return Field<List<CPrintRecord>>(Field<CPrintController>(frm, "objPrintController"), "lstPrintRecords")
                 .Where(x => x.RecordType == CPrintController.eRecordType.String).Select(x => x.Value).ToList();
         }
@@ -331,23 +332,6 @@ namespace IXLEVEX.Tests
             };
             col.Save();
             return col;
-        }
-
-        private static T Field<T>(object obj, string sName)
-        {
-            return (T)obj.GetType().GetField(sName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(obj);
-        }
-
-        private static void Invoke(object obj, string sMethod, params object[] arrArguments)
-        {
-            try
-            {
-                obj.GetType().GetMethod(sMethod, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(obj, arrArguments);
-            }
-            catch (TargetInvocationException ex)
-            {
-                throw ex.InnerException;
-            }
         }
 
         private static CLanvatiaEmployee CreateEmployeeOnShift(CLanvatiaDepartment objDepartment, string sName, string sCode)

@@ -1,11 +1,11 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using IXLEVEX.Class.CustomEntities;
 using IXLEVEX.forms_setup;
 using Xunit;
+using static IXLEVEX.Tests.TestScreens;
 
 namespace IXLEVEX.Tests
 {
@@ -25,16 +25,6 @@ namespace IXLEVEX.Tests
         public void Dispose()
         {
             g_Login.Logout();
-        }
-
-        private static T Field<T>(object obj, string sName)
-        {
-            return (T)obj.GetType().GetField(sName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(obj);
-        }
-
-        private static void Click(object obj, string sHandler)
-        {
-            obj.GetType().GetMethod(sHandler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(obj, new object[] { null, EventArgs.Empty });
         }
 
         private static void Check(CheckedListBox clb, CLanvatiaDepartment objDepartment)
@@ -79,7 +69,7 @@ namespace IXLEVEX.Tests
                 Field<CheckBox>(uc, "cbAttendanceRegister").Checked = true;
                 Check(Field<CheckedListBox>(uc, "clbDepartmentList"), objParent);
                 Check(Field<CheckedListBox>(uc, "cbDepartmentsApprove"), objOther);
-                Click(uc, "btnSave_Click_1");
+                Call(uc, "btnSave_Click_1");
             }
             Assert.True(blnClosed);
             Assert.True(objUser.LanvatiaUserID > 0);
@@ -151,7 +141,7 @@ namespace IXLEVEX.Tests
                     frmBox.Close();
                 };
                 tmr.Start();
-                Click(frm, "btnTestEmailSettings_Click");
+                Call(frm, "btnTestEmailSettings_Click");
                 tmr.Dispose();
             }
             Assert.Equal("Message successfully sent", sMessage);

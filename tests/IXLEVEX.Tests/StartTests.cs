@@ -1,12 +1,12 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using IXLEVEX.Class.CustomEntities;
 using IXLEVEX.Class.Database;
 using IXLEVEX.General;
 using Xunit;
+using static IXLEVEX.Tests.TestScreens;
 
 namespace IXLEVEX.Tests
 {
@@ -16,16 +16,6 @@ namespace IXLEVEX.Tests
         public void Dispose()
         {
             g_Login.Logout();
-        }
-
-        private static T Field<T>(object obj, string sName)
-        {
-            return (T)obj.GetType().GetField(sName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(obj);
-        }
-
-        private static void Save(frmSetupDatabase frm)
-        {
-            frm.GetType().GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, EventArgs.Empty });
         }
 
         private static void Fill(frmSetupDatabase frm, string sPassword)
@@ -55,13 +45,13 @@ namespace IXLEVEX.Tests
             using (frmSetupDatabase frm = new frmSetupDatabase("probe failed"))
             {
                 Fill(frm, "wrong");
-                Save(frm);
+                Call(frm, "btnSave_Click");
                 Assert.False(frm.Success);
                 Assert.False(File.Exists(TestDatabase.DbTxt));
                 Assert.Contains("denied", Field<Label>(frm, "lblMessage").Text);
 
                 Fill(frm, TestDatabase.PASSWORD);
-                Save(frm);
+                Call(frm, "btnSave_Click");
                 Assert.True(frm.Success);
             }
             Assert.Equal(TestDatabase.ConnectionString(TestDatabase.PASSWORD), File.ReadAllText(TestDatabase.DbTxt));
@@ -87,7 +77,7 @@ namespace IXLEVEX.Tests
             {
                 Field<TextBox>(frm, "txtUsername").Text = sUsername;
                 Field<TextBox>(frm, "txtPassword").Text = sPassword;
-                frm.GetType().GetMethod("btnLogin_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, EventArgs.Empty });
+                Call(frm, "btnLogin_Click");
                 return frm.User;
             }
         }
@@ -104,7 +94,7 @@ namespace IXLEVEX.Tests
 
             using (frmMain frm = new frmMain())
             {
-                frm.GetType().GetMethod("BuildMenu", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, null);
+                Call(frm, "BuildMenu");
                 MenuStrip mnuMain = Field<MenuStrip>(frm, "mnuMain");
                 string[] sItems = mnuMain.Items.OfType<ToolStripMenuItem>().Where(x => x.Text != "Tools")
                     .SelectMany(x => x.DropDownItems.OfType<ToolStripMenuItem>().Select(y => x.Text + "/" + y.Text)).ToArray();

@@ -2,12 +2,12 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Net;
-using System.Reflection;
 using System.Windows.Forms;
 using IXLEVEX.Class.CustomEntities;
 using IXLEVEX.Class.Graphs;
 using IXLEVEX.edit_forms;
 using Xunit;
+using static IXLEVEX.Tests.TestScreens;
 
 namespace IXLEVEX.Tests
 {
@@ -165,11 +165,6 @@ namespace IXLEVEX.Tests
             objSummary.RegistryDate = dtDay;
             objSummary.TotalTime = objSummary.NormalTime = dblHours;
             objSummary.Save();
-        }
-
-        private static T Field<T>(object objOwner, string sName)
-        {
-            return (T)objOwner.GetType().GetField(sName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(objOwner);
         }
     }
 }

@@ -11,6 +11,7 @@ using MySqlConnector;
 using TelraNia;
 using TorroRo_BioStarLogEntries;
 using Xunit;
+using static IXLEVEX.Tests.TestScreens;
 
 namespace IXLEVEX.Tests
 {
@@ -109,17 +110,17 @@ namespace IXLEVEX.Tests
             ucSyncExportTimeEntries ucImport = new ucSyncExportTimeEntries();
             Type t = typeof(ucSyncExportTimeEntries);
             BindingFlags eFlags = BindingFlags.NonPublic | BindingFlags.Instance;
-            ((RadioButton)t.GetField("rdbBasic", eFlags).GetValue(ucImport)).Checked = true;
+            Field<RadioButton>(ucImport, "rdbBasic").Checked = true;
             t.GetField("iSelectedIndex", eFlags).SetValue(ucImport, 1);
             t.GetField("dtImport", eFlags).SetValue(ucImport, ucImport.BuildImportTable(ucImport.ParseCSV(sFile)));
-            t.GetMethod("StartImport", eFlags).Invoke(ucImport, null);
+            Call(ucImport, "StartImport");
             File.Delete(sFile);
 
             List<CLogEntry> lstLogs = new CLogEntryList().Where(x => x.LanvatiaEmployeeID == objEmployee.LanvatiaEmployeeID).OrderBy(x => x.LoggedTime).ToList();
             Assert.Equal(new[] { new DateTime(2024, 3, 4, 8, 30, 0), new DateTime(2024, 3, 4, 17, 0, 0) }, lstLogs.Select(x => x.LoggedTime));
             Assert.Equal(new[] { 1, 2 }, lstLogs.Select(x => x.LogEntryEventID));
-            Assert.Equal(1, (int)t.GetField("iFailedImportCount", eFlags).GetValue(ucImport));
-            Assert.Contains("999999, 2024/03/04 09:00, IN", (string)t.GetField("sFailedImports", eFlags).GetValue(ucImport));
+            Assert.Equal(1, Field<int>(ucImport, "iFailedImportCount"));
+            Assert.Contains("999999, 2024/03/04 09:00, IN", Field<string>(ucImport, "sFailedImports"));
         }
 
         // Two consecutive sick-leave days of a BioStar user (TB_TA_RESULT) show as one period; once
@@ -140,13 +141,11 @@ namespace IXLEVEX.Tests
                 + Unix(new DateTime(2024, 5, 7)) + ", 0, 5)");
 
             ucSyncBiostarLeaveToNako ucLeave = new ucSyncBiostarLeaveToNako();
-            Type t = typeof(ucSyncBiostarLeaveToNako);
-            BindingFlags eFlags = BindingFlags.NonPublic | BindingFlags.Instance;
-            DataGridView dgvLeave = (DataGridView)t.GetField("dgvLeaveSync", eFlags).GetValue(ucLeave);
+            DataGridView dgvLeave = Field<DataGridView>(ucLeave, "dgvLeaveSync");
             Assert.Equal(1, dgvLeave.RowCount);
             dgvLeave["ReasonCode", 0].Value = "2";
             dgvLeave["DaysTaken", 0].Value = "2";
-            t.GetMethod("SyncData", eFlags).Invoke(ucLeave, null);
+            Call(ucLeave, "SyncData");
 
             CLeave objLeave = new CLeaveList().Single(x => x.LanvatiaEmployeeID == objEmployee.LanvatiaEmployeeID);
             Assert.Equal(new DateTime(2024, 5, 6), objLeave.LeaveTakenFrom.Date);

@@ -1,12 +1,12 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using TorroRo;
 using TorroRo.Class;
 using Xunit;
+using static IXLEVEX.Tests.TestScreens;
 
 namespace IXLEVEX.Tests
 {
@@ -213,11 +213,6 @@ namespace IXLEVEX.Tests
             for (DateTime dtGiveUp = DateTime.Now.AddMinutes(1); bwSync.IsBusy && DateTime.Now < dtGiveUp; Thread.Sleep(20))
                 Application.DoEvents();
             Assert.False(bwSync.IsBusy);
-        }
-
-        private static T Field<T>(object obj, string sName)
-        {
-            return (T)obj.GetType().GetField(sName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(obj);
         }
     }
 }
