@@ -53,7 +53,7 @@ void cairo_fill(cairo_t *cr);
 #define CompositingModeSourceCopy 1
 #define CAIRO_OPERATOR_SOURCE 1
 #define CAIRO_SURFACE_TYPE_IMAGE 0
-#define CAIRO_SURFACE_TYPE_XLIB 2
+#define CAIRO_SURFACE_TYPE_XLIB 3
 #define SRCCOPY 0x00CC0020
 
 /* The head of libgdiplus' GpGraphics: the backend, then its cairo context. */

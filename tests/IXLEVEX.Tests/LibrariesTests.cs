@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Windows.Forms;
+using Pelravel;
 using Xunit;
 
 namespace IXLEVEX.Tests
@@ -30,6 +32,39 @@ namespace IXLEVEX.Tests
                 Assert.Equal(2, legend.Count);
                 int packing = LongestRun(graph, legend[0], 114, 115);
                 int dispatch = LongestRun(graph, legend[1], 150, 151);
+                Assert.True(packing > 0, "no bar drawn for the first row");
+                Assert.True(dispatch > 2 * packing, "bar heights " + packing + " and " + dispatch);
+            }
+        }
+
+        // The same chart drawn on a panel (drawGraph, through the gdi32 stand-in onto the window):
+        // the screen shows the legend and the two bars at the same places.
+        [Fact]
+        public void BarChartOnAPanelDrawsBarsOfDifferentHeights()
+        {
+            DataTable dt = new DataTable();
+            dt.Columns.Add("Department", typeof(string));
+            dt.Columns.Add("Hours", typeof(double));
+            dt.Rows.Add("Packing", 10.0);
+            dt.Rows.Add("Dispatch", 40.0);
+
+            using (Form frm = new Form { StartPosition = FormStartPosition.Manual, Location = Point.Empty, ClientSize = new Size(600, 400) })
+            using (Bitmap screen = new Bitmap(600, 400))
+            {
+                Panel pnl = new Panel { Dock = DockStyle.Fill };
+                frm.Controls.Add(pnl);
+                frm.Show();
+                Application.DoEvents();
+                new CBarChart(new Point(10, 10), 400, 300, dt, pnl).drawGraph();
+                using (Graphics g = Graphics.FromImage(screen))
+                {
+                    g.CopyFromScreen(pnl.PointToScreen(Point.Empty), Point.Empty, screen.Size);
+                }
+
+                List<Color> legend = LegendColours(screen, 460);
+                Assert.Equal(2, legend.Count);
+                int packing = LongestRun(screen, legend[0], 114, 115);
+                int dispatch = LongestRun(screen, legend[1], 150, 151);
                 Assert.True(packing > 0, "no bar drawn for the first row");
                 Assert.True(dispatch > 2 * packing, "bar heights " + packing + " and " + dispatch);
             }

@@ -29,9 +29,9 @@ namespace IXLEVEX.Tests
             g_Login.Logout();
         }
 
-        // Two departments, two shifts: the hours of each department's employees in the period are
-        // totalled per shift (a summary outside the period is left out), and every graph is a PNG
-        // file that WebClient reads from its URI, as the screen does.
+        // Two departments, two shifts: the minutes of each department's employees in the period are
+        // totalled per shift in hours (a summary outside the period is left out), and every graph
+        // is a PNG file that WebClient reads from its URI, as the screen does.
         [Fact]
         public void BuildDataTotalsDepartmentShiftsAndDrawsGraphs()
         {
@@ -41,11 +41,11 @@ namespace IXLEVEX.Tests
             CShift objNight = NewShift("Night");
             CLanvatiaEmployee objPacker = NewEmployee(objPacking, "301");
             CLanvatiaEmployee objDriver = NewEmployee(objDispatch, "302");
-            NewSummary(objPacker, objDay, new DateTime(2024, 3, 4), 8);
-            NewSummary(objPacker, objDay, new DateTime(2024, 3, 5), 4.5);
-            NewSummary(objPacker, objNight, new DateTime(2024, 3, 5), 6);
-            NewSummary(objDriver, objDay, new DateTime(2024, 3, 6), 7.25);
-            NewSummary(objPacker, objDay, new DateTime(2024, 4, 1), 10);
+            NewSummary(objPacker, objDay, new DateTime(2024, 3, 4), 480);
+            NewSummary(objPacker, objDay, new DateTime(2024, 3, 5), 270);
+            NewSummary(objPacker, objNight, new DateTime(2024, 3, 5), 360);
+            NewSummary(objDriver, objDay, new DateTime(2024, 3, 6), 435);
+            NewSummary(objPacker, objDay, new DateTime(2024, 4, 1), 600);
 
             BuildData objData = new BuildData();
             CLanvatiaDepartmentList lstDepartments = new CLanvatiaDepartmentList(false);
@@ -79,7 +79,7 @@ namespace IXLEVEX.Tests
         public void StatisticsScreenBuildsGraphsAndTotals()
         {
             CLanvatiaDepartment objStores = NewDepartment("Stores");
-            NewSummary(NewEmployee(objStores, "401"), NewShift("Early"), DateTime.Today.AddDays(-3), 8);
+            NewSummary(NewEmployee(objStores, "401"), NewShift("Early"), DateTime.Today.AddDays(-3), 480);
             CLanvatiaUserLanvatiaDepartment objAccess = new CLanvatiaUserLanvatiaDepartment();
             objAccess.LanvatiaUserID = g_Login.CurrentUser.LanvatiaUserID;
             objAccess.LanvatiaDepartmentID = objStores.LanvatiaDepartmentID;
@@ -157,13 +157,13 @@ namespace IXLEVEX.Tests
             return objEmployee;
         }
 
-        private static void NewSummary(CLanvatiaEmployee objEmployee, CShift objShift, DateTime dtDay, double dblHours)
+        private static void NewSummary(CLanvatiaEmployee objEmployee, CShift objShift, DateTime dtDay, double dblMinutes)
         {
             CLogEntryDailySummary objSummary = new CLogEntryDailySummary();
             objSummary.LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID;
             objSummary.ShiftID = objShift.ShiftID;
             objSummary.RegistryDate = dtDay;
-            objSummary.TotalTime = objSummary.NormalTime = dblHours;
+            objSummary.TotalTime = objSummary.NormalTime = dblMinutes;
             objSummary.Save();
         }
     }

@@ -109,10 +109,10 @@ group by tblLanvatiaDepartmentLanvatiaEmployee.LanvatiaDepartmentID, tblLogEntry
                 string sShift = dicShiftNames[intShiftID];
 
                 Dictionary<string, double> dicShifts = DepartmentData[intDepartmentID];
-                dicShifts[sShift] = GetShiftTotal(intDepartmentID, sShift) + ToDouble(drTotal["TotalTime"]);
-                m_dicProductivity[intDepartmentID][0] += ToDouble(drTotal["NormalTime"]);
-                m_dicProductivity[intDepartmentID][1] += ToDouble(drTotal["Overtime"]);
-                m_dicProductivity[intDepartmentID][2] += ToDouble(drTotal["LostTime"]);
+                dicShifts[sShift] = GetShiftTotal(intDepartmentID, sShift) + ToDouble(drTotal["TotalTime"]) / 60;
+                m_dicProductivity[intDepartmentID][0] += ToDouble(drTotal["NormalTime"]) / 60;
+                m_dicProductivity[intDepartmentID][1] += ToDouble(drTotal["Overtime"]) / 60;
+                m_dicProductivity[intDepartmentID][2] += ToDouble(drTotal["LostTime"]) / 60;
 
                 if (!ShiftList.Contains(sShift))
                     ShiftList.Add(sShift);
@@ -135,7 +135,7 @@ group by tblLanvatiaDepartmentLanvatiaEmployee.LanvatiaDepartmentID, tblLogEntry
                 {
                     dtGraph.Rows.Add(objDepartment.DisplayName, GetShiftTotal(objDepartment.LanvatiaDepartmentID, ShiftList[i]));
                 }
-                GraphList.Add(Save(CBuildGraph.BuildBarGraph(ShiftList[i] + " " + sPeriod, dtGraph, ShiftList[i], GRAPH_WIDTH, GRAPH_HEIGHT, GRAPH_WIDTH - 40, GRAPH_HEIGHT - 40), sFolder, "shift" + i));
+                GraphList.Add(Save(CBuildGraph.BuildBarGraph(ShiftList[i] + " " + sPeriod, dtGraph, ShiftList[i], GRAPH_WIDTH, GRAPH_HEIGHT, GRAPH_WIDTH - 240, GRAPH_HEIGHT - 40), sFolder, "shift" + i));
             }
 
             for (int i = 0; i < m_lstDepartments.Count; i++)
@@ -147,7 +147,7 @@ group by tblLanvatiaDepartmentLanvatiaEmployee.LanvatiaDepartmentID, tblLogEntry
                 {
                     dtGraph.Rows.Add(sShift, GetShiftTotal(objDepartment.LanvatiaDepartmentID, sShift));
                 }
-                IndividualDepartmentGraphs.Add(Save(CBuildGraph.BuildBarGraph(objDepartment.DisplayName + " " + sPeriod, dtGraph, objDepartment.DisplayName, GRAPH_WIDTH, GRAPH_HEIGHT, GRAPH_WIDTH - 40, GRAPH_HEIGHT - 40), sFolder, "department" + i));
+                IndividualDepartmentGraphs.Add(Save(CBuildGraph.BuildBarGraph(objDepartment.DisplayName + " " + sPeriod, dtGraph, objDepartment.DisplayName, GRAPH_WIDTH, GRAPH_HEIGHT, GRAPH_WIDTH - 240, GRAPH_HEIGHT - 40), sFolder, "department" + i));
 
                 double[] dblProductivity = m_dicProductivity[objDepartment.LanvatiaDepartmentID];
                 DataTable dtPie = NewGraphTable();
