@@ -114,14 +114,15 @@ namespace IXLEVEX.General
             Class.DataBaseUpdate.g_DataBaseUpdate.RunUpdates();
             if (!new CValidateLicence().RunValidateLicence())
             {
-                Close();
+                // Closed once Load has returned: Mono's Application.Run shows the form after Load.
+                BeginInvoke(new MethodInvoker(Close));
                 return;
             }
             FENTEVEX.Licence.CLicenseFunctions.RegisterLicenseContents();
             CLanvatiaUser objUser = frmLogin.SignIn();
             if (objUser == null)
             {
-                Close();
+                BeginInvoke(new MethodInvoker(Close));
                 return;
             }
             g_Login.Login(objUser);
@@ -162,6 +163,7 @@ namespace IXLEVEX.General
         private void SyncBiostar()
         {
             if (m_bwBiostarSync != null && m_bwBiostarSync.IsBusy) return;
+            CSetting.AutoBiostarSync_LastDateSync = DateTime.Now;
             TorroRo_BioStarLogEntries.Sync_BiostarTimeEntries objSync = new TorroRo_BioStarLogEntries.Sync_BiostarTimeEntries();
             m_bwBiostarSync = new BackgroundWorker();
             m_bwBiostarSync.WorkerReportsProgress = true;
@@ -207,7 +209,12 @@ namespace IXLEVEX.General
             {
                 mnuTools.DropDownItems.Add("Program Settings", null, (s, e) => OpenScreen("frmNakoSettings"));
             }
-            mnuTools.DropDownItems.Add("Upload Documents", null, (s, e) => new MelroDex.usercontrols.frmSyncFiles(this, new MelroDex.CFileSync()).SlideIn());
+            mnuTools.DropDownItems.Add("Upload Documents", null, (s, e) =>
+            {
+                MelroDex.CFileSync objFileSync = new MelroDex.CFileSync();
+                objFileSync.ReloadLists();
+                new MelroDex.usercontrols.frmSyncFiles(this, objFileSync).SlideIn();
+            });
             if (HasAccess("Access_MyData_ApproveExportValues"))
             {
                 mnuTools.DropDownItems.Add("Approve Export Values", null, (s, e) => OpenScreen("frmApproveExportValues"));
@@ -248,7 +255,6 @@ namespace IXLEVEX.General
         private static bool HasAccess(string sAccessFieldName)
         {
             CLanvatiaUser objUser = g_Login.CurrentUser;
-            if (objUser.IsMasterAdmin) return true;
             PropertyInfo objProperty = typeof(CLanvatiaUser).GetProperty(sAccessFieldName ?? "");
             return objProperty != null && objProperty.PropertyType == typeof(bool) && (bool)objProperty.GetValue(objUser, null);
         }

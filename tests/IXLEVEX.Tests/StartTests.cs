@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -87,6 +88,7 @@ namespace IXLEVEX.Tests
         {
             CLanvatiaUser objUser = new CLanvatiaUser();
             objUser.Username = "clerk";
+            objUser.IsMasterAdmin = true;
             objUser.Access_Reports_Latecomers = true;
             objUser.Access_MyData_Shifts_View = true;
             objUser.Save();
@@ -107,6 +109,28 @@ namespace IXLEVEX.Tests
                 Assert.Equal("frmDataShifts", frm.MdiChildren.Single().Name);
                 frm.MdiChildren.Single().Close();
                 Assert.Empty(frm.MdiChildren);
+            }
+        }
+
+        // Every 30 minutes: the first tick synchronises, the next (a minute later) does not.
+        [Fact]
+        public void TheBiostarScheduleSynchronisesOncePerInterval()
+        {
+            CLanvatiaUser objUser = new CLanvatiaUser();
+            objUser.Username = "scheduler";
+            objUser.Save();
+            g_Login.Login(new CLanvatiaUser(objUser.LanvatiaUserID));
+            CSetting.AutoBiostarSync_SyncAutomatically = true;
+            CSetting.AutoBiostarSync_SyncAutomaticallyMinutes = 30;
+
+            using (frmMain frm = new frmMain())
+            {
+                Call(frm, "tmrBiostarSync_Tick");
+                BackgroundWorker bwFirst = Field<BackgroundWorker>(frm, "m_bwBiostarSync");
+                while (bwFirst.IsBusy)
+                    Application.DoEvents();
+                Call(frm, "tmrBiostarSync_Tick");
+                Assert.Same(bwFirst, Field<BackgroundWorker>(frm, "m_bwBiostarSync"));
             }
         }
     }
