@@ -156,6 +156,7 @@ namespace IXLEVEX.General
 
         #region BioStar synchronisation
         private BackgroundWorker m_bwBiostarSync;
+        private DateTime m_dtLastBiostarSync = DateTime.MinValue;
 
         /// <summary>
         /// Imports BioStar's departments, users and clockings on a background worker.
@@ -163,7 +164,7 @@ namespace IXLEVEX.General
         private void SyncBiostar()
         {
             if (m_bwBiostarSync != null && m_bwBiostarSync.IsBusy) return;
-            CSetting.AutoBiostarSync_LastDateSync = DateTime.Now;
+            m_dtLastBiostarSync = DateTime.Now;
             TorroRo_BioStarLogEntries.Sync_BiostarTimeEntries objSync = new TorroRo_BioStarLogEntries.Sync_BiostarTimeEntries();
             m_bwBiostarSync = new BackgroundWorker();
             m_bwBiostarSync.WorkerReportsProgress = true;
@@ -181,7 +182,7 @@ namespace IXLEVEX.General
         private void tmrBiostarSync_Tick(object sender, EventArgs e)
         {
             DateTime dtNow = DateTime.Now;
-            DateTime dtLast = CSetting.AutoBiostarSync_LastDateSync ?? DateTime.MinValue;
+            DateTime dtLast = m_dtLastBiostarSync;
             if (CSetting.AutoBiostarSync_SyncAutomatically)
             {
                 if (dtNow.Subtract(dtLast).TotalMinutes >= CSetting.AutoBiostarSync_SyncAutomaticallyMinutes) SyncBiostar();

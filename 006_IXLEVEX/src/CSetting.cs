@@ -535,8 +535,8 @@ public class CSetting:CEntityBase
 	}
 
 	/// <summary>
-	/// Stored as year.month.day.hour.minute with no zero padding, so month 3 and day 7 are written
-	/// as "3" and "7". Seconds are not kept.
+	/// Stored as year.month.day with no zero padding, so month 3 and day 7 are written as "3" and
+	/// "7". The time of day is not kept, so the value read back is midnight of that day.
 	/// </summary>
 	public static DateTime? AutoBiostarSync_LastDateSync
 	{
@@ -551,11 +551,11 @@ public class CSetting:CEntityBase
 				else
 				{
 					string value = GetValue("AutoBiostarSync_LastDateSync", CustomEntities.g_Login.CurrentUser.LanvatiaUserID);
-					// The text is split on '.' and needs at least five numeric parts. Fewer parts
+					// The text is split on '.' and needs at least three numeric parts. Fewer parts
 					// throw an index error, and non-numbers throw a format error.
 					string[] arguments = value.Split('.');
 
-					DateTime from = new DateTime(int.Parse(arguments[0]), int.Parse(arguments[1]), int.Parse(arguments[2]), int.Parse(arguments[3]), int.Parse(arguments[4]), 0);
+					DateTime from = new DateTime(int.Parse(arguments[0]), int.Parse(arguments[1]), int.Parse(arguments[2]));
 					return from;
 				}
 			}
@@ -570,7 +570,7 @@ public class CSetting:CEntityBase
 			if (CustomEntities.g_Login.CurrentUser != null && value != null)
 			{
 				SetValue("AutoBiostarSync_LastDateSync", CustomEntities.g_Login.CurrentUser.LanvatiaUserID,
-					value.Value.Year + "." + value.Value.Month + "." + value.Value.Day + "." + value.Value.Hour + "." + value.Value.Minute);
+					value.Value.Year + "." + value.Value.Month + "." + value.Value.Day);
 			}
 		}
 	}
