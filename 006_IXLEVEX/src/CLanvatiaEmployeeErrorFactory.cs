@@ -133,6 +133,8 @@ and {4}.LanvatiaEmployeeID in
                     .Replace("{5}", sSQLCritia.Replace("{4}", "tblLanvatiaEmployeeError")) +
                     " order by FirstnameAndSurname, Date";
             }
+            else
+                sSQL = sSQL.Replace("{0}", "").Replace("{1}", "").Replace("{5}", "");
 
             sSQL = sSQL.Replace("{2}", sStartDate).Replace("{3}", sEndDate);
             ErrorDataTable.ExecuteSelect(sSQL);

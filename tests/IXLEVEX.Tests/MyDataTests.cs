@@ -26,13 +26,6 @@ namespace IXLEVEX.Tests
             objUser.Access_MyData_DepartmentRules_Edit = true;
             objUser.Save();
             g_Login.Login(objUser);
-
-            // The rounding methods the shift editor chooses from.
-            if (new CShiftRoundingList(true).Count == 0)
-            {
-                foreach (string sRounding in new[] { "None", "Up", "Down", "Fixed" })
-                    new CShiftRounding { Description = sRounding }.Save();
-            }
         }
 
         // A new shift as the Shifts list's Add makes it, saved by edit_shift with a fixed lunch, a

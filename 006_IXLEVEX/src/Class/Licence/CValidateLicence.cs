@@ -619,7 +619,7 @@ namespace IXLEVEX.Class.Licence
                     ClearLicense();
                     return;
                 }
-                sql.ExecuteSelect("Select count(LanvatiaUserID) As [MYCOUNT] from tblnakoUser");
+                sql.ExecuteSelect("Select count(LanvatiaUserID) As [MYCOUNT] from tblLanvatiaUser");
                 if (tmpLK.LicenceKey.MainApplication.Contract.UserAccounts < int.Parse(sql.GetCellValue(0, "MYCOUNT")))
                 {
                     ClearLicense();

@@ -23,7 +23,7 @@ namespace FENTEVEX.Licence
                     CLanvatiaLicence objLicense = new CLanvatiaLicence();
 
                     CAccess sqlLanvatiaUser = new CAccess();
-                    sqlLanvatiaUser.ExecuteSelect("select count(nakouserid) as MyCount from tblNakouser");
+                    sqlLanvatiaUser.ExecuteSelect("select count(LanvatiaUserID) as MyCount from tblLanvatiaUser");
 
                     CAccess sqlLanvatiaReader = new CAccess();
                     sqlLanvatiaReader.ExecuteSelect("select count(LanvatiaReaderID) as MyCount from tblLanvatiaReader where [Disabled] = 0");

@@ -11,6 +11,8 @@ CREATE TABLE IF NOT EXISTS tblShiftRounding
     Description                              NVARCHAR(250) NULL
 ) COMMENT='tblShiftRounding';
 
+INSERT INTO tblShiftRounding (ShiftRoundingID, Description) VALUES (1, 'None'), (2, 'Up'), (3, 'Down'), (4, 'Fixed');
+
 CREATE TABLE IF NOT EXISTS tblHoursRequiredInterval
 (
     HoursRequiredIntervalID                  INT NOT NULL PRIMARY KEY,
