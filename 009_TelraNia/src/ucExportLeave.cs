@@ -309,13 +309,6 @@ namespace TelraNia
             {
                 ExportDataTable.ExportFile((DataTable)dgvExport.DataSource);                
             }
-
-            try
-            {
-                x.ShowDialog();
-            }
-            catch (Exception)
-            { }
         }
 
         /// <summary>

@@ -58,6 +58,36 @@ namespace IXLEVEX.Tests
             Assert.Equal("ERR", CSetting.AutoUpdate_LatestVersionAvailable);
         }
 
+        // An update from a folder copies the program's zip into the save-to folder, which it
+        // creates.
+        [Fact]
+        public void UpdateFromAFolderCopiesTheZipIntoANewSaveToFolder()
+        {
+            CLanvatiaUser objUser = new CLanvatiaUser();
+            objUser.Username = "update" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            objUser.Save();
+            g_Login.Login(new CLanvatiaUser(objUser.LanvatiaUserID));
+            string sDir = Path.Combine(Path.GetTempPath(), "ixlevex-update-" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                Directory.CreateDirectory(Path.Combine(sDir, "from"));
+                File.WriteAllText(Path.Combine(sDir, "from", "Ixlevex_9.1.0.0.zip"), "program");
+                CSetting.AutoUpdate_FromLanvatiaServer = false;
+                CSetting.AutoUpdate_FromCustomLocation = true;
+                CSetting.AutoUpdate_GetFromLocation = Path.Combine(sDir, "from");
+                CSetting.AutoUpdate_SaveToLocation = Path.Combine(sDir, "to");
+                CSetting.AutoUpdate_LatestVersionAvailable = "9.1.0.0";
+
+                Assert.True(new CAutomaticUpdate("1.0.0.0", new ToolStripStatusLabel(), new ToolStripProgressBar(), new ToolStripStatusLabel()).GetNako2Update());
+
+                Assert.Equal("program", File.ReadAllText(Path.Combine(sDir, "to", "Ixlevex_9.1.0.0.zip")));
+            }
+            finally
+            {
+                if (Directory.Exists(sDir)) Directory.Delete(sDir, true);
+            }
+        }
+
         private const string ZIP = "UEsDBBQAAAAAAAAAZFh083ycCwAAAAsAAAATAAAASVhMRVZFWF9VcGRhdGVyLmV4ZW5ldyB1cGRhdGVyUEsDBBQAAAAAAAAAZFgAAAAAAAAAAAAAAAAEAAAAbGliL1BLAwQUAAAAAAAAAGRYjKYbAQUAAAAFAAAADgAAAGxpYi9yZWFkbWUudHh0bm90ZXNQSwECFAMUAAAAAAAAAGRYdPN8nAsAAAALAAAAEwAAAAAAAAAAAAAAgAEAAAAASVhMRVZFWF9VcGRhdGVyLmV4ZVBLAQIUAxQAAAAAAAAAZFgAAAAAAAAAAAAAAAAEAAAAAAAAAAAAAACAATwAAABsaWIvUEsBAhQDFAAAAAAAAABkWIymGwEFAAAABQAAAA4AAAAAAAAAAAAAAIABXgAAAGxpYi9yZWFkbWUudHh0UEsFBgAAAAADAAMArwAAAI8AAAAAAA==";
 
         // A downloaded archive is extracted with its folders, over files already there.

@@ -90,6 +90,25 @@ namespace IXLEVEX.Tests
             Assert.Equal(objRun.ExportBatchRunID, new CExportBatch(objBatch.ExportBatchID).GetExportBatchRun(new DateTime(2024, 3, 15), null).ExportBatchRunID);
         }
 
+        // Export Batches' department-rule hours follow the picked dates: Monday 4 to Sunday 10
+        // March 2024 is five weekdays of an 8-hour shift.
+        [Fact]
+        public void CreateExportBatchRunsRecalculatesTheRequiredHoursWhenTheDatesChange()
+        {
+            CLanvatiaDepartment objDepartment = NewDepartment("Yard hours");
+            CShift objShift = TestShifts.NewShift("Yard shift");
+            objShift.TotalTime_Hours = 8;
+            objShift.Save();
+            TestShifts.Link(objDepartment.GroupAllocation.GroupAllocationID, TestShifts.NewGroup("Weekdays", null), objShift);
+
+            using (frmCreateExprotBatchRuns frmRuns = new frmCreateExprotBatchRuns(NewBatchWithDepartment("Hours", objDepartment)))
+            {
+                Field<DevExpress.XtraEditors.DateEdit>(frmRuns, "deStart").DateTime = new DateTime(2024, 3, 4);
+                Field<DevExpress.XtraEditors.DateEdit>(frmRuns, "deEnd").DateTime = new DateTime(2024, 3, 10);
+                Assert.Equal("40", Field<TextBox>(frmRuns, "txtAutocalculated").Text);
+            }
+        }
+
         // The approval screen's Recalculate posts the time engine's daily summaries into the run:
         // 8 hours normal time on each of the two days, and 34 and 60 minutes overtime, each day
         // rounded to hundredths of an hour.

@@ -207,6 +207,8 @@ namespace IXLEVEX_AutoUpdate.classes
         }
         private bool CopyFile(string sLatestRelease, string sFileType)
         {
+            Directory.CreateDirectory(CSetting.AutoUpdate_SaveToLocation);
+
             if (File.Exists(CSetting.AutoUpdate_GetFromLocation + "\\" + sFileType + "_" + sLatestRelease + ".zip"))
             {
                 if (!File.Exists(CSetting.AutoUpdate_SaveToLocation + "\\" + sFileType + "_" + sLatestRelease + ".zip"))

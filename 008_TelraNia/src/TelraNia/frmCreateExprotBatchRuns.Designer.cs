@@ -399,6 +399,7 @@ namespace TelraNia
             new DevExpress.XtraEditors.Controls.EditorButton()});
             this.deEnd.Size = new System.Drawing.Size(234, 22);
             this.deEnd.TabIndex = 26;
+            this.deEnd.EditValueChanged += new System.EventHandler(this.dtpTo_ValueChanged);
             // 
             // deStart
             // 
@@ -416,6 +417,7 @@ namespace TelraNia
             new DevExpress.XtraEditors.Controls.EditorButton()});
             this.deStart.Size = new System.Drawing.Size(234, 22);
             this.deStart.TabIndex = 25;
+            this.deStart.EditValueChanged += new System.EventHandler(this.dtpFrom_ValueChanged);
             // 
             // label3
             // 

@@ -324,12 +324,12 @@ namespace TelraNia
         }
 
         /// <summary>
-        /// Runs on the UI thread inside the busy dialog's message loop. Disposing busy ends that
+        /// Runs on the UI thread inside the busy dialog's message loop. Closing busy ends that
         /// dialog's ShowDialog call, which unblocks the constructor or the refresh handler.
         /// </summary>
         private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            busy.Dispose();
+            busy.Close();
             busy = null;
             
             if (isLoading)
