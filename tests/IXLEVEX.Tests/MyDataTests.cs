@@ -6,6 +6,7 @@ using IXLEVEX.Class.CustomEntities;
 using IXLEVEX.edit_forms;
 using IXLEVEX.edit_forms.DepartmentRules;
 using IXLEVEX.lists;
+using TorroRo_BioStarLogEntries;
 using Xunit;
 using static IXLEVEX.Tests.TestScreens;
 
@@ -170,6 +171,83 @@ namespace IXLEVEX.Tests
             }
 
             Assert.Equal("9", new CLanvatiaEmployeeCustomField(objEmployee.LanvatiaEmployeeID, objField.LanvatiaCustomFieldID).Value);
+        }
+
+        // Employee Details, Deleted Entries: the employee's three deleted clockings are listed, and
+        // not the one that a changed copy replaced.
+        [Fact]
+        public void DeletedEntriesListsTheEmployeesDeletedClockings()
+        {
+            CLanvatiaEmployee objEmployee = new CLanvatiaEmployee { FirstnameAndSurname = "Sipho Dube", ClockSystemCode = "78" };
+            objEmployee.Save();
+            foreach (int iDay in new[] { 2, 3, 4 })
+                new CLogEntry { LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID, LoggedTime = new DateTime(2024, 4, iDay, 8, 0, 0), LogEntryEventID = 1, IsDisabled = true }.Save();
+            CLogEntry objChanged = new CLogEntry { LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID, LoggedTime = new DateTime(2024, 4, 5, 8, 0, 0), LogEntryEventID = 1 };
+            objChanged.Save();
+            objChanged.GetChildEntry("Changed");
+
+            int iListed = -1;
+            using (Form frmHost = new Form())
+            using (Timer objTimer = new Timer { Interval = 100 })
+            {
+                ucEmployeeManagement ucEmployees = OpenEmployee(frmHost, objEmployee);
+                objTimer.Tick += delegate
+                {
+                    foreach (frmDeletedEntries frm in Application.OpenForms.OfType<frmDeletedEntries>().ToList())
+                    {
+                        iListed = Field<ListView>(frm, "lvLogs").Items.Count;
+                        frm.Close();
+                    }
+                };
+                objTimer.Start();
+                Call(ucEmployees, "btnDeletedEntries_Click");
+            }
+            Assert.Equal(3, iListed);
+        }
+
+        // Employment history: a period that starts while the employee is employed is refused; once
+        // the open period is ended, a period that starts after it is saved.
+        [Fact]
+        public void ANewEmploymentPeriodIsSavedOnceTheOpenOneIsEnded()
+        {
+            CLanvatiaEmployee objEmployee = new CLanvatiaEmployee { FirstnameAndSurname = "Lerato Nkosi", ClockSystemCode = "79" };
+            objEmployee.Save();
+            new CLanvatiaEmployeeEmployementHistory { LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID, Date_FromEmployed = new DateTime(2023, 1, 1), Date_ToEmployed = new DateTime(1900, 1, 1) }.Save();
+
+            using (Form frmHost = new Form())
+            {
+                ucEmployeeManagement ucEmployees = OpenEmployee(frmHost, objEmployee);
+                Call(ucEmployees, "btnAddEmpHistory_Click");
+                Field<DateTimePicker>(ucEmployees, "dtEmployeeFrom").Value = new DateTime(2024, 3, 1);
+                CloseMessageBoxes(() => Call(ucEmployees, "btnSaveHistory_Click"));
+                ListView lsvEmpHistory = Field<ListView>(ucEmployees, "lsvEmpHistory");
+                IntPtr hHistory = lsvEmpHistory.Handle;
+                lsvEmpHistory.Items[0].Selected = true;
+                Call(ucEmployees, "lsvEmpHistory_SelectedIndexChanged");
+                Field<CheckBox>(ucEmployees, "chbEmpEndDate").Checked = true;
+                Field<DateTimePicker>(ucEmployees, "dtEmployeeTo").Value = new DateTime(2024, 1, 31);
+                CloseMessageBoxes(() => Call(ucEmployees, "btnSaveHistory_Click"));
+                Call(ucEmployees, "btnAddEmpHistory_Click");
+                Field<DateTimePicker>(ucEmployees, "dtEmployeeFrom").Value = new DateTime(2024, 3, 1);
+                CloseMessageBoxes(() => Call(ucEmployees, "btnSaveHistory_Click"));
+            }
+            Assert.Equal(new[] { new DateTime(2023, 1, 1), new DateTime(2024, 3, 1) }, new CLanvatiaEmployeeEmployementHistoryList(CLanvatiaEmployeeEmployementHistoryList.FilterBy.LanvatiaEmployee, objEmployee.LanvatiaEmployeeID)
+                .Select(x => x.Date_FromEmployed.Date).OrderBy(x => x));
+        }
+
+        // The Employees screen with the employee, put in a department of the user, selected in its list.
+        private static ucEmployeeManagement OpenEmployee(Form frmHost, CLanvatiaEmployee objEmployee)
+        {
+            new CLanvatiaDepartmentLanvatiaEmployee { LanvatiaDepartmentID = NewDepartment("Stores").LanvatiaDepartmentID, LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID, Date_From = new DateTime(2023, 1, 1) }.Save();
+            ucEmployeeManagement ucEmployees = new ucEmployeeManagement();
+            frmHost.Controls.Add(ucEmployees);
+            Field<RadioButton>(ucEmployees, "rbAllEmployees").Checked = true;
+            Call(ucEmployees, "ucEmployeeManagement_Load");
+            ListView lvEmployees = Field<ListView>(ucEmployees, "lvEmployees");
+            IntPtr hList = lvEmployees.Handle;
+            lvEmployees.Items.Cast<ListViewItem>().Single(x => (x.Tag as CLanvatiaEmployee).LanvatiaEmployeeID == objEmployee.LanvatiaEmployeeID).Selected = true;
+            Call(ucEmployees, "lstvEmployee_SelectedIndexChanged");
+            return ucEmployees;
         }
 
         private static CShift NewShift(string sName)

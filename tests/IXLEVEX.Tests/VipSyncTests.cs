@@ -1,8 +1,10 @@
 using System;
+using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using IXLEVEX.Class.CustomEntities;
 using TorroRo;
 using TorroRo.Class;
 using Xunit;
@@ -49,6 +51,27 @@ namespace IXLEVEX.Tests
                     objMap.Save();
                 }
             }
+        }
+
+        // Field Allocations saved, a reopened Synchronize Softline VIP screen offers Synchronize Now.
+        [Fact]
+        public void SavedFieldAllocationsEnableSynchronizeNowWhenTheScreenIsReopened()
+        {
+            CLanvatiaUser objUser = new CLanvatiaUser { Username = "payroll" };
+            objUser.Save();
+            g_Login.Login(objUser);
+            ucVIPSyncFieldAllocation ucAllocations = new ucVIPSyncFieldAllocation(new CVIPPayrolCompanyList().Single(x => x.Name == COMPANY), new BackgroundWorker { WorkerReportsProgress = true });
+            using (System.Windows.Forms.Timer objTimer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                objTimer.Tick += delegate
+                {
+                    foreach (Form frm in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name.Contains("MessageBox")).ToList())
+                        frm.Close();
+                };
+                objTimer.Start();
+                Call(ucAllocations, "btnSave_Click");
+            }
+            Assert.True(Field<Button>(new ucVIPSync(), "btnVIPSyncNow").Enabled);
         }
 
         // An employee equal to its VIP row is not changed; once VIP has another first name the row

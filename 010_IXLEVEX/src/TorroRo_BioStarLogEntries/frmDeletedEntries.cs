@@ -8,7 +8,7 @@ using IXLEVEX;
 namespace TorroRo_BioStarLogEntries
 {
     /// <summary>
-    /// Read-only list of one employee's deleted log entries: disabled ones that no modified copy replaced (ChildLogEntryID 0).
+    /// Read-only list of one employee's deleted log entries: disabled ones that no modified copy replaced (no ChildLogEntryID).
     /// </summary>
     public class frmDeletedEntries : Form
     {
@@ -29,7 +29,7 @@ namespace TorroRo_BioStarLogEntries
             var list = new CLogEntryList(false);
             list.AddFilter(CLogEntry.Fields.LanvatiaEmployeeID, FieldComparer.Equal, employee.LanvatiaEmployeeID);
             list.AddFilter(CLogEntry.Fields.IsDisabled, FieldComparer.Equal, true);
-            list.AddFilter(CLogEntry.Fields.ChildLogEntryID, FieldComparer.Equal, 0);
+            list.AddFilter(CLogEntry.Fields.ChildLogEntryID, FieldComparer.IsNull);
             list.Reload();
 
             foreach (var entry in list)

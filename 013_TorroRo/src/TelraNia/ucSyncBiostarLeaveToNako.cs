@@ -156,6 +156,7 @@ namespace TelraNia
             else if (e.Error != null)
             {
                 MessageBox.Show("Error Occured while processing the request", "Error");
+                this.busy.Close();
             }
             else if (!this.isStartUpLoad)
             {
@@ -270,6 +271,27 @@ namespace TelraNia
                     MessageBox.Show("Please check if you have entered values in EmployeeID,LeaveTakenFrom and LeaveTakenTo.", "Empty Cells");
                     break;
                 }
+            }
+        }
+
+        /// <summary>
+        /// Mono's drop-down cell opens on its first item and, when left, keeps the shown text. With
+        /// these two handlers it opens on the cell's item and keeps that item's ID, as on .NET.
+        /// </summary>
+        private void dgvLeaveSync_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            if (e.Control is ComboBox cbx)
+            {
+                cbx.SelectedValue = this.dgvLeaveSync.CurrentCell.Value;
+            }
+        }
+
+        private void dgvLeaveSync_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            DataGridViewCell cl = this.dgvLeaveSync.CurrentCell;
+            if ((this.dgvLeaveSync.EditingControl is ComboBox cbx) && (cl.ColumnIndex == e.ColumnIndex) && (cl.RowIndex == e.RowIndex) && !object.Equals(cl.Value, cbx.SelectedValue))
+            {
+                cl.Value = cbx.SelectedValue;
             }
         }
 
@@ -557,6 +579,8 @@ namespace TelraNia
             dgvLeaveSync.Name = "dgvLeaveSync";
             dgvLeaveSync.Size = new Size(1217, 0x2b7);
             dgvLeaveSync.TabIndex = 4;
+            dgvLeaveSync.EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(dgvLeaveSync_EditingControlShowing);
+            dgvLeaveSync.CellValueChanged += new DataGridViewCellEventHandler(dgvLeaveSync_CellValueChanged);
             // 
             // ucSyncBiostarLeaveToNako
             // 

@@ -211,8 +211,8 @@ namespace TorroRo
 			this.cbWeeklyMinute.SelectedItem = CSetting.GetValue("VIPSync_WeeklyMinute", g_Login.CurrentUser.LanvatiaUserID);
 
 			// Check if field allocations has been set, otherwise we want to show a label indicating to the user to go to the appropriate tab. and dissable sync button.
-			this.lblFieldAllocations.Visible = !Convert.ToBoolean(CSetting.GetValue("FieldAllocations_Set", g_Login.CurrentUser.LanvatiaUserID) == "" ? "false" : CSetting.GetValue("FieldAllocations_Set", g_Login.CurrentUser.LanvatiaUserID).ToLower());
-			this.btnVIPSyncNow.Enabled = Convert.ToBoolean(CSetting.GetValue("FieldAllocations_Set", g_Login.CurrentUser.LanvatiaUserID) == "" ? "false" : CSetting.GetValue("FieldAllocations_Set", g_Login.CurrentUser.LanvatiaUserID).ToLower());
+			this.lblFieldAllocations.Visible = !Convert.ToBoolean(CSetting.GetValue("FieldAllocations_Set") == "" ? "false" : CSetting.GetValue("FieldAllocations_Set").ToLower());
+			this.btnVIPSyncNow.Enabled = Convert.ToBoolean(CSetting.GetValue("FieldAllocations_Set") == "" ? "false" : CSetting.GetValue("FieldAllocations_Set").ToLower());
 
 			// Loading a stored "true" here raises chbSelectEmployees_CheckedChanged, which
 			// immediately writes AllowUserToSelectEmployeesToSync and VIPSync_AutoSync again.

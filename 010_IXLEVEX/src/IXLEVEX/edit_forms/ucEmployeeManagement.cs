@@ -640,7 +640,8 @@ VIPEmployeeID like '%" + filter + @"%'
             if (IsEmployeeHistoryAdd)
             {
                 // Only a new row is checked. It is rejected if an open-ended period started on or
-                // before the new start date.
+                // before the new start date. The employee's periods are read again, as saved.
+                cEmployee.LanvatiaEmployeeEmployementHistories = null;
                 CLanvatiaEmployeeEmployementHistory hist = cEmployee.LanvatiaEmployeeEmployementHistories.FirstOrDefault(x => x.Date_FromEmployed <= dtEmployeeFrom.Value && x.Date_ToEmployed.Year == 1900);
                 if (hist != null)
                 {
