@@ -247,7 +247,11 @@ namespace BelnoVel
             try
             {
                 dgvResults.DataBindings.Clear();
-                dgvResults.DataBindings.Add("DataSource", logEntries, "GetDataTable");
+                // Nothing is bound while no data was loaded (reports that skip loading).
+                if (logEntries != null)
+                {
+                    dgvResults.DataBindings.Add("DataSource", logEntries, "GetDataTable");
+                }
                 dgvResults.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(dgvResults_DataBindingComplete);
             }
             catch (Exception ex1)

@@ -208,16 +208,17 @@ namespace BelnoVel
             CLanvatiaEmployeeList employees = null;
             CLogEntryInstanceList lstLogEntries = null;
             // A department selection takes the employees and log entries of the chosen departments
-            // within the range. Otherwise the chosen employee list is used as it stands.
+            // within the range. Otherwise the chosen employee list is used as it stands. Clockings
+            // are loaded up to the end of the To day, the last day column.
             if (ucReportData.SelectDepartment && ucReportData.SelectedLanvatiaDepartmentList != null)
             {
                 employees = CLanvatiaDepartment.GetLanvatiaEmployeeList(ucReportData.SelectedLanvatiaDepartmentList, dtStart, dtEnd);
-                lstLogEntries = CLanvatiaDepartment.GetLogEntryInstanceList(ucReportData.SelectedLanvatiaDepartmentList, dtStart, dtEnd);
+                lstLogEntries = CLanvatiaDepartment.GetLogEntryInstanceList(ucReportData.SelectedLanvatiaDepartmentList, dtStart, dtEnd.Date.AddDays(1));
             }
             else
             {
                 employees = ucReportData.SelectedLanvatiaEmployeeList;
-                lstLogEntries = CLanvatiaEmployee.GetLogEntryInstanceList(ucReportData.SelectedLanvatiaEmployeeList, ucReportData.DateStart, ucReportData.DateEnd);
+                lstLogEntries = CLanvatiaEmployee.GetLogEntryInstanceList(ucReportData.SelectedLanvatiaEmployeeList, ucReportData.DateStart, dtEnd.Date.AddDays(1));
             }
 
             bwBuildReport.ReportProgress(employees.Count, "TotalEmployees");

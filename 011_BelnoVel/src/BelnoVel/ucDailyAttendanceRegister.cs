@@ -158,12 +158,13 @@ namespace BelnoVel
             cbFromMinute.DataBindings.Add(new Binding("SelectedItem", this, "StartMinute"));
         }
         /// <summary>
-        /// The printing tab's date, hour and minute always override this tab's own pickers. The
-        /// department list is only replaced when the printing tab supplies one.
+        /// The printing tab's date, hour and minute always override this tab's own pickers; the
+        /// hour and minute are those of its date. The department list is only replaced when the
+        /// printing tab supplies one.
         /// </summary>
         private void SetReportDataToPrinting() {
-            this.StartHour = printReport.StartHour;
-            this.StartMinute = printReport.StartMinute;
+            this.StartHour = printReport.DateStart.ToString("HH");
+            this.StartMinute = printReport.DateStart.ToString("mm");
             dtpStart.Value = printReport.DateStart;
             if (printReport.SelectedLanvatiaDepartmentList != null) {
                 this.LanvatiaDepartments = printReport.SelectedLanvatiaDepartmentList;

@@ -412,6 +412,7 @@ namespace BelnoVel
             rbDepartment.Checked = true;
             cbxUserId.Enabled = false;
             cbxName.Enabled = false;
+            cbxDepartment.Checked = true;
             cbxDepartment.Enabled = false;
             cbxDescription.Enabled = false;
             panDateTo.Visible = false;
@@ -1181,6 +1182,7 @@ namespace BelnoVel
             
 
             ppcPreview.Document = this.PrintDocument;
+            ppcPreview.InvalidatePreview();
             // Zoom is set after the document so the label from PrintingCompleted reads 110%.
             ppcPreview.Zoom = 1.1;
 
@@ -1447,6 +1449,7 @@ namespace BelnoVel
             // Detaching the document before the rebuild keeps pages from the previous report off
             // screen. Update repaints at once.
             ppcPreview.Document = null;
+            ppcPreview.InvalidatePreview();
             ppcPreview.Update();
             ppcPreview.StartPage = 0;
             // Shows a bare "1" until PrintingCompleted writes "1 of N".

@@ -258,8 +258,10 @@ namespace IXLEVEX.forms_reports.sharedcontrols {
                                     Dictionary<int, Dictionary<string, string>> dictUserDataKeyValues3 = null) {
             BuildDocument(sTitle, dictUserDataTables, dictUserDataKeyValues, dictUserDataKeyValues2, dictUserDataKeyValues3);
 
-            // Assigning the document makes the preview render it, which raises PrintingCompleted.
+            // Assigning the document and invalidating the preview makes it render the new
+            // document, which raises PrintingCompleted.
             ppcPreview.Document = PrintDocument; 
+            ppcPreview.InvalidatePreview();
             ppcPreview.Zoom = 1.10;
         }
 
@@ -298,6 +300,7 @@ namespace IXLEVEX.forms_reports.sharedcontrols {
             // bottom, and 0.10 inch top.
             pdMyDocument.DefaultPageSettings.Margins = new Margins(15, 15, 10, 15);
             ppcPreview.Document = pdMyDocument;
+            ppcPreview.InvalidatePreview();
             ppcPreview.Zoom = 1.10;
         }
 
@@ -307,6 +310,7 @@ namespace IXLEVEX.forms_reports.sharedcontrols {
             // again.
             pd.EndPrint += new PrintEventHandler(pd_EndPrint);
             ppcPreview.Document = pd;
+            ppcPreview.InvalidatePreview();
             lblZoom.Text = (ppcPreview.Zoom * 100) +"%";
             ppcPreview.Zoom = 1.0;
         }
