@@ -80,7 +80,7 @@ EOF
 start_sqlserver
 # Softline VIP payroll (ODBC): its company database on the same MariaDB (stubs/VIP/).
 bash "$STUBS/VIP/setup.sh"
-# SMTP (e-mail) and FTP (documents, portraits, updates) on 127.0.0.1 (stubs/Mail/, stubs/Ftp/).
+# SMTP (e-mail) and FTP (documents, portraits) on 127.0.0.1 (stubs/Mail/, stubs/Ftp/).
 bash "$STUBS/Mail/start.sh"
 bash "$STUBS/Ftp/start.sh"
 # A printer (CUPS, PDF queue) for print preview and printing (stubs/Printer/).

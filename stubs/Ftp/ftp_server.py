@@ -1,4 +1,4 @@
-"""Stand-in for the FTP server that holds employee portraits, leave documents and updates (DESIGN 5).
+"""Stand-in for the FTP server that holds employee portraits and leave documents (DESIGN 5).
 
 A local FTP server (Debian python3-pyftpdlib) on 127.0.0.1 with one user who may read and write
 under the root folder. The program's settings (Employees and Leave tabs: address, username,
