@@ -14,11 +14,7 @@ namespace IXLEVEX.Tests
         [Fact]
         public void BarGraphOfTwoRowsDrawsBarsOfDifferentHeights()
         {
-            DataTable dt = new DataTable();
-            dt.Columns.Add("Department", typeof(string));
-            dt.Columns.Add("Hours", typeof(double));
-            dt.Rows.Add("Packing", 10.0);
-            dt.Rows.Add("Dispatch", 40.0);
+            DataTable dt = TwoRows();
 
             using (Bitmap graph = CBuildGraph.BuildBarGraph("Hours", dt, "hours", 600, 400, 400, 300))
             {
@@ -28,12 +24,7 @@ namespace IXLEVEX.Tests
                 // brightest channel is 130 or less darkens to black), so each bar is measured in
                 // its own column: 18 px wide, the first 25 px inside the axis at x 80, the next
                 // 36 px on.
-                List<Color> legend = LegendColours(graph, 460);
-                Assert.Equal(2, legend.Count);
-                int packing = LongestRun(graph, legend[0], 114, 115);
-                int dispatch = LongestRun(graph, legend[1], 150, 151);
-                Assert.True(packing > 0, "no bar drawn for the first row");
-                Assert.True(dispatch > 2 * packing, "bar heights " + packing + " and " + dispatch);
+                AssertTwoBarsOfDifferentHeights(graph);
             }
         }
 
@@ -42,11 +33,7 @@ namespace IXLEVEX.Tests
         [Fact]
         public void BarChartOnAPanelDrawsBarsOfDifferentHeights()
         {
-            DataTable dt = new DataTable();
-            dt.Columns.Add("Department", typeof(string));
-            dt.Columns.Add("Hours", typeof(double));
-            dt.Rows.Add("Packing", 10.0);
-            dt.Rows.Add("Dispatch", 40.0);
+            DataTable dt = TwoRows();
 
             using (Form frm = new Form { StartPosition = FormStartPosition.Manual, Location = Point.Empty, ClientSize = new Size(600, 400) })
             using (Bitmap screen = new Bitmap(600, 400))
@@ -61,12 +48,7 @@ namespace IXLEVEX.Tests
                     g.CopyFromScreen(pnl.PointToScreen(Point.Empty), Point.Empty, screen.Size);
                 }
 
-                List<Color> legend = LegendColours(screen, 460);
-                Assert.Equal(2, legend.Count);
-                int packing = LongestRun(screen, legend[0], 114, 115);
-                int dispatch = LongestRun(screen, legend[1], 150, 151);
-                Assert.True(packing > 0, "no bar drawn for the first row");
-                Assert.True(dispatch > 2 * packing, "bar heights " + packing + " and " + dispatch);
+                AssertTwoBarsOfDifferentHeights(screen);
             }
         }
 
@@ -89,6 +71,26 @@ namespace IXLEVEX.Tests
                 Assert.Equal(Color.Red.ToArgb(), resized.GetPixel(20, 25).ToArgb());
                 Assert.Equal(Color.Blue.ToArgb(), resized.GetPixel(80, 25).ToArgb());
             }
+        }
+
+        private static DataTable TwoRows()
+        {
+            DataTable dt = new DataTable();
+            dt.Columns.Add("Department", typeof(string));
+            dt.Columns.Add("Hours", typeof(double));
+            dt.Rows.Add("Packing", 10.0);
+            dt.Rows.Add("Dispatch", 40.0);
+            return dt;
+        }
+
+        private static void AssertTwoBarsOfDifferentHeights(Bitmap bmp)
+        {
+            List<Color> legend = LegendColours(bmp, 460);
+            Assert.Equal(2, legend.Count);
+            int packing = LongestRun(bmp, legend[0], 114, 115);
+            int dispatch = LongestRun(bmp, legend[1], 150, 151);
+            Assert.True(packing > 0, "no bar drawn for the first row");
+            Assert.True(dispatch > 2 * packing, "bar heights " + packing + " and " + dispatch);
         }
 
         private static List<Color> LegendColours(Bitmap bmp, int fromX)

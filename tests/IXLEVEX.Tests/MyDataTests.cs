@@ -138,24 +138,14 @@ namespace IXLEVEX.Tests
         [Fact]
         public void TheEmployeeScreenListsTheDepartmentsEmployeesAndSavesACustomField()
         {
-            CLanvatiaDepartment objDepartment = NewDepartment("Dispatch");
             CLanvatiaEmployee objEmployee = new CLanvatiaEmployee { Firstname = "Thandi", Lastname = "Mokoena", FirstnameAndSurname = "Thandi Mokoena", ClockSystemCode = "77" };
             objEmployee.Save();
-            new CLanvatiaDepartmentLanvatiaEmployee { LanvatiaDepartmentID = objDepartment.LanvatiaDepartmentID, LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID, Date_From = new DateTime(2024, 1, 1) }.Save();
             CLanvatiaCustomField objField = new CLanvatiaCustomField { Name = "Shoe size", IsFixed = false };
             objField.Save();
 
             using (Form frmHost = new Form())
             {
-                ucEmployeeManagement ucEmployees = new ucEmployeeManagement();
-                frmHost.Controls.Add(ucEmployees);
-                Field<RadioButton>(ucEmployees, "rbAllEmployees").Checked = true;
-                Call(ucEmployees, "ucEmployeeManagement_Load");
-                ListView lvEmployees = Field<ListView>(ucEmployees, "lvEmployees");
-                IntPtr hList = lvEmployees.Handle;
-                ListViewItem objItem = lvEmployees.Items.Cast<ListViewItem>().Single(x => (x.Tag as CLanvatiaEmployee).LanvatiaEmployeeID == objEmployee.LanvatiaEmployeeID);
-                objItem.Selected = true;
-                Call(ucEmployees, "lstvEmployee_SelectedIndexChanged");
+                ucEmployeeManagement ucEmployees = OpenEmployee(frmHost, objEmployee);
 
                 TextBox txtValue = Field<TableLayoutPanel>(ucEmployees, "tlpCustomDetails").Controls.OfType<TextBox>()
                     .Single(x => (x.Tag as CLanvatiaCustomField).LanvatiaCustomFieldID == objField.LanvatiaCustomFieldID);
