@@ -168,7 +168,7 @@ namespace TelraNia
                 // Reloads so that synced entries, which the query now excludes, drop out of the
                 // grid.
                 this.BuildDataTable();
-                this.busy.Dispose();
+                this.busy.Close();
                 this.busy = null;
             }
             else
