@@ -16,6 +16,10 @@ namespace IXLEVEX.Tests
     {
         public AutoUpdateTests(TestDatabase database)
         {
+            CLanvatiaUser objUser = new CLanvatiaUser();
+            objUser.Username = "update" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            objUser.Save();
+            g_Login.Login(new CLanvatiaUser(objUser.LanvatiaUserID));
         }
 
         public void Dispose()
@@ -28,10 +32,6 @@ namespace IXLEVEX.Tests
         [Fact]
         public void VersionChecksStopAtTheLicenceRefusal()
         {
-            CLanvatiaUser objUser = new CLanvatiaUser();
-            objUser.Username = "update" + Guid.NewGuid().ToString("N").Substring(0, 6);
-            objUser.Save();
-            g_Login.Login(new CLanvatiaUser(objUser.LanvatiaUserID));
             CAutomaticUpdate objUpdate = new CAutomaticUpdate("1.0.0.0", new ToolStripStatusLabel(), new ToolStripProgressBar(), new ToolStripStatusLabel());
 
             List<string> lstMessages = new List<string>();
@@ -63,10 +63,6 @@ namespace IXLEVEX.Tests
         [Fact]
         public void UpdateFromAFolderCopiesTheZipIntoANewSaveToFolder()
         {
-            CLanvatiaUser objUser = new CLanvatiaUser();
-            objUser.Username = "update" + Guid.NewGuid().ToString("N").Substring(0, 6);
-            objUser.Save();
-            g_Login.Login(new CLanvatiaUser(objUser.LanvatiaUserID));
             string sDir = Path.Combine(Path.GetTempPath(), "ixlevex-update-" + Guid.NewGuid().ToString("N"));
             try
             {
