@@ -78,6 +78,8 @@ namespace Pelravel
 		private System.Random rnd = new System.Random();
 		private Graphics memDC;
 		private Graphics clientDC;
+		private IntPtr m_hMemDc;
+		private IntPtr m_hBmp;
 
 
 		public CBarChart(Point pt, int width, int height, DataTable dt)
@@ -101,7 +103,9 @@ namespace Pelravel
 			IntPtr memory = CreateCompatibleDC(hdc);
 			// The memory DC draws into the GDI bitmap from GetHbitmap, a separate copy, not into
 			// memBmp itself, so memBmp's pixels never change.
-			SelectObject(memory, memBmp.GetHbitmap()); 
+			m_hMemDc = memory;
+			m_hBmp = memBmp.GetHbitmap();
+			SelectObject(memory, m_hBmp);
 			memDC = Graphics.FromHdc(memory);
 			// The screen DC is released here; drawGraph gets it again each time it copies the
 			// buffer across.
@@ -134,7 +138,9 @@ namespace Pelravel
 			
 			IntPtr hdc = clientDC.GetHdc();
 			IntPtr memory = CreateCompatibleDC(hdc);
-			SelectObject(memory, memBmp.GetHbitmap()); 
+			m_hMemDc = memory;
+			m_hBmp = memBmp.GetHbitmap();
+			SelectObject(memory, m_hBmp);
 			memDC = Graphics.FromHdc(memory);
 			clientDC.ReleaseHdc(hdc);
             
@@ -164,7 +170,9 @@ namespace Pelravel
 			IntPtr hdc = clientDC.GetHdc();
 
 			IntPtr memory = CreateCompatibleDC(hdc);
-			SelectObject(memory, memBmp.GetHbitmap()); 
+			m_hMemDc = memory;
+			m_hBmp = memBmp.GetHbitmap();
+			SelectObject(memory, m_hBmp);
 			memDC = Graphics.FromHdc(memory);
 			clientDC.ReleaseHdc(hdc);
             
@@ -175,7 +183,12 @@ namespace Pelravel
 			createBars();
 		}
 		
-
+		// The memory DC and the GDI copy of the back buffer live as long as the chart.
+		~CBarChart()
+		{
+			DeleteDC(m_hMemDc);
+			DeleteObject(m_hBmp);
+		}
 
 
 		//check if one of our bars is selected
@@ -257,7 +270,7 @@ namespace Pelravel
 			myBars = new CBar[values.Length];
 			// Value units per pixel of plot height. With a maximum of 200 over 400 px, multi is
 			// 0.5 and a value of 50 gives a 100 px bar. If every value is 0 or less, multi is 0
-			// and the division below gives no usable height.
+			// and every bar gets zero height.
 			float multi = (float)(MaxArrayValue(values)) / (m_OutlineEndY - m_OutlineStartY);
 			// The first bar starts 25 px inside the left axis.
 			int Xpos = 25 + m_OutlineStartX;
@@ -266,7 +279,7 @@ namespace Pelravel
 			for (int i = 0; i < values.Length; i++) //create some bars
 			{
 				//calculate height
-				int height = (int)(Math.Round(Convert.ToInt32(values[i]) / multi));
+				int height = multi > 0 ? (int)(Math.Round(Convert.ToInt32(values[i]) / multi)) : 0;
 				int width = (int)(Math.Round(barWidth));
 
 				// Each channel is kept between 50 and 200 before darkening, so no bar is near pure
