@@ -71,6 +71,8 @@ namespace Pelravel
 		// used for double buffering
 		Graphics memDC;
 		Graphics clientDC;
+		IntPtr m_hMemDc;
+		IntPtr m_hBmp;
 
 		public CExtendedBarChart(Point pt,int width,int height,DataTable dt,Panel pnl)
 		{
@@ -92,7 +94,9 @@ namespace Pelravel
 			IntPtr cDC = CreateCompatibleDC(pDC);
 			// Selecting the bitmap into the compatible DC is what makes drawing through memDC land
 			// in the bitmap, not on screen.
-			SelectObject(cDC, image.GetHbitmap());
+			m_hMemDc = cDC;
+			m_hBmp = image.GetHbitmap();
+			SelectObject(cDC, m_hBmp);
 			memDC = Graphics.FromHdc(cDC);
 			clientDC.ReleaseHdc(pDC);
 			//dec for bars and gaps
@@ -120,7 +124,9 @@ namespace Pelravel
 			clientDC = frm.CreateGraphics();
 			IntPtr pDC = clientDC.GetHdc();
 			IntPtr cDC = CreateCompatibleDC(pDC);
-			SelectObject(cDC, image.GetHbitmap());
+			m_hMemDc = cDC;
+			m_hBmp = image.GetHbitmap();
+			SelectObject(cDC, m_hBmp);
 			memDC = Graphics.FromHdc(cDC);
 			clientDC.ReleaseHdc(pDC);
 			//dec for bars and gaps
@@ -132,6 +138,12 @@ namespace Pelravel
 			//create bars
 			createbars();
 
+		}
+		// The memory DC and the GDI copy of the back buffer live as long as the chart.
+		~CExtendedBarChart()
+		{
+			DeleteDC(m_hMemDc);
+			DeleteObject(m_hBmp);
 		}
 
 		
@@ -191,6 +203,10 @@ namespace Pelravel
 			// Scale is value units per pixel of plot height. For example, a max of 500 over 250
 			// pixels gives 2, so a value of 120 becomes a 60 pixel bar.
 			float scale = (float)MaxArrayValue(values)/(m_OutlineEndY-m_OutlineStartY);
+			if (scale == 0)
+			{
+				scale = 1;
+			}
 			// The first bar starts 25 pixels right of the vertical axis.
 			int x = 25 + m_OutlineStartX;
 			int y = 0;
