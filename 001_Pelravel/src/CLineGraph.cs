@@ -81,8 +81,8 @@ namespace Pelravel
             ysection = Math.Round((double)((m_pt.Y - m_endy) / XLabels));
 
             // Sorting runs before colours are assigned, so m_colours[i] matches the sorted
-            // m_data[i]. m_headings is not reordered with it, so legend labels follow the order
-            // the tables were added.
+            // m_data[i]. m_headings is reordered with it, so legend labels stay with their
+            // tables.
             sortarray();//sort the array of data tables by the sum of their values in descending order
 
             // Format the graph...
@@ -121,6 +121,7 @@ namespace Pelravel
             /* this adds the first value at x=0 
              to make the line start from the y-axis and 
              not from the beginning of the graph*/
+            if (values[0].Length == 0) return;
             Point[] pt = new Point[values[0].Length + 1];
             // The extra leading point sits at the axis origin, so the curve always starts from
             // (m_pt.X, m_endy) whatever the first value is.
@@ -131,7 +132,7 @@ namespace Pelravel
                 // A value is mapped as value/devider*section pixels from the origin. With max x
                 // 120, 12 labels and a 33 px section, x = 60 gives 70 + 60/10*33 = 268.
                 pt[i + 1] = new Point((int)Math.Round(m_pt.X + values[0][i]/xdevider*xsection),
-                    (int)Math.Round((m_endy - values[1][i]/ydevider*Math.Abs(ysection))));
+                    (int)Math.Round((m_endy - (ydevider == 0 ? 0 : values[1][i]/ydevider)*Math.Abs(ysection))));
             }
 
             if (!isDot)
@@ -285,10 +286,9 @@ namespace Pelravel
                 }
                 else
                 {
-                    // The integer division runs first: with 30 dates and 12 labels, dates.Length /
-                    // XLabels is 2, so labels step by 2 rows, and the later rows never get a
-                    // label.
-                    y2 = Math.Round((double)(dates.Length / XLabels) * (XLabels - (k+1)));
+                    // Each tick shows the date of the row plotted at its position, so labels
+                    // step by j / XLabels rows.
+                    y2 = Math.Round(j / XLabels * (XLabels - k));
                     gr.DrawString(dates[(int)y2], m_ftT, new SolidBrush(Color.Black), new Point(i - 6, m_endy + 8), format);
                 }
                 
@@ -328,6 +328,9 @@ namespace Pelravel
             m_data[i] = m_data[i + 1];
             m_data[i + 1] = temp;
 
+            string tempHeading = m_headings[i];
+            m_headings[i] = m_headings[i + 1];
+            m_headings[i + 1] = tempHeading;
         }
         private double getDTSum(DataTable dt)
         {
@@ -345,9 +348,8 @@ namespace Pelravel
         }
         private void getValues(DataTable dt)
         {
-            // An empty table leaves values and dates as they were, so the previous table's data is
-            // drawn again.
-            if (dt.Rows.Count == 0) return;
+            // An empty table leaves values empty, so nothing is drawn for it.
+            if (dt.Rows.Count == 0) { values[0] = new double[0]; values[1] = new double[0]; return; }
             // Only the first row's x value is checked. When it is a DateTime, x becomes the row
             // index and the date text is kept for labels.
             if (dt.Rows[0].ItemArray[0] is DateTime)
@@ -398,10 +400,9 @@ namespace Pelravel
             for (int i = 0; i < values[1].Length; i++)
                 if (values[1][i] > biggest)
                     biggest = values[1][i];
-            // Starting from 0 means all-negative data gives 0 as the maximum. Rounding can also
-            // give 0 for small values, and the division by it in Draw then yields an infinite or
-            // NaN scale.
-            return Math.Round(biggest);
+            // Starting from 0 means all-negative data gives 0 as the maximum; drawLine then
+            // places every point on the axis.
+            return biggest;
         }
         private double maxXValue()
         {
@@ -421,7 +422,7 @@ namespace Pelravel
                 // This loads each table into the shared values arrays in turn, so afterwards they
                 // hold the last table, not the one at the returned index.
                 getValues(m_data[i]);
-                // Ties keep the earlier index. If every maximum rounds to 0 or less, index 0 is
+                // Ties keep the earlier index. If every maximum is 0 or less, index 0 is
                 // returned.
                 if (tmax < maxYValue())
                 {
