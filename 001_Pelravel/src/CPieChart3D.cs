@@ -11,7 +11,7 @@ namespace Pelravel
     /// Builds one slice per table row and draws the chart first into an off-screen 1000x1000
     /// bitmap, then copies it to the target surface with BitBlt.
     /// </summary>
-    public class CPieChart3D
+    public class CPieChart3D : IDisposable
     {
         #region gdi functions
 
@@ -74,6 +74,9 @@ namespace Pelravel
         private Graphics memDC;
         private Graphics clientDC;
 
+        private IntPtr m_hMemDc = IntPtr.Zero;
+        private IntPtr m_hBmp = IntPtr.Zero;
+
         #endregion
 
         private CBlur myblur = new CBlur();
@@ -115,7 +118,9 @@ namespace Pelravel
             
             // GetHbitmap produces a separate GDI copy of bmp, so drawing on memDC goes to that
             // copy and never reaches bmp.
-            SelectObject(MemDc, bmp.GetHbitmap());
+            m_hMemDc = MemDc;
+            m_hBmp = bmp.GetHbitmap();
+            SelectObject(MemDc, m_hBmp);
 
             memDC = Graphics.FromHdc(MemDc);
 
@@ -137,7 +142,9 @@ namespace Pelravel
             
             IntPtr MemDc = CreateCompatibleDC(hdc);
             
-            SelectObject(MemDc, bmp.GetHbitmap());
+            m_hMemDc = MemDc;
+            m_hBmp = bmp.GetHbitmap();
+            SelectObject(MemDc, m_hBmp);
 
             memDC = Graphics.FromHdc(MemDc);
 
@@ -159,7 +166,9 @@ namespace Pelravel
 
             IntPtr MemDc = CreateCompatibleDC(hdc);
 
-            SelectObject(MemDc, bmp.GetHbitmap());
+            m_hMemDc = MemDc;
+            m_hBmp = bmp.GetHbitmap();
+            SelectObject(MemDc, m_hBmp);
 
             memDC = Graphics.FromHdc(MemDc);
 
@@ -478,14 +487,13 @@ namespace Pelravel
             
             for (int i = 0; i < values.Length; i++)
             {
-                // If the values sum to zero the divider is 0 and the division gives NaN or
-                // Infinity.
-                slicesize = (int)Math.Round(values[i] / devider);
+                // If the values sum to zero or less, every slice gets size 0.
+                slicesize = devider > 0 ? (int)Math.Round(values[i] / devider) : 0;
                 //color generation
                 clr = Color.FromArgb(rnd.Next(0, 225), rnd.Next(0, 225), rnd.Next(0, 225));
 
                 myslices[i] = new CPieSlice3D(descr[i].ToString(), m_pt, (int)m_width, (int)m_height, lastslice, slicesize, clr, m_linewidth, m_offset);
-                lastslice += (int)Math.Round(values[i] / devider);
+                lastslice += slicesize;
             }
         }
 
@@ -623,6 +631,36 @@ namespace Pelravel
             }
             catch { }
             return rtn;
+        }
+
+        public void Dispose()
+        {
+            if (memDC != null)
+            {
+                memDC.Dispose();
+                memDC = null;
+            }
+            releasegdi();
+            GC.SuppressFinalize(this);
+        }
+
+        ~CPieChart3D()
+        {
+            releasegdi();
+        }
+
+        private void releasegdi()
+        {
+            if (m_hMemDc != IntPtr.Zero)
+            {
+                DeleteDC(m_hMemDc);
+                m_hMemDc = IntPtr.Zero;
+            }
+            if (m_hBmp != IntPtr.Zero)
+            {
+                DeleteObject(m_hBmp);
+                m_hBmp = IntPtr.Zero;
+            }
         }
 
         #region properties
