@@ -189,6 +189,13 @@ namespace IXLEVEX.Stats
             // When no graph type is checked, as on the first build, nothing is downloaded.
             if (rbDepartmentVsDepartment.Checked)
             {
+                if (Data.GraphList.Count == 0)
+                {
+                    pbGraph.BackgroundImage = NAKOzLibrary.Properties.Resources.nographimage;
+                    btnNext.Enabled = false;
+                    btnPrevious.Enabled = false;
+                    return;
+                }
                 webClient.DownloadDataAsync(new Uri(Data.GraphList[iIndex]));
             }
             else if (rbDepartmentSummaries.Checked)
@@ -211,6 +218,7 @@ namespace IXLEVEX.Stats
                     bytes = ee.Result;
                     MemoryStream ms=new MemoryStream();
                     ms.Write(bytes,0,bytes.Length);
+                    ms.Position = 0;
                     Image i = Image.FromStream(ms);
                     pbGraph.BackgroundImage = i;
                 }
