@@ -244,6 +244,15 @@ namespace BelnoVel
         /// </summary>
         private void bgwMain_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show("Error 0101.0: " + e.Error.Message);
+                btnBuildReport.Enabled = false;
+                lblBusy.Visible = false;
+                pbMain.Visible = false;
+                btnCancel.Visible = false;
+                return;
+            }
             try
             {
                 dgvResults.DataBindings.Clear();
