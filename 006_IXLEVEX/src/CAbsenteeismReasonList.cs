@@ -138,7 +138,7 @@ namespace IXLEVEX
 			{
 				m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
 			}
-            if (m_blnOrderDesc)
+            if (m_blnOrderDesc && m_eOrderBy != 0)
             {
                 m_objAccess.SelectSQL += " DESC";
             }
@@ -307,6 +307,14 @@ namespace IXLEVEX
 		{
 			if (base.Remove(objAbsenteeismReason))
 			{
+				m_dicIndex.Clear();
+				for (int i = 0; i < Count; i++)
+				{
+					if (!m_dicIndex.ContainsKey(this[i].AbsenteeismReasonid))
+					{
+						m_dicIndex.Add(this[i].AbsenteeismReasonid, i);
+					}
+				}
 				objAbsenteeismReason.Delete();
 			}
 		}
