@@ -187,7 +187,7 @@ public class CAccess
     //Insert
     public void ExecuteInsert()
     {
-        this.ExecuteSelect(this.InsertSQL);
+        this.ExecuteInsert(this.InsertSQL);
     }
     public void ExecuteInsert(string sSQL)
     {
@@ -221,7 +221,7 @@ public class CAccess
     //Update
     public void ExecuteUpdate()
     {
-        ExecuteSelect(UpdateSQL);
+        ExecuteUpdate(UpdateSQL);
     }
     public void ExecuteUpdate(string sSQL)
     {
@@ -254,7 +254,7 @@ public class CAccess
     //Delete
     public void ExecuteDelete()
     {
-        ExecuteSelect(DeleteSQL);
+        ExecuteDelete(DeleteSQL);
     }
     public void ExecuteDelete(string sSQL)
     {
@@ -313,6 +313,10 @@ public class CAccess
         }
         catch (Exception)
         {
+        }
+        finally
+        {
+            m_Connection.Close();
         }
     
     }
@@ -421,7 +425,7 @@ public class CAccess
 
 
         string header = this.GetTableColumnHeadings();
-        if (!header.Contains(sCol))
+        if (!header.Contains(sCol) || m_DataTable.Columns[this.GetColumnID(sCol)].ColumnName != sCol)
         {
             Exception exc = new Exception("The Select did not return this column or it may not exists in the table: " + sCol);
             throw exc;
@@ -638,7 +642,7 @@ public class CAccess
     //Gets a string in the format MM/dd/yyyy HH:mm:ss:fff
     public string GetValidDateTimeString(DateTime dtValue)
     {
-        return GetValidDateTime(dtValue).ToString("MM/dd/yyyy HH:mm:ss:fff");
+        return GetValidDateTime(dtValue).ToString("MM/dd/yyyy HH:mm:ss:fff", System.Globalization.CultureInfo.InvariantCulture);
     }
 
     //Gets a string representation of the boolean
