@@ -152,7 +152,7 @@ namespace IXLEVEX
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
             }
 
-            if (m_blnOrderDesc)
+            if (m_blnOrderDesc && m_eOrderBy != CBatchRunStatus.Fields.None)
             {
                 m_objAccess.SelectSQL += " DESC";
             }
@@ -349,6 +349,14 @@ namespace IXLEVEX
         {
             if (base.Remove(objBatchRunStatus))
             {
+                m_dicIndex.Clear();
+                for (int intIndex = 0; intIndex < this.Count; intIndex++)
+                {
+                    if (!m_dicIndex.ContainsKey(this[intIndex].BatchRunStatusID))
+                    {
+                        m_dicIndex.Add(this[intIndex].BatchRunStatusID, intIndex);
+                    }
+                }
                 objBatchRunStatus.Delete();
             }
         }
