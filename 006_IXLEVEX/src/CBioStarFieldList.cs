@@ -151,7 +151,7 @@ namespace IXLEVEX
             {
                 m_objAccess.SelectSQL += string.Concat(" ORDER BY [", m_eOrderBy, "]");
             }
-            if (m_blnOrderDesc)
+            if (m_blnOrderDesc && m_eOrderBy != CBioStarField.Fields.None)
             {
                 m_objAccess.SelectSQL += " DESC";
             }
@@ -358,6 +358,14 @@ namespace IXLEVEX
         {
             if (base.Remove(objBioStarField))
             {
+                m_dicIndex.Clear();
+                for (int i = 0; i < this.Count; ++i)
+                {
+                    if (!m_dicIndex.ContainsKey(this[i].BioStarFieldID))
+                    {
+                        m_dicIndex.Add(this[i].BioStarFieldID, i);
+                    }
+                }
                 objBioStarField.Delete();
             }
         }
