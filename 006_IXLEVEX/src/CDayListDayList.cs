@@ -182,7 +182,7 @@ namespace IXLEVEX
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy.ToString() + "]";
 			}
 			
-			if (m_blnOrderDesc)
+			if (m_blnOrderDesc && m_eOrderBy != CDayListDay.Fields.None)
 			{
 			    m_objAccess.SelectSQL += " DESC";
 			}
@@ -369,7 +369,15 @@ namespace IXLEVEX
 		{			
 			// The database delete runs only when the item was found in this list.
 			if(base.Remove(objDayListDay))
+			{
+			    m_dicIndex.Clear();
+			    for (int intIndex = 0; intIndex < this.Count; intIndex++)
+			    {
+			        if (!m_dicIndex.ContainsKey(this[intIndex].DayListDayID))
+			            m_dicIndex.Add(this[intIndex].DayListDayID, intIndex);
+			    }
 			    objDayListDay.Delete();
+			}
 		}
 		#endregion
 	}
