@@ -224,9 +224,9 @@ namespace IXLEVEX
 				m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
 			}
 
-			// DESC is appended only after an ORDER BY when OrderBy is not None; otherwise the SQL
-			// ends in a bare DESC.
-			if (m_blnOrderDesc)
+			// DESC is appended only after an ORDER BY when OrderBy is not None; otherwise no DESC
+			// is added.
+			if (m_blnOrderDesc && m_eOrderBy != CDayList.Fields.None)
 			{
 				m_objAccess.SelectSQL += " DESC";
 			}
@@ -403,8 +403,8 @@ namespace IXLEVEX
 		}
 
 		/// <summary>
-		/// Iterating a copy lets items be removed while looping; the positions in the index are not
-		/// updated afterwards.
+		/// Iterating a copy lets items be removed while looping; the index is rebuilt after each
+		/// removal.
 		/// </summary>
 		public void Remove( int intDayListID )
 		{
@@ -425,6 +425,14 @@ namespace IXLEVEX
 		{
 			if ( base.Remove( objDayList ) )
 			{
+				m_dicIndex.Clear();
+				for (int index = 0; index < this.Count; index++)
+				{
+					if (!m_dicIndex.ContainsKey(this[index].DayListID))
+					{
+						m_dicIndex.Add(this[index].DayListID, index);
+					}
+				}
 				objDayList.Delete();
 			}
 		}
