@@ -152,7 +152,7 @@ namespace IXLEVEX
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy.ToString() + "]";
 			}
 			
-			if (m_blnOrderDesc)
+			if (m_blnOrderDesc && m_eOrderBy != CErrorType.Fields.None)
 			{
 			    m_objAccess.SelectSQL += " DESC";
 			}
@@ -339,7 +339,15 @@ namespace IXLEVEX
 		{			
 			// The record is deleted from the database only when it was in this list.
 			if (base.Remove(objErrorType))
+			{
+				m_dicIndex.Clear();
+				for (int intIndex = 0; intIndex < this.Count; intIndex++)
+				{
+					if (!m_dicIndex.ContainsKey(this[intIndex].ErrorTypeID))
+						m_dicIndex.Add(this[intIndex].ErrorTypeID, intIndex);
+				}
 				objErrorType.Delete();
+			}
 		}
 		#endregion
 	}
