@@ -304,7 +304,7 @@ namespace IXLEVEX
             if (m_eOrderBy != CExportBatchColumn.Fields.None)
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
             
-            if (m_blnOrderDesc)
+            if (m_blnOrderDesc && m_eOrderBy != CExportBatchColumn.Fields.None)
                 m_objAccess.SelectSQL += " DESC";
         }
         
@@ -556,7 +556,13 @@ namespace IXLEVEX
         {
             // Delete runs only when the item was found and removed from this list.
             if (base.Remove(objExportBatchColumn))
+            {
+                m_dicIndex.Clear();
+                for (int intIndex = 0; intIndex < this.Count; intIndex++)
+                    if (m_dicIndex.ContainsKey(this[intIndex].ExportBatchColumnID) == false)
+                        m_dicIndex.Add(this[intIndex].ExportBatchColumnID, intIndex);
                 objExportBatchColumn.Delete();
+            }
         }
         #endregion
     }
