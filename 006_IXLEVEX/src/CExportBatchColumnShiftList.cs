@@ -149,9 +149,9 @@ namespace IXLEVEX
             else m_objAccess.SelectSQL = "SELECT * FROM [tblExportBatchColumnShift]";
 
             // Zero is the first Fields member, which leaves the rows in the order the database
-            // returns them.
+            // returns them; DESC is then left out too.
             if (m_eOrderBy != 0) m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
-            if (m_blnOrderDesc) m_objAccess.SelectSQL += " DESC";
+            if (m_blnOrderDesc && m_eOrderBy != 0) m_objAccess.SelectSQL += " DESC";
         }
 
         /// <summary>
@@ -253,8 +253,7 @@ namespace IXLEVEX
         public void Add(CExportBatchColumnShift objExportBatchColumnShift)
         {
             base.Add(objExportBatchColumnShift);
-            // The index only works while nothing is removed. Removing an item shifts later
-            // positions, and the stored numbers are not adjusted.
+            // Removing an item shifts later positions, so Remove rebuilds the stored numbers.
             if (!m_dicIndex.ContainsKey(objExportBatchColumnShift.ExportBatchColumnShiftID))
             {
                 m_dicIndex.Add(objExportBatchColumnShift.ExportBatchColumnShiftID, Count - 1);
@@ -294,6 +293,11 @@ namespace IXLEVEX
             // The database row is deleted only if the item was actually in this list.
             if (base.Remove(objExportBatchColumnShift))
             {
+                m_dicIndex.Clear();
+                for (int intLoop = 0; intLoop < Count; intLoop++)
+                {
+                    if (!m_dicIndex.ContainsKey(this[intLoop].ExportBatchColumnShiftID)) m_dicIndex.Add(this[intLoop].ExportBatchColumnShiftID, intLoop);
+                }
                 objExportBatchColumnShift.Delete();
             }
         }
