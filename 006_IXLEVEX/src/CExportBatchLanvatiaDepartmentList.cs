@@ -22,8 +22,8 @@ namespace IXLEVEX
         private CExportBatchLanvatiaDepartment.Fields m_eOrderBy;
         private bool m_blnOrderDesc;
         /// <summary>
-        /// Maps ExportBatchLanvatiaDepartmentID to its position in this list. Only Add and the
-        /// Reload methods write to it.
+        /// Maps ExportBatchLanvatiaDepartmentID to its position in this list. Only Add, Remove and
+        /// the Reload methods write to it.
         /// </summary>
         private Dictionary<int, int> m_dicIndex;
 
@@ -227,7 +227,7 @@ namespace IXLEVEX
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
             }
 
-            if (m_blnOrderDesc)
+            if (m_blnOrderDesc && m_eOrderBy != CExportBatchLanvatiaDepartment.Fields.None)
             {
                 m_objAccess.SelectSQL += " DESC";
             }
@@ -445,6 +445,14 @@ namespace IXLEVEX
         {
             if (base.Remove(objExportBatchLanvatiaDepartment))
             {
+                m_dicIndex.Clear();
+                for (int intIndex = 0; intIndex < this.Count; intIndex++)
+                {
+                    if (!m_dicIndex.ContainsKey(this[intIndex].ExportBatchLanvatiaDepartmentID))
+                    {
+                        m_dicIndex.Add(this[intIndex].ExportBatchLanvatiaDepartmentID, intIndex);
+                    }
+                }
                 objExportBatchLanvatiaDepartment.Delete();
             }
         }
