@@ -15,8 +15,8 @@ namespace IXLEVEX
     private CExportBatchLastShift.Fields m_eOrderBy;
     private bool m_blnOrderDesc;
     /// <summary>
-    /// Maps ExportBatchLastShiftID to its position in the list; it is filled only through Add and
-    /// cleared on every reload.
+    /// Maps ExportBatchLastShiftID to its position in the list; it is filled through Add, rebuilt
+    /// after a removal and cleared on every reload.
     /// </summary>
     private Dictionary<int, int> m_dicIndex;
     private int m_intID;
@@ -171,7 +171,7 @@ namespace IXLEVEX
         m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy.ToString() + "]";
       }
       // DESC is appended only after an ORDER BY field other than None has been chosen.
-      if (m_blnOrderDesc)
+      if (m_blnOrderDesc && m_eOrderBy != CExportBatchLastShift.Fields.None)
       {
         m_objAccess.SelectSQL += " DESC";
       }
@@ -356,12 +356,20 @@ namespace IXLEVEX
 
     /// <summary>
     /// The record is deleted in the database only if it was in this list. Positions held in the
-    /// index are not adjusted after a removal.
+    /// index are rebuilt after a removal.
     /// </summary>
     public new void Remove(CExportBatchLastShift objExportBatchLastShift)
     {
       if (base.Remove(objExportBatchLastShift))
       {
+        m_dicIndex.Clear();
+        for (int i = 0; i < base.Count; i++)
+        {
+          if (!m_dicIndex.ContainsKey(this[i].ExportBatchLastShiftID))
+          {
+            m_dicIndex.Add(this[i].ExportBatchLastShiftID, i);
+          }
+        }
         objExportBatchLastShift.Delete();
       }
     }
