@@ -188,7 +188,7 @@ namespace IXLEVEX
 			{
 				m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
 			}
-            if (m_blnOrderDesc)
+            if (m_blnOrderDesc && m_eOrderBy != 0)
             {
                 m_objAccess.SelectSQL += " DESC";
             }
@@ -360,6 +360,14 @@ namespace IXLEVEX
 		{
 			if (base.Remove(objExportBatchRunExportBatchColumn))
 			{
+				m_dicIndex.Clear();
+				for (int i = 0; i < Count; i++)
+				{
+					if (!m_dicIndex.ContainsKey(this[i].ExportBatchRunExportBatchColumnID))
+					{
+						m_dicIndex.Add(this[i].ExportBatchRunExportBatchColumnID, i);
+					}
+				}
 				objExportBatchRunExportBatchColumn.Delete();
 			}
 		}
