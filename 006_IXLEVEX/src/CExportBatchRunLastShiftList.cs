@@ -31,8 +31,8 @@ namespace IXLEVEX
         private int m_intID;
         private CExportBatchRunLastShiftList.FilterBy m_eFilterBy;
         /// <summary>
-        /// Maps ExportBatchRunLastShiftID to position in the list; only Add fills it, so removing
-        /// items leaves positions stale until the next Reload.
+        /// Maps ExportBatchRunLastShiftID to position in the list; Add fills it and removing
+        /// an item rebuilds it.
         /// </summary>
         private Dictionary<int, int> m_dicIndex;
         
@@ -217,6 +217,10 @@ namespace IXLEVEX
                 m_strFilters.CopyTo(strFilterArray);
                 m_objAccess.SelectSQL = "SELECT * FROM [tblExportBatchRunLastShift] WHERE " +
                                         string.Join(" AND ", strFilterArray);
+                if (m_intID > -1)
+                {
+                    m_objAccess.SelectSQL = m_objAccess.SelectSQL + " AND " + m_eFilterBy + "ID = " + m_intID;
+                }
             }
             else if (m_intID > -1) //if there was an ID: return based on the field
             {
@@ -235,7 +239,7 @@ namespace IXLEVEX
             }
 
             //'if the we want to order the recordset in a descending way, set the 'descending' statement.
-            if (m_blnOrderDesc)
+            if (m_blnOrderDesc && m_eOrderBy != 0)
             {
                 m_objAccess.SelectSQL = m_objAccess.SelectSQL + " DESC";
             }
@@ -457,6 +461,15 @@ namespace IXLEVEX
             if (!base.Remove(objExportBatchRunLastShift))
             {
                 return;
+            }
+
+            m_dicIndex.Clear();
+            for (int intCount = 0; intCount < Count; intCount++)
+            {
+                if (!m_dicIndex.ContainsKey(this[intCount].ExportBatchRunLastShiftID))
+                {
+                    m_dicIndex.Add(this[intCount].ExportBatchRunLastShiftID, intCount);
+                }
             }
 
             objExportBatchRunLastShift.Delete();
