@@ -174,7 +174,7 @@ namespace IXLEVEX
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy.ToString() + "]";
 
             // Order By descending
-            if (m_blnOrderDesc) m_objAccess.SelectSQL += " DESC";
+            if (m_blnOrderDesc && m_eOrderBy != CExportBatchRun.Fields.None) m_objAccess.SelectSQL += " DESC";
         }
 
         /// <summary>
@@ -381,7 +381,13 @@ namespace IXLEVEX
             // Removing an item also deletes its record from the database, but only when the item
             // was actually in the list.
             if (base.Remove(objExportBatchRun))
+            {
+                m_dicIndex.Clear();
+                for (int i = 0; i < this.Count; i++)
+                    if (!m_dicIndex.ContainsKey(this[i].ExportBatchRunID))
+                        m_dicIndex.Add(this[i].ExportBatchRunID, i);
                 objExportBatchRun.Delete();
+            }
         }
     }
 }
