@@ -147,7 +147,7 @@ namespace IXLEVEX
 			{
 				m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
 			}
-            if (m_blnOrderDesc)
+            if (m_blnOrderDesc && m_eOrderBy != 0)
             {
                 m_objAccess.SelectSQL += " DESC";
             }
@@ -319,6 +319,14 @@ namespace IXLEVEX
 		{
 			if (base.Remove(objExportBatchType))
 			{
+				m_dicIndex.Clear();
+				for (int i = 0; i < Count; i++)
+				{
+					if (!m_dicIndex.ContainsKey(this[i].ExportBatchTypeID))
+					{
+						m_dicIndex.Add(this[i].ExportBatchTypeID, i);
+					}
+				}
 				objExportBatchType.Delete();
 			}
 		}
