@@ -3,6 +3,7 @@ namespace IXLEVEX
     using System;
     using System.Data;
     using System.Diagnostics;
+    using System.Globalization;
 
     /// <summary>
     /// Record for one row of tblExportRoundingValue. It keeps the data type's key and a lazily
@@ -271,7 +272,7 @@ namespace IXLEVEX
                 " VALUES (" +
                 m_intExportRoundingValueID + ", " +
                 m_objAccess.GetForeignKeyString(m_intExportDataTypeID) + ", " +
-                m_dDescription + ", " +
+                m_dDescription.ToString(CultureInfo.InvariantCulture) + ", " +
                 "'" + m_objAccess.GetValidDateTimeString(m_dtLastDateModified) + "', " +
                 "'" + m_objAccess.GetValidDateTimeString(m_dtLastDateSynchronised) + "')";
         }
@@ -283,7 +284,7 @@ namespace IXLEVEX
         {
             return "UPDATE tblExportRoundingValue SET" +
                 " [ExportDataTypeID] = " + m_objAccess.GetForeignKeyString(m_intExportDataTypeID) + ", " +
-                "[Description] = " + m_dDescription + ", " +
+                "[Description] = " + m_dDescription.ToString(CultureInfo.InvariantCulture) + ", " +
                 "[LastDateModified] = '" + m_objAccess.GetValidDateTimeString(m_dtLastDateModified) + "', " +
                 "[LastDateSynchronised] = '" + m_objAccess.GetValidDateTimeString(m_dtLastDateSynchronised) + "'" +
                 " WHERE ([ExportRoundingValueID] = " + ExportRoundingValueID + ")";
