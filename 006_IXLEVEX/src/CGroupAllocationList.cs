@@ -164,9 +164,8 @@ namespace IXLEVEX
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
             }
 
-            // DESC is appended even when OrderBy is None, which leaves " DESC" with no ORDER BY
-            // before it.
-            if (m_blnOrderDesc)
+            // DESC is appended only after an ORDER BY; with OrderBy None it is left out.
+            if (m_blnOrderDesc && m_eOrderBy != CGroupAllocation.Fields.None)
             {
                 m_objAccess.SelectSQL += " DESC";
             }
@@ -343,12 +342,20 @@ namespace IXLEVEX
         }
         /// <summary>
         /// Deletes the stored record only when the item was actually in this list. The ID index is
-        /// not updated, so positions recorded after the removed item become stale.
+        /// rebuilt after removal so recorded positions stay current.
         /// </summary>
         public new void Remove(CGroupAllocation objGroupAllocation)
         {
             if (base.Remove(objGroupAllocation))
             {
+                m_dicIndex.Clear();
+                for (int i = 0; i < this.Count; i++)
+                {
+                    if (!m_dicIndex.ContainsKey(this[i].GroupAllocationID))
+                    {
+                        m_dicIndex.Add(this[i].GroupAllocationID, i);
+                    }
+                }
                 objGroupAllocation.Delete();
             }
         }
