@@ -291,7 +291,7 @@ namespace IXLEVEX
             if (m_eOrderBy != CGroupAllocationSubtractRate.Fields.None)
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
             
-            if (m_blnOrderDesc)
+            if (m_blnOrderDesc && m_eOrderBy != CGroupAllocationSubtractRate.Fields.None)
                 m_objAccess.SelectSQL += " DESC";
         }
         
@@ -544,7 +544,13 @@ namespace IXLEVEX
         {
             // The model's Delete is called only if the item was in this list.
             if (base.Remove(objGroupAllocationSubtractRate))
+            {
+                m_dicIndex.Clear();
+                for (int intIndex = 0; intIndex < this.Count; intIndex++)
+                    if (m_dicIndex.ContainsKey(this[intIndex].GroupAllocationSubtractRateID) == false)
+                        m_dicIndex.Add(this[intIndex].GroupAllocationSubtractRateID, intIndex);
                 objGroupAllocationSubtractRate.Delete();
+            }
         }
         #endregion
     }
