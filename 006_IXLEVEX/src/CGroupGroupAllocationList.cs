@@ -124,13 +124,17 @@ namespace IXLEVEX
         /// </summary>
         private void SetSelectSQL()
         {
-            // Field filters take precedence: once any filter exists, the parent key from the
-            // constructor is left out of the query.
+            // Field filters are joined with AND, together with the parent key from the
+            // constructor when one is set.
             if (m_strFilters.Count > 0)
             {
                 string[] strFilters = new string[m_strFilters.Count];
                 m_strFilters.CopyTo(strFilters);
                 m_objAccess.SelectSQL = "SELECT * FROM [tblGroupGroupAllocation] WHERE " + string.Join(" AND ", strFilters);
+                if (m_intID > -1)
+                {
+                    m_objAccess.SelectSQL += " AND " + m_eFilterBy + "ID = " + m_intID;
+                }
             }
             else if (m_intID > -1)
             {
@@ -148,8 +152,8 @@ namespace IXLEVEX
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
             }
 
-            // DESC is appended even without ORDER BY, so it only sorts when OrderBy is also set.
-            if (m_blnOrderDesc)
+            // DESC is appended only after an ORDER BY, so it only sorts when OrderBy is also set.
+            if (m_blnOrderDesc && m_eOrderBy != CGroupGroupAllocation.Fields.None)
             {
                 m_objAccess.SelectSQL += " DESC";
             }
