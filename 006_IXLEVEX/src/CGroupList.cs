@@ -185,8 +185,8 @@ namespace IXLEVEX
 			if(m_eOrderBy != CGroup.Fields.None)
 				m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
 			// DESC is appended only after an ORDER BY when OrderBy is set. With OrderBy left at
-			// None, the SQL ends in a bare DESC.
-			if(m_blnOrderDesc)
+			// None, no DESC is added.
+			if(m_blnOrderDesc && m_eOrderBy != CGroup.Fields.None)
 				m_objAccess.SelectSQL += " DESC";
 		}
 		
