@@ -20,7 +20,7 @@ namespace IXLEVEX
         private CHoursRequiredInterval.Fields m_eOrderBy;
         private Boolean m_blnOrderDesc;
         /// <summary>
-        /// Maps HoursRequiredIntervalID to its position in the list. Only Add and the Reload
+        /// Maps HoursRequiredIntervalID to its position in the list. Only Add, Remove and the Reload
         /// methods fill or clear it.
         /// </summary>
         private Dictionary<Int32, Int32> m_dicIndex;        
@@ -150,7 +150,7 @@ namespace IXLEVEX
             {
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy.ToString() + "]";
             }
-            if (m_blnOrderDesc)
+            if (m_eOrderBy != 0 && m_blnOrderDesc)
             {
                 m_objAccess.SelectSQL += " DESC";
             }        
@@ -339,6 +339,14 @@ namespace IXLEVEX
         {
             if (base.Remove(objHoursRequiredInterval))
             {
+                m_dicIndex.Clear();
+                for (Int32 i = 0; i < this.Count; i++)
+                {
+                    if (!m_dicIndex.ContainsKey(this[i].HoursRequiredIntervalID))
+                    {
+                        m_dicIndex.Add(this[i].HoursRequiredIntervalID, i);
+                    }
+                }
                 objHoursRequiredInterval.Delete();
             }
         }
