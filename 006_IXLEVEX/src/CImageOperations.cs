@@ -29,7 +29,7 @@ public static class CImageOperations
   }
 
   /// <summary>
-  /// Uses the smaller of the two ratios, so both sides stay within the maximum while keeping the
+  /// With blnFitAll, uses the smaller of the two ratios (otherwise the larger, so both sides cover the maximum), so both sides stay within the maximum while keeping the
   /// aspect ratio. For example, 800x600 into 200x200 gives ratios 0.25 and 0.333, so the result is
   /// 200x150.
   /// </summary>
@@ -46,7 +46,7 @@ public static class CImageOperations
     fltXResize = (float)intMaxWidth / (float)intOldWidth;
     fltYResize = (float)intMaxHeight / (float)intOldHeight;
 
-    if (fltYResize < fltXResize)
+    if (blnFitAll ? fltYResize < fltXResize : fltYResize > fltXResize)
     {
       fltResize = fltYResize;
     }
@@ -55,9 +55,9 @@ public static class CImageOperations
       fltResize = fltXResize;
     }
 
-    // The cast truncates, so a side can end up one pixel short of the maximum.
-    int intNewWidth = (int)(intOldWidth * fltResize);
-    int intNewHeight = (int)(intOldHeight * fltResize);
+    // With blnFitAll the cast truncates, so a side can end up one pixel short of the maximum.
+    int intNewWidth = blnFitAll ? (int)(intOldWidth * fltResize) : (int)Math.Round(intOldWidth * fltResize);
+    int intNewHeight = blnFitAll ? (int)(intOldHeight * fltResize) : (int)Math.Round(intOldHeight * fltResize);
     return new Size(intNewWidth, intNewHeight);
   }
 
