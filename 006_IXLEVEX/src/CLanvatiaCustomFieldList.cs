@@ -220,7 +220,7 @@ namespace IXLEVEX
             if (m_eOrderBy != CLanvatiaCustomField.Fields.None)
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
             
-            if (m_blnOrderDesc)
+            if (m_blnOrderDesc && m_eOrderBy != CLanvatiaCustomField.Fields.None)
                 m_objAccess.SelectSQL += " DESC";
         }
         
@@ -481,7 +481,13 @@ namespace IXLEVEX
             // Delete on the model runs only when the item was actually in this list. Removing an
             // unknown item does nothing.
             if (base.Remove(objLanvatiaCustomField))
+            {
+                m_dicIndex.Clear();
+                for (int intIndex = 0; intIndex < this.Count; intIndex++)
+                    if (m_dicIndex.ContainsKey(this[intIndex].LanvatiaCustomFieldID) == false)
+                        m_dicIndex.Add(this[intIndex].LanvatiaCustomFieldID, intIndex);
                 objLanvatiaCustomField.Delete();
+            }
         }
         #endregion
     }
