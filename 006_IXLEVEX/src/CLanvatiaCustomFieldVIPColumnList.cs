@@ -200,7 +200,7 @@ namespace IXLEVEX
             {
                 m_objAccess.SelectSQL += string.Concat(" ORDER BY [", m_eOrderBy, "]");
             }
-            if (m_blnOrderDesc)
+            if (m_blnOrderDesc && m_eOrderBy != CLanvatiaCustomFieldVIPColumn.Fields.None)
             {
                 m_objAccess.SelectSQL += " DESC";
             }
@@ -409,6 +409,14 @@ namespace IXLEVEX
         {
             if (base.Remove(objLanvatiaCustomFieldVIPColumn))
             {
+                m_dicIndex.Clear();
+                for (int i = 0; i < this.Count; ++i)
+                {
+                    if (!m_dicIndex.ContainsKey(this[i].LanvatiaCustomFieldVIPColumnID))
+                    {
+                        m_dicIndex.Add(this[i].LanvatiaCustomFieldVIPColumnID, i);
+                    }
+                }
                 objLanvatiaCustomFieldVIPColumn.Delete();
             }
         }
