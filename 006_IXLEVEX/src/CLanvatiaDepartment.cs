@@ -675,8 +675,8 @@ order by DateApproved desc
         /// </summary>
         public static CLogEntryInstanceList GetLogEntryInstanceList(CLanvatiaDepartmentList lstLanvatiaDepartments, DateTime dtStart, DateTime dtEnd)
         {
-            string sStart = dtStart.ToShortDateString() + " " + dtStart.Hour + ":" + dtStart.Minute + @":00";
-            string sEnd = dtEnd.ToShortDateString() + " " + dtEnd.Hour + ":" + dtEnd.Minute + @":00";
+            string sStart = Class.Global.g_GlobalData.CorrectDateTime(dtStart) + " " + dtStart.Hour + ":" + dtStart.Minute + @":00";
+            string sEnd = Class.Global.g_GlobalData.CorrectDateTime(dtEnd) + " " + dtEnd.Hour + ":" + dtEnd.Minute + @":00";
 
             string sSQL = @"
 select tblLogEntryInstance.* 
@@ -818,8 +818,8 @@ Order by " + sOrderBy + @"
                 if (!string.IsNullOrEmpty(CSetting.GetValue("Reports_OrderSecondBy", iLanvatiaUserID)) && CSetting.GetValue("Reports_OrderSecondBy", iLanvatiaUserID) != CSetting.GetValue("Reports_OrderPrimaryBy", iLanvatiaUserID))
                 {
                     string sSecondBy = CSetting.GetValue("Reports_OrderSecondBy", iLanvatiaUserID);
-                    if (sSecondBy != "" && sSecondBy != "Clock System Code")
-                        sOrderBy = "VIPEmployeeID";
+                    if (sSecondBy == "Convert(int, tblLanvatiaEmployee.ClockSystemCode)" && (CSetting.GetValue("employeedisplay", iLanvatiaUserID) != "" && CSetting.GetValue("employeedisplay", iLanvatiaUserID) != "Clock System Code"))
+                        sSecondBy = "VIPEmployeeID";
                     sOrderBy = sOrderBy + ", " + sSecondBy;
                 }
             }
