@@ -122,6 +122,12 @@ namespace IXLEVEX
 				// matches it.
 				if (m_objLanvatiaDepartment == null || m_objLanvatiaDepartment.LanvatiaDepartmentID != LanvatiaDepartmentID)
 				{
+					if (m_objLanvatiaDepartment != null)
+					{
+						m_objLanvatiaDepartment.DatabaseLoaded -= new EntityEventHandler(m_objLanvatiaDepartment_DatabaseCommit);
+						m_objLanvatiaDepartment.DatabaseSaved -= new EntityEventHandler(m_objLanvatiaDepartment_DatabaseCommit);
+						m_objLanvatiaDepartment.DatabaseDeleted -= new EntityEventHandler(m_objLanvatiaDepartment_DatabaseDeleted);
+					}
 					if (LanvatiaDepartmentID > 0)
 					{
 						m_objLanvatiaDepartment = new CLanvatiaDepartment(LanvatiaDepartmentID);
@@ -164,6 +170,12 @@ namespace IXLEVEX
 			{
 				if (m_objLanvatiaEmployee == null || m_objLanvatiaEmployee.LanvatiaEmployeeID != LanvatiaEmployeeID)
 				{
+					if (m_objLanvatiaEmployee != null)
+					{
+						m_objLanvatiaEmployee.DatabaseLoaded -= new EntityEventHandler(m_objLanvatiaEmployee_DatabaseCommit);
+						m_objLanvatiaEmployee.DatabaseSaved -= new EntityEventHandler(m_objLanvatiaEmployee_DatabaseCommit);
+						m_objLanvatiaEmployee.DatabaseDeleted -= new EntityEventHandler(m_objLanvatiaEmployee_DatabaseDeleted);
+					}
 					if (LanvatiaEmployeeID > 0)
 					{
 						m_objLanvatiaEmployee = new CLanvatiaEmployee(LanvatiaEmployeeID);
