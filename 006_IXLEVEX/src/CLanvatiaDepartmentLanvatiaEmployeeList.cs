@@ -280,7 +280,7 @@ namespace IXLEVEX
             }
 
             // DESC only makes sense after the ORDER BY added above.
-            if (m_blnOrderDesc)
+            if (m_blnOrderDesc && m_eOrderBy != default(CLanvatiaDepartmentLanvatiaEmployee.Fields))
             {
                 m_objAccess.SelectSQL = m_objAccess.SelectSQL + " DESC";
             }
