@@ -166,9 +166,8 @@ namespace IXLEVEX
 				m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
 			}
 
-			// DESC is added even with no ORDER BY column, so set OrderBy before switching to
-			// descending.
-			if (m_blnOrderDesc) {
+			// DESC is added only when an ORDER BY column is set.
+			if (m_blnOrderDesc && m_eOrderBy != CLanvatiaDepartment.Fields.None) {
 				m_objAccess.SelectSQL += " DESC";
 			}
 		}
@@ -332,8 +331,14 @@ namespace IXLEVEX
 		public new void Remove(CLanvatiaDepartment objLanvatiaDepartment)
 		{
 			// Removing an item also deletes its record, but only when it was in the list; the
-			// index is not updated, so Lookup may then return the wrong item.
+			// index is rebuilt so Lookup keeps matching list positions.
 			if (base.Remove(objLanvatiaDepartment)) {
+				m_dicIndex.Clear();
+				for (int i = 0; i < this.Count; i++) {
+					if (!m_dicIndex.ContainsKey(this[i].LanvatiaDepartmentID)) {
+						m_dicIndex.Add(this[i].LanvatiaDepartmentID, i);
+					}
+				}
 				objLanvatiaDepartment.Delete();
 			}
 		}
