@@ -252,7 +252,7 @@ namespace IXLEVEX
             if (m_eOrderBy != CLanvatiaEmployeeError.Fields.None)
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy.ToString() + "]";
             // DESC is only added after an ORDER BY, because Fields.None adds no ordering.
-            if (m_blnOrderDesc)
+            if (m_blnOrderDesc && m_eOrderBy != CLanvatiaEmployeeError.Fields.None)
                 m_objAccess.SelectSQL += " DESC";
         }
 
