@@ -191,9 +191,9 @@ namespace IXLEVEX
 			    m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
 			}
 			
-			// DESC is added even when no ORDER BY was written. OrderByDescending = true with
-			// OrderBy left at 0 leaves a bare " DESC" on the statement.
-			if (m_blnOrderDesc)
+			// DESC is added only when an ORDER BY was written. OrderByDescending = true with
+			// OrderBy left at 0 leaves the statement unordered.
+			if (m_blnOrderDesc && m_eOrderBy != 0)
 			{
 				m_objAccess.SelectSQL += " DESC";
 			}
