@@ -132,12 +132,12 @@ namespace IXLEVEX
                     m_objAccess.SelectSQL = "SELECT * FROM [tblLanvatiaEmployeeLanvatiaFile]";
             }
 
-            // DESC is added only after an ORDER BY. With OrderBy set to None, a true
-            // OrderByDescending adds a bare " DESC" to the query.
+            // DESC is added only after an ORDER BY. With OrderBy set to None,
+            // OrderByDescending has no effect on the query.
             if (m_eOrderBy != CLanvatiaEmployeeLanvatiaFile.Fields.None)
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
 
-            if (m_blnOrderDesc)
+            if (m_eOrderBy != CLanvatiaEmployeeLanvatiaFile.Fields.None && m_blnOrderDesc)
                 m_objAccess.SelectSQL += " DESC";
         }
 
