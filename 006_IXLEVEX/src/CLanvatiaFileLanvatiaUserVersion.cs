@@ -291,13 +291,13 @@ namespace IXLEVEX
 
         protected override string QueryForInsert()
         {
-            return string.Format("INSERT INTO tblLanvatiaFileLanvatiaUserVersion ([LanvatiaFileID], [LanvatiaUserID], [DateLastDownload], [LatestLocalVersion]) VALUES ({0}, {1}, '{2}', {3})", m_intLanvatiaFileID, m_intLanvatiaUserID, m_objAccess.GetValidDateTimeString(m_dtDateLastDownload), m_dblLatestLocalVersion);
+            return string.Format("INSERT INTO tblLanvatiaFileLanvatiaUserVersion ([LanvatiaFileID], [LanvatiaUserID], [DateLastDownload], [LatestLocalVersion]) VALUES ({0}, {1}, '{2}', {3})", m_intLanvatiaFileID, m_intLanvatiaUserID, m_objAccess.GetValidDateTimeString(m_dtDateLastDownload), m_dblLatestLocalVersion.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
 
         protected override string QueryForUpdate()
         {
             // Only the two data columns change; the key pair stays fixed and picks the row.
-            return string.Format("UPDATE tblLanvatiaFileLanvatiaUserVersion SET [DateLastDownload] = '{2}', [LatestLocalVersion] = {3} WHERE ([LanvatiaFileID] = {0}) AND ([LanvatiaUserID] = {1})", LanvatiaFileID, LanvatiaUserID, m_objAccess.GetValidDateTimeString(m_dtDateLastDownload), m_dblLatestLocalVersion);
+            return string.Format("UPDATE tblLanvatiaFileLanvatiaUserVersion SET [DateLastDownload] = '{2}', [LatestLocalVersion] = {3} WHERE ([LanvatiaFileID] = {0}) AND ([LanvatiaUserID] = {1})", LanvatiaFileID, LanvatiaUserID, m_objAccess.GetValidDateTimeString(m_dtDateLastDownload), m_dblLatestLocalVersion.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
 
         protected override string QueryForDelete()
