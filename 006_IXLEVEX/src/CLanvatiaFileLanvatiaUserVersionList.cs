@@ -184,9 +184,9 @@ namespace IXLEVEX
 				m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy+ "]";
 			}
 
-			// DESC is appended even with no ORDER BY clause, so descending without an OrderBy
-			// field yields an invalid query.
-			if (m_blnOrderDesc)
+			// DESC is appended only after an ORDER BY clause; descending without an OrderBy
+			// field leaves the query unordered.
+			if (m_blnOrderDesc && !(m_eOrderBy == CLanvatiaFileLanvatiaUserVersion.Fields.None))
 			{
 				m_objAccess.SelectSQL += " DESC";
 			}
