@@ -195,9 +195,9 @@ namespace IXLEVEX
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
             }
 
-            // DESC is added even without an ORDER BY, so descending only makes sense after OrderBy
+            // DESC is added only after an ORDER BY, so descending only takes effect once OrderBy
             // is set.
-            if (m_blnOrderDesc)
+            if (m_blnOrderDesc && m_eOrderBy != CLanvatiaFile.Fields.None)
             {
                 m_objAccess.SelectSQL += " DESC";
             }
@@ -327,7 +327,7 @@ namespace IXLEVEX
             if (m_dicIndex.ContainsKey(iID))
             {
                 // Returns the item at the stored index, so the index stays correct only while
-                // items are added through Add and not removed.
+                // items are added through Add and removed through Remove.
                 return this[m_dicIndex[iID]];
             }
             // An unknown ID returns a new empty entity rather than null.
@@ -378,6 +378,14 @@ namespace IXLEVEX
             // The record is deleted only when the item was actually in this list.
             if (base.Remove(objLanvatiaFile) == true)
             {
+                m_dicIndex.Clear();
+                for (int i = 0; i < Count; i++)
+                {
+                    if (!m_dicIndex.ContainsKey(this[i].LanvatiaFileID))
+                    {
+                        m_dicIndex.Add(this[i].LanvatiaFileID, i);
+                    }
+                }
                 objLanvatiaFile.Delete();
             }
         }
