@@ -162,13 +162,13 @@ namespace IXLEVEX
 		
 		private void SetSelectSQL()
 		{
-			// Added filters take precedence: once any exist, the parent ID from the constructor is
-			// left out of the WHERE clause.
+			// Added filters are joined with AND, together with the parent ID from the constructor
+			// when one is set.
 			if(m_strFilters.Count > 0)
 			{
 				string[] strFilters = new string[m_strFilters.Count];
 				m_strFilters.CopyTo(strFilters);
-                m_objAccess.SelectSQL = "SELECT * FROM [tblLanvatiaFileType] WHERE " + String.Join(" AND ", strFilters);
+                m_objAccess.SelectSQL = "SELECT * FROM [tblLanvatiaFileType] WHERE " + (m_intID > -1 ? m_eFilterBy + "ID = " + m_intID + " AND " : "") + String.Join(" AND ", strFilters);
 			}
 			else if (m_intID > -1)
 			{
@@ -186,7 +186,7 @@ namespace IXLEVEX
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy.ToString() + "]";
 			}
 
-			if (m_blnOrderDesc)
+			if (m_blnOrderDesc && m_eOrderBy != CLanvatiaFileType.Fields.None)
 			{
 			    m_objAccess.SelectSQL += " DESC";
 			}
@@ -377,7 +377,15 @@ namespace IXLEVEX
 		{			
 			// The database delete happens only when the item was in this list.
 			if(base.Remove(objLanvatiaFileType))
+			{
+			    m_dicIndex.Clear();
+			    for (int intIndex = 0; intIndex < this.Count; intIndex++)
+			    {
+			        if (!m_dicIndex.ContainsKey(this[intIndex].LanvatiaFileTypeID))
+			            m_dicIndex.Add(this[intIndex].LanvatiaFileTypeID, intIndex);
+			    }
 			    objLanvatiaFileType.Delete();
+			}
 		}
 		#endregion
 	}
