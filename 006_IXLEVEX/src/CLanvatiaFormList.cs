@@ -156,7 +156,7 @@ namespace IXLEVEX
             {
                 m_objAccess.SelectSQL += string.Concat(" ORDER BY [", m_eOrderBy, "]");
             }
-            if (m_blnOrderDesc)
+            if (m_blnOrderDesc && m_eOrderBy != CLanvatiaForm.Fields.None)
             {
                 m_objAccess.SelectSQL += " DESC";
             }
@@ -369,6 +369,14 @@ namespace IXLEVEX
         {
             if (base.Remove(objLanvatiaForm))
             {
+                m_dicIndex.Clear();
+                for (int i = 0; i < this.Count; ++i)
+                {
+                    if (!m_dicIndex.ContainsKey(this[i].LanvatiaFormID))
+                    {
+                        m_dicIndex.Add(this[i].LanvatiaFormID, i);
+                    }
+                }
                 objLanvatiaForm.Delete();
             }
         }
