@@ -1,6 +1,7 @@
 using System;
 using IXLEVEX;
 using System.Data;
+using System.Globalization;
 
 namespace IXLEVEX
 {
@@ -172,15 +173,15 @@ namespace IXLEVEX
 
         protected override string QueryForInsert()
         {
-            // The double is concatenated using the current culture, so a comma decimal separator
-            // would give malformed SQL.
+            // The double is formatted with the invariant culture, so the decimal separator is always
+            // a point.
             return "INSERT INTO tblLanvatiaReader ([LanvatiaReaderID], [ClockSystemID], [Name], [Synchronize255Fields], [Disabled], [LastDateModified], [LastDateSynchronised], [IsDisabled], [AutoSetMinuteLimit]) " +
-                "VALUES (" + m_intLanvatiaReaderID + ", " + m_intClockSystemID + ", '" + ENCD.Encode(m_strName) + "', " + CAccess.GetBooleanString(m_blnSynchronize255Fields) + ", " + CAccess.GetBooleanString(m_blnDisabled) + ", '" + m_objAccess.GetValidDateTimeString(m_dtLastDateModified) + "', '" + m_objAccess.GetValidDateTimeString(m_dtLastDateSynchronised) + "', " + CAccess.GetBooleanString(m_blnIsDisabled) + ", " + m_dblAutoSetMinuteLimit + ")";
+                "VALUES (" + m_intLanvatiaReaderID + ", " + m_intClockSystemID + ", '" + ENCD.Encode(m_strName) + "', " + CAccess.GetBooleanString(m_blnSynchronize255Fields) + ", " + CAccess.GetBooleanString(m_blnDisabled) + ", '" + m_objAccess.GetValidDateTimeString(m_dtLastDateModified) + "', '" + m_objAccess.GetValidDateTimeString(m_dtLastDateSynchronised) + "', " + CAccess.GetBooleanString(m_blnIsDisabled) + ", " + m_dblAutoSetMinuteLimit.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
         protected override string QueryForUpdate()
         {
-            return "UPDATE tblLanvatiaReader SET [ClockSystemID] = " + m_intClockSystemID + ", [Name] = '" + ENCD.Encode(m_strName) + "', [Synchronize255Fields] = " + CAccess.GetBooleanString(m_blnSynchronize255Fields) + ", [Disabled] = " + CAccess.GetBooleanString(m_blnDisabled) + ", [LastDateModified] = '" + m_objAccess.GetValidDateTimeString(m_dtLastDateModified) + "', [LastDateSynchronised] = '" + m_objAccess.GetValidDateTimeString(m_dtLastDateSynchronised) + "', [IsDisabled] = " + CAccess.GetBooleanString(m_blnIsDisabled) + ", [AutoSetMinuteLimit] = " + m_dblAutoSetMinuteLimit + " WHERE ([LanvatiaReaderID] = " + this.LanvatiaReaderID + ")";
+            return "UPDATE tblLanvatiaReader SET [ClockSystemID] = " + m_intClockSystemID + ", [Name] = '" + ENCD.Encode(m_strName) + "', [Synchronize255Fields] = " + CAccess.GetBooleanString(m_blnSynchronize255Fields) + ", [Disabled] = " + CAccess.GetBooleanString(m_blnDisabled) + ", [LastDateModified] = '" + m_objAccess.GetValidDateTimeString(m_dtLastDateModified) + "', [LastDateSynchronised] = '" + m_objAccess.GetValidDateTimeString(m_dtLastDateSynchronised) + "', [IsDisabled] = " + CAccess.GetBooleanString(m_blnIsDisabled) + ", [AutoSetMinuteLimit] = " + m_dblAutoSetMinuteLimit.ToString(CultureInfo.InvariantCulture) + " WHERE ([LanvatiaReaderID] = " + this.LanvatiaReaderID + ")";
         }
 
         protected override string QueryForDelete()
