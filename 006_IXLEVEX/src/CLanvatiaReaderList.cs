@@ -200,8 +200,8 @@ namespace IXLEVEX
                 m_objAccess.SelectSQL = m_objAccess.SelectSQL + " ORDER BY [" + m_eOrderBy + "]";
             }
 
-            // DESC goes after the ORDER BY column, so it assumes OrderBy is set.
-            if (m_blnOrderDesc)
+            // DESC goes after the ORDER BY column, so it is added only when OrderBy is set.
+            if (m_blnOrderDesc && m_eOrderBy != default(CLanvatiaReader.Fields))
             {
                 m_objAccess.SelectSQL = m_objAccess.SelectSQL + " DESC";
             }
