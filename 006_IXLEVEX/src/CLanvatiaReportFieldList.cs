@@ -17,8 +17,8 @@ namespace IXLEVEX
         private CLanvatiaReportField.Fields m_eOrderBy;
         private bool m_blnOrderDesc;
         /// <summary>
-        /// Maps each LanvatiaReportFieldID to its index in this list. Only Add writes it, and only
-        /// Reload clears it, so any other change to the list leaves the map out of step.
+        /// Maps each LanvatiaReportFieldID to its index in this list. Add writes it, Reload clears
+        /// it and Remove rebuilds it.
         /// </summary>
         private Dictionary<int, int> m_dicIndex;
 
@@ -128,8 +128,8 @@ namespace IXLEVEX
 
         /// <summary>
         /// Builds the query again from the current state on every call. Filters are joined with
-        /// AND, so two filters give "WHERE a AND b". Ordering by the ID field adds no ORDER BY
-        /// clause, but DESC is still appended when descending is set.
+        /// AND, so two filters give "WHERE a AND b". The None field adds no ORDER BY clause and
+        /// then no DESC either.
         /// </summary>
         private void SetSelectSQL()
         {
@@ -143,13 +143,13 @@ namespace IXLEVEX
             {
                 this.m_objAccess.SelectSQL = "SELECT * FROM [tblLanvatiaReportField]";
             }
-            // The ID field is treated as "no explicit order". With descending set and OrderBy left
-            // on the ID, the query ends in "... WHERE x DESC" with no ORDER BY before it.
-            if (this.m_eOrderBy != CLanvatiaReportField.Fields.LanvatiaReportFieldID)
+            // The None field, the default, is treated as "no explicit order", so DESC is added only
+            // after an ORDER BY.
+            if (this.m_eOrderBy != CLanvatiaReportField.Fields.None)
             {
                 this.m_objAccess.SelectSQL = this.m_objAccess.SelectSQL + " ORDER BY [" + this.m_eOrderBy + "]";
             }
-            if (this.m_blnOrderDesc)
+            if (this.m_blnOrderDesc && this.m_eOrderBy != CLanvatiaReportField.Fields.None)
             {
                 this.m_objAccess.SelectSQL += " DESC";
             }
@@ -344,13 +344,20 @@ namespace IXLEVEX
 
         /// <summary>
         /// Deletes only items that really were in this list. Removing an item shifts the positions
-        /// of those after it without updating the index, so Lookup can return the wrong item until
-        /// the next Reload.
+        /// of those after it, so the index is rebuilt.
         /// </summary>
         public void Remove(CLanvatiaReportField objLanvatiaReportField)
         {
             if (base.Remove(objLanvatiaReportField))
             {
+                this.m_dicIndex.Clear();
+                for (int i = 0; i < this.Count; i++)
+                {
+                    if (!this.m_dicIndex.ContainsKey(this[i].LanvatiaReportFieldID))
+                    {
+                        this.m_dicIndex.Add(this[i].LanvatiaReportFieldID, i);
+                    }
+                }
                 objLanvatiaReportField.Delete();
             }
         }
