@@ -420,7 +420,7 @@ namespace IXLEVEX
 				  + 	m_objAccess.GetForeignKeyString( m_intLeaveTypeID   )				+ ", "
 				  + 	"'" + m_objAccess.GetValidDateTimeString(m_dtLeaveTakenFrom)         + "', "
 				  + 	"'" + m_objAccess.GetValidDateTimeString(m_dtLeaveTakenTo)           + "', "
-				  + 	m_dblDaysTaken 								                                + ", "
+				  + 	m_dblDaysTaken.ToString(System.Globalization.CultureInfo.InvariantCulture) 								                                + ", "
 				  + 	m_objAccess.GetForeignKeyString( m_intReasonCodeID   )				+ ", "
                   + "'" + ENCD.Encode(m_strLeaveReason)         + "', "
                   + "'" + ENCD.Encode(m_strDoctorName)          + "', "
@@ -430,7 +430,7 @@ namespace IXLEVEX
                   + "'" + ENCD.Encode(m_strComments)            + "', "
                   + CAccess.GetBooleanString(m_blnAutoCalculateDays)                    + ", "
 				  + 	m_objAccess.GetForeignKeyString( m_intLanvatiaEmployeeID   )				+ ", "
-				  + 	m_dblHoursTaken 								                                    + ", "
+				  + 	m_dblHoursTaken.ToString(System.Globalization.CultureInfo.InvariantCulture) 								                                    + ", "
                   + "'" + m_objAccess.GetValidDateTimeString(m_dtLastDateModified)      + "', "
                   + "'" + m_objAccess.GetValidDateTimeString(m_dtLastDateSynchronised)  + "', "
 				  + 	CAccess.GetBooleanString( m_blnIsIncludePublicHolidays )			    + ", "
@@ -450,7 +450,7 @@ namespace IXLEVEX
 				 + 		"[LeaveTypeID] = " + m_objAccess.GetForeignKeyString( m_intLeaveTypeID ) + ", "
 				 +		"[LeaveTakenFrom] = '" + m_objAccess.GetValidDateTimeString( m_dtLeaveTakenFrom ) + "', "
 				 +		"[LeaveTakenTo] = '" + m_objAccess.GetValidDateTimeString( m_dtLeaveTakenTo ) + "', "
-				 +		"[DaysTaken] = " + m_dblDaysTaken + ", "
+				 +		"[DaysTaken] = " + m_dblDaysTaken.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", "
 				 + 		"[ReasonCodeID] = " + m_objAccess.GetForeignKeyString( m_intReasonCodeID ) + ", "
 				 +		"[LeaveReason] = '" + ENCD.Encode(m_strLeaveReason) + "', "
 				 +		"[DoctorName] = '" + ENCD.Encode(m_strDoctorName) + "', "
@@ -460,7 +460,7 @@ namespace IXLEVEX
                  +      "[Comments] = '" + ENCD.Encode(m_strComments) + "', "
                  +      "[AutoCalculateDays] = " + CAccess.GetBooleanString( m_blnAutoCalculateDays ) + ", "
 				 + 		"[LanvatiaEmployeeID] = " + m_objAccess.GetForeignKeyString( m_intLanvatiaEmployeeID ) + ", "
-				 +		"[HoursTaken] = " + m_dblHoursTaken + ", "
+				 +		"[HoursTaken] = " + m_dblHoursTaken.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", "
 				 +		"[LastDateModified] = '" + m_objAccess.GetValidDateTimeString( m_dtLastDateModified ) + "', "
 				 +		"[LastDateSynchronised] = '" + m_objAccess.GetValidDateTimeString( m_dtLastDateSynchronised ) + "', "
 				 +		"[IsIncludePublicHolidays] = " + CAccess.GetBooleanString( m_blnIsIncludePublicHolidays ) + ", "
@@ -494,7 +494,7 @@ namespace IXLEVEX
 			// The highest existing line number is found by casting LeaveLineNr to an integer and
 			// sorting descending, so the next number follows the numeric maximum rather than the
 			// text order.
-			CLeaveList colLeaves = new CLeaveList( "SELECT TOP 1 * FROM tblLeave WHERE LeaveLineNr != '' OR LeaveLineNr IS NOT NULL ORDER BY CAST(LeaveLineNr AS INT) DESC" );
+			CLeaveList colLeaves = new CLeaveList( "SELECT TOP 1 * FROM tblLeave WHERE LeaveLineNr != '' AND LeaveLineNr IS NOT NULL ORDER BY CAST(LeaveLineNr AS INT) DESC" );
 			if ( colLeaves.Count > 0 ) {
 				// The new number is one more than the highest stored line number. When the table
 				// has no matching row, the count stays at its starting value of 1.
