@@ -111,8 +111,8 @@ namespace IXLEVEX
             if (m_eOrderBy != 0)
             {
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
+                if (m_blnOrderDesc) { m_objAccess.SelectSQL += " DESC"; }
             }
-            if (m_blnOrderDesc) { m_objAccess.SelectSQL += " DESC"; }
         }
 
         public void AddFilter(CLeaveType.Fields objField, FieldComparer objCompareMethod)
@@ -297,6 +297,11 @@ namespace IXLEVEX
         {
             if (base.Remove(objLeaveType))
             {
+                m_dicIndex.Clear();
+                for (int i = 0; i < this.Count; i++)
+                {
+                    if (!m_dicIndex.ContainsKey(this[i].LeaveTypeID)) { m_dicIndex.Add(this[i].LeaveTypeID, i); }
+                }
                 objLeaveType.Delete();
             }
         }
