@@ -129,9 +129,8 @@ namespace IXLEVEX
                 string[] x = new string[m_strFilters.Count];
                 m_strFilters.CopyTo(x);
 
-                // Once any filter is added, the parent ID condition is no longer applied; the two
-                // never combine.
-                m_objAccess.SelectSQL = @"SELECT * FROM [tblLogEntryDailySummaryInstance] WHERE " + String.Join(" AND ", x);
+                // Added filters are combined with the parent ID condition when one is set.
+                m_objAccess.SelectSQL = @"SELECT * FROM [tblLogEntryDailySummaryInstance] WHERE " + (m_intID > -1 ? this.m_eFilterBy.ToString() + "ID = " + this.m_intID + " AND " : "") + String.Join(" AND ", x);
             }
             else if (m_intID > -1) m_objAccess.SelectSQL = @"SELECT * FROM [tblLogEntryDailySummaryInstance] WHERE " + this.m_eFilterBy.ToString() + "ID = " + this.m_intID;
             else m_objAccess.SelectSQL = @"SELECT * FROM [tblLogEntryDailySummaryInstance]";
@@ -139,8 +138,8 @@ namespace IXLEVEX
             // The enum name is used as the column name, so Fields names must match the table
             // columns.
             if (m_eOrderBy != CLogEntryDailySummaryInstance.Fields.None) m_objAccess.SelectSQL += @" ORDER BY [" + m_eOrderBy + "]";
-            // DESC is appended even when no ORDER BY was added.
-            if (m_blnOrderDesc) m_objAccess.SelectSQL += @" DESC";
+            // DESC is appended only when an ORDER BY was added.
+            if (m_blnOrderDesc && m_eOrderBy != CLogEntryDailySummaryInstance.Fields.None) m_objAccess.SelectSQL += @" DESC";
         }
 
         [System.Diagnostics.DebuggerNonUserCode()]
