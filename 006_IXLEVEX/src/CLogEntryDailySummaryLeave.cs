@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 
 namespace IXLEVEX
 {
@@ -286,17 +287,17 @@ namespace IXLEVEX
 
         protected override string QueryForInsert()
         {
-            // TotalHours is put into the SQL using its default string form, for example 7.5
+            // TotalHours is put into the SQL using its invariant-culture string form, for example 7.5
             // becomes "7.5".
             return @"INSERT INTO tblLogEntryDailySummaryLeave ([LogEntryDailySummaryID], [LeaveID], [TotalHours]) "
-                  + "VALUES (" + m_intLogEntryDailySummaryID + ", " + m_intLeaveID + ", " + m_dblTotalHours + ")";
+                  + "VALUES (" + m_intLogEntryDailySummaryID + ", " + m_intLeaveID + ", " + m_dblTotalHours.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
         protected override string QueryForUpdate()
         {
             // Only TotalHours is updated; moving a row to another summary or leave means a delete
             // and a new insert.
-            return @"UPDATE tblLogEntryDailySummaryLeave SET [TotalHours] = " + m_dblTotalHours + " WHERE ([LogEntryDailySummaryID] = " + LogEntryDailySummaryID + ") AND ([LeaveID] = " + LeaveID + ")";
+            return @"UPDATE tblLogEntryDailySummaryLeave SET [TotalHours] = " + m_dblTotalHours.ToString(CultureInfo.InvariantCulture) + " WHERE ([LogEntryDailySummaryID] = " + LogEntryDailySummaryID + ") AND ([LeaveID] = " + LeaveID + ")";
         }
 
         protected override string QueryForDelete()
