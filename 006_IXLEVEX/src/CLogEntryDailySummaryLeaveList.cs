@@ -171,15 +171,15 @@ namespace IXLEVEX {
         /// Constructs the select statements that generates the database query.
         /// </summary>
         private void SetSelectSQL() {
-            // Conditions added through AddFilter take precedence over the constructor's
-            // FilterBy/ID pair. The ID filter only applies while no AddFilter condition exists,
-            // and an m_intID of -1 means no ID filter at all.
+            // Conditions added through AddFilter are joined with AND, together with the
+            // constructor's FilterBy/ID pair when one is set. An m_intID of -1 means no ID filter
+            // at all.
             if (m_strFilters.Count > 0) {
                 string[] strFilters = new string[m_strFilters.Count];
                 m_strFilters.CopyTo(strFilters);
                 // Every accumulated condition is joined with AND. For example, two filters give
                 // "WHERE a = 1 AND b = 'x'". Filters are only ever added, never removed.
-                m_objAccess.SelectSQL = "SELECT * FROM [tblLogEntryDailySummaryLeave] WHERE " + String.Join(" AND ", strFilters);
+                m_objAccess.SelectSQL = "SELECT * FROM [tblLogEntryDailySummaryLeave] WHERE " + (m_intID > -1 ? m_eFilterBy + "ID = " + m_intID + " AND " : "") + String.Join(" AND ", strFilters);
             }
             else if (m_intID > -1) {
                 // The column name is the FilterBy label with "ID" appended, so FilterBy.Leave with
@@ -197,7 +197,7 @@ namespace IXLEVEX {
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
             }
 
-            if (m_blnOrderDesc) {
+            if (m_blnOrderDesc && m_eOrderBy != CLogEntryDailySummaryLeave.Fields.None) {
                 m_objAccess.SelectSQL += " DESC";
             }
         }
