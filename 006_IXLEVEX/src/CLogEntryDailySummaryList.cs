@@ -149,13 +149,15 @@ namespace IXLEVEX
         private void SetSelectSQL()
 		{
 			
-			// Added filters take precedence, and the FilterBy/ID condition is then dropped
-			// completely rather than joined in with AND.
+			// Added filters are joined with AND, together with the FilterBy/ID condition when
+			// one is set.
 			if (m_strFilters.Count > 0)
 			{
 				string[] strWhere = new string[m_strFilters.Count];
 				m_strFilters.CopyTo(strWhere);
                 m_objAccess.SelectSQL = "SELECT * FROM [tblLogEntryDailySummary] WHERE " + String.Join(" AND ", strWhere);
+				if (m_intID > -1)
+					m_objAccess.SelectSQL = m_objAccess.SelectSQL + " AND " + m_eFilterBy + "ID = " + m_intID;
 			}
 			else if (m_intID > -1)
 			{
@@ -167,11 +169,11 @@ namespace IXLEVEX
 			}
 
 			// DESC is added only after an ORDER BY; if OrderBy is None, a true OrderByDescending
-			// produces a trailing "DESC" with nothing to sort.
+			// adds nothing.
 			if (m_eOrderBy != CLogEntryDailySummary.Fields.None)
 				m_objAccess.SelectSQL = m_objAccess.SelectSQL + " ORDER BY [" + m_eOrderBy + "]";
 
-			if (m_blnOrderDesc)
+			if (m_blnOrderDesc && m_eOrderBy != CLogEntryDailySummary.Fields.None)
                 m_objAccess.SelectSQL = m_objAccess.SelectSQL + " DESC";
 		}
 
@@ -344,9 +346,17 @@ namespace IXLEVEX
         public new void Remove(CLogEntryDailySummary objLogEntryDailySummary)
         {
         	// The record is deleted from storage as well, but only if it was in this list.
-        	// Positions in the index are not recalculated, so Lookup can go wrong after a removal.
+        	// Positions in the index are recalculated after a removal.
         	if (base.Remove(objLogEntryDailySummary))
-        	objLogEntryDailySummary.Delete();
+        	{
+        		m_dicIndex.Clear();
+        		for (int intPos = 0; intPos < this.Count; intPos++)
+        		{
+        			if (!m_dicIndex.ContainsKey(this[intPos].LogEntryDailySummaryID))
+        				m_dicIndex.Add(this[intPos].LogEntryDailySummaryID, intPos);
+        		}
+        		objLogEntryDailySummary.Delete();
+        	}
         }
     }
 }
