@@ -16,8 +16,7 @@ namespace IXLEVEX
         private CLogEntryEvent.Fields m_eOrderBy;
         private bool m_blnOrderDesc;
         /// <summary>
-        /// Only Add and Reload keep this map current; removing items leaves its stored positions
-        /// stale.
+        /// Add, Reload and Remove keep this map current.
         /// </summary>
         private Dictionary<int, int> m_dicIndex;
 
@@ -125,8 +124,8 @@ namespace IXLEVEX
         }
 
         /// <summary>
-        /// Rebuilds the query from the filters each time, joining them with AND. Ordering by the ID
-        /// field adds no ORDER BY, although DESC can still be appended.
+        /// Rebuilds the query from the filters each time, joining them with AND. The None field
+        /// adds no ORDER BY and then no DESC.
         /// </summary>
         private void SetSelectSQL()
         {
@@ -140,11 +139,11 @@ namespace IXLEVEX
             {
                 this.m_objAccess.SelectSQL = "SELECT * FROM [tblLogEntryEvent]";
             }
-            if (this.m_eOrderBy != CLogEntryEvent.Fields.LogEntryEventID)
+            if (this.m_eOrderBy != CLogEntryEvent.Fields.None)
             {
                 this.m_objAccess.SelectSQL = this.m_objAccess.SelectSQL + " ORDER BY [" + this.m_eOrderBy + "]";
             }
-            if (this.m_blnOrderDesc)
+            if (this.m_blnOrderDesc && this.m_eOrderBy != CLogEntryEvent.Fields.None)
             {
                 this.m_objAccess.SelectSQL += " DESC";
             }
@@ -332,13 +331,21 @@ namespace IXLEVEX
         }
 
         /// <summary>
-        /// Deletes only items that were in the list. Positions after the removed item shift without
-        /// the index being updated, so Lookup is unreliable until the next Reload.
+        /// Deletes only items that were in the list. The index is rebuilt after the item is
+        /// removed.
         /// </summary>
         public void Remove(CLogEntryEvent objLogEntryEvent)
         {
             if (base.Remove(objLogEntryEvent))
             {
+                this.m_dicIndex.Clear();
+                for (int i = 0; i < this.Count; i++)
+                {
+                    if (!this.m_dicIndex.ContainsKey(this[i].LogEntryEventID))
+                    {
+                        this.m_dicIndex.Add(this[i].LogEntryEventID, i);
+                    }
+                }
                 objLogEntryEvent.Delete();
             }
         }
