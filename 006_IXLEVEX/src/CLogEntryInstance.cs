@@ -386,7 +386,7 @@ namespace IXLEVEX
     /// <summary>
     /// The ID goes in as a plain number, while the other keys pass through GetForeignKeyString so
     /// that a 0 is written the way the access layer writes an empty key. Dates are quoted, and
-    /// doubles are written with the current culture's formatting.
+    /// doubles are written with invariant culture formatting.
     /// </summary>
     protected override string QueryForInsert()
     {
@@ -422,20 +422,20 @@ namespace IXLEVEX
       ", '" + m_objAccess.GetValidDateTimeString(m_dtInstanceDate) + "'" + 
       ", '" + m_objAccess.GetValidDateTimeString(m_dtStartTime) + "'" + 
       ", '" + m_objAccess.GetValidDateTimeString(m_dtEndTime) + "'" + 
-      ", " + m_dblShiftRequiredHours + 
-      ", " + m_dblTotalDuration + 
-      ", " + m_dblNormalTime + 
-      ", " + m_dblOvertime + 
-      ", " + m_dblLunchTime + 
-      ", " + m_dblBreakTime + 
-      ", " + m_dblMultiplier_NormalTime + 
-      ", " + m_dblMultiplier_Overtime + 
+      ", " + m_dblShiftRequiredHours.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
+      ", " + m_dblTotalDuration.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
+      ", " + m_dblNormalTime.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
+      ", " + m_dblOvertime.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
+      ", " + m_dblLunchTime.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
+      ", " + m_dblBreakTime.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
+      ", " + m_dblMultiplier_NormalTime.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
+      ", " + m_dblMultiplier_Overtime.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
       ", " + CAccess.GetBooleanString(m_blnIncludeAsNormalTime) + 
       ", " + m_objAccess.GetForeignKeyString(m_intSplitLogEntryInstanceID) + 
       ", " + CAccess.GetBooleanString(m_blnIsLocked) + 
       ", " + CAccess.GetBooleanString(m_blnIsCustomRecord) + 
       ", " + m_objAccess.GetForeignKeyString(m_intErrorTypeID) + 
-      ", " + m_dblBonusTime + 
+      ", " + m_dblBonusTime.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
       ")";
     }
 
@@ -453,20 +453,20 @@ namespace IXLEVEX
       ", [InstanceDate] = '" + m_objAccess.GetValidDateTimeString(m_dtInstanceDate) + "'" + 
       ", [StartTime] = '" + m_objAccess.GetValidDateTimeString(m_dtStartTime) + "'" + 
       ", [EndTime] = '" + m_objAccess.GetValidDateTimeString(m_dtEndTime) + "'" + 
-      ", [ShiftRequiredHours] = " + m_dblShiftRequiredHours + 
-      ", [TotalDuration] = " + m_dblTotalDuration + 
-      ", [NormalTime] = " + m_dblNormalTime + 
-      ", [Overtime] = " + m_dblOvertime + 
-      ", [LunchTime] = " + m_dblLunchTime + 
-      ", [BreakTime] = " + m_dblBreakTime + 
-      ", [Multiplier_NormalTime] = " + m_dblMultiplier_NormalTime + 
-      ", [Multiplier_Overtime] = " + m_dblMultiplier_Overtime + 
+      ", [ShiftRequiredHours] = " + m_dblShiftRequiredHours.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
+      ", [TotalDuration] = " + m_dblTotalDuration.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
+      ", [NormalTime] = " + m_dblNormalTime.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
+      ", [Overtime] = " + m_dblOvertime.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
+      ", [LunchTime] = " + m_dblLunchTime.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
+      ", [BreakTime] = " + m_dblBreakTime.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
+      ", [Multiplier_NormalTime] = " + m_dblMultiplier_NormalTime.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
+      ", [Multiplier_Overtime] = " + m_dblMultiplier_Overtime.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
       ", [IncludeAsNormalTime] = " + CAccess.GetBooleanString( m_blnIncludeAsNormalTime) + 
       ", [SplitLogEntryInstanceID] = " + m_objAccess.GetForeignKeyString(m_intSplitLogEntryInstanceID) + 
       ", [IsLocked] = " + CAccess.GetBooleanString( m_blnIsLocked) + 
       ", [IsCustomRecord] = " + CAccess.GetBooleanString( m_blnIsCustomRecord) + 
       ", [ErrorTypeID] = " + m_objAccess.GetForeignKeyString(m_intErrorTypeID) + 
-      ", [BonusTime] = " + m_dblBonusTime + 
+      ", [BonusTime] = " + m_dblBonusTime.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
       " WHERE ([LogEntryInstanceID] = " + LogEntryInstanceID + ")";
     }
     
