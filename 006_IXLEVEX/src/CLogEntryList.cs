@@ -14,8 +14,8 @@ namespace IXLEVEX
         private CLogEntry.Fields m_eOrderBy;
         private bool m_blnOrderDesc;
         /// <summary>
-        /// Maps LogEntryID to its list position. It is updated only by Add and AddRange and cleared
-        /// by Reload. Removing items leaves stale positions behind.
+        /// Maps LogEntryID to its list position. It is updated by Add and AddRange, rebuilt by
+        /// Remove and cleared by Reload.
         /// </summary>
         private Dictionary<int, int> m_dicIndex;
         private int m_intID;
@@ -147,7 +147,7 @@ namespace IXLEVEX
             }
         }
         /// <summary>
-        /// An added filter takes priority over the FilterBy id, and the two are never combined.
+        /// Added filters are joined with AND, together with the FilterBy id when one is set.
         /// </summary>
         private void SetSelectSQL()
         {
@@ -155,7 +155,7 @@ namespace IXLEVEX
             {
                 string[] strTemp = new string[m_strFilters.Count];
                 m_strFilters.CopyTo(strTemp);
-                m_objAccess.SelectSQL = "SELECT * FROM [tblLogEntry] WHERE " + string.Join(" AND ", strTemp);
+                m_objAccess.SelectSQL = "SELECT * FROM [tblLogEntry] WHERE " + (m_intID > -1 ? m_eFilterBy + "ID = " + m_intID + " AND " : "") + string.Join(" AND ", strTemp);
             }
             else if (m_intID > -1)
             {
@@ -169,8 +169,8 @@ namespace IXLEVEX
             {
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
             }
-            // DESC is added even without an ORDER BY, so use it only together with OrderBy.
-            if ((m_blnOrderDesc))
+            // DESC is added only together with an ORDER BY.
+            if ((m_blnOrderDesc) && (m_eOrderBy != CLogEntry.Fields.None))
             {
                 m_objAccess.SelectSQL += " DESC";
             }
@@ -361,13 +361,21 @@ namespace IXLEVEX
         }
 
         /// <summary>
-        /// The database delete happens only if the item was in the list. The index is not adjusted,
-        /// so Lookup after a removal can return the wrong item.
+        /// The database delete happens only if the item was in the list. The index is rebuilt
+        /// after a removal so that Lookup keeps returning the right item.
         /// </summary>
         public new void Remove(CLogEntry objLogEntry)
         {
             if ((base.Remove(objLogEntry)))
             {
+                this.m_dicIndex.Clear();
+                for (int i = 0; i < this.Count; i++)
+                {
+                    if ((!this.m_dicIndex.ContainsKey(this[i].LogEntryID)))
+                    {
+                        this.m_dicIndex.Add(this[i].LogEntryID, i);
+                    }
+                }
                 objLogEntry.Delete();
             }
         }
