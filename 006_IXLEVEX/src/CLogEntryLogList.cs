@@ -163,8 +163,8 @@ namespace IXLEVEX
         }
 
         /// <summary>
-        /// Filters added through AddFilter take precedence: once any exist, the FilterBy/ID
-        /// condition from the constructor is left out of the query entirely.
+        /// Filters added through AddFilter are joined with AND, together with the FilterBy/ID
+        /// condition from the constructor when one is set.
         /// </summary>
         private void SetSelectSQL()
         {
@@ -172,7 +172,7 @@ namespace IXLEVEX
             {
                 string[] array = new string[this.m_strFilters.Count];
                 this.m_strFilters.CopyTo(array);
-                this.m_objAccess.SelectSQL = "SELECT * FROM [tblLogEntryLog] WHERE " + string.Join(" AND ", array);
+                this.m_objAccess.SelectSQL = "SELECT * FROM [tblLogEntryLog] WHERE " + (this.m_intID > -1 ? this.m_eFilterBy + "ID = " + this.m_intID + " AND " : "") + string.Join(" AND ", array);
             }
             else if (this.m_intID > -1)
             {
@@ -184,13 +184,13 @@ namespace IXLEVEX
             {
                 this.m_objAccess.SelectSQL = "SELECT * FROM [tblLogEntryLog]";
             }
-            // The ID field counts as "no explicit order". In that case only DESC may be appended,
-            // without an ORDER BY before it.
-            if (this.m_eOrderBy != CLogEntryLog.Fields.LogEntryLogID)
+            // The None field, the default, counts as "no explicit order". In that case neither
+            // ORDER BY nor DESC is added.
+            if (this.m_eOrderBy != CLogEntryLog.Fields.None)
             {
                 this.m_objAccess.SelectSQL = this.m_objAccess.SelectSQL + " ORDER BY [" + this.m_eOrderBy + "]";
             }
-            if (this.m_blnOrderDesc)
+            if (this.m_blnOrderDesc && this.m_eOrderBy != CLogEntryLog.Fields.None)
             {
                 this.m_objAccess.SelectSQL += " DESC";
             }
@@ -379,13 +379,21 @@ namespace IXLEVEX
         }
 
         /// <summary>
-        /// Deletes only items that were actually in this list. Later positions shift without the
-        /// index being updated, so Lookup stays unreliable until the next Reload.
+        /// Deletes only items that were actually in this list. The index is rebuilt after each
+        /// removal so that Lookup matches the shifted positions.
         /// </summary>
         public void Remove(CLogEntryLog objLogEntryLog)
         {
             if (base.Remove(objLogEntryLog))
             {
+                this.m_dicIndex.Clear();
+                for (int i = 0; i < this.Count; i++)
+                {
+                    if (!this.m_dicIndex.ContainsKey(this[i].LogEntryLogID))
+                    {
+                        this.m_dicIndex.Add(this[i].LogEntryLogID, i);
+                    }
+                }
                 objLogEntryLog.Delete();
             }
         }
