@@ -253,14 +253,13 @@ namespace IXLEVEX
         /// </summary>
         private void SetSelectSQL()
         {
-            // Any added filter takes precedence, and the foreign-key condition from m_intID is
-            // then left out of the query. The filters are joined with AND, so every added
-            // condition must hold for a row to load.
+            // Added filters are joined with AND, together with the foreign-key condition from
+            // m_intID when one is set, so every condition must hold for a row to load.
             if (m_strFilters.Count > 0)
             {
                 string[] strFiltersArray = new string[m_strFilters.Count];
                 m_strFilters.CopyTo(strFiltersArray);
-                m_objAccess.SelectSQL = "SELECT * FROM [tblReportCustomField] WHERE " + string.Join(" AND ", strFiltersArray);
+                m_objAccess.SelectSQL = "SELECT * FROM [tblReportCustomField] WHERE " + (m_intID > -1 ? m_eFilterBy + "ID = " + m_intID + " AND " : "") + string.Join(" AND ", strFiltersArray);
             }
             else
             {
@@ -285,9 +284,9 @@ namespace IXLEVEX
                 m_objAccess.SelectSQL = m_objAccess.SelectSQL + " ORDER BY [" + m_eOrderBy + "]";
             }
 
-            // DESC is appended after the ORDER BY clause built above, so it relies on OrderBy
-            // being set to a non-default field.
-            if (m_blnOrderDesc)
+            // DESC is appended after the ORDER BY clause built above, and only when OrderBy is
+            // set to a non-default field.
+            if (m_blnOrderDesc && m_eOrderBy != default(CReportCustomField.Fields))
             {
                 m_objAccess.SelectSQL = m_objAccess.SelectSQL + " DESC";
             }
