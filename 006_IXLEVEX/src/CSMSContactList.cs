@@ -192,12 +192,12 @@ namespace IXLEVEX
 		private void SetSelectSQL()
 		{
 			// Precedence: filters first, then the constructor ID, then the whole table. An ID
-			// filter is dropped once any filter is added.
+			// filter is joined with AND to any added filters.
 			if (m_strFilters.Count > 0)
 			{
 				string[] str = new string[m_strFilters.Count];
 				m_strFilters.CopyTo(str);
-				m_objAccess.SelectSQL = "SELECT * FROM [tblSMSContact] WHERE " +
+				m_objAccess.SelectSQL = "SELECT * FROM [tblSMSContact] WHERE " + (m_intID > -1 ? m_eFilterBy + "ID = " + m_intID + " AND " : "") +
                     string.Join(" AND ", str);
 			}
 			else if (m_intID > -1)
@@ -217,7 +217,7 @@ namespace IXLEVEX
 				m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
 			}
 			
-			if (m_blnOrderDesc)
+			if (m_blnOrderDesc && m_eOrderBy != 0)
 			{
 				m_objAccess.SelectSQL += " DESC";
 			}
@@ -423,6 +423,14 @@ namespace IXLEVEX
 			// The database delete runs only if the contact was in this list.
 			if (base.Remove(objSMSContact))
 			{
+				m_dicIndex.Clear();
+				for (int i = 0; i < Count; ++i)
+				{
+					if (!m_dicIndex.ContainsKey(this[i].SMSContactID))
+					{
+						m_dicIndex.Add(this[i].SMSContactID, i);
+					}
+				}
 				objSMSContact.Delete();
 			}
 		}
