@@ -17,8 +17,8 @@ namespace IXLEVEX
         private CSMSDistributionOption.Fields m_eOrderBy;
         private bool m_blnOrderDesc;
         /// <summary>
-        /// Maps SMSDistributionOptionID to position in the list; only Add fills it, so removing
-        /// items leaves later positions stale until the next Reload.
+        /// Maps SMSDistributionOptionID to position in the list; Add fills it and removing an
+        /// item rebuilds it.
         /// </summary>
         private Dictionary<int, int> m_dicIndex;
         
@@ -186,7 +186,7 @@ namespace IXLEVEX
             }
 
             //'if the we want to order the recordset in a descending way, set the 'descending' statement.
-            if (m_blnOrderDesc)
+            if (m_blnOrderDesc && m_eOrderBy != 0)
             {
                 m_objAccess.SelectSQL = m_objAccess.SelectSQL + " DESC";
             }
@@ -417,6 +417,15 @@ namespace IXLEVEX
             if (!base.Remove(objSMSDistributionOption))
             {
                 return;
+            }
+
+            m_dicIndex.Clear();
+            for (int intCount = 0; intCount < Count; intCount++)
+            {
+                if (!m_dicIndex.ContainsKey(this[intCount].SMSDistributionOptionID))
+                {
+                    m_dicIndex.Add(this[intCount].SMSDistributionOptionID, intCount);
+                }
             }
 
             objSMSDistributionOption.Delete();
