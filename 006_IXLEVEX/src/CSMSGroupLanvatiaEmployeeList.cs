@@ -19,7 +19,7 @@ namespace IXLEVEX
 		/// </summary>
 		private CAccess m_objAccess;
 		/// <summary>
-		/// Filters are joined with AND and take precedence over the FilterBy parent filter.
+		/// Filters are joined with AND, together with the FilterBy parent filter when one is set.
 		/// </summary>
 		private List<String> m_strFilters;
 		private CSMSGroupLanvatiaEmployee.Fields m_eOrderBy;
@@ -182,13 +182,13 @@ namespace IXLEVEX
 
 		private void SetSelectSQL()
 		{
-			// Once any filter exists, the parent filter from the constructor is left out of the
-			// query.
+			// Once any filter exists, the parent filter from the constructor is joined to it with
+			// AND.
 			if (m_strFilters.Count > 0) {
 				string[] strHolder = new string[m_strFilters.Count];
 				m_strFilters.CopyTo(strHolder);
 
-				m_objAccess.SelectSQL = "SELECT * FROM [tblSMSGroupLanvatiaEmployee] WHERE " + String.Join(" AND ", strHolder);
+				m_objAccess.SelectSQL = "SELECT * FROM [tblSMSGroupLanvatiaEmployee] WHERE " + (m_intID > -1 ? m_eFilterBy + "ID = " + m_intID + " AND " : "") + String.Join(" AND ", strHolder);
 			} else if (m_intID > -1) {
 				// The column name is the enum name plus "ID", so FilterBy.SMSGroup with 5 gives
 				// "SMSGroupID = 5".
@@ -201,7 +201,7 @@ namespace IXLEVEX
 				m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
 			}
 			// DESC is added only after an ORDER BY when OrderBy is set.
-			if (m_blnOrderDesc) {
+			if (m_blnOrderDesc && m_eOrderBy != CSMSGroupLanvatiaEmployee.Fields.None) {
 				m_objAccess.SelectSQL += " DESC";
 			}
 		}
