@@ -143,8 +143,8 @@ namespace IXLEVEX
  
         #region Local Methods
         /// <summary>
-        /// Rebuilds the query from current state: added filters win over the ID filter, and the ID
-        /// filter applies only when the ID is zero or more.
+        /// Rebuilds the query from current state: added filters are joined with the ID filter, and
+        /// the ID filter applies only when the ID is zero or more.
         /// </summary>
         private void SetSelectSQL()
         {
@@ -152,7 +152,7 @@ namespace IXLEVEX
             {
                 string[] strFilters = new string[m_strFilters.Count];
                 m_strFilters.CopyTo(strFilters);
-                m_objAccess.SelectSQL = "SELECT * FROM [tblSMSMessage] WHERE " + string.Join(" AND ", strFilters);
+                m_objAccess.SelectSQL = "SELECT * FROM [tblSMSMessage] WHERE " + (m_intID > -1 ? m_eFilterBy + "ID = " + m_intID + " AND " : "") + string.Join(" AND ", strFilters);
             }
             else if (m_intID > -1)
             {
@@ -170,9 +170,8 @@ namespace IXLEVEX
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
             }
 
-            // DESC is appended even when OrderBy is None, which leaves " DESC" with no ORDER BY
-            // before it.
-            if (m_blnOrderDesc)
+            // DESC is appended only when OrderBy is not None, so it always follows an ORDER BY.
+            if (m_blnOrderDesc && m_eOrderBy != CSMSMessage.Fields.None)
             {
                 m_objAccess.SelectSQL += " DESC";
             }
@@ -350,12 +349,20 @@ namespace IXLEVEX
         }
         /// <summary>
         /// Deletes the stored record only when the item was actually in this list. The ID index is
-        /// not updated, so later lookups can point at shifted positions.
+        /// rebuilt after a removal, so later lookups match the shifted positions.
         /// </summary>
         public new void Remove(CSMSMessage objSMSMessage)
         {
             if (base.Remove(objSMSMessage))
             {
+                m_dicIndex.Clear();
+                for (int i = 0; i < this.Count; i++)
+                {
+                    if (!m_dicIndex.ContainsKey(this[i].SMSMessageID))
+                    {
+                        m_dicIndex.Add(this[i].SMSMessageID, i);
+                    }
+                }
                 objSMSMessage.Delete();
             }
         }
