@@ -10,7 +10,7 @@ namespace IXLEVEX {
 		CSMSMessageStatus.Fields m_eOrderBy;
 		bool m_blnOrderDesc;
 		/// <summary>
-		/// Maps an ID to the index of the first item added with it; Clear and Remove leave it
+		/// Maps an ID to the index of the first item added with it; Clear leaves it
 		/// unchanged, so Reload must clear it.
 		/// </summary>
 		System.Collections.Generic.Dictionary<int, int> m_dicIndex;
@@ -100,11 +100,11 @@ namespace IXLEVEX {
 			} else {
 				m_objAccess.SelectSQL = @"SELECT * FROM [tblSMSMessageStatus]";
 			}
-			// Enum value 0 means unordered; DESC is appended even without ORDER BY.
+			// Enum value 0 means unordered; DESC is appended only with ORDER BY.
 			if ((int)m_eOrderBy != 0) {
 				m_objAccess.SelectSQL += @" ORDER BY [" + m_eOrderBy + @"]";
 			}
-			if (m_blnOrderDesc == true) {
+			if (m_blnOrderDesc == true && (int)m_eOrderBy != 0) {
 				m_objAccess.SelectSQL += @" DESC";
 			}
 		}
@@ -251,10 +251,16 @@ namespace IXLEVEX {
 		}
 
 		/// <summary>
-		/// The record is deleted only if the item was found; its index entry remains.
+		/// The record is deleted only if the item was found; the index is then rebuilt.
 		/// </summary>
 		public void Remove(CSMSMessageStatus objSMSMessageStatus) {
 			if (base.Remove(objSMSMessageStatus)) {
+				m_dicIndex.Clear();
+				for (int i = 0; i < this.Count; i++) {
+					if (!m_dicIndex.ContainsKey(this[i].SMSMessageStatusID)) {
+						m_dicIndex.Add(this[i].SMSMessageStatusID, i);
+					}
+				}
 				objSMSMessageStatus.Delete();
 			}
 		}
