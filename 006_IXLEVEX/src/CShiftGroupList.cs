@@ -136,8 +136,7 @@ namespace IXLEVEX
         }
 
         /// <summary>
-        /// Added filters take priority over the id filter; the id filter is only used when no
-        /// filters exist. All filters are joined with AND.
+        /// Added filters and the id filter, when one is set, are all joined with AND.
         /// </summary>
         private void SetSelectSQL()
         {
@@ -145,7 +144,7 @@ namespace IXLEVEX
             {
                 string[] array = new string[this.m_strFilters.Count];
                 this.m_strFilters.CopyTo(array);
-                this.m_objAccess.SelectSQL = "SELECT * FROM [tblShiftGroup] WHERE " + string.Join(" AND ", array);
+                this.m_objAccess.SelectSQL = "SELECT * FROM [tblShiftGroup] WHERE " + (this.m_intID > -1 ? (object)this.m_eFilterBy + "ID = " + (object)this.m_intID + " AND " : "") + string.Join(" AND ", array);
             }
             else if (this.m_intID > -1)
                 this.m_objAccess.SelectSQL = "SELECT * FROM [tblShiftGroup] WHERE " + (object)this.m_eFilterBy + "ID = " + (object)this.m_intID;
@@ -160,8 +159,8 @@ namespace IXLEVEX
                 cAccess.SelectSQL = selectSql + " ORDER BY [" + (object)this.m_eOrderBy + "]";
             }
             // DESC is only added after an ORDER BY clause. With the default order field it is
-            // appended straight to the WHERE or table clause.
-            if (!this.m_blnOrderDesc)
+            // not added at all.
+            if (!this.m_blnOrderDesc || this.m_eOrderBy == default(CShiftGroup.Fields))
                 return;
             this.m_objAccess.SelectSQL += " DESC";
         }
