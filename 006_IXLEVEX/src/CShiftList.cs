@@ -21,8 +21,8 @@ namespace IXLEVEX
         private CShift.Fields m_eOrderBy;
         private Boolean m_blnOrderDesc;
         /// <summary>
-        /// Maps ShiftID to its position in the list. Only Add and the Reload methods fill or clear
-        /// it.
+        /// Maps ShiftID to its position in the list. Only Add, Remove and the Reload methods fill or
+        /// clear it.
         /// </summary>
         private Dictionary<Int32, Int32> m_dicIndex;        
         /// <summary>
@@ -192,8 +192,7 @@ namespace IXLEVEX
         }
 
         /// <summary>
-        /// Added filters take precedence over the ID filter. The ID filter is used only when no
-        /// filters have been added.
+        /// Added filters are joined with AND, together with the ID filter when one is set.
         /// </summary>
         private void SetSelectSQL()
         {
@@ -201,7 +200,7 @@ namespace IXLEVEX
             {
                 String[] strFilters = new String[m_strFilters.Count];
                 m_strFilters.CopyTo(strFilters);
-                m_objAccess.SelectSQL = "SELECT * FROM [tblShift] WHERE " + String.Join(" AND ", strFilters);
+                m_objAccess.SelectSQL = "SELECT * FROM [tblShift] WHERE " + (m_intID > -1 ? m_eFilterBy.ToString() + "ID = " + m_intID + " AND " : "") + String.Join(" AND ", strFilters);
             }
             else if (m_intID > -1)
             {
@@ -218,7 +217,7 @@ namespace IXLEVEX
             {
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy.ToString() + "]";
             }
-            if (m_blnOrderDesc)
+            if (m_eOrderBy != 0 && m_blnOrderDesc)
             {
                 m_objAccess.SelectSQL += " DESC";
             }        
@@ -410,6 +409,14 @@ namespace IXLEVEX
         {
             if (base.Remove(objShift))
             {
+                m_dicIndex.Clear();
+                for (Int32 i = 0; i < this.Count; i++)
+                {
+                    if (!m_dicIndex.ContainsKey(this[i].ShiftID))
+                    {
+                        m_dicIndex.Add(this[i].ShiftID, i);
+                    }
+                }
                 objShift.Delete();
             }
         }
