@@ -147,7 +147,7 @@ namespace IXLEVEX
             if (m_eOrderBy != 0)
                 m_objAccess.SelectSQL = m_objAccess.SelectSQL + " ORDER BY [" + m_eOrderBy + "]";
 
-            if (m_blnOrderDesc)
+            if (m_eOrderBy != 0 && m_blnOrderDesc)
                 m_objAccess.SelectSQL = m_objAccess.SelectSQL + " DESC";
         }
         /// <summary>
@@ -324,7 +324,13 @@ namespace IXLEVEX
         new public void Remove(CStandardReportColumn objStandardReportColumn)
         {
             if (base.Remove(objStandardReportColumn))
+            {
+                m_dicIndex.Clear();
+                for (int i = 0; i < Count; i++)
+                    if (!m_dicIndex.ContainsKey(this[i].StandardReportColumnID))
+                        m_dicIndex.Add(this[i].StandardReportColumnID, i);
                 objStandardReportColumn.Delete();
+            }
         }
 
         public void Delete(int intStandardReportColumnID)
