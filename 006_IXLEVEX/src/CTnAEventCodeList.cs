@@ -124,9 +124,8 @@ namespace IXLEVEX
             {
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy.ToString() + "]";
             }
-            // DESC is appended without checking OrderBy, so it only forms valid SQL when an ORDER
-            // BY was added.
-            if (m_blnOrderDesc == true)
+            // DESC is appended only when an ORDER BY was added.
+            if (m_blnOrderDesc == true && m_eOrderBy != CTnAEventCode.Fields.None)
             {
                 m_objAccess.SelectSQL += " DESC";
             }
@@ -279,8 +278,8 @@ namespace IXLEVEX
             base.Add(objTnAEventCode);
             if (!m_dicIndex.ContainsKey(objTnAEventCode.TnAEventCode))
             {
-                // Position is recorded when added and not updated on removal, so indexed positions
-                // can drift after Remove.
+                // Position is recorded when added; Remove rebuilds the index so positions stay
+                // current.
                 m_dicIndex.Add(objTnAEventCode.TnAEventCode, this.Count - 1);
             }
         }
@@ -317,6 +316,14 @@ namespace IXLEVEX
         {
             if (base.Remove(objTnAEventCode))
             {
+                m_dicIndex.Clear();
+                for (int intLoopIndex = 0; intLoopIndex < this.Count; intLoopIndex++)
+                {
+                    if (!m_dicIndex.ContainsKey(this[intLoopIndex].TnAEventCode))
+                    {
+                        m_dicIndex.Add(this[intLoopIndex].TnAEventCode, intLoopIndex);
+                    }
+                }
                 objTnAEventCode.Delete();
             }
         }
