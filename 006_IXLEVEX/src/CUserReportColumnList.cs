@@ -167,7 +167,7 @@ namespace IXLEVEX {
                 string[] strValue = new string[m_strFilters.Count];
                 m_strFilters.CopyTo(strValue);
 
-                m_objAccess.SelectSQL = "SELECT * FROM [tblUserReportColumn] WHERE " + String.Join(" AND ", strValue);
+                m_objAccess.SelectSQL = "SELECT * FROM [tblUserReportColumn] WHERE " + (m_intID > -1 ? m_eFilterBy + "ID = " + m_intID + " AND " : "") + String.Join(" AND ", strValue);
             }
             else if (m_intID > -1) {
                 // The enum member's name plus "ID" forms the column name, so FilterBy names must
@@ -183,7 +183,7 @@ namespace IXLEVEX {
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
             }
 
-            if (m_blnOrderDesc) {
+            if (m_blnOrderDesc && m_eOrderBy != CUserReportColumn.Fields.None) {
                 m_objAccess.SelectSQL += " DESC";
             }
         }
@@ -397,6 +397,12 @@ namespace IXLEVEX {
         public void Remove(CUserReportColumn objUserReportColumn) {
             // The database delete runs only when the object was actually in this list.
             if (base.Remove(objUserReportColumn)) {
+                m_dicIndex.Clear();
+                for (int i = 0; i < Count; i++) {
+                    if (!m_dicIndex.ContainsKey(this[i].UserReportColumnID)) {
+                        m_dicIndex.Add(this[i].UserReportColumnID, i);
+                    }
+                }
                 objUserReportColumn.Delete();
             }
         }
