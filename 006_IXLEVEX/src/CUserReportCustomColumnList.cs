@@ -140,8 +140,7 @@ namespace IXLEVEX
         }
 
         /// <summary>
-        /// Added filters take priority over the id filter; the id filter is only used when no
-        /// filters exist. All filters are joined with AND.
+        /// Added filters and the id filter, when one is set, are all joined with AND.
         /// </summary>
         private void SetSelectSQL()
         {
@@ -149,7 +148,7 @@ namespace IXLEVEX
             {
                 string[] array = new string[this.m_strFilters.Count];
                 this.m_strFilters.CopyTo(array);
-                this.m_objAccess.SelectSQL = "SELECT * FROM [tblUserReportCustomColumn] WHERE " + string.Join(" AND ", array);
+                this.m_objAccess.SelectSQL = "SELECT * FROM [tblUserReportCustomColumn] WHERE " + (this.m_intID > -1 ? (object)this.m_eFilterBy + "ID = " + (object)this.m_intID + " AND " : "") + string.Join(" AND ", array);
             }
             else if (this.m_intID > -1)
                 this.m_objAccess.SelectSQL = "SELECT * FROM [tblUserReportCustomColumn] WHERE " + (object)this.m_eFilterBy + "ID = " + (object)this.m_intID;
@@ -163,9 +162,9 @@ namespace IXLEVEX
                 object selectSql = cAccess.SelectSQL;
                 cAccess.SelectSQL = selectSql + " ORDER BY [" + (object)this.m_eOrderBy + "]";
             }
-            // DESC is only added after an ORDER BY clause. With the default order field it is
-            // appended straight to the WHERE or table clause.
-            if (!this.m_blnOrderDesc)
+            // DESC is only added after an ORDER BY clause. With the default order field there is
+            // no ORDER BY clause, so DESC is left out.
+            if (!this.m_blnOrderDesc || this.m_eOrderBy == default(CUserReportCustomColumn.Fields))
                 return;
             this.m_objAccess.SelectSQL += " DESC";
         }
