@@ -119,13 +119,13 @@ namespace IXLEVEX {
 
 		/// <summary>
 		/// Rebuilds the whole query from the current state, so every setter calls it; added filters
-		/// take precedence over the ID filter, which is then ignored.
+		/// are joined with AND to the ID filter when one is set.
 		/// </summary>
 		void SetSelectSQL() {
 			if (m_strFilters.Count > 0) {
 				string[] strFilterCopy = new string[m_strFilters.Count];
 				m_strFilters.CopyTo(strFilterCopy);
-				m_objAccess.SelectSQL = @"SELECT * FROM [tblUserReportLeaveColumn] WHERE " + string.Join(" AND ", strFilterCopy);
+				m_objAccess.SelectSQL = @"SELECT * FROM [tblUserReportLeaveColumn] WHERE " + (m_intID > -1 ? m_eFilterBy + @"ID = " + m_intID + @" AND " : @"") + string.Join(" AND ", strFilterCopy);
 			} else {
 				if (m_intID > -1) {
 					m_objAccess.SelectSQL = @"SELECT * FROM [tblUserReportLeaveColumn] WHERE " + m_eFilterBy + @"ID = " + m_intID;
@@ -138,8 +138,8 @@ namespace IXLEVEX {
 			if ((int)m_eOrderBy != 0) {
 				m_objAccess.SelectSQL += @" ORDER BY [" + m_eOrderBy + @"]";
 			}
-			// DESC is appended even when no ORDER BY was added.
-			if (m_blnOrderDesc == true) {
+			// DESC is appended only when an ORDER BY was added.
+			if (m_blnOrderDesc == true && (int)m_eOrderBy != 0) {
 				m_objAccess.SelectSQL += @" DESC";
 			}
 		}
