@@ -146,13 +146,13 @@ namespace IXLEVEX
         /// </summary>
         private void SetSelectSQL()
         {
-            // Explicit filters take precedence: once any is added, the ID filter from the
-            // constructor is dropped.
+            // Explicit filters are joined with AND, together with the ID filter from the
+            // constructor when one is set.
             if (m_strFilters.Count > 0)
             {
                 string[] strFilters = new string[m_strFilters.Count];
                 m_strFilters.CopyTo(strFilters);
-                m_objAccess.SelectSQL = "SELECT * FROM [tblUserReportSetup] WHERE " + string.Join(" AND ", strFilters);
+                m_objAccess.SelectSQL = "SELECT * FROM [tblUserReportSetup] WHERE " + (m_intID > -1 ? m_eFilterBy.ToString() + "ID = " + m_intID + " AND " : "") + string.Join(" AND ", strFilters);
             }
             else if (m_intID > -1)
             {
@@ -167,9 +167,8 @@ namespace IXLEVEX
             {
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy.ToString() + "]";
             }
-            // DESC is appended only after an ORDER BY; with OrderBy left at None it would follow
-            // the WHERE clause directly.
-            if (m_blnOrderDesc == true)
+            // DESC is appended only after an ORDER BY; with OrderBy left at None it is left out.
+            if (m_blnOrderDesc == true && m_eOrderBy != CUserReportSetup.Fields.None)
             {
                 m_objAccess.SelectSQL += " DESC";
             }
@@ -324,8 +323,7 @@ namespace IXLEVEX
             base.Add(objUserReportSetup);
             if (!m_dicIndex.ContainsKey(objUserReportSetup.UserReportSetupID))
             {
-                // Stores the position at the time of adding; removals do not rebuild the index, so
-                // later positions can become stale.
+                // Stores the position at the time of adding; removals rebuild the index.
                 m_dicIndex.Add(objUserReportSetup.UserReportSetupID, this.Count - 1);
             }
         }
@@ -363,6 +361,14 @@ namespace IXLEVEX
         {
             if (base.Remove(objUserReportSetup))
             {
+                m_dicIndex.Clear();
+                for (int intLoopIndex = 0; intLoopIndex < this.Count; intLoopIndex++)
+                {
+                    if (!m_dicIndex.ContainsKey(this[intLoopIndex].UserReportSetupID))
+                    {
+                        m_dicIndex.Add(this[intLoopIndex].UserReportSetupID, intLoopIndex);
+                    }
+                }
                 objUserReportSetup.Delete();
             }
         }
