@@ -26,7 +26,7 @@ namespace IXLEVEX
 		/// </summary>
 		private CAccess m_objAccess;
 		/// <summary>
-		/// Filter clauses, joined with AND; while any exist, they replace the ID filter.
+		/// Filter clauses, joined with AND, also to the ID filter when one is set.
 		/// </summary>
 		private List<string> m_strFilters;
 		private CUserReportShiftColumn.Fields m_eOrderBy;
@@ -206,12 +206,12 @@ namespace IXLEVEX
 		private void SetSelectSQL()
 		{
 			// Precedence: filters first, then the ID from the constructor, then the whole table.
-			// An ID filter is therefore dropped as soon as any AddFilter call is made.
+			// An ID filter is joined with AND to any added filters.
 			if (m_strFilters.Count > 0)
 			{
 				string[] str = new string[m_strFilters.Count];
 				m_strFilters.CopyTo(str);
-				m_objAccess.SelectSQL = "SELECT * FROM [tblUserReportShiftColumn] WHERE " +
+				m_objAccess.SelectSQL = "SELECT * FROM [tblUserReportShiftColumn] WHERE " + (m_intID > -1 ? m_eFilterBy + "ID = " + m_intID + " AND " : "") +
                     string.Join(" AND ", str);
 			}
 			else if (m_intID > -1)
@@ -233,7 +233,7 @@ namespace IXLEVEX
 				m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
 			}
 			
-			if (m_blnOrderDesc)
+			if (m_eOrderBy != 0 && m_blnOrderDesc)
 			{
 				m_objAccess.SelectSQL += " DESC";
 			}
@@ -455,6 +455,14 @@ namespace IXLEVEX
 			// from elsewhere does nothing. Matching uses the record type's Equals.
 			if (base.Remove(objUserReportShiftColumn))
 			{
+				m_dicIndex.Clear();
+				for (int i = 0; i < Count; ++i)
+				{
+					if (!m_dicIndex.ContainsKey(this[i].UserReportShiftColumnID))
+					{
+						m_dicIndex.Add(this[i].UserReportShiftColumnID, i);
+					}
+				}
 				objUserReportShiftColumn.Delete();
 			}
 		}
