@@ -173,14 +173,14 @@ namespace IXLEVEX
         /// </summary>
         private void SetSelectSQL()
         {
-            // Filters added with AddFilter take precedence: once there is at least one, the ID
-            // condition from the constructor is left out.
+            // Filters added with AddFilter are joined with AND, together with the ID condition
+            // from the constructor when one is set.
             if (m_strFilters.Count > 0)
             {
                 string[] strItems = new string[m_strFilters.Count];
                 m_strFilters.CopyTo(strItems);
 
-                m_objAccess.SelectSQL = "SELECT * FROM [tblVIPColumn] WHERE " + String.Join(" AND ",strItems);
+                m_objAccess.SelectSQL = "SELECT * FROM [tblVIPColumn] WHERE " + (m_intID > -1 ? m_eFilterBy + "ID = " + m_intID + " AND " : "") + String.Join(" AND ",strItems);
             }
             else
             {
@@ -195,7 +195,7 @@ namespace IXLEVEX
             if (m_eOrderBy != 0)
                 m_objAccess.SelectSQL = m_objAccess.SelectSQL + " ORDER BY [" + m_eOrderBy + "]";
 
-            if (m_blnOrderDesc)
+            if (m_eOrderBy != 0 && m_blnOrderDesc)
                 m_objAccess.SelectSQL = m_objAccess.SelectSQL + " DESC";
         }
         /// <summary>
@@ -374,7 +374,13 @@ namespace IXLEVEX
         new public void Remove(CVIPColumn objVIPColumn)
         {
             if (base.Remove(objVIPColumn))
+            {
+                m_dicIndex.Clear();
+                for (int i = 0; i < Count; i++)
+                    if (!m_dicIndex.ContainsKey(this[i].VIPColumnID))
+                        m_dicIndex.Add(this[i].VIPColumnID, i);
                 objVIPColumn.Delete();
+            }
         }
 
         /// <summary>
