@@ -113,8 +113,7 @@ namespace IXLEVEX
         #region " Methods "
 
         /// <summary>
-        /// All filters are joined with AND; DESC is added even without an ORDER BY, which produces
-        /// SQL that will not run.
+        /// All filters are joined with AND; DESC is added only after an ORDER BY.
         /// </summary>
         private void SetSelectSQL()
         {
@@ -134,7 +133,7 @@ namespace IXLEVEX
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
             }
 
-            if (m_blnOrderDesc)
+            if (m_blnOrderDesc && m_eOrderBy != CVIPColumnType.Fields.None)
             {
                 m_objAccess.SelectSQL += " DESC";
             }
@@ -256,8 +255,7 @@ namespace IXLEVEX
 
         /// <summary>
         /// Hides List.Add so the index is kept up to date. For a duplicate ID the first position
-        /// wins. Removals do not update m_dicIndex, so positions after a removal can point to the
-        /// wrong item.
+        /// wins. Removals rebuild m_dicIndex so positions stay current.
         /// </summary>
         public void Add(CVIPColumnType objVIPColumnType)
         {
@@ -306,6 +304,14 @@ namespace IXLEVEX
         {
             if (base.Remove(objVIPColumnType))
             {
+                m_dicIndex.Clear();
+                for (int i = 0; i < Count; i++)
+                {
+                    if (!m_dicIndex.ContainsKey(this[i].VIPColumnTypeID))
+                    {
+                        m_dicIndex.Add(this[i].VIPColumnTypeID, i);
+                    }
+                }
                 objVIPColumnType.Delete();
             }
         }
