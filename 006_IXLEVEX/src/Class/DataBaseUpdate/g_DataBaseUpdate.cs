@@ -136,8 +136,8 @@ ORDER BY A.name
                             break;
                         }
                     }
-                    // The trigger reads one row from inserted, so a multi-row insert or update
-                    // stamps only one of those rows.
+                    // The trigger matches every row in inserted, so a multi-row insert or update
+                    // stamps all of those rows.
                     string sSQLTrigger =
 @"
 CREATE TRIGGER " + sTableName + @"_LastModified -- Define n naam vir jou triggier 
@@ -148,8 +148,7 @@ DECLARE
  @tableid int
 BEGIN
  
- SELECT @tableid = i." + sTablePrimaryColumn + @"    FROM inserted i;
- UPDATE " + sTableName + " SET LastDateModified = CURRENT_TIMESTAMP WHERE " + sTablePrimaryColumn + @" = @tableid;
+ UPDATE " + sTableName + " SET LastDateModified = CURRENT_TIMESTAMP WHERE " + sTablePrimaryColumn + @" IN (SELECT i." + sTablePrimaryColumn + @" FROM inserted i);
 END";
 
 
