@@ -120,15 +120,15 @@ order by tblShift.SalaryMultiplier
                             // A previous punch that started up to 8 hours earlier settles the tie.
                             // Example: previous punch at 06:00 and this one at 13:30 is 7.5 hours
                             // and counts. If its shift is not among the candidates, or it fell on
-                            // another day, no shift is returned.
+                            // another day, the closest start time decides instead.
                             if (tsDiff.TotalMinutes <= (8 * 60))
                             {
                                 if (objPreviousLogEntryInstance.InstanceDate.Date == dtStart.Date
                                 && objShiftArray.FirstOrDefault(x => x.ShiftID == objPreviousLogEntryInstance.ShiftID) != null)
                                 {
                                     objShiftToUse = objPreviousLogEntryInstance.Shift;
+                                    goto end;
                                 }
-                                goto end;
                             }
                         }
                         // is this shift the closest to the set start time? - find closest start times
@@ -136,11 +136,11 @@ order by tblShift.SalaryMultiplier
                         // Determine Distance from set start time
                         foreach (CShift objShift in objShiftArray)
                         {
-                            // Distance is punch start minus the shift's start time on the same
-                            // day, so the smallest value, including negatives for shifts starting
-                            // later in the day, is chosen.
+                            // Distance is the absolute gap between punch start and the shift's
+                            // start time on the same day, so the smallest value, whether the shift
+                            // starts earlier or later in the day, is chosen.
                             DateTime dtActualStartTime = new DateTime(dtStart.Year, dtStart.Month, dtStart.Day, objShift.Time_ShiftStart.Hour, objShift.Time_ShiftStart.Minute, 0);
-                            objShift.ShiftStartTimeDistance = dtStart.Subtract(dtActualStartTime).TotalMinutes;
+                            objShift.ShiftStartTimeDistance = Math.Abs(dtStart.Subtract(dtActualStartTime).TotalMinutes);
                         }
 
                         objShiftToUse = objShiftArray.OrderBy(x => x.ShiftStartTimeDistance).FirstOrDefault();
