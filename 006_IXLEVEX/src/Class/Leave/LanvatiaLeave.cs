@@ -140,7 +140,7 @@ namespace IXLEVEX.Class.Leave
             {
                 // Every day in the range is checked against each leave record covering it, so a
                 // leave spanning five days adds its HoursTaken on each of those five days.
-                foreach (CLeave leave in LeaveList.Where(x => x.LanvatiaEmployeeID == LanvatiaEmployee.LanvatiaEmployeeID && x.LeaveTakenFrom.Date <= dtCurrent.Date && x.LeaveTakenTo.Date >= dtCurrent.Date))
+                foreach (CLeave leave in LeaveList.Where(x => LanvatiaEmployee != null && x.LanvatiaEmployeeID == LanvatiaEmployee.LanvatiaEmployeeID && x.LeaveTakenFrom.Date <= dtCurrent.Date && x.LeaveTakenTo.Date >= dtCurrent.Date))
                 {
                     // Work-group holidays count as leave days only when the leave record includes
                     // public holidays.
