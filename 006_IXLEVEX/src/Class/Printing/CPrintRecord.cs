@@ -102,7 +102,7 @@ namespace IXLEVEX.Class.Printing
         /// </summary>
         public CPrintRecord(CPrintController.eRecordType eRecordType, CPrintController.eFontType HeadingFont, CPrintController.eFontType BodyFont, DataTable dt, int iX, int iY, int iXOffset, int iYOffset)
         {
-            AddDataTable(eRecordType, dt, HeadingFont, BodyFont, iY, iX, iXOffset, iYOffset, 0);
+            AddDataTable(eRecordType, dt, HeadingFont, BodyFont, iX, iY, iXOffset, iYOffset, 0);
         }
 
         /// <summary>
@@ -110,7 +110,7 @@ namespace IXLEVEX.Class.Printing
         /// </summary>
         public CPrintRecord(CPrintController.eRecordType eRecordType, DataTable dt, CPrintController.eFontType HeadingFont, CPrintController.eFontType BodyFont, int iX, int iY, int iXOffset, int iYOffset, int iMarginBottom)
         {
-            AddDataTable(eRecordType, dt, HeadingFont, BodyFont, iY, iX, iXOffset, iYOffset, iMarginBottom);
+            AddDataTable(eRecordType, dt, HeadingFont, BodyFont, iX, iY, iXOffset, iYOffset, iMarginBottom);
         }
 
         /// <summary>
