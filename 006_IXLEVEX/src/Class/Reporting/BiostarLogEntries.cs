@@ -421,16 +421,21 @@ Select
                         // Build Department List
                         if (SqlLanvatiaDepartment != "")
                         {
-                            SqlLanvatiaDepartment += " And ";
+                            SqlLanvatiaDepartment += " Or ";
                         }
 
-                        SqlLanvatiaDepartment = "And ( tblLanvatiaDepartmentLanvatiaEmployee.LanvatiaDepartmentID = " + nD.LanvatiaDepartmentID + "";
+                        SqlLanvatiaDepartment += "( tblLanvatiaDepartmentLanvatiaEmployee.LanvatiaDepartmentID = " + nD.LanvatiaDepartmentID + "";
 
                         // Build sub departments
                         SqlLanvatiaDepartment = " " + BuildChildrenDepartments(nD, SqlLanvatiaDepartment) + ")";
 
                         ids.Add(nD.LanvatiaDepartmentID);
                     }
+                }
+
+                if (SqlLanvatiaDepartment != "")
+                {
+                    SqlLanvatiaDepartment = " And ( " + SqlLanvatiaDepartment + " )";
                 }
             }
 
