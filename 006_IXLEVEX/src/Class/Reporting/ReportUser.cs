@@ -441,10 +441,10 @@ namespace IXLEVEX.Class.Reporting
                     dictExportOvertimeValues.Add(activeRegistry.Shift.SalaryMultiplier, 0);
                 }
 
-                // This adds the registry's running total, not just this entry's minutes, so a
-                // registry with several entries adds its earlier minutes more than once.
+                // This adds only this entry's minutes, the same amount that was added to the
+                // registry total above.
                 dictExportOvertimeValues[activeRegistry.Shift.SalaryMultiplier] =
-                    dictExportOvertimeValues[activeRegistry.Shift.SalaryMultiplier] + activeRegistry.TotalMinutes;
+                    dictExportOvertimeValues[activeRegistry.Shift.SalaryMultiplier] + (logValue.NormalDuration > 0 ? logValue.NormalDuration : 0);
 
 
 
@@ -507,11 +507,11 @@ namespace IXLEVEX.Class.Reporting
                     // 550 - 510 = 40 minutes.
                     double dOvertime = (activeRegistry.TotalMinutes) - ((nShiftTotalMinutes + activeRegistry.TotalLunch) + nCumulativeOvertime);
 
-                    // When the lunch pushes the result below zero, the shortfall is added back to
-                    // TotalLunch and no overtime is recorded for this entry.
+                    // When the lunch pushes the result below zero, TotalLunch is reduced by the
+                    // shortfall and no overtime is recorded for this entry.
                     if (dOvertime < 0 && activeRegistry.TotalLunch > 0)
                     {
-                        activeRegistry.TotalLunch -= dOvertime;
+                        activeRegistry.TotalLunch += dOvertime;
                         dOvertime = 0;
                     }
 
@@ -555,13 +555,18 @@ namespace IXLEVEX.Class.Reporting
                 CShift cShift = regValue.Shift;
 
 
-                // Both limits are built on the registry's start date, so an end time earlier in
-                // the day than the start gives an empty window and the entry gets a new registry.
+                // Both limits are built on the registry's start date. For a shift that ends at or
+                // before its start time, the end moves to the next day.
                 DateTime regFrom1 = new DateTime(dtStart.Year, dtStart.Month, dtStart.Day,
                             cShift.Time_ShiftStart.Hour, cShift.Time_ShiftStart.Minute, 0).AddMinutes(-cShift.BorderStart);
 
                 DateTime regTo1 = new DateTime(dtStart.Year, dtStart.Month, dtStart.Day,
                         cShift.Time_ShiftEnd.Hour, cShift.Time_ShiftEnd.Minute, 59).AddMinutes(-cShift.BorderEnd);
+
+                if (regTo1.AddMinutes(cShift.BorderEnd) <= regFrom1.AddMinutes(cShift.BorderStart))
+                {
+                    regTo1 = regTo1.AddDays(1);
+                }
 
                 if (logValue.New_StartTime >= regFrom1 && logValue.New_StartTime <= regTo1)
                 {
@@ -649,7 +654,10 @@ namespace IXLEVEX.Class.Reporting
             double nTotalMinutes = 0;
             foreach (ShiftRegistryValue thisValue in ShiftRegistryValues)
             {
-                nTotalMinutes += thisValue.TotalLunch;
+                if (thisValue.Shift.ShiftID == shift.ShiftID)
+                {
+                    nTotalMinutes += thisValue.TotalLunch;
+                }
             }
             return nTotalMinutes;
         }
@@ -896,10 +904,10 @@ namespace IXLEVEX.Class.Reporting
                 // minutes to 0.
                 double nRoundingValue = double.Parse(RoundingValue.ToString());
                 // Example for 07:52 with a value of 15: 52 % 15 = 7, and 15 - 7 + 52 = 60, which
-                // becomes 08:00. A minute that is already an exact multiple still moves up a full
-                // step, so 07:45 becomes 08:00.
+                // becomes 08:00. A minute that is already an exact multiple stays as it is, so
+                // 07:45 stays 07:45.
                 double nMinutesToRemove = nMinutes % nRoundingValue;
-                nMinutes = nRoundingValue - nMinutes % nRoundingValue + nMinutes;
+                nMinutes = nMinutesToRemove == 0 ? nMinutes : nRoundingValue - nMinutesToRemove + nMinutes;
 
                 if (!(nMinutes > 0) || nMinutes == 0)
                 {
@@ -907,8 +915,8 @@ namespace IXLEVEX.Class.Reporting
                 }
 
                 int nHour = rtnValue.Hour;
-                // Reaching 60 carries into the hour, and from 23 into the next day.
-                if (nMinutes == 60)
+                // Reaching 60 or more carries into the hour, and from 23 into the next day.
+                if (nMinutes >= 60)
                 {
                     nHour = nHour + 1;
                     nMinutes = 0;
