@@ -250,13 +250,13 @@ and CONVERT(VARCHAR(10),ErrorDate,111) <= '" + Date.GetSQLDate(dtTo) + @"'
         }
 
         /// <summary>
-        /// Adds the entry only when no entry with the same ID is already held. Every new entry has
-        /// ID 0, so after the first one, further new entries count as duplicates and are not added.
+        /// Adds the entry only when no entry with the same ID is already held. New entries have
+        /// ID 0 and are added unless the same object is already held.
         /// </summary>
         public void VerifyLogEntryInstance(CLogEntryInstance objLogEntryInstance)
         {
             if (
-                LogEntryInstanceList.FirstOrDefault(x => x.LogEntryInstanceID == objLogEntryInstance.LogEntryInstanceID) == null
+                LogEntryInstanceList.FirstOrDefault(x => x == objLogEntryInstance || (objLogEntryInstance.LogEntryInstanceID != 0 && x.LogEntryInstanceID == objLogEntryInstance.LogEntryInstanceID)) == null
                 )
             {
                 LogEntryInstanceList.Add(objLogEntryInstance);
