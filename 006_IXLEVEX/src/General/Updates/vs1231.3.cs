@@ -361,17 +361,17 @@ alter table tblLogEntryInstance
 
             DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblExportBatchRunExportBatchColumn", "DateStart", @" 
             alter table tblExportBatchRunExportBatchColumn
-	add			DateStart			datetime			not null
+	add			DateStart			datetime			null
 ");
 
             DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblExportBatchRunExportBatchColumn", "DateEnd", @" 
 alter table tblExportBatchRunExportBatchColumn
-	add			DateEnd			datetime			not null
+	add			DateEnd			datetime			null
 ");
 
             DataBaseUpdate.g_DataBaseUpdate.AddColumnsQuery("tblExportBatchRunExportBatchColumn", "IsLocked", @" 
 alter table tblExportBatchRunExportBatchColumn
-	add			IsLocked			bit			not null
+	add			IsLocked			bit			null
 ");
 
 
