@@ -9,7 +9,7 @@ namespace IXLEVEX
 {
 	/// <summary>
 	/// Keeps the loaded records plus an index from LanvatiaFileLogID to list position. Only Add and
-	/// AddRange fill the index.
+	/// AddRange fill the index; Remove rebuilds it.
 	/// </summary>
 	public class CLanvatiaFileLogList : List<CLanvatiaFileLog>
 	{
@@ -109,8 +109,7 @@ namespace IXLEVEX
       return new CLanvatiaFileLog();
     }
     /// <summary>
-    /// Added filters take precedence over the ID filter. When any filter exists, m_intID is
-    /// ignored.
+    /// Added filters are joined with AND, together with the ID filter when m_intID is set.
     /// </summary>
     private void SetSelectSQL()
     {
@@ -118,7 +117,7 @@ namespace IXLEVEX
       {
         string[] strSQLClause = new string[m_strFilters.Count];
         m_strFilters.CopyTo(strSQLClause);
-        m_objAccess.SelectSQL = "SELECT * FROM [tblLanvatiaFileLog] WHERE " + string.Join(" AND ", strSQLClause);
+        m_objAccess.SelectSQL = "SELECT * FROM [tblLanvatiaFileLog] WHERE " + (m_intID > -1 ? m_eFilterBy + "ID = " + m_intID + " AND " : "") + string.Join(" AND ", strSQLClause);
       }
       else
       {
@@ -139,9 +138,8 @@ namespace IXLEVEX
       {
         m_objAccess.SelectSQL = m_objAccess.SelectSQL + " ORDER BY [" + m_eOrderBy + "]";
       }
-      // DESC is only valid after ORDER BY. With the default OrderBy this appends DESC without an
-      // ORDER BY clause.
-      if (m_blnOrderDesc == true)
+      // DESC is only valid after ORDER BY, so with the default OrderBy it is left out.
+      if (m_blnOrderDesc == true && m_eOrderBy != default(CLanvatiaFileLog.Fields))
       {
         m_objAccess.SelectSQL += " DESC";
       }
@@ -307,12 +305,21 @@ namespace IXLEVEX
       }
     }
     /// <summary>
-    /// Deletes the record only when it was actually in this list. The index entry is left in place.
+    /// Deletes the record only when it was actually in this list. The index is rebuilt from the
+    /// remaining records.
     /// </summary>
     public void Remove(CLanvatiaFileLog objLanvatiaFileLog)
     {
       if (base.Remove(objLanvatiaFileLog))
       {
+        m_dicIndex.Clear();
+        for (int intX = 0; intX < this.Count; intX++)
+        {
+          if (!m_dicIndex.ContainsKey(this[intX].LanvatiaFileLogID))
+          {
+            m_dicIndex.Add(this[intX].LanvatiaFileLogID, intX);
+          }
+        }
        	objLanvatiaFileLog.Delete(); 
      	}
     }
