@@ -480,8 +480,8 @@ namespace Shared
 
             var textFormat = TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.WordEllipsis;
 
-            // The flag is added when showUnderLine is set.
-            if (showUnderLine)
+            // The flag is added when showUnderLine is not set.
+            if (!showUnderLine)
             {
                 textFormat |= TextFormatFlags.HidePrefix;
             }
