@@ -1248,10 +1248,10 @@ namespace IXLEVEX.TimeEntryFactory
                 {
                     if (objDailySummary.LunchTime < dLunchRequired)
                     {
-                        objLogEntryInstance.LunchTime += dLunchRequired - objDailySummary.LunchTime;
-                        // Takes away the instance's whole LunchTime, not just the amount just
-                        // added, so lunch already counted is taken from normal time again.
-                        objLogEntryInstance.NormalTime -= objLogEntryInstance.LunchTime;
+                        double dAdditionalLunch = dLunchRequired - objDailySummary.LunchTime;
+                        objLogEntryInstance.LunchTime += dAdditionalLunch;
+                        // Takes away only the amount just added.
+                        objLogEntryInstance.NormalTime -= dAdditionalLunch;
                     }
                     dLunchRequired += objShift.FixedLunch_AdditionalHours * 60 + objShift.FixedLunch_AdditionalMinutes;
                     dMinutesWorked += objShift.FixedLunch_AdditionalMinutesWorked;
@@ -1652,8 +1652,8 @@ namespace IXLEVEX.TimeEntryFactory
                 double dRoundedBy = double.Parse(RoundingValue.ToString());
                 double dDifference = dMinutes % (dRoundedBy);
                 // Example: 08:07 with value 15 gives 15 - 7 + 7 = 15, so 08:15. A minute already
-                // on a multiple still moves up a full step: 08:15 becomes 08:30.
-                dMinutes = dRoundedBy - (dMinutes % (dRoundedBy)) + (dMinutes);
+                // on a multiple stays where it is.
+                dMinutes = dDifference == 0 ? dMinutes : dRoundedBy - (dMinutes % (dRoundedBy)) + (dMinutes);
 
                 if (!(dMinutes > 0) || dMinutes == 0)
                 {
@@ -1661,8 +1661,8 @@ namespace IXLEVEX.TimeEntryFactory
                 }
 
                 iHour = dtCalculatedTime.Hour;
-                // Minute 60 carries into the hour; 23:60 rolls over to 00:00 the next day.
-                if (dMinutes == 60)
+                // Minute 60 or more carries into the hour; 23:60 rolls over to 00:00 the next day.
+                if (dMinutes >= 60)
                 {
                     iHour++;
                     dMinutes = 0;
@@ -1672,9 +1672,8 @@ namespace IXLEVEX.TimeEntryFactory
                         dtCalculatedTime = dtCalculatedTime.AddDays(1);
                     }
                 }
-                // A RoundingValue that does not divide 60 evenly can give a minute above 60 here,
-                // for example 52 with a step of 35 gives 70. That fails to parse, or the DateTime
-                // constructor throws.
+                // A RoundingValue that does not divide 60 evenly can give a minute above 60,
+                // for example 52 with a step of 35 gives 70; that carries to the next hour above.
                 dtCalculatedTime = new DateTime(dtCalculatedTime.Year, dtCalculatedTime.Month, dtCalculatedTime.Day, iHour, int.Parse(dMinutes.ToString()), 0);
             }
             else if (RoundingID == 3) //// Down
@@ -1744,7 +1743,7 @@ namespace IXLEVEX.TimeEntryFactory
                 return (dHours + (dMinutes / 60)) * 60;
             double dRoundedBy = double.Parse(precision.ToString());
             double dDifference = dMinutes % (dRoundedBy);
-            dMinutes = dRoundedBy - (dMinutes % (dRoundedBy)) + (dMinutes);
+            dMinutes = dDifference == 0 ? dMinutes : dRoundedBy - (dMinutes % (dRoundedBy)) + (dMinutes);
 
             if (!(dMinutes > 0) || dMinutes == 0)
             {
