@@ -90,6 +90,11 @@ namespace IXLEVEX.TimeEntryFactory
                     {
                         objCalculationThread.Log_ExportAddEntry("<p>No Export Batch Run for date: <span style='color: red;'>" + IXLEVEX.Date.GetDateDisplay(dtCurrent) + "</p>");
                     }
+                    // A locked or already handled run is skipped to its end as well.
+                    if (objExportBatchRun != null && objExportBatchRun.DateTo.Date > dtCurrent.Date)
+                    {
+                        dtCurrent = objExportBatchRun.DateTo;
+                    }
                 }
                 dtCurrent = dtCurrent.AddDays(1);
                 objExportBatchRun = null;
@@ -216,7 +221,7 @@ namespace IXLEVEX.TimeEntryFactory
                         foreach (CExportBatchRunLastShift objLink in objExportBatchRun.ExportBatchRunLastShifts)
                         {
                             double dMinutes = Math.Round(Class.Global.g_GlobalData.CalculateClashingTimes(new DateTime(1900, 1, 1, objLink.FromHour, objLink.FromMinute, 0), new DateTime(1900, 1, 1, objLink.ToHour, objLink.ToMinute, 59), lstLogEntryInstance[0].StartTime, lstLogEntryInstance[0].EndTime, null) / 60, 2);
-                            CExportBatchRunExportBatchColumn objFromColumn = objExportBatchRun.ExportBatchRunExportBatchColumns.FirstOrDefault(x => !x.IsLocked && x.ExportBatchColumnID == objLink.ExportBatchColumnID);
+                            CExportBatchRunExportBatchColumn objFromColumn = lstEmployeeBatchColumns.FirstOrDefault(x => !x.IsLocked && x.ExportBatchColumnID == objLink.ExportBatchColumnID);
                             CExportBatchRunExportBatchColumn objToColumn = lstEmployeeBatchColumns.OrderBy(x => x.ExportBatchColumn.ColumnIndex)
                                     .FirstOrDefault(x => !x.IsLocked && x.ExportBatchColumn.ExportBatchColumnShifts.FirstOrDefault(y => y.UseNormalRate == true && y.ExportBatchColumnShiftTypeID == 1 && y.Shift.isDisabled == false) != null);
 
@@ -281,15 +286,14 @@ namespace IXLEVEX.TimeEntryFactory
         /// </summary>
         private void CheckAndApplyPaidLeaveRules(FENTEVEX.TimeFactory.CCalculationThreads objCalculationThread, CExportBatchRun objExportBatchRun, CLanvatiaEmployee objLanvatiaEmployee, CLanvatiaDepartment objLanvatiaDepartment, List<CExportBatchRunExportBatchColumn> lstEmployeeBatchColumns)
         {
-            // ToShortDateString follows the current culture, so this date literal depends on the
-            // SQL Server language setting matching it.
+            // The date literals are built with Date.GetSQLDate, as in the other queries here.
             string strSQL = "" + Environment.NewLine + "select * from tblleave " + Environment.NewLine +
                             "where exists " + Environment.NewLine + "    (select LeaveTypeID from tblLeaveType" + Environment.NewLine +
                             "        where (UnpaidLeave is null or UnpaidLeave = 0 or IsIncludeForNormalHourCalculation = 1) " + Environment.NewLine +
                             "                and tblLeaveType.LeaveTypeID = tblLeave.LeaveTypeID" + Environment.NewLine + "    )" + Environment.NewLine +
                             "and LanvatiaEmployeeID = " + objLanvatiaEmployee.LanvatiaEmployeeID + Environment.NewLine +
-                            "and LeaveTakenFrom <= '" + objExportBatchRun.DateTo.ToShortDateString() + " 23:59:59'" + Environment.NewLine +
-                            "and LeaveTakenTo >= '" + objExportBatchRun.DateFrom.ToShortDateString() + " 00:00:00'" + Environment.NewLine;
+                            "and LeaveTakenFrom <= '" + Date.GetSQLDate(objExportBatchRun.DateTo) + " 23:59:59'" + Environment.NewLine +
+                            "and LeaveTakenTo >= '" + Date.GetSQLDate(objExportBatchRun.DateFrom) + " 00:00:00'" + Environment.NewLine;
 
             CLeaveList lstLeave = new CLeaveList(strSQL);
             if (lstLeave.Count == 0)
@@ -362,8 +366,8 @@ namespace IXLEVEX.TimeEntryFactory
                             "        where (UnpaidLeave = 1) " + Environment.NewLine +
                             "                and tblLeaveType.LeaveTypeID = tblLeave.LeaveTypeID" + Environment.NewLine + "    )" + Environment.NewLine +
                             "and LanvatiaEmployeeID = " + objLanvatiaEmployee.LanvatiaEmployeeID + Environment.NewLine +
-                            "and LeaveTakenFrom <= '" + objExportBatchRun.DateTo.ToShortDateString() + " 23:59:59'" + Environment.NewLine +
-                            "and LeaveTakenTo >= '" + objExportBatchRun.DateFrom.ToShortDateString() + " 00:00:00'" + Environment.NewLine;
+                            "and LeaveTakenFrom <= '" + Date.GetSQLDate(objExportBatchRun.DateTo) + " 23:59:59'" + Environment.NewLine +
+                            "and LeaveTakenTo >= '" + Date.GetSQLDate(objExportBatchRun.DateFrom) + " 00:00:00'" + Environment.NewLine;
 
             CLeaveList lstLeave = new CLeaveList(strSQL);
 
@@ -693,9 +697,8 @@ namespace IXLEVEX.TimeEntryFactory
                 {
                     // Worked out but not used.
                     double dWorkingDays = System.Convert.ToInt32(Class.Global.g_GlobalData.WorkingDays(objLanvatiaDepartment, objExportBatchRun.DateFrom, objExportBatchRun.DateTo));
-                    // Counts from the factory's DateStart, not the run start, so a recalculation
-                    // window starting mid-run changes the calendar hours.
-                    double dCalendarHours = Class.Global.g_GlobalData.HoursRequiredByCalendarDays(objLanvatiaDepartment, DateStart, objExportBatchRun.DateTo);
+                    // Counts from the run start.
+                    double dCalendarHours = Class.Global.g_GlobalData.HoursRequiredByCalendarDays(objLanvatiaDepartment, objExportBatchRun.DateFrom, objExportBatchRun.DateTo);
                     double dFixedHours = objLanvatiaDepartment.GroupAllocation.TotalFixedHours;
                     double dTotal = objClockHoursColumn.Total;
 
@@ -834,8 +837,7 @@ namespace IXLEVEX.TimeEntryFactory
         }
         /// <summary>
         /// Caps total normal time at the run's custom required hours or the allocation maximum.
-        /// Only the first normal column with a total is set to the cap; other normal columns are
-        /// left unchanged.
+        /// The excess is taken off the unlocked normal columns in column order.
         /// </summary>
         private void CheckAndApplyMaximumHoursRules(FENTEVEX.TimeFactory.CCalculationThreads objCalculationThread, CExportBatchRun objExportBatchRun, CLanvatiaEmployee objLanvatiaEmployee, CLanvatiaDepartment objLanvatiaDepartment, List<CExportBatchRunExportBatchColumn> lstEmployeeBatchColumns)
         {
@@ -866,10 +868,12 @@ namespace IXLEVEX.TimeEntryFactory
 
                 if (dNormalTotal > dMaximumToUse)
                 {
-                    CExportBatchRunExportBatchColumn objColumn = lstNormalColumns.FirstOrDefault(x => x.Total > 0 && !x.IsLocked);
-                    if (objColumn != null)
+                    double dTotalToRemove = dNormalTotal - dMaximumToUse;
+                    foreach (CExportBatchRunExportBatchColumn objColumn in lstNormalColumns.Where(x => x.Total > 0 && !x.IsLocked))
                     {
-                        objColumn.Total = dMaximumToUse;
+                        double dRemove = Math.Min(objColumn.Total, dTotalToRemove);
+                        objColumn.Total = objColumn.Total - dRemove;
+                        dTotalToRemove = dTotalToRemove - dRemove;
                     }
                 }
 
@@ -921,13 +925,16 @@ namespace IXLEVEX.TimeEntryFactory
 
                         // Example: 600 minutes, a first block of 480 at 1.0 and the rest at 1.5
                         // gives 180 + 480 = 660, so 60 minutes, or 1.00 hour, is added. The
-                        // greater-than threshold itself is not compared against the total.
-                        double dGreaterThanTimeUsed = ((dTotalMinutes - dMultiplyByLTA) * dMultiplyRestBy);
-                        double dLessThanTimeUsed = (dMultiplyByLTA * dMultiplyByBy);
+                        // total must be above the greater-than threshold for anything to be added.
+                        double dGreaterThanTimeUsed = (Math.Max(0, dTotalMinutes - dMultiplyByLTA) * dMultiplyRestBy);
+                        double dLessThanTimeUsed = (Math.Min(dTotalMinutes, dMultiplyByLTA) * dMultiplyByBy);
                         double dTotalMinutesUsed = (dLessThanTimeUsed + dGreaterThanTimeUsed);
                         double dDifference = (dTotalMinutesUsed - dTotalMinutes);
 
-                        objERowColumn.Total = objERowColumn.Total + (System.Math.Round(dDifference / 60, 2)); //// This is HOUR value we need to add
+                        if (dTotalMinutes > dLessThanTime * 60)
+                        {
+                            objERowColumn.Total = objERowColumn.Total + (System.Math.Round(dDifference / 60, 2)); //// This is HOUR value we need to add
+                        }
                     }
                 }
             }
@@ -958,9 +965,13 @@ namespace IXLEVEX.TimeEntryFactory
                     return;
                 }
 
-                // Can be null when no column qualifies, which throws on the assignment below.
+                // Can be null when no column qualifies, and then nothing is changed.
                 CExportBatchRunExportBatchColumn objFromColumn = lstEmployeeBatchColumns.FirstOrDefault(x => 
                     x.IsLocked == false && x.ExportBatchColumn.ExportBatchColumnShifts.FirstOrDefault(y => y.UseNormalRate == true && y.Shift.CountAsNormalShift == true && y.Shift.isDisabled == false) != null && x.IsLocked == false);
+                if (objFromColumn == null)
+                {
+                    return;
+                }
                 double dFactor = dNormalTotal / dRequiredHours;
                 objFromColumn.Total = System.Math.Round(dPayrollHours * dFactor, 2);
                 if (objCalculationThread.Log_ExportActive == true)
@@ -1183,13 +1194,13 @@ namespace IXLEVEX.TimeEntryFactory
 
             ///// Normal Time Includes Paid Leave
             ///// ExportBatchColumnShiftTypeID = 9 ("Normal Time Includes Paid Leave")
-            if (objClmnLeave != null)
+            if (objClmnLeave != null && !objClmnLeave.IsLocked)
             {
                 if (objLogEntry.NormalTime > 0)
                 {
                     AddTotalToColumn(objClmnLeave, objLogEntry.NormalTime);
                 }
-                if (objLogEntry.Overtime > 0)
+                if (objLogEntry.Overtime > 0 && !objLogEntry.Shift.NoOvertime)
                 {
                     AddTotalToColumn(objClmnLeave, objLogEntry.Overtime);
                 }
