@@ -86,9 +86,9 @@ namespace TorroRo.Class
 
         private void LoadEmployee()
         {
-            // A clock card of a single space is never used as a match, so blank cards cannot pair
+            // A clock card that is empty or a single space is never used as a match, so blank cards cannot pair
             // unrelated rows.
-            Employee = EmployeeList.FirstOrDefault(x => x.ClockSystemCode == this.ClockCardNumber && x.ClockSystemCode != " ");
+            Employee = EmployeeList.FirstOrDefault(x => x.ClockSystemCode == this.ClockCardNumber && x.ClockSystemCode != " " && x.ClockSystemCode != "");
 
             if (Employee == null)
             {
