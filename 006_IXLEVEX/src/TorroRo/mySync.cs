@@ -11,20 +11,22 @@ namespace TorroRo
 
 
             // Uses an ODBC data source name, so the DSN must be configured on the machine.
-            OdbcConnection odbcCon = new OdbcConnection("DSN=VIP_Company001;GR_UID=dba;GR_PWD=PASSWORD_PLACEHOLDER");
+            using (OdbcConnection odbcCon = new OdbcConnection("DSN=VIP_Company001;GR_UID=dba;GR_PWD=PASSWORD_PLACEHOLDER"))
+            {
 
             odbcCon.Open();
             if (odbcCon.State == ConnectionState.Open)
             {
-                OdbcCommand cmd = new OdbcCommand(@"
+                using (OdbcCommand cmd = new OdbcCommand(@"
 SELECT * from DESC_PAYPOINT"
-                    , odbcCon);
-                OdbcDataReader reader = cmd.ExecuteReader();
+                    , odbcCon))
+                using (OdbcDataReader reader = cmd.ExecuteReader())
+                {
                 List<string> str = new List<string>();
 
                 DataTable dt = new DataTable();
-                // Reads one row only to learn the column names, then leaves the loop.
-                while (reader.Read())
+                // Learns the column names once, then leaves the loop.
+                while (true)
                 {
 
                     for (int i = 0; i < reader.FieldCount; i++)
@@ -38,7 +40,7 @@ SELECT * from DESC_PAYPOINT"
 
                 // The next row is filled with the column names themselves, so the table shows a
                 // header line.
-                while (reader.Read())
+                while (true)
                 {
                     DataRow datarow = dt.NewRow();
                     for (int i = 0; i < reader.FieldCount; i++)
@@ -68,7 +70,9 @@ SELECT * from DESC_PAYPOINT"
                 // Opens the result modally, so this call blocks until the window is closed.
                 frmShowDataTable frmSDT = new frmShowDataTable(dt);
                 frmSDT.ShowDialog();
+                }
 
+            }
             }
 
 
