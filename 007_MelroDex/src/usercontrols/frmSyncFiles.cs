@@ -157,6 +157,9 @@ namespace MelroDex.usercontrols
         {
             // Stopped so an automatic tick cannot call RunWorkerAsync while the worker is busy,
             // which would throw. It is restarted in RunWorkerCompleted.
+            if (bwSyncFiles.IsBusy)
+                return;
+
             tmrAutomaticSync.Stop();
             SetStartSync();
 
@@ -209,6 +212,11 @@ namespace MelroDex.usercontrols
             {
                 foreach (CLanvatiaFile objFile in m_FileSync.FilesForUpload)
                 {
+                    if (bwSyncFiles.CancellationPending)
+                    {
+                        e.Cancel = true;
+                        return;
+                    }
                     // One failed upload ends the whole run and skips the remaining files;
                     // RunWorkerCompleted still resets the panel.
                     if (!m_FileSync.UploadFile(objFile, bwSyncFiles))
@@ -281,6 +289,7 @@ namespace MelroDex.usercontrols
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
+            bwSyncFiles.CancelAsync();
             SetCancelSync();
         }
         #endregion
