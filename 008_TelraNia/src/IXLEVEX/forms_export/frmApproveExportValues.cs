@@ -25,6 +25,7 @@ namespace IXLEVEX.forms_export
         private CExportBatchRun m_SelectedExportBatchRun { get; set; }
         private CLanvatiaEmployeeErrorFactory LanvatiaEmployeeError = new CLanvatiaEmployeeErrorFactory();
         BackgroundWorker bwLoadData = new BackgroundWorker();
+        private bool m_bReloadPending;
         ucBusy ucBusy = new ucBusy();
 
         public frmApproveExportValues()
@@ -508,6 +509,11 @@ order by DateFrom Desc
             CExportBatchRun objExportBatchRun = m_SelectedExportBatchRun;
             if (objExportBatchRun != null)
             {
+                if (bwLoadData.IsBusy)
+                {
+                    m_bReloadPending = true;
+                    return;
+                }
                 ucBusy.Progress = "Loading export " + m_SelectedExportBatchRun.DisplayForSelection + ".";
                 igbData.Visible = true;
                 // The worker is started before the busy control is shown. The grid stays disabled
@@ -675,17 +681,19 @@ Order by LanvatiaEmployeeID
                         // convert value to textvalue
                         if (objExportBatchRunExportBatchColumn.TextValue != "")
                         {
-                            objDataRowApproveData[objExportBatchRunExportBatchColumn.ExportBatchColumn.ColumnHeading] =
-                                objExportBatchRunExportBatchColumn.TextValue;
+                            if (objDataRowApproveData.Table.Columns.Contains(objExportBatchRunExportBatchColumn.ExportBatchColumn.ColumnHeading))
+                            {
+                                objDataRowApproveData[objExportBatchRunExportBatchColumn.ExportBatchColumn.ColumnHeading] =
+                                    objExportBatchRunExportBatchColumn.TextValue;
+                            }
                             objGridRecord.AddColumn(objExportBatchRunExportBatchColumn.ExportBatchColumnID, iRowID,
                                                     objExportBatchRunExportBatchColumn.TextValue, 0);
                         }
                         else
                         {
-                            // Rows from a new NewRow are filled with DBNull, not null, so this
-                            // check passes for any existing heading. Numeric columns then show the
-                            // display value.
-                            if (objDataRowApproveData[objExportBatchRunExportBatchColumn.ExportBatchColumn.ColumnHeading] != null)
+                            // Only a heading that has a table column is filled. Numeric columns
+                            // then show the display value.
+                            if (objDataRowApproveData.Table.Columns.Contains(objExportBatchRunExportBatchColumn.ExportBatchColumn.ColumnHeading))
                             {
                                 objDataRowApproveData[objExportBatchRunExportBatchColumn.ExportBatchColumn.ColumnHeading] =
                                     objExportBatchRunExportBatchColumn.GetDisplayValue;
@@ -715,6 +723,25 @@ Order by LanvatiaEmployeeID
         /// </summary>
         private void bwLoadData_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (m_bReloadPending)
+            {
+                m_bReloadPending = false;
+                igbData.Controls.Remove(ucBusy);
+                ucBusy.Stop();
+                LoadAllRecords();
+                return;
+            }
+
+            if (e.Error != null)
+            {
+                igbData.Controls.Remove(ucBusy);
+                ucBusy.Stop();
+                btnSave.Enabled = false;
+                btnApprove.Enabled = false;
+                Class.Global.g_GlobalData.ShowMessageBox("Load Failed", e.Error.Message);
+                return;
+            }
+
             lblActiveEmployees.Text = m_SelectedExportBatchRun.ActiveEmployees.ToString();
             int withouttotals = m_SelectedExportBatchRun.NrOfEmployeesWithoutTotals;
             lblEmployeesWithoutTotals.Text = withouttotals.ToString();
@@ -840,6 +867,11 @@ Order by LanvatiaEmployeeID
                 {
                     btnSave.Enabled = true;
                     btnApprove.Enabled = true;
+                }
+                else
+                {
+                    btnSave.Enabled = false;
+                    btnApprove.Enabled = false;
                 }
             }
         }
