@@ -40,8 +40,10 @@ namespace TelraNia.forms_export
 
         private void cbExportBatch_EditValueChanged(object sender, EventArgs e)
         {
-            // Nothing checked gives an empty string, so this branch is skipped and the previously
-            // selected batches stay in the list used to load runs.
+            // Nothing checked gives an empty string, so this branch is skipped and the list used
+            // to load runs stays empty.
+            m_lstSelectedExportBatches = new CExportBatchList(false);
+            m_lstSelectedExportBatchRuns = null;
             if (cbExportBatch.Properties.GetCheckedItems().ToString() != "")
             {
                 // A fresh list is built on every change, so unchecked batches drop out and the run
@@ -182,7 +184,7 @@ namespace TelraNia.forms_export
             // when there is no target column.
             if (objOvertimeToNormalTimeExBatchColumn != null && objOvertimeToNormalTimeExBatchColumn.ExportBatchColumnShifts.FirstOrDefault(x => x.Shift.isDisabled == false && x.Shift.SalaryMultiplier > 1) != null)
             {
-                sbBuildReport.Append("<p style='color: red;'>Move overtime to: " + objExportBatchRun.MoveToNormalTime() + "</p>");
+                sbBuildReport.Append("<p style='color: red;'>Move overtime to: " + objOvertimeToNormalTimeExBatchColumn.ColumnHeading + "</p>");
             }
             else
             {
@@ -221,8 +223,9 @@ namespace TelraNia.forms_export
 
         private void cbExportBatchRun_EditValueChanged(object sender, EventArgs e)
         {
-            // As with batches, clearing every run leaves the previous run selection in place for
-            // the next report.
+            // As with batches, clearing every run leaves an empty run selection for the next
+            // report.
+            m_lstSelectedExportBatchRuns = new CExportBatchRunList(false);
             if (cbExportBatchRun.Properties.GetCheckedItems().ToString() != "")
             {
                 m_lstSelectedExportBatchRuns = new CExportBatchRunList(false);
