@@ -399,6 +399,18 @@ namespace TelraNia
         /// <param name="e">Arguments form the event that occurred</param>
         private void btnSave_Click(object sender, EventArgs e)
         {
+            // UpdateLastShiftRules deletes the stored slots before it reads the checked ones, so an
+            // incomplete checked slot is refused here, before anything is written.
+            if ((m_objExportBatchRun == null || cbActivateLastShiftRule.Checked) && (
+                (cbLastShift1.Checked && !IsLastShiftSlotComplete(cbHourFrom1.SelectedItem, cbMinuteFrom1.SelectedItem, cbHourTo1.SelectedItem, cbMinuteTo1.SelectedItem, cbLastShiftMoveTo1.SelectedItem as CExportBatchColumn)) ||
+                (cbLastShift2.Checked && !IsLastShiftSlotComplete(cbHourFrom2.SelectedItem, cbMinuteFrom2.SelectedItem, cbHourTo2.SelectedItem, cbMinuteTo2.SelectedItem, cbLastShiftMoveTo2.SelectedItem as CExportBatchColumn)) ||
+                (cbLastShift3.Checked && !IsLastShiftSlotComplete(cbHourFrom3.SelectedItem, cbMinuteFrom3.SelectedItem, cbHourTo3.SelectedItem, cbMinuteTo3.SelectedItem, cbLastShiftMoveTo3.SelectedItem as CExportBatchColumn)) ||
+                (cbLastShift4.Checked && !IsLastShiftSlotComplete(cbHourFrom4.SelectedItem, cbMinuteFrom4.SelectedItem, cbHourTo4.SelectedItem, cbMinuteTo4.SelectedItem, cbLastShiftMoveTo4.SelectedItem as CExportBatchColumn))))
+            {
+                IXLEVEX.Class.Global.g_GlobalData.ShowMessageBox("Last Shift Rule", "Please select the hours, minutes and target column for every checked last shift slot.");
+                return;
+            }
+
             // If editing an existing export batch run
             if (m_objExportBatchRun != null)
             {
@@ -445,6 +457,11 @@ namespace TelraNia
             // If creating new export batch runs
             else
             {
+                if (TestRunCollisionExist())
+                {
+                    return;
+                }
+
                 // Only top-level nodes are checked, which covers every batch because
                 // LoadExportBatches adds each batch as a root node with no children.
                 foreach (TreeNode tnExportBatch in tvExportBatches.Nodes)
@@ -521,9 +538,8 @@ namespace TelraNia
 
             if (cbLastShift1.Checked)
             {
-                // A checked slot needs a selection in all four time combos and in its column
-                // combo. An empty time combo throws when SelectedItem is read, and an empty column
-                // combo passes null into CreateExportBatchLastShiftRule.
+                // A checked slot has a selection in all four time combos and in its column combo;
+                // btnSave_Click refuses the save otherwise.
                 CreateExportBatchLastShiftRule(objExportBatchRun, int.Parse(cbHourFrom1.SelectedItem.ToString()), int.Parse(cbMinuteFrom1.SelectedItem.ToString()), int.Parse(cbHourTo1.SelectedItem.ToString()), int.Parse(cbMinuteTo1.SelectedItem.ToString()), cbLastShiftMoveTo1.SelectedItem as CExportBatchColumn);
             }
             if (cbLastShift2.Checked)
@@ -562,6 +578,11 @@ namespace TelraNia
             // Only the column's ID is stored, so a null column here throws.
             objLastShift.ExportBatchColumnID = objExportBatchColumn.ExportBatchColumnID;
             objLastShift.Save();
+        }
+
+        private static bool IsLastShiftSlotComplete(object hourFrom, object minuteFrom, object hourTo, object minuteTo, CExportBatchColumn target)
+        {
+            return hourFrom != null && minuteFrom != null && hourTo != null && minuteTo != null && target != null;
         }
 
         /// <summary>
