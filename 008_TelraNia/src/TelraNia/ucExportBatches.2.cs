@@ -352,7 +352,11 @@ namespace TelraNia
                     FindCheckBox(tcColumnShifts.TabPages[0], (int)CExportBatchColumnShiftType.ExportBatchColumnShiftTypeEnum.TotalTime).Checked = true;
                 else if (ebcs.ExportBatchColumnShiftTypeID == (int)CExportBatchColumnShiftType.ExportBatchColumnShiftTypeEnum.LeavePayTime ||
                         ebcs.ExportBatchColumnShiftTypeID == (int)CExportBatchColumnShiftType.ExportBatchColumnShiftTypeEnum.LeaveUnpaidTime)
-                    FindCheckBox(tcColumnShifts, ebcs.LeaveType).Checked = true;
+                {
+                    CheckBox leaveBox = FindCheckBox(tcColumnShifts, ebcs.LeaveType);
+                    if (leaveBox != null)
+                        leaveBox.Checked = true;
+                }
                 else
                 {
                     if (ebcs.UseNormalRate)
