@@ -189,6 +189,15 @@ namespace TelraNia
 
         private void btnSaveDefaultRules_Click(object sender, EventArgs e)
         {
+            if (this.cbActivateLastShiftRule.Checked && (
+                (this.cbLastShift1.Checked && !IsLastShiftSlotComplete(this.cbHourFrom1.SelectedItem, this.cbMinuteFrom1.SelectedItem, this.cbHourTo1.SelectedItem, this.cbMinuteTo1.SelectedItem, this.cbLastShiftMoveTo1.SelectedItem as CExportBatchColumn)) ||
+                (this.cbLastShift2.Checked && !IsLastShiftSlotComplete(this.cbHourFrom2.SelectedItem, this.cbMinuteFrom2.SelectedItem, this.cbHourTo2.SelectedItem, this.cbMinuteTo2.SelectedItem, this.cbLastShiftMoveTo2.SelectedItem as CExportBatchColumn)) ||
+                (this.cbLastShift3.Checked && !IsLastShiftSlotComplete(this.cbHourFrom3.SelectedItem, this.cbMinuteFrom3.SelectedItem, this.cbHourTo3.SelectedItem, this.cbMinuteTo3.SelectedItem, this.cbLastShiftMoveTo3.SelectedItem as CExportBatchColumn)) ||
+                (this.cbLastShift4.Checked && !IsLastShiftSlotComplete(this.cbHourFrom4.SelectedItem, this.cbMinuteFrom4.SelectedItem, this.cbHourTo4.SelectedItem, this.cbMinuteTo4.SelectedItem, this.cbLastShiftMoveTo4.SelectedItem as CExportBatchColumn))))
+            {
+                MessageBox.Show("Please select the hours, minutes and target column for every checked last shift slot.");
+                return;
+            }
             this.CurrentExportBatch.LastShiftRuleActive = this.cbActivateLastShiftRule.Checked;
             // float.Parse uses the current culture and throws on text it cannot read. That happens
             // before Save, so nothing is written when the value is invalid.
@@ -200,9 +209,8 @@ namespace TelraNia
             {
                 CAccess objAccess = new CAccess();
                 objAccess.ExecuteDelete("Delete from tblExportBatchLastShift where ExportBatchID = " + this.CurrentExportBatch.ExportBatchID);
-                // The four slots are independent; only checked ones are saved. A slot with no
-                // selected hour, minute or target column throws here, after the old rows were
-                // deleted, so slots before it stay saved and the rest are lost.
+                // The four slots are independent; only checked ones are saved. Checked slots were
+                // confirmed complete above, before anything was written.
                 if (this.cbLastShift1.Checked)
                 {
                     this.CreateExportBatchLastShiftRule(int.Parse(this.cbHourFrom1.SelectedItem.ToString()), int.Parse(this.cbMinuteFrom1.SelectedItem.ToString()), int.Parse(this.cbHourTo1.SelectedItem.ToString()), int.Parse(this.cbMinuteTo1.SelectedItem.ToString()), this.cbLastShiftMoveTo1.SelectedItem as CExportBatchColumn);
@@ -221,6 +229,12 @@ namespace TelraNia
                 }
             }
             this.tcExportBatch.SelectedTabPageIndex = 2;
+        }
+
+        private static bool IsLastShiftSlotComplete(object hourFrom, object minuteFrom, object hourTo, object minuteTo, CExportBatchColumn target)
+        {
+            // The hour and minute lists hold only two-digit numbers, so a selection always parses.
+            return hourFrom != null && minuteFrom != null && hourTo != null && minuteTo != null && target != null;
         }
 
         /// <summary>
