@@ -449,6 +449,26 @@ where LanvatiaCustomFieldID = 15");
             cbLastShiftMoveTo4.ValueMember = "ExportBatchColumnID";
             cbLastShiftMoveTo4.DataSource = new CExportBatchColumnList(CExportBatchColumnList.FilterBy.ExportBatch, objExportBatch.ExportBatchID);
 
+            cbLastShift1.Checked = false;
+            cbLastShift2.Checked = false;
+            cbLastShift3.Checked = false;
+            cbLastShift4.Checked = false;
+            cbHourFrom1.SelectedIndex = -1;
+            cbMinuteFrom1.SelectedIndex = -1;
+            cbHourTo1.SelectedIndex = -1;
+            cbMinuteTo1.SelectedIndex = -1;
+            cbHourFrom2.SelectedIndex = -1;
+            cbMinuteFrom2.SelectedIndex = -1;
+            cbHourTo2.SelectedIndex = -1;
+            cbMinuteTo2.SelectedIndex = -1;
+            cbHourFrom3.SelectedIndex = -1;
+            cbMinuteFrom3.SelectedIndex = -1;
+            cbHourTo3.SelectedIndex = -1;
+            cbMinuteTo3.SelectedIndex = -1;
+            cbHourFrom4.SelectedIndex = -1;
+            cbMinuteFrom4.SelectedIndex = -1;
+            cbHourTo4.SelectedIndex = -1;
+            cbMinuteTo4.SelectedIndex = -1;
             // Slots are filled in list order. Only the first four rules are shown, and any further
             // ones are not displayed.
             if (objExportBatch.ExportBatchLastShifts.Count > 0)
