@@ -490,6 +490,8 @@ namespace TelraNia
 
         void btnPageNext_Click_1(object sender, EventArgs e)
         {
+            if (objRepLib == null)
+                return;
             ppcPreview.StartPage += 1;
             lblCurrentPage.Text = (ppcPreview.StartPage + 1).ToString() + " of " + objRepLib.TotalPages;
         }
@@ -512,7 +514,8 @@ namespace TelraNia
 
         void btnZoomOut_Click_1(object sender, EventArgs e)
         {
-            ppcPreview.Zoom -= 0.1;
+            if (ppcPreview.Zoom > 0.1)
+                ppcPreview.Zoom -= 0.1;
             lblZoom.Text = (ppcPreview.Zoom * 100) + "%";
         }
         #endregion
@@ -697,6 +700,12 @@ namespace TelraNia
 
                     break;
                 case LoadType.Summary:
+
+                    // Same range filter as Record: each leave is counted over its whole span below,
+                    // so only leave that lies inside the range is kept.
+                    LeaveGlobal.AddFilter(CLeave.Fields.LeaveTakenFrom, FieldComparer.MoreThanEquail, from);
+                    LeaveGlobal.AddFilter(CLeave.Fields.LeaveTakenTo, FieldComparer.LessThanEquail, To);
+                    LeaveGlobal.Reload();
 
                     DataTable dtSummary = new DataTable();
                     DataRow NewSRow = null;
