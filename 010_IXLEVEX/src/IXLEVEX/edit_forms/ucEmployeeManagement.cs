@@ -228,7 +228,7 @@ Order By " + GetOrderBy() + @"
                 string sOrderNumerical = "";
                 // Left-padding to 12 characters makes text codes sort numerically. '42' becomes
                 // '000000000042', so '9' sorts before '10'.
-                if (CSetting.ClockSystemCode_OrderIsNumerical)
+                if (CSetting.VIPEmployeeID_OrderIsNumerical)
                     sOrderNumerical = @" RIGHT('000000000000' + CONVERT(VARCHAR,VIPEmployeeID), 12)";
                 else
                     sOrderNumerical = @" VIPEmployeeID";
@@ -237,7 +237,7 @@ Order By " + GetOrderBy() + @"
                 // overrides the VIPEmployeeID choice above.
                 if (CSetting.GetValue("employeedisplay", Class.CustomEntities.g_Login.CurrentUser.LanvatiaUserID) == "" || CSetting.GetValue("employeedisplay", Class.CustomEntities.g_Login.CurrentUser.LanvatiaUserID) == "Clock System Code")
                 {
-                    if (CSetting.VIPEmployeeID_OrderIsNumerical)
+                    if (CSetting.ClockSystemCode_OrderIsNumerical)
                         sOrderNumerical = @" RIGHT('000000000000' + CONVERT(VARCHAR, ClockSystemCode), 12)";
                     else
                         sOrderNumerical = @" ClockSystemCode ";
@@ -663,11 +663,11 @@ VIPEmployeeID like '%" + filter + @"%'
             cEmpHist.Save();
             Class.Global.g_GlobalData.ShowMessageBox("Department History", "Remember to update your department history accordingly!");
 
-            // Ending employment also ends every department link that overlaps it. A link from 1
+            // Ending employment also ends every department link still running past its end. A link from 1
             // January left open is closed on a 31 March employment end.
             if (cEmpHist.IsTerminated && cEmpHist.LanvatiaEmployee.ActiveDepartmentAtDate(cEmpHist.Date_ToEmployed) != null)
             {
-                foreach (CLanvatiaDepartmentLanvatiaEmployee dept in cEmpHist.LanvatiaEmployee.LanvatiaDepartmentLanvatiaEmployees.Where(x => x.Date_From.Date <= cEmpHist.Date_ToEmployed.Date && (!x.IsTerminated || x.Date_To.Date >= cEmpHist.Date_FromEmployed)))
+                foreach (CLanvatiaDepartmentLanvatiaEmployee dept in cEmpHist.LanvatiaEmployee.LanvatiaDepartmentLanvatiaEmployees.Where(x => x.Date_From.Date <= cEmpHist.Date_ToEmployed.Date && (!x.IsTerminated || x.Date_To.Date > cEmpHist.Date_ToEmployed.Date)))
                 {
                     dept.Date_To = cEmpHist.Date_ToEmployed;
                     dept.IsTerminated = true;
@@ -1026,7 +1026,7 @@ VIPEmployeeID like '%" + filter + @"%'
 
             if (tlpCustomDetails.Controls.Count > 0)
             {
-                btnSaveField.Enabled = true;
+                btnSaveField.Enabled = Class.CustomEntities.g_Login.CurrentUser.Access_MyData_Employees_Edit;
                 btnCancelField.Enabled = true;
                 tlpCustomDetails.Controls.Clear();
             }
@@ -1333,6 +1333,7 @@ VIPEmployeeID like '%" + filter + @"%'
                     // The employee record is changed only after both uploads return without
                     // throwing, thumbnail first. If either upload throws, EmployeeImage and
                     // EmployeeImageThumbnail keep their previous values.
+                    Exception uploadError = null;
                     try
                     {
                         f.UploadFile(sStartupPath + sthum, cEmployee.LanvatiaEmployeeID + "_thumb.jpg", "EmployeePortraits");
@@ -1341,14 +1342,21 @@ VIPEmployeeID like '%" + filter + @"%'
                         cEmployee.EmployeeImageThumbnail = sthum;
                         cEmployee.Save();
                     }
-                    catch (Exception){}
+                    catch (Exception ex) { uploadError = ex; }
 
                     // Reached whether or not the uploads succeeded, so the temp file does not
                     // outlive one upload.
                     File.Delete(sStartupTempFile);
+                    if (uploadError != null)
+                        throw uploadError;
                 };
                 backgroundWorker.ProgressChanged += delegate(object sender, ProgressChangedEventArgs args) { };
-                backgroundWorker.RunWorkerCompleted += delegate { frmBusy.Close(); };
+                backgroundWorker.RunWorkerCompleted += delegate(object sender, RunWorkerCompletedEventArgs args)
+                {
+                    frmBusy.Close();
+                    if (args.Error != null)
+                        Class.Global.g_GlobalData.ShowMessageBox("Save Failed", "Error ocurred while attempting to save the portrait! \n" + args.Error.Message);
+                };
                 // RunWorkerCompleted is posted to this UI thread's message queue, so it is handled
                 // only once ShowDialog below is pumping messages. The busy form is therefore
                 // already open when Close runs, even if the upload finishes at once. The modal
