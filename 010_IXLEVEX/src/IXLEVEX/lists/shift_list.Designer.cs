@@ -509,7 +509,7 @@ namespace IXLEVEX.lists
 				else
 				{
 					btnEnable.Enabled = false;
-					btnDelete.Enabled = true;
+					btnDelete.Enabled = g_Login.CurrentUser.Access_MyData_Shifts_Delete;
 				}
 			}
 		}
