@@ -160,6 +160,13 @@ namespace BelnoVel.forms_reports
             // Removing a newly built delegate works because delegates compare equal by target and
             // method.
             this.bwBuildReport.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(this.bwBuildReport_RunWorkerCompletedForPrintingPreview);
+            if (e.Error != null || e.Cancelled) {
+                this.printReport.BusyShow = false;
+                if (e.Error != null) {
+                    MessageBox.Show(e.Error.Message, "Daily Attendance Register", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                return;
+            }
             // Runs on completion so the header values and dtReport are both in place before the
             // document is built.
             this.SetPrinterValues();
@@ -168,6 +175,13 @@ namespace BelnoVel.forms_reports
 
         private void bwBuildReport_RunWorkerCompletedForPrinting(object sender, RunWorkerCompletedEventArgs e) {
             this.bwBuildReport.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(this.bwBuildReport_RunWorkerCompletedForPrinting);
+            if (e.Error != null || e.Cancelled) {
+                this.printReport.BusyShow = false;
+                if (e.Error != null) {
+                    MessageBox.Show(e.Error.Message, "Daily Attendance Register", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                return;
+            }
             this.SetPrinterValues();
             printReport.PrintCurrentDocument("Daily Attendance Register", dictUserDataTables, dictUserDataKeyValues);
         }//bwBuildReport_RunWorkerCompletedForPrinting
