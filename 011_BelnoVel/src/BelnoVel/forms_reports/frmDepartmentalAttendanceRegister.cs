@@ -120,6 +120,7 @@ namespace BelnoVel.forms_reports
         private void bwBuildReport_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             BuildReport();
+            e.Cancel = bwBuildReport.CancellationPending;
         }
 
         void bwBuildReport_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)
@@ -151,6 +152,18 @@ namespace BelnoVel.forms_reports
 
         void bwBuildReport_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                frmBusy.Close();
+                MessageBox.Show(e.Error.Message);
+                return;
+            }
+
+            if (e.Cancelled)
+            {
+                frmBusy.Close();
+                return;
+            }
             PrintDocument pd = new PrintDocument();
             pd.PrintPage += new PrintPageEventHandler(pd_PrintPage);                
             pd.DefaultPageSettings.Landscape = ucPrintArea.IsLandscape;
