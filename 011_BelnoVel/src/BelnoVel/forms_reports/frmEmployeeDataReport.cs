@@ -149,6 +149,7 @@ namespace BelnoVel.forms_reports
         private void bwBuildReport_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             BuildReport();
+            e.Cancel = bwBuildReport.CancellationPending;
         }
 
         private void bwBuildReport_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)
@@ -172,6 +173,15 @@ namespace BelnoVel.forms_reports
 
         private void bwBuildReport_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null || e.Cancelled)
+            {
+                frmBusy.Close();
+                if (e.Error != null)
+                {
+                    MessageBox.Show(e.Error.Message, "Employee Data Report", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                return;
+            }
             System.Drawing.Printing.PrintDocument objPD = new System.Drawing.Printing.PrintDocument();
             objPD.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(pd_PrintPage);
             objPD.DefaultPageSettings.Landscape = ucPrintArea.IsLandscape;
@@ -323,6 +333,11 @@ and " + whereClause + @"
             // Loop through staff list
             foreach (IXLEVEX.CLanvatiaEmployee objLanvatiaEmployee in LanvatiaEmployeeList)
             {
+                if (bwBuildReport.CancellationPending)
+                {
+                    return;
+                }
+
                 // Create row object
                 DataRow row = dt.NewRow();
 
