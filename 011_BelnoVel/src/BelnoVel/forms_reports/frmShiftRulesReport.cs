@@ -127,6 +127,10 @@ namespace BelnoVel.forms_reports
     private void bwBuildReport_DoWork(object sender, DoWorkEventArgs e)
     {
       BuildReport();
+      if (bwBuildReport.CancellationPending)
+      {
+        e.Cancel = true;
+      }
     }
 
     /// <summary>
@@ -167,6 +171,15 @@ namespace BelnoVel.forms_reports
 
     private void bwBuildReport_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
+      if (e.Error != null || e.Cancelled)
+      {
+        frmBusy.Close();
+        if (e.Error != null)
+        {
+          MessageBox.Show(e.Error.Message);
+        }
+        return;
+      }
       System.Drawing.Printing.PrintDocument pd = new System.Drawing.Printing.PrintDocument();
       pd.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(pd_PrintPage);
       pd.DefaultPageSettings.Landscape = ucPrintArea.IsLandscape;
