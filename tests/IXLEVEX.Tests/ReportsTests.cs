@@ -188,7 +188,7 @@ namespace IXLEVEX.Tests
 
                 // As the Preview button leaves it when the build completes.
                 typeof(ucAttendanceRegister).GetField("IsPreview", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(uc, true);
-                Call(uc, "bwBuildReport_RunWorkerCompleted", null, null);
+                Call(uc, "bwBuildReport_RunWorkerCompleted", null, new System.ComponentModel.RunWorkerCompletedEventArgs(null, null, false));
 
                 Label lblPage = Field<Label>(Field<ucPrinting>(uc, "printReport"), "lblCurrentPage");
                 for (DateTime dtGiveUp = DateTime.Now.AddMinutes(1); lblPage.Text != "1 of 1" && DateTime.Now < dtGiveUp; Thread.Sleep(20))

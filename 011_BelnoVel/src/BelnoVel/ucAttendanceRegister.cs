@@ -110,6 +110,12 @@ namespace BelnoVel
 
         void bwBuildReport_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                printReport.BusyShow = false;
+                MessageBox.Show(e.Error.Message, "Attendance Register", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             dgvExportView.DataBindings.Clear();
             dgvExportView.DataBindings.Add(new Binding("DataSource", this, "ReportDatatable"));
             dgvExportView.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(dgvExportView_DataBindingComplete);
@@ -319,7 +325,7 @@ namespace BelnoVel
 
             // A single department labels the report by that department. A single employee uses the
             // name and the department active today, not one within the range.
-            if(ucReportData.SelectDepartment && ucReportData.SelectedLanvatiaDepartmentList.Count==1)
+            if(ucReportData.SelectDepartment && ucReportData.SelectedLanvatiaDepartmentList != null && ucReportData.SelectedLanvatiaDepartmentList.Count==1)
             {
                 sDepartment = ucReportData.SelectedLanvatiaDepartmentList.FirstOrDefault().DisplayName;
                 sEmployee = "Multiple";
