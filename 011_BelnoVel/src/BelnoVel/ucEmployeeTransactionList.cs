@@ -814,7 +814,7 @@ order by loggedtime
                 }
 
                 if (!m_objUserReportSetup.GroupRecordsByEmployee)
-                    if (bool.Parse(CSetting.GetValue("Print_ShowDailyTotals", Class.CustomEntities.g_Login.CurrentUser.LanvatiaUserID)))
+                    if (!String.IsNullOrEmpty(CSetting.GetValue("Print_ShowDailyTotals", Class.CustomEntities.g_Login.CurrentUser.LanvatiaUserID)) && bool.Parse(CSetting.GetValue("Print_ShowDailyTotals", Class.CustomEntities.g_Login.CurrentUser.LanvatiaUserID)))
                     {
                         // A negative day total is clamped to zero before its row is added. The
                         // grand total is not clamped.
@@ -836,7 +836,7 @@ order by loggedtime
             // The grand total row comes after the last day, and only when records are not grouped
             // by employee.
             if (!m_objUserReportSetup.GroupRecordsByEmployee)
-                if (bool.Parse(CSetting.GetValue("Print_ShowGrandTotals", Class.CustomEntities.g_Login.CurrentUser.LanvatiaUserID)))
+                if (!String.IsNullOrEmpty(CSetting.GetValue("Print_ShowGrandTotals", Class.CustomEntities.g_Login.CurrentUser.LanvatiaUserID)) && bool.Parse(CSetting.GetValue("Print_ShowGrandTotals", Class.CustomEntities.g_Login.CurrentUser.LanvatiaUserID)))
                 {
                     AddTotalRow(objLanvatiaEmployeeTable, null, dGrandTotal, dGrandTotalLunch, dGrandTotalOtherBreaks);
                 }
