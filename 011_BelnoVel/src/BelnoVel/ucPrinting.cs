@@ -1314,7 +1314,10 @@ namespace BelnoVel
 
         private void ppcPreview_StartPageChanged(object sender, EventArgs e)
         {
-            lblCurrentPage.Text = (ppcPreview.StartPage + 1).ToString() + " of " + objRepLib.TotalPages;
+            if (objRepLib != null)
+                lblCurrentPage.Text = (ppcPreview.StartPage + 1).ToString() + " of " + objRepLib.TotalPages;
+            else
+                lblCurrentPage.Text = (ppcPreview.StartPage + 1).ToString();
             txtJumpPage.Text = (ppcPreview.StartPage + 1).ToString();
         }
 
