@@ -113,6 +113,7 @@ namespace IXLEVEX.forms_reports
         private void bwBuildReport_DoWork(object sender, DoWorkEventArgs e)
         {
             LoadData();
+            e.Cancel = bwBuildReport.CancellationPending;
         }
 
         private void bwBuildReport_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -145,6 +146,16 @@ namespace IXLEVEX.forms_reports
 
         private void bwBuildReport_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null || e.Cancelled)
+            {
+                frmBusy.Close();
+                if (e.Error != null)
+                {
+                    MessageBox.Show(e.Error.Message, "Latecomers Report", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                return;
+            }
+
             // Preview and print are mutually exclusive. Export is checked separately and needs
             // neither.
             if (this.ucPrintArea1.IsPreview)
@@ -193,7 +204,7 @@ namespace IXLEVEX.forms_reports
             while (dtCurrent <= this.ucLateComersSelections.ActualEndDate)
             {
                 // On cancel, LoadData returns with the dictionaries partly filled.
-                // RunWorkerCompleted still runs and reports or exports whatever was built so far.
+                // RunWorkerCompleted then only closes the busy dialog.
                 if (bwBuildReport.CancellationPending == true)
                 {
                     return;
