@@ -159,11 +159,9 @@ namespace IXLEVEX.forms_reports.sharedcontrols {
 
              CLanvatiaEmployeeList arrEmployees = null;
 
-             // Precedence is the selection's department list first, then the single selected
-             // department, then every department the current user has access to.
-             if (SelectedDepartmentList != null && SelectedDepartmentList.Count > 0) {
-                 arrEmployees = CLanvatiaDepartment.GetLanvatiaEmployeeList(SelectedDepartmentList, dtStartDate, dtEndDate);
-             } else if (ucBaseSelection.SelectedLanvatiaDepartment != null) {
+             // The single selected department, else every department the current user has access
+             // to.
+             if (ucBaseSelection.SelectedLanvatiaDepartment != null) {
                  arrEmployees = ucBaseSelection.SelectedLanvatiaDepartment.GetLanvatiaEmployeeList(dtStartDate, dtEndDate);
              } else {
                  CLanvatiaDepartmentList llLanvatiaDepartments = Class.CustomEntities.g_Login.CurrentUser.Get_LanvatiaDepartmentList_WithAccess;
