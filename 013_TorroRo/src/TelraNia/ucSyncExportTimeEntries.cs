@@ -107,6 +107,8 @@ namespace TelraNia
             }
             else if (e.Error != null)
             {
+                busy.Close();
+                MessageBox.Show(e.Error.Message, "An error Has Occured");
                 this.gbLoading.Enabled = false;
                 this.gbLoading.Visible = false;
             }
@@ -142,6 +144,10 @@ namespace TelraNia
 
         private void btnGetTimeEntries_Click(object sender, EventArgs e)
         {
+            if (bwSync.IsBusy)
+            {
+                return;
+            }
             busy = new frmBusy();
             isImport = false;
 
@@ -173,6 +179,10 @@ namespace TelraNia
 
         private void btnImportTimeEntries_Click(object sender, EventArgs e)
         {
+            if (bwSync.IsBusy)
+            {
+                return;
+            }
             // The ID type is copied on the UI thread, because the worker reads this field and not
             // the control.
             iSelectedIndex = cbxBasicIDType.SelectedIndex;
@@ -219,12 +229,17 @@ namespace TelraNia
 
         private void btnExportFile_Click(object sender, EventArgs e)
         {
+            if (bwSync.IsBusy)
+            {
+                return;
+            }
             busy = new frmBusy();
             isImport = false;
             if (dgvTimeEntries.Rows.Count != 0)
             {
                 this.gbLoading.Enabled = true;
                 this.gbLoading.Visible = true;
+                dtExport.Clear();
 
                 foreach (DataGridViewRow row in dgvTimeEntries.Rows)
                 {
@@ -643,6 +658,8 @@ where LoggedTime between '" + dtpFrom.Value.ToShortDateString() + " 00:00:00' an
         private void StartImport()
         {
             lstNotAdded = new List<CLogEntry>();
+            iFailedImportCount = 0;
+            sFailedImports = "Importing failed because no Employee was found that matches the UserId's given: \n";
 
             CLogEntryList lstLog = new CLogEntryList();
             CLanvatiaEmployeeList lstEmp = new CLanvatiaEmployeeList();
@@ -651,7 +668,7 @@ where LoggedTime between '" + dtpFrom.Value.ToShortDateString() + " 00:00:00' an
             {
 
                 // Each row has its own try, so one bad row does not stop the rest. An exception
-                // here skips the row without saving it, listing it or counting it.
+                // here skips the row without saving it, and counts and lists it as failed.
                 try
                 {
                     if (rdbLanvatia.Checked == true)
@@ -700,6 +717,8 @@ where LoggedTime between '" + dtpFrom.Value.ToShortDateString() + " 00:00:00' an
                 }
                 catch (Exception)
                 {
+                    iFailedImportCount++;
+                    FailedImports(dtImport.Rows[i]);
                     
                 }
                 
