@@ -56,6 +56,7 @@ namespace ZalneTra
             Graphics gBitmap = Graphics.FromImage(bmpSource);
 
             gBitmap.Clear(cBackColor);
+            gBitmap.Dispose();
 
             return bmpSource;
         }
@@ -74,6 +75,7 @@ namespace ZalneTra
             var brush = bFillBrush;
 
             gBitmap.FillRectangle(brush, rBitmap);
+            gBitmap.Dispose();
 
             // return
             return bmpSource;
@@ -121,6 +123,7 @@ namespace ZalneTra
             pen.DashStyle = eLineType;
 
             gBitmap.DrawRectangle(pen, rDrawRegion);
+            gBitmap.Dispose();
 
             return bmpSource;
 
