@@ -42,10 +42,9 @@ namespace ZalneTra.Resize
             set { if (m_workerResize == null || !m_workerResize.IsBusy)
                     {        
                         m_arrImageResizers = value;
-                        // Replaces the path list with one empty entry; InitializeResizers would
-                        // then rebuild a single resizer with an empty path, so StartResize fails
-                        // unless the path list is set again.
-                        m_arrImagePaths = new string[]{""};
+                        // Clears the path list so InitializeResizers uses the supplied resizers
+                        // as they are.
+                        m_arrImagePaths = null;
                     }
             }
             get { return m_arrImageResizers; }
@@ -139,8 +138,8 @@ namespace ZalneTra.Resize
         }
         public bool IsBusy
         {
-            // Throws if neither StartResizeAsync nor a worker has been created yet.
-            get { return m_workerResize.IsBusy; }
+            // Reports false if no worker has been created yet.
+            get { return m_workerResize != null && m_workerResize.IsBusy; }
         }
 
         private void StartResize(System.ComponentModel.DoWorkEventArgs e)
@@ -209,7 +208,7 @@ namespace ZalneTra.Resize
                     // Progress goes through the worker when one exists so handlers run on the
                     // thread that started it; a direct StartResize call raises the event on the
                     // calling thread.
-                    if (m_workerResize != null ) m_workerResize.ReportProgress(prg.Progress, prg);
+                    if (m_workerResize != null && m_workerResize.IsBusy) m_workerResize.ReportProgress(prg.Progress, prg);
                     else ReportProgress(prg);
                 }
             }
@@ -257,7 +256,7 @@ namespace ZalneTra.Resize
 
         private bool TestCancel(System.ComponentModel.DoWorkEventArgs e)
         {
-            if (m_workerResize == null) return false;
+            if (m_workerResize == null || !m_workerResize.IsBusy) return false;
 
             if (m_workerResize.CancellationPending)
             {
