@@ -87,6 +87,7 @@ namespace ZalneTra
 
             // Draw the resized image onto the empty canvas
             gOutput.DrawImage(bmpSource, new Rectangle(new Point(0,0),sNewDimensions));
+            gOutput.Dispose();
 
             return bmpOutput;
         }
