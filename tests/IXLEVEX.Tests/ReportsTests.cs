@@ -283,6 +283,26 @@ namespace IXLEVEX.Tests
             }
         }
 
+        // The clockings behind the reports, for two departments chosen together: both
+        // departments' employees are read.
+        [Fact]
+        public void LogEntriesOfTwoDepartmentsHoldBothDepartmentsClockings()
+        {
+            CLanvatiaDepartment objSecond = new CLanvatiaDepartment();
+            objSecond.Name = objSecond.DisplayName = m_Department.Name + " 2";
+            objSecond.Save();
+            CLanvatiaEmployee objOther = CreateEmployeeOnShift(objSecond, "Ayanda Zulu", "206");
+            m_Employee.CreateLogEntry(MONDAY.AddHours(8), 1);
+            objOther.CreateLogEntry(MONDAY.AddHours(8), 1);
+            CLanvatiaDepartmentList lstDepartments = DepartmentList();
+            lstDepartments.Add(objSecond);
+
+            IXLEVEX.Class.Reporting.BiostarLogEntries objLogEntries = new IXLEVEX.Class.Reporting.BiostarLogEntries(MONDAY, MONDAY.AddHours(23), lstDepartments, null);
+
+            Assert.Equal(new[] { m_Employee.LanvatiaEmployeeID, objOther.LanvatiaEmployeeID },
+                objLogEntries.GetDataTable.Rows.Cast<DataRow>().Select(x => Convert.ToInt32(x["LanvatiaEmployeeID"])).OrderBy(x => x));
+        }
+
         /// <summary>
         /// Clicks Preview on a report form's print area: the report builds behind the busy dialog,
         /// which closes when it is done. Returns the text lines of the built report.

@@ -72,6 +72,25 @@ namespace IXLEVEX.Tests
             Assert.Equal(0, g_GlobalData.CalculateClashingTimes(dtDay.AddHours(8), dtDay.AddHours(12), dtDay.AddHours(13), dtDay.AddHours(17)));
         }
 
+        // Rounding up to 15 minutes: a daily total already on a step stays as it is, 487 goes up
+        // to 495.
+        [Fact]
+        public void RoundingUpTotalsLeavesAWholeStepAlone()
+        {
+            Assert.Equal(480, IXLEVEX.TimeEntryFactory.CTimeEntryFactory.RoundUpMinutes(480, 15));
+            Assert.Equal(495, IXLEVEX.TimeEntryFactory.CTimeEntryFactory.RoundUpMinutes(487, 15));
+        }
+
+        // Rounding a clock time up by a step that does not divide the hour: 08:52 by 35 minutes
+        // goes on to 09:00.
+        [Fact]
+        public void RoundingUpAClockTimePastTheHourCarriesIntoTheNextHour()
+        {
+            object objRounded = TestScreens.Call(new IXLEVEX.TimeEntryFactory.CTimeEntryFactory(m_Employee), "RoundTime",
+                2, MONDAY.AddHours(8).AddMinutes(52), MONDAY.AddHours(8), true, 35);
+            Assert.Equal(MONDAY.AddHours(9), objRounded);
+        }
+
         private static CLanvatiaEmployee CreateEmployeeOnShift()
         {
             CLanvatiaDepartment objDepartment = new CLanvatiaDepartment();
