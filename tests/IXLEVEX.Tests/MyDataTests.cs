@@ -218,6 +218,53 @@ namespace IXLEVEX.Tests
                 .Select(x => x.Date_FromEmployed.Date).OrderBy(x => x));
         }
 
+        // Ending employment closes the department link still open on its end date, and leaves a
+        // link that had already ended inside the period as it was.
+        [Fact]
+        public void EndingEmploymentLeavesAnEarlierEndedDepartmentLinkAsItWas()
+        {
+            CLanvatiaEmployee objEmployee = new CLanvatiaEmployee { FirstnameAndSurname = "Zanele Khumalo", ClockSystemCode = "80" };
+            objEmployee.Save();
+            new CLanvatiaEmployeeEmployementHistory { LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID, Date_FromEmployed = new DateTime(2023, 1, 1), Date_ToEmployed = new DateTime(1900, 1, 1) }.Save();
+            CLanvatiaDepartmentLanvatiaEmployee objEnded = new CLanvatiaDepartmentLanvatiaEmployee { LanvatiaDepartmentID = NewDepartment("Packing").LanvatiaDepartmentID, LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID, Date_From = new DateTime(2022, 1, 1), Date_To = new DateTime(2023, 6, 30), IsTerminated = true };
+            objEnded.Save();
+
+            using (Form frmHost = new Form())
+            {
+                ucEmployeeManagement ucEmployees = OpenEmployee(frmHost, objEmployee);
+                ListView lsvEmpHistory = Field<ListView>(ucEmployees, "lsvEmpHistory");
+                IntPtr hHistory = lsvEmpHistory.Handle;
+                lsvEmpHistory.Items[0].Selected = true;
+                Call(ucEmployees, "lsvEmpHistory_SelectedIndexChanged");
+                Field<CheckBox>(ucEmployees, "chbEmpEndDate").Checked = true;
+                Field<DateTimePicker>(ucEmployees, "dtEmployeeTo").Value = new DateTime(2024, 1, 31);
+                CloseMessageBoxes(() => Call(ucEmployees, "btnSaveHistory_Click"));
+            }
+
+            Assert.Equal(new DateTime(2023, 6, 30), new CLanvatiaDepartmentLanvatiaEmployee(objEnded.LanvatiaDepartmentLanvatiaEmployeeID).Date_To.Date);
+            Assert.Equal(new[] { new DateTime(2023, 6, 30), new DateTime(2024, 1, 31) }, new CLanvatiaEmployee(objEmployee.LanvatiaEmployeeID).LanvatiaDepartmentLanvatiaEmployees
+                .Select(x => x.Date_To.Date).OrderBy(x => x));
+        }
+
+        // The Shifts list offers Delete on an enabled shift only to a user who may delete shifts.
+        [Fact]
+        public void TheShiftsListOffersDeleteOnlyWithTheDeleteRight()
+        {
+            CShift objShift = NewShift("Kept");
+            CLanvatiaUser objUser = new CLanvatiaUser { Username = "editor", Access_MyData_Shifts_Edit = true };
+            objUser.Save();
+            g_Login.Login(objUser);
+
+            using (shift_list ucList = new shift_list())
+            {
+                ListView lvShifts = Field<ListView>(ucList, "lvShifts");
+                IntPtr hList = lvShifts.Handle;
+                lvShifts.Items.Cast<ListViewItem>().Single(x => (x.Tag as CShift).ShiftID == objShift.ShiftID).Selected = true;
+                Call(ucList, "UpdateButtonStatus");
+                Assert.False(Field<Button>(ucList, "btnDelete").Enabled);
+            }
+        }
+
         // The Employees screen with the employee, put in a department of the user, selected in its list.
         private static ucEmployeeManagement OpenEmployee(Form frmHost, CLanvatiaEmployee objEmployee)
         {
