@@ -196,7 +196,7 @@ namespace IXLEVEX
             {
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy.ToString() + "]";
             }
-            if (m_blnOrderDesc)
+            if (m_blnOrderDesc && m_eOrderBy != 0)
             {
                 m_objAccess.SelectSQL += " DESC";
             }        

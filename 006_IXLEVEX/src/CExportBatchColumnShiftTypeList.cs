@@ -125,7 +125,7 @@ namespace IXLEVEX
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
             }
 
-            if (m_blnOrderDesc)
+            if (m_blnOrderDesc && m_eOrderBy != 0)
             {
                 m_objAccess.SelectSQL += " DESC";
             }

@@ -201,7 +201,7 @@ namespace IXLEVEX
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
             }
 
-            if (m_blnOrderDesc)
+            if (m_blnOrderDesc && m_eOrderBy != CExportBatchRunColumnUpdate.Fields.None)
             {
                 m_objAccess.SelectSQL += " DESC";
             }
@@ -401,6 +401,14 @@ namespace IXLEVEX
         {
             if (base.Remove(objExportBatchRunColumnUpdate))
             {
+                m_dicIndex.Clear();
+                for (int intIndex = 0; intIndex < this.Count; intIndex++)
+                {
+                    if (!m_dicIndex.ContainsKey(this[intIndex].ExportBatchRunColumnUpdateID))
+                    {
+                        m_dicIndex.Add(this[intIndex].ExportBatchRunColumnUpdateID, intIndex);
+                    }
+                }
                 objExportBatchRunColumnUpdate.Delete();
             }
         }

@@ -201,7 +201,7 @@ namespace IXLEVEX
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
             }
 
-            if (m_blnOrderDesc)
+            if (m_blnOrderDesc && m_eOrderBy != CExportBatchRunDepartmentStatus.Fields.None)
             {
                 m_objAccess.SelectSQL += " DESC";
             }
@@ -401,6 +401,14 @@ namespace IXLEVEX
         {
             if (base.Remove(objExportBatchRunDepartmentStatus))
             {
+                m_dicIndex.Clear();
+                for (int intIndex = 0; intIndex < this.Count; intIndex++)
+                {
+                    if (!m_dicIndex.ContainsKey(this[intIndex].ExportBatchRunDepartmentStatusID))
+                    {
+                        m_dicIndex.Add(this[intIndex].ExportBatchRunDepartmentStatusID, intIndex);
+                    }
+                }
                 objExportBatchRunDepartmentStatus.Delete();
             }
         }

@@ -148,8 +148,8 @@ namespace IXLEVEX
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
             }
 
-            // DESC is appended even without ORDER BY, so it only sorts when OrderBy is also set.
-            if (m_blnOrderDesc)
+            // DESC is appended only after an ORDER BY, so it only sorts when OrderBy is also set.
+            if (m_blnOrderDesc && m_eOrderBy != CExportBatchRunStatus.Fields.None)
             {
                 m_objAccess.SelectSQL += " DESC";
             }

@@ -146,9 +146,9 @@ namespace IXLEVEX
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
             }
 
-            // DESC is appended even when no ORDER BY was written, so descending without an OrderBy
-            // gives a query ending in " DESC".
-            if (m_blnOrderDesc)
+            // DESC is appended only when an ORDER BY was written, so descending without an OrderBy
+            // leaves the query unordered.
+            if (m_blnOrderDesc && m_eOrderBy != CExportRounding.Fields.None)
             {
                 m_objAccess.SelectSQL += " DESC";
             }

@@ -165,12 +165,12 @@ namespace IXLEVEX
 				m_objAccess.SelectSQL = "SELECT * FROM [tblLanvatiaEmployeeCalculationLog]";
 			}
 
-			// DESC is added only after an ORDER BY; if OrderBy is None, a true OrderByDescending
-			// produces a trailing "DESC" with nothing to sort.
+			// DESC is added only after an ORDER BY; if OrderBy is None, OrderByDescending is
+			// ignored.
 			if (m_eOrderBy != CLanvatiaEmployeeCalculationLog.Fields.None)
 				m_objAccess.SelectSQL = m_objAccess.SelectSQL + " ORDER BY [" + m_eOrderBy + "]";
 
-			if (m_blnOrderDesc)
+			if (m_blnOrderDesc && m_eOrderBy != CLanvatiaEmployeeCalculationLog.Fields.None)
                 m_objAccess.SelectSQL = m_objAccess.SelectSQL + " DESC";
 		}
 
@@ -343,9 +343,17 @@ namespace IXLEVEX
         public new void Remove(CLanvatiaEmployeeCalculationLog objLanvatiaEmployeeCalculationLog)
         {
         	// The record is deleted from storage as well, but only if it was in this list.
-        	// Positions in the index are not recalculated, so Lookup can go wrong after a removal.
+        	// Positions in the index are recalculated after a removal.
         	if (base.Remove(objLanvatiaEmployeeCalculationLog))
-        	objLanvatiaEmployeeCalculationLog.Delete();
+        	{
+        		m_dicIndex.Clear();
+        		for (int intIndex = 0; intIndex < Count; intIndex++)
+        		{
+        			if (!m_dicIndex.ContainsKey(this[intIndex].LanvatiaEmployeeCalculationLogID))
+        				m_dicIndex.Add(this[intIndex].LanvatiaEmployeeCalculationLogID, intIndex);
+        		}
+        		objLanvatiaEmployeeCalculationLog.Delete();
+        	}
         }
     }
 }

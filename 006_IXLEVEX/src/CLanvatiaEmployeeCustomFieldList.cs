@@ -166,8 +166,8 @@ namespace IXLEVEX
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
             }
 
-            // DESC is appended even without an ORDER BY.
-            if (m_blnOrderDesc)
+            // DESC is appended only after an ORDER BY.
+            if (m_blnOrderDesc && m_eOrderBy != CLanvatiaEmployeeCustomField.Fields.None)
             {
                 m_objAccess.SelectSQL += " DESC";
             }

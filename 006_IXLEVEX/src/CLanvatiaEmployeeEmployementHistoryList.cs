@@ -159,7 +159,7 @@ namespace IXLEVEX
 		if(m_eOrderBy != 0) {
 			m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
 		}
-		if(m_blnOrderDesc) m_objAccess.SelectSQL += " DESC";
+		if(m_blnOrderDesc && m_eOrderBy != 0) m_objAccess.SelectSQL += " DESC";
 	}
 	[System.Diagnostics.DebuggerNonUserCode()]
 	public void AddFilter(CLanvatiaEmployeeEmployementHistory.Fields objField,FieldComparer objCompareMethod)

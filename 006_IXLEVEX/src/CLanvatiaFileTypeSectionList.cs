@@ -172,9 +172,9 @@ namespace IXLEVEX
             {
                 m_objAccess.SelectSQL += " ORDER BY " + "[" + m_eOrderBy + "]";
             }
-            // DESC is added even when no ORDER BY was set, so OrderByDescending needs an OrderBy
-            // other than None to give a valid query.
-            if (m_blnOrderDesc)
+            // DESC is added only when an ORDER BY was set, so OrderByDescending needs an OrderBy
+            // other than None to take effect.
+            if (m_blnOrderDesc && m_eOrderBy != CLanvatiaFileTypeSection.Fields.None)
             {
                 m_objAccess.SelectSQL += " DESC";
             }

@@ -166,12 +166,12 @@ namespace IXLEVEX
 				m_objAccess.SelectSQL = "SELECT * FROM [tblLanvatiaUserLanvatiaDepartmentApprove]";
 			}
 
-			// DESC is added only after an ORDER BY; if OrderBy is None, a true OrderByDescending
-			// produces a trailing "DESC" with nothing to sort.
+			// DESC is added only after an ORDER BY; if OrderBy is None, OrderByDescending is
+			// ignored.
 			if (m_eOrderBy != CLanvatiaUserLanvatiaDepartmentApprove.Fields.None)
 				m_objAccess.SelectSQL = m_objAccess.SelectSQL + " ORDER BY [" + m_eOrderBy + "]";
 
-			if (m_blnOrderDesc)
+			if (m_blnOrderDesc && m_eOrderBy != CLanvatiaUserLanvatiaDepartmentApprove.Fields.None)
                 m_objAccess.SelectSQL = m_objAccess.SelectSQL + " DESC";
 		}
 
@@ -344,9 +344,17 @@ namespace IXLEVEX
         public new void Remove(CLanvatiaUserLanvatiaDepartmentApprove objLanvatiaUserLanvatiaDepartmentApprove)
         {
         	// The record is deleted from storage as well, but only if it was in this list.
-        	// Positions in the index are not recalculated, so Lookup can go wrong after a removal.
+        	// Positions in the index are recalculated after a removal.
         	if (base.Remove(objLanvatiaUserLanvatiaDepartmentApprove))
-        	objLanvatiaUserLanvatiaDepartmentApprove.Delete();
+        	{
+        		m_dicIndex.Clear();
+        		for (int intIndex = 0; intIndex < Count; intIndex++)
+        		{
+        			if (!m_dicIndex.ContainsKey(this[intIndex].LanvatiaUserLanvatiaDepartmentApproveID))
+        				m_dicIndex.Add(this[intIndex].LanvatiaUserLanvatiaDepartmentApproveID, intIndex);
+        		}
+        		objLanvatiaUserLanvatiaDepartmentApprove.Delete();
+        	}
         }
     }
 }

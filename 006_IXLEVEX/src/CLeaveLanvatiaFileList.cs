@@ -197,7 +197,7 @@ namespace IXLEVEX
                 m_objAccess.SelectSQL = m_objAccess.SelectSQL + " ORDER BY [" + m_eOrderBy + "]";
             }
 
-            if (m_blnOrderDesc)
+            if (m_blnOrderDesc && m_eOrderBy != CLeaveLanvatiaFile.Fields.None)
             {
                 m_objAccess.SelectSQL = m_objAccess.SelectSQL + " DESC";
             }

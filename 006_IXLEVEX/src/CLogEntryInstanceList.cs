@@ -250,7 +250,7 @@ namespace IXLEVEX
 			{
 				m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
 			}
-			if (m_blnOrderDesc == true)
+			if (m_blnOrderDesc == true && m_eOrderBy != CLogEntryInstance.Fields.None)
 			{
 				m_objAccess.SelectSQL += " DESC";
 			}

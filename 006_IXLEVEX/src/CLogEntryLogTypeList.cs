@@ -115,9 +115,8 @@ namespace IXLEVEX
             // The enum name is used as the column name, so Fields names must match the table
             // columns.
             if (m_eOrderBy != CLogEntryLogType.Fields.None) m_objAccess.SelectSQL += @" ORDER BY [" + m_eOrderBy + "]";
-            // DESC is appended even when no ORDER BY was added, which produces a query that will
-            // not run.
-            if (m_blnOrderDesc) m_objAccess.SelectSQL += @" DESC";
+            // DESC is appended only when an ORDER BY was added.
+            if (m_blnOrderDesc && m_eOrderBy != CLogEntryLogType.Fields.None) m_objAccess.SelectSQL += @" DESC";
         }
 
         [System.Diagnostics.DebuggerNonUserCode()]

@@ -117,7 +117,7 @@ namespace IXLEVEX
 
             // Zero is the first Fields member and adds no ORDER BY.
             if (m_eOrderBy != 0) m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
-            if (m_blnOrderDesc) m_objAccess.SelectSQL += " DESC";
+            if (m_blnOrderDesc && m_eOrderBy != 0) m_objAccess.SelectSQL += " DESC";
         }
 
         /// <summary>

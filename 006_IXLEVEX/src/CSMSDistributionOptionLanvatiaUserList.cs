@@ -225,7 +225,7 @@ namespace IXLEVEX
             }
 
             //'if the we want to order the recordset in a descending way, set the 'descending' statement.
-            if (m_blnOrderDesc)
+            if (m_blnOrderDesc && m_eOrderBy != 0)
             {
                 m_objAccess.SelectSQL = m_objAccess.SelectSQL + " DESC";
             }

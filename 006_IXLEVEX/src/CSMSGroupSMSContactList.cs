@@ -159,8 +159,8 @@ namespace IXLEVEX
             {
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
             }
-            // DESC is appended even without an ORDER BY, so only set it together with OrderBy.
-            if ((m_blnOrderDesc))
+            // DESC is appended only after an ORDER BY, so it only takes effect together with OrderBy.
+            if ((m_blnOrderDesc && m_eOrderBy != CSMSGroupSMSContact.Fields.None))
             {
                 m_objAccess.SelectSQL += " DESC";
             }

@@ -106,9 +106,9 @@ namespace IXLEVEX
 			if (m_eOrderBy != default(CShiftRounding.Fields)) {
 				m_objAccess.SelectSQL += string.Format(" ORDER BY [{0}]", m_eOrderBy);
 			}
-			// DESC is appended even when no ORDER BY was written. Setting OrderByDescending
-			// without an OrderBy yields a query ending in " DESC".
-			if (m_blnOrderDesc) {
+			// DESC is appended only when an ORDER BY was written. Setting OrderByDescending
+			// without an OrderBy leaves the query unordered.
+			if (m_blnOrderDesc && m_eOrderBy != default(CShiftRounding.Fields)) {
 				m_objAccess.SelectSQL += " DESC";
 			}
 		}

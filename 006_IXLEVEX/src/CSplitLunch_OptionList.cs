@@ -10,8 +10,8 @@ namespace IXLEVEX {
 		CSplitLunch_Option.Fields m_eOrderBy;
 		bool m_blnOrderDesc;
 		/// <summary>
-		/// Maps an ID to the index of the first item added with that ID; Clear and Remove leave it
-		/// unchanged, so only Reload and Add keep it in step.
+		/// Maps an ID to the index of the first item added with that ID; Clear leaves it unchanged,
+		/// so only Reload, Add and Remove keep it in step.
 		/// </summary>
 		System.Collections.Generic.Dictionary<int, int> m_dicIndex;
 
@@ -101,11 +101,11 @@ namespace IXLEVEX {
 			} else {
 				m_objAccess.SelectSQL = @"SELECT * FROM [tblSplitLunch_Option]";
 			}
-			// Enum value 0 means no ordering, and DESC below is appended even without ORDER BY.
+			// Enum value 0 means no ordering, and DESC below is appended only after an ORDER BY.
 			if ((int)m_eOrderBy != 0) {
 				m_objAccess.SelectSQL += @" ORDER BY [" + m_eOrderBy + @"]";
 			}
-			if (m_blnOrderDesc == true) {
+			if (m_blnOrderDesc == true && (int)m_eOrderBy != 0) {
 				m_objAccess.SelectSQL += @" DESC";
 			}
 		}
@@ -254,11 +254,17 @@ namespace IXLEVEX {
 		}
 
 		/// <summary>
-		/// Deletes the stored record only when the item was in the list; the index entry is kept,
-		/// so later positions shift away from the ones it recorded.
+		/// Deletes the stored record only when the item was in the list; the index is rebuilt,
+		/// since later positions shift.
 		/// </summary>
 		public void Remove(CSplitLunch_Option objSplitLunch_Option) {
 			if (base.Remove(objSplitLunch_Option)) {
+				m_dicIndex.Clear();
+				for (int i = 0; i < this.Count; i++) {
+					if (!m_dicIndex.ContainsKey(this[i].SplitLunch_OptionID)) {
+						m_dicIndex.Add(this[i].SplitLunch_OptionID, i);
+					}
+				}
 				objSplitLunch_Option.Delete();
 			}
 		}

@@ -212,7 +212,7 @@ namespace IXLEVEX
 
             // DESC is only meaningful after an ORDER BY; without one it is appended to the WHERE
             // or table clause.
-            if (m_blnOrderDesc)
+            if (m_blnOrderDesc && m_eOrderBy != 0)
             {
                 m_objAccess.SelectSQL += " DESC";
             }

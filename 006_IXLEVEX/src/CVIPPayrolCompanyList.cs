@@ -135,7 +135,7 @@ namespace IXLEVEX
             if (m_eOrderBy != CVIPPayrolCompany.Fields.None)
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
 
-            if (m_blnOrderDesc)
+            if (m_blnOrderDesc && m_eOrderBy != CVIPPayrolCompany.Fields.None)
                 m_objAccess.SelectSQL += " DESC";
         }
 
