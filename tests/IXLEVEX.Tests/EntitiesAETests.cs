@@ -73,6 +73,27 @@ namespace IXLEVEX.Tests
             Assert.Equal("Weekly B", lstBatches.Lookup(lstBatches[1].ExportBatchID).BatchName);
         }
 
+        [Fact]
+        public void LookupFindsALaterItemAfterAnEarlierOneIsRemoved()
+        {
+            foreach (string strName in new[] { "Lookup A", "Lookup B", "Lookup C" })
+            {
+                CExportBatch objBatch = new CExportBatch();
+                objBatch.BatchName = strName;
+                objBatch.Save();
+            }
+
+            CExportBatchList lstBatches = new CExportBatchList(false);
+            lstBatches.AddFilter(CExportBatch.Fields.BatchName, FieldComparer.StartsWith, "Lookup ");
+            lstBatches.OrderBy = CExportBatch.Fields.BatchName;
+            lstBatches.Reload();
+            int intLastID = lstBatches[2].ExportBatchID;
+
+            lstBatches.Remove(lstBatches[0]);
+
+            Assert.Equal("Lookup C", lstBatches.Lookup(intLastID).BatchName);
+        }
+
         // A batch with automatic month-to-month periods makes the run of the month the first time a
         // day of it is asked for, and finds that run again afterwards; a batch without automatic
         // periods gives no run.
