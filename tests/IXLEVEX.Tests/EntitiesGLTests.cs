@@ -132,5 +132,18 @@ namespace IXLEVEX.Tests
             Assert.Equal(new[] { arrDepartments[1].LanvatiaDepartmentID }, lstApprove.Select(x => x.LanvatiaDepartmentID).ToArray());
             Assert.Equal(2, objUser.LanvatiaUserLanvatiaDepartmentApproves.Count);
         }
+
+        // With the order field left at its default (None), descending order adds neither ORDER BY
+        // nor DESC, so the clock events still load.
+        [Fact]
+        public void ClockEventsLoadDescendingWithoutAnOrderField()
+        {
+            CLogEntryEventList lstEvents = new CLogEntryEventList(false);
+            lstEvents.OrderByDescending = true;
+            lstEvents.Reload();
+
+            Assert.NotEmpty(lstEvents);
+            Assert.Equal(new CLogEntryEventList("SELECT * FROM [tblLogEntryEvent]").Count, lstEvents.Count);
+        }
     }
 }
