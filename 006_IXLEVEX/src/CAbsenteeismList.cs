@@ -129,13 +129,12 @@ namespace IXLEVEX
 
         private void SetSelectSQL()
         {
-            // Field filters take precedence: once any filter exists, the parent key from the
-            // constructor is left out of the query.
+            // Added filters are joined with AND, together with the ID filter when one is set.
             if (m_strFilters.Count > 0)
             {
                 string[] strFilters = new string[m_strFilters.Count];
                 m_strFilters.CopyTo(strFilters);
-                m_objAccess.SelectSQL = "SELECT * FROM [tblAbsenteeism] WHERE " + string.Join(" AND ", strFilters);
+                m_objAccess.SelectSQL = "SELECT * FROM [tblAbsenteeism] WHERE " + (m_intID > -1 ? m_eFilterBy + "ID = " + m_intID + " AND " : "") + string.Join(" AND ", strFilters);
             }
             else if (m_intID > -1)
             {

@@ -156,13 +156,12 @@ namespace IXLEVEX
 		
 		private void SetSelectSQL()
 		{
-			// Filters take precedence: once any are added, the parent ID from the constructor is
-			// dropped from the WHERE clause.
+			// Added filters are joined with AND, together with the ID filter when one is set.
 			if(m_strFilters.Count > 0)
 			{
 				string[] strFilters = new string[m_strFilters.Count];
 				m_strFilters.CopyTo(strFilters);
-                m_objAccess.SelectSQL = "SELECT * FROM [tblDayListDay] WHERE " + String.Join(" AND ", strFilters);
+                m_objAccess.SelectSQL = "SELECT * FROM [tblDayListDay] WHERE " + (m_intID > -1 ? m_eFilterBy + "ID = " + m_intID + " AND " : "") + String.Join(" AND ", strFilters);
 			}
 			else if (m_intID > -1)
 			{

@@ -196,7 +196,7 @@ namespace IXLEVEX
 		#endregion
 
 		/// <summary>
-		/// Added filters take precedence over the id filter, which is then ignored. With filter
+		/// Added filters are joined with AND, together with the id filter when one is set. With filter
 		/// LanvatiaUser and id 5 this gives "WHERE LanvatiaUserID = 5".
 		/// </summary>
 		private void SetSelectSQL()
@@ -205,7 +205,7 @@ namespace IXLEVEX
 			{
 				string[] strFilter = new string[m_strFilters.Count];
 				m_strFilters.CopyTo(strFilter);
-				m_objAccess.SelectSQL = "SELECT * FROM [tblDayList] WHERE " + String.Join( " AND ", strFilter);
+				m_objAccess.SelectSQL = "SELECT * FROM [tblDayList] WHERE " + (m_intID > -1 ? m_eFilterBy + "ID = " + m_intID + " AND " : "") + String.Join( " AND ", strFilter);
 			}
 			else
 			{

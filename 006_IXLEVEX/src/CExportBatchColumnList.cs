@@ -280,13 +280,13 @@ namespace IXLEVEX
         /// </summary>
         private void SetSelectSQL()
         {
-            // Any added filter replaces the relation ID condition, and filters are combined with
-            // AND.
+            // Added filters are joined with AND, together with the relation ID condition when one
+            // is set.
             if (m_strFilters.Count > 0)
             {
                 string[] args = new string[m_strFilters.Count];
                 m_strFilters.CopyTo(args);
-                m_objAccess.SelectSQL = "SELECT * FROM [tblExportBatchColumn] WHERE " + string.Join(" AND ", args);
+                m_objAccess.SelectSQL = "SELECT * FROM [tblExportBatchColumn] WHERE " + (m_intID > -1 ? m_eFilterBy + "ID = " + m_intID + " AND " : "") + string.Join(" AND ", args);
             }
 			else if (m_intID > -1)
 			{

@@ -129,8 +129,8 @@ namespace IXLEVEX
         }
 
         /// <summary>
-        /// Rebuilds the query after every change to filters, ID or ordering. Added filters take
-        /// precedence over the ID filter, and the two are never combined.
+        /// Rebuilds the query after every change to filters, ID or ordering. Added filters are
+        /// joined with AND, together with the ID filter when one is set.
         /// </summary>
         private void SetSelectSQL()
         {
@@ -138,7 +138,7 @@ namespace IXLEVEX
             {
                 string[] strFilters = new string[m_strFilters.Count];
                 m_strFilters.CopyTo(strFilters);
-                m_objAccess.SelectSQL = "SELECT * FROM [tblExportBatchColumnShift] WHERE " + string.Join(" AND ", strFilters);
+                m_objAccess.SelectSQL = "SELECT * FROM [tblExportBatchColumnShift] WHERE " + (m_intID > -1 ? m_eFilterBy + "ID = " + m_intID + " AND " : "") + string.Join(" AND ", strFilters);
             }
             else if (m_intID > -1)
             {

@@ -16,7 +16,7 @@ namespace IXLEVEX
         private CAccess m_objAccess;
         /// <summary>
         /// Each entry is one finished SQL condition such as "Field = 5". SetSelectSQL joins them
-        /// with AND, and while any exist they replace the ID restriction.
+        /// with AND, together with the ID restriction when one is set.
         /// </summary>
         private List<string> m_strFilters;
         private CExportBatchLanvatiaDepartment.Fields m_eOrderBy;
@@ -195,8 +195,8 @@ namespace IXLEVEX
 
 
         /// <summary>
-        /// Precedence is filters, then the ID restriction, then all rows; the ID restriction is
-        /// never combined with filters. ORDER BY and DESC are then appended to whichever form was
+        /// Added filters are joined with AND, together with the ID restriction when one is set;
+        /// with neither, all rows. ORDER BY and DESC are then appended to whichever form was
         /// chosen.
         /// </summary>
         private void SetSelectSQL()
@@ -207,7 +207,7 @@ namespace IXLEVEX
 
                 m_strFilters.CopyTo(strFilters);
 
-                m_objAccess.SelectSQL = "SELECT * FROM [tblExportBatchLanvatiaDepartment] WHERE " + string.Join(" AND ", strFilters);
+                m_objAccess.SelectSQL = "SELECT * FROM [tblExportBatchLanvatiaDepartment] WHERE " + (m_intID > -1 ? m_eFilterBy + "ID = " + m_intID + " AND " : "") + string.Join(" AND ", strFilters);
             }
             else if (m_intID > -1)
             {

@@ -146,8 +146,8 @@ namespace IXLEVEX
     }
 
     /// <summary>
-    /// The precedence is AddFilter conditions first, then the FilterBy/ID pair, then the whole
-    /// table. Once any filter exists, the constructor's ID filter is dropped.
+    /// AddFilter conditions are joined with AND, together with the FilterBy/ID pair when one is
+    /// set; with neither, the whole table is selected.
     /// </summary>
     private void SetSelectSQL()
     {
@@ -155,7 +155,7 @@ namespace IXLEVEX
       {
         string[] strArray = new string[m_strFilters.Count];
         m_strFilters.CopyTo(strArray);
-        m_objAccess.SelectSQL = ("SELECT * FROM [tblExportBatchLastShift] WHERE " + string.Join(" AND ", strArray));
+        m_objAccess.SelectSQL = ("SELECT * FROM [tblExportBatchLastShift] WHERE " + (m_intID > -1 ? m_eFilterBy + "ID = " + m_intID + " AND " : "") + string.Join(" AND ", strArray));
       }
       else if (m_intID > -1)
       {

@@ -172,7 +172,7 @@ namespace IXLEVEX
         }
 
         /// <summary>
-        /// Added filters take precedence over the ID filter.
+        /// Added filters are joined with AND, together with the ID filter when one is set.
         /// </summary>
         private void SetSelectSQL()
         {
@@ -180,7 +180,7 @@ namespace IXLEVEX
             {
                 String[] strFilters = new String[m_strFilters.Count];
                 m_strFilters.CopyTo(strFilters);
-                m_objAccess.SelectSQL = "SELECT * FROM [tblExportBatchRunColumnLogEntryDailySummary] WHERE " + String.Join(" AND ", strFilters);
+                m_objAccess.SelectSQL = "SELECT * FROM [tblExportBatchRunColumnLogEntryDailySummary] WHERE " + (m_intID > -1 ? m_eFilterBy.ToString() + "ID = " + m_intID + " AND " : "") + String.Join(" AND ", strFilters);
             }
             else if (m_intID > -1)
             {

@@ -172,8 +172,8 @@ namespace IXLEVEX
 
 
         /// <summary>
-        /// Filters take precedence over the ID restriction and are never combined with it. ORDER BY
-        /// [field] and DESC are appended afterwards.
+        /// Added filters are joined with AND, together with the ID restriction when one is set.
+        /// ORDER BY [field] and DESC are appended afterwards.
         /// </summary>
         private void SetSelectSQL()
         {
@@ -183,7 +183,7 @@ namespace IXLEVEX
 
                 m_strFilters.CopyTo(strFilters);
 
-                m_objAccess.SelectSQL = "SELECT * FROM [tblExportBatchRunDepartmentStatus] WHERE " + string.Join(" AND ", strFilters);
+                m_objAccess.SelectSQL = "SELECT * FROM [tblExportBatchRunDepartmentStatus] WHERE " + (m_intID > -1 ? m_eFilterBy + "ID = " + m_intID + " AND " : "") + string.Join(" AND ", strFilters);
             }
             else if (m_intID > -1)
             {

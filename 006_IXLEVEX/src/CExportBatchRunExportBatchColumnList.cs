@@ -164,8 +164,8 @@ namespace IXLEVEX
 		}
 
 		/// <summary>
-		/// Filters added through AddFilter take priority. While any exist, the parent-id condition
-		/// from the constructor is not part of the query.
+		/// Filters added through AddFilter are joined with AND, together with the parent-id
+		/// condition from the constructor when one is set.
 		/// </summary>
 		private void SetSelectSQL()
 		{
@@ -173,7 +173,7 @@ namespace IXLEVEX
             {
                 string[] filters = new string[m_strFilters.Count];
                 m_strFilters.CopyTo(filters);
-                m_objAccess.SelectSQL = "SELECT * FROM [tblExportBatchRunExportBatchColumn] WHERE " + string.Join(" AND ", filters);
+                m_objAccess.SelectSQL = "SELECT * FROM [tblExportBatchRunExportBatchColumn] WHERE " + (m_intID > -1 ? m_eFilterBy + "ID = " + m_intID + " AND " : "") + string.Join(" AND ", filters);
             }
             else if (m_intID > -1)
             {

@@ -153,15 +153,15 @@ namespace IXLEVEX
         /// </summary>
         private void SetSelectSQL()
         {
-            // Filters added with AddFilter take precedence, and the constructor's ID filter is
-            // then not applied. Several filters are joined with AND, e.g. "A = 1 AND B > 2".
+            // Filters added with AddFilter are joined with AND, e.g. "A = 1 AND B > 2", together
+            // with the constructor's ID filter when one is set.
             if (m_strFilters.Count > 0)
             {
                 String[] strFilters = new String[m_strFilters.Count];
                 m_strFilters.CopyTo(strFilters);
 
                 m_objAccess.SelectSQL = 
-                    "SELECT * FROM [tblExportBatchRun] WHERE " + String.Join(" AND ", strFilters);
+                    "SELECT * FROM [tblExportBatchRun] WHERE " + (m_intID > -1 ? m_eFilterBy.ToString() + "ID = " + m_intID + " AND " : "") + String.Join(" AND ", strFilters);
             }
             else if (m_intID > -1)
             {

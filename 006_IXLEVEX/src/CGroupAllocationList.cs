@@ -137,7 +137,7 @@ namespace IXLEVEX
  
         #region Local Methods
         /// <summary>
-        /// Rebuilds the query from current state: added filters win over the ID filter, and the ID
+        /// Rebuilds the query from current state: added filters are joined with the ID filter, and the ID
         /// filter applies only when the ID is zero or more.
         /// </summary>
         private void SetSelectSQL()
@@ -146,7 +146,7 @@ namespace IXLEVEX
             {
                 string[] strFilters = new string[m_strFilters.Count];
                 m_strFilters.CopyTo(strFilters);
-                m_objAccess.SelectSQL = "SELECT * FROM [tblGroupAllocation] WHERE " + string.Join(" AND ", strFilters);
+                m_objAccess.SelectSQL = "SELECT * FROM [tblGroupAllocation] WHERE " + (m_intID > -1 ? m_eFilterBy.ToString() + "ID = " + m_intID + " AND " : "") + string.Join(" AND ", strFilters);
             }
             else if (m_intID > -1)
             {

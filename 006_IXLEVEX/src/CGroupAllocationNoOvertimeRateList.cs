@@ -148,13 +148,13 @@ namespace IXLEVEX
         private void SetSelectSQL()
 		{
 			
-			// Added filters take precedence, and the FilterBy/ID condition is then dropped
-			// completely rather than joined in with AND.
+			// Added filters are joined with AND, together with the FilterBy/ID condition when
+			// one is set.
 			if (m_strFilters.Count > 0)
 			{
 				string[] strWhere = new string[m_strFilters.Count];
 				m_strFilters.CopyTo(strWhere);
-                m_objAccess.SelectSQL = "SELECT * FROM [tblGroupAllocationNoOvertimeRate] WHERE " + String.Join(" AND ", strWhere);
+                m_objAccess.SelectSQL = "SELECT * FROM [tblGroupAllocationNoOvertimeRate] WHERE " + (m_intID > -1 ? m_eFilterBy + "ID = " + m_intID + " AND " : "") + String.Join(" AND ", strWhere);
 			}
 			else if (m_intID > -1)
 			{

@@ -266,13 +266,13 @@ namespace IXLEVEX
         /// </summary>
         private void SetSelectSQL()
         {
-            // Added filters take precedence. Once any filter exists, the relation ID set in the
-            // constructor is no longer part of the query.
+            // Added filters are joined with AND, together with the relation ID set in the
+            // constructor when one is set.
             if (m_strFilters.Count > 0)
             {
                 string[] args = new string[m_strFilters.Count];
                 m_strFilters.CopyTo(args);
-                m_objAccess.SelectSQL = "SELECT * FROM [tblGroupAllocationSubtractRate] WHERE " + string.Join(" AND ", args);
+                m_objAccess.SelectSQL = "SELECT * FROM [tblGroupAllocationSubtractRate] WHERE " + (m_intID > -1 ? m_eFilterBy + "ID = " + m_intID + " AND " : "") + string.Join(" AND ", args);
             }
 			else if (m_intID > -1)
 			{

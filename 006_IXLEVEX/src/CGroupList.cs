@@ -162,8 +162,8 @@ namespace IXLEVEX
 		};
 	
 		/// <summary>
-		/// Explicit filters take precedence over the ID filter: once any filter is added, the
-		/// FilterBy/ID condition is no longer part of the WHERE clause.
+		/// Explicit filters are joined with AND, together with the FilterBy/ID condition when one
+		/// is set.
 		/// </summary>
 		private void SetSelectSQL()
 		{
@@ -171,7 +171,7 @@ namespace IXLEVEX
 			{
 				String [] strArray = new String[m_strFilters.Count];
 				m_strFilters.CopyTo(strArray);
-				m_objAccess.SelectSQL = "SELECT * FROM [tblGroup] WHERE " + String.Join(" AND ", strArray);
+				m_objAccess.SelectSQL = "SELECT * FROM [tblGroup] WHERE " + (m_intID > -1 ? m_eFilterBy.ToString() + "ID = " + m_intID + " AND " : "") + String.Join(" AND ", strArray);
 			}
 			else if(m_intID > -1)
 			{						

@@ -173,9 +173,8 @@ namespace IXLEVEX
 
 
         /// <summary>
-        /// Explicit filters take priority. Once AddFilter has been called, the FilterBy and ID
-        /// condition is no longer part of the query. The parent filter applies only when no filters
-        /// exist and the ID is 0 or more.
+        /// Explicit filters are joined with AND, together with the FilterBy and ID condition when
+        /// one is set. The parent filter applies only when the ID is 0 or more.
         /// </summary>
         private void SetSelectSQL()
         {
@@ -185,7 +184,7 @@ namespace IXLEVEX
                 m_strFilters.CopyTo(strFilters_array);
 
                 m_objAccess.SelectSQL = string.Concat("SELECT * FROM [tblLanvatiaCustomFieldVIPColumn]"
-                    , " WHERE ", string.Join(" AND ", strFilters_array));
+                    , " WHERE ", (m_intID > -1 ? m_eFilterBy + "ID = " + m_intID + " AND " : ""), string.Join(" AND ", strFilters_array));
             }
             else if (m_intID > -1)
             {

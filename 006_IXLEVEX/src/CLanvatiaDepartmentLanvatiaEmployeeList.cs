@@ -248,13 +248,13 @@ namespace IXLEVEX
         /// </summary>
         private void SetSelectSQL()
         {
-            // Once any filter exists, the department or employee key from the constructor is no
-            // longer part of the query.
+            // Added filters are joined with AND, together with the department or employee key from
+            // the constructor when one is set.
             if (m_strFilters.Count > 0)
             {
                 string[] strFiltersArray = new string[m_strFilters.Count];
                 m_strFilters.CopyTo(strFiltersArray);
-                m_objAccess.SelectSQL = "SELECT * FROM [tblLanvatiaDepartmentLanvatiaEmployee] WHERE " + string.Join(" AND ", strFiltersArray);
+                m_objAccess.SelectSQL = "SELECT * FROM [tblLanvatiaDepartmentLanvatiaEmployee] WHERE " + (m_intID > -1 ? m_eFilterBy + "ID = " + m_intID + " AND " : "") + string.Join(" AND ", strFiltersArray);
             }
             else
             {

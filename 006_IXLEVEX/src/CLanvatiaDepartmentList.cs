@@ -148,12 +148,11 @@ namespace IXLEVEX
 
 		private void SetSelectSQL()
 		{
-			// Added filters win over the id filter; when any exist the id clause is left out
-			// entirely.
+			// Added filters are joined with AND, together with the id filter when one is set.
 			if (m_strFilters.Count > 0) {
 				string[] strFilters = new string[m_strFilters.Count];
 				m_strFilters.CopyTo(strFilters);
-				m_objAccess.SelectSQL = "SELECT * FROM " + "[tblLanvatiaDepartment] WHERE " + String.Join(" AND ", strFilters);
+				m_objAccess.SelectSQL = "SELECT * FROM " + "[tblLanvatiaDepartment] WHERE " + (m_intID > -1 ? m_eFilterBy + "ID = " + m_intID + " AND " : "") + String.Join(" AND ", strFilters);
 			} else if ((m_intID > -1)) {
 				// The column name comes from the enum name plus "ID", so ParentLanvatiaDepartment
 				// with id 5 gives "ParentLanvatiaDepartmentID = 5".

@@ -137,8 +137,8 @@ namespace IXLEVEX
         #region Private Methods
 
         /// <summary>
-        /// Any added filter replaces the employee or custom field limit instead of joining it, so an AddFilter
-        /// on a FilterBy list drops that limit.
+        /// Added filters are joined with AND, together with the employee or custom field limit when
+        /// one is set.
         /// </summary>
         private void SetSelectSQL()
         {
@@ -146,7 +146,7 @@ namespace IXLEVEX
             {
                 string[] strFilters = new string[m_strFilters.Count];
                 m_strFilters.CopyTo(strFilters);
-                m_objAccess.SelectSQL = "SELECT * FROM [tblLanvatiaEmployeeCustomField] WHERE " + string.Join(" AND ", strFilters);
+                m_objAccess.SelectSQL = "SELECT * FROM [tblLanvatiaEmployeeCustomField] WHERE " + (m_intID > -1 ? m_eFilterBy + "ID = " + m_intID + " AND " : "") + string.Join(" AND ", strFilters);
             }
             else
             {

@@ -135,8 +135,8 @@ namespace IXLEVEX
 		}
 	}
 	/// <summary>
-	/// Explicit filters take precedence: once any AddFilter call is made, the parent condition is
-	/// dropped from the query.
+	/// Explicit filters are joined with AND, together with the parent condition when one is
+	/// set.
 	/// </summary>
 	private void SetSelectSQL()
 	{
@@ -144,7 +144,7 @@ namespace IXLEVEX
 		{
 			string[] strFilters = new string[m_strFilters.Count];
 			m_strFilters.CopyTo(strFilters);
-			m_objAccess.SelectSQL = "SELECT * FROM [tblLanvatiaEmployeeEmployementHistory] WHERE " + string.Join(" AND ",strFilters);
+			m_objAccess.SelectSQL = "SELECT * FROM [tblLanvatiaEmployeeEmployementHistory] WHERE " + (m_intID > -1 ? m_eFilterBy + "ID = " + m_intID + " AND " : "") + string.Join(" AND ",strFilters);
 		}
 		else if(m_intID > -1)
 		{

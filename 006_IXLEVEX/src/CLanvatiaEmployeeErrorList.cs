@@ -233,13 +233,13 @@ namespace IXLEVEX
         /// <remarks>Since 1.0</remarks>
         private void SetSelectSQL()
         {
-            // Filters take priority: once one exists, the ID and FilterBy constraint is no longer
-            // applied.
+            // Filters are joined with AND, together with the ID and FilterBy constraint when one
+            // is set.
             if (m_strFilters.Count > 0)
             {
                 string[] strFilters = new string[m_strFilters.Count];
                 m_strFilters.CopyTo(strFilters);
-                m_objAccess.SelectSQL = @"SELECT * FROM [tblLanvatiaEmployeeError] WHERE " + string.Join(" AND ", strFilters);
+                m_objAccess.SelectSQL = @"SELECT * FROM [tblLanvatiaEmployeeError] WHERE " + (m_intID > -1 ? m_eFilterBy.ToString() + "ID = " + m_intID + " AND " : "") + string.Join(" AND ", strFilters);
             }
             else
             {

@@ -160,8 +160,8 @@ namespace IXLEVEX
 		#region "Public Functions"
 		
 		/// <summary>
-		/// Precedence when building the query: added filters win over the constructor's FilterBy/ID
-		/// pair, which applies only when no filters exist and the ID is 0 or more. The ID -1 set by
+		/// When building the query, added filters are joined with AND, together with the constructor's
+		/// FilterBy/ID pair, which applies only when the ID is 0 or more. The ID -1 set by
 		/// the other constructors means "no ID filter".
 		/// </summary>
 		private void SetSelectSQL()
@@ -170,7 +170,7 @@ namespace IXLEVEX
 			{
 				string[] strFilters = new string[m_strFilters.Count];
 				m_strFilters.CopyTo(strFilters);
-				m_objAccess.SelectSQL = "SELECT * FROM [tblLanvatiaEmployeeExportBatchRunLog] WHERE " + string.Join(" AND ", strFilters);
+				m_objAccess.SelectSQL = "SELECT * FROM [tblLanvatiaEmployeeExportBatchRunLog] WHERE " + (m_intID > -1 ? m_eFilterBy + "ID = " + m_intID + " AND " : "") + string.Join(" AND ", strFilters);
 			}
 			else if (m_intID > -1)
 			{

@@ -115,13 +115,13 @@ namespace IXLEVEX
 
         private void SetSelectSQL()
         {
-            // Once any filter is added, the FilterBy/ID clause is left out completely rather than
-            // joined with AND.
+            // Added filters are joined with AND, together with the FilterBy/ID clause when one is
+            // set.
             if (m_strFilters.Count > 0)
             {
                 string[] strFilters = new string[m_strFilters.Count];
                 m_strFilters.CopyTo(strFilters);
-                m_objAccess.SelectSQL = "SELECT * FROM [tblLanvatiaEmployeeLanvatiaFile] WHERE " + String.Join(" AND ", strFilters);
+                m_objAccess.SelectSQL = "SELECT * FROM [tblLanvatiaEmployeeLanvatiaFile] WHERE " + (m_intID > -1 ? m_eFilterBy + "ID = " + m_intID + " AND " : "") + String.Join(" AND ", strFilters);
             }
             else
             {

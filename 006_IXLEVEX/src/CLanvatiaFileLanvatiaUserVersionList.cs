@@ -161,12 +161,12 @@ namespace IXLEVEX
 
 		private void SetSelectSQL()
 		{
-			// Added filters take precedence over the ID filter; both are never combined.
+			// Added filters are joined with AND, together with the ID filter when one is set.
 			if (m_strFilters.Count > 0)
 			{
 				string[] arrFilters = new string[m_strFilters.Count];
 				m_strFilters.CopyTo(arrFilters);
-				m_objAccess.SelectSQL = "SELECT * FROM [tblLanvatiaFileLanvatiaUserVersion] WHERE " + String.Join(" AND ", arrFilters);
+				m_objAccess.SelectSQL = "SELECT * FROM [tblLanvatiaFileLanvatiaUserVersion] WHERE " + (m_intID > -1 ? m_eFilterBy + "ID = " + m_intID + " AND " : "") + String.Join(" AND ", arrFilters);
 			}
 			else if (m_intID > -1)
 			{

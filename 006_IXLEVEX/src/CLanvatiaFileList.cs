@@ -170,8 +170,8 @@ namespace IXLEVEX
         }
 
         /// <summary>
-        /// Added filters take priority over the parent ID filter; when both are set, only the
-        /// filters apply. Example: filters "A = 1" and "B &gt; 2" give "WHERE A = 1 AND B &gt; 2".
+        /// Added filters are joined with AND, together with the parent ID filter when one is set.
+        /// Example: filters "A = 1" and "B &gt; 2" give "WHERE A = 1 AND B &gt; 2".
         /// </summary>
         private void SetSelectSQL()
         {
@@ -179,7 +179,7 @@ namespace IXLEVEX
             {
                 string[] strArray = new string[m_strFilters.Count];
                 m_strFilters.CopyTo(strArray);
-                m_objAccess.SelectSQL = "SELECT * FROM [tblLanvatiaFile] WHERE " + String.Join(" AND ", strArray);
+                m_objAccess.SelectSQL = "SELECT * FROM [tblLanvatiaFile] WHERE " + (m_intID > -1 ? m_eFilterBy + "ID = " + m_intID + " AND " : "") + String.Join(" AND ", strArray);
             }
             else if (m_intID > -1)
             {

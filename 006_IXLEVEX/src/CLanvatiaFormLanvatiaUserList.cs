@@ -161,16 +161,15 @@ namespace IXLEVEX {
         }
 
         /// <summary>
-        /// Explicit filters take priority over the key filter and replace it, so the key is no
-        /// longer applied once AddFilter is used. With no filters, the key filter is built as the
-        /// enum name plus "ID", for example FilterBy.LanvatiaUser with ID 7 gives "LanvatiaUserID =
-        /// 7". A sort field of zero, the enum's None value, means no ORDER BY.
+        /// Explicit filters are joined with AND, together with the key filter when one is set.
+        /// The key filter is built as the enum name plus "ID", for example FilterBy.LanvatiaUser
+        /// with ID 7 gives "LanvatiaUserID = 7". A sort field of zero, the enum's None value, means no ORDER BY.
         /// </summary>
         private void SetSelectSQL() {
             if (this.m_strFilters.Count > 0) {
                 string[] strFilters = new string[this.m_strFilters.Count];
                 this.m_strFilters.CopyTo(strFilters);
-                this.m_objAccess.SelectSQL = "SELECT * FROM [tblLanvatiaFormLanvatiaUser] WHERE " + string.Join(" AND ", strFilters);
+                this.m_objAccess.SelectSQL = "SELECT * FROM [tblLanvatiaFormLanvatiaUser] WHERE " + (m_intID > -1 ? m_eFilterBy + "ID = " + m_intID + " AND " : "") + string.Join(" AND ", strFilters);
             } else if (m_intID > -1) {
                 this.m_objAccess.SelectSQL = "SELECT * FROM [tblLanvatiaFormLanvatiaUser] WHERE " + m_eFilterBy + "ID = " + m_intID;
             } else {

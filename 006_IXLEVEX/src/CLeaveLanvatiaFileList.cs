@@ -167,8 +167,8 @@ namespace IXLEVEX
         }
 
         /// <summary>
-        /// Filters added with AddFilter take priority over the ID filter. When any filter exists,
-        /// the ID clause is left out.
+        /// Filters added with AddFilter are joined with AND, together with the ID filter when one
+        /// is set.
         /// </summary>
         private void SetSelectSQL()
         {
@@ -177,7 +177,7 @@ namespace IXLEVEX
                 string[] strFilter = new string[m_strFilters.Count];
                 m_strFilters.CopyTo(strFilter);
 
-                m_objAccess.SelectSQL = "SELECT * FROM [tblLeaveLanvatiaFile] WHERE " + String.Join(" AND ", strFilter);
+                m_objAccess.SelectSQL = "SELECT * FROM [tblLeaveLanvatiaFile] WHERE " + (m_intID > -1 ? m_eFilterBy + "ID = " + m_intID + " AND " : "") + String.Join(" AND ", strFilter);
             }
             else if (m_intID > (-1))
             {

@@ -134,7 +134,7 @@ namespace IXLEVEX
 		}
 	}
 	/// <summary>
-	/// Any AddFilter call replaces the parent condition rather than combining with it.
+	/// AddFilter conditions are joined with AND, together with the parent condition when one is set.
 	/// </summary>
 	private void SetSelectSQL()
 	{
@@ -142,7 +142,7 @@ namespace IXLEVEX
 		{
 			string[] strFilters = new string[m_strFilters.Count];
 			m_strFilters.CopyTo(strFilters);
-			m_objAccess.SelectSQL = "SELECT * FROM [tblLeave] WHERE " + string.Join(" AND ",strFilters);
+			m_objAccess.SelectSQL = "SELECT * FROM [tblLeave] WHERE " + (m_intID > -1 ? m_eFilterBy + "ID = " + m_intID + " AND " : "") + string.Join(" AND ",strFilters);
 		}
 		else if(m_intID > -1)
 		{

@@ -227,13 +227,13 @@ namespace IXLEVEX
 		/// </summary>
 		private void SetSelectSQL()
 		{
-			// Order of precedence: added filters, then the parent filter, then all rows. Once any
-			// filter is added, the parent ID is no longer applied.
+			// Added filters are joined with AND, together with the parent filter when one is set;
+			// with neither, all rows.
 			if (m_strFilters.Count > 0)
 			{
 				string[] strFilters = new string[m_strFilters.Count];
 				m_strFilters.CopyTo(strFilters);
-				m_objAccess.SelectSQL = "SELECT * FROM [tblLogEntryInstance] WHERE " + string.Join(" AND ", strFilters);
+				m_objAccess.SelectSQL = "SELECT * FROM [tblLogEntryInstance] WHERE " + (m_intID > -1 ? m_eFilterBy + "ID = " + m_intID + " AND " : "") + string.Join(" AND ", strFilters);
 			}
 			else if (m_intID > -1)
 			{

@@ -99,7 +99,7 @@ namespace IXLEVEX
         }
 
         /// <summary>
-        /// Added filters take precedence over the ID filter. Conditions are joined with AND.
+        /// Added filters are joined with AND, together with the ID filter when one is set.
         /// </summary>
         private void SetSelectSQL()
         {
@@ -107,7 +107,7 @@ namespace IXLEVEX
             {
                 string[] strFilters = new string[m_strFilters.Count];
                 m_strFilters.CopyTo(strFilters);
-                m_objAccess.SelectSQL = "SELECT * FROM [tblLogEntry] WHERE " + string.Join(" AND ", strFilters);
+                m_objAccess.SelectSQL = "SELECT * FROM [tblLogEntry] WHERE " + (m_intID > -1 ? m_eFilterBy + "ID = " + m_intID + " AND " : "") + string.Join(" AND ", strFilters);
             }
             else if (m_intID > -1)
             {

@@ -205,7 +205,7 @@ namespace IXLEVEX
             {
                 var strFilterArray = new string[m_strFilters.Count];
                 m_strFilters.CopyTo(strFilterArray);
-                m_objAccess.SelectSQL = "SELECT * FROM [tblSMSDistributionOptionLanvatiaUser] WHERE " +
+                m_objAccess.SelectSQL = "SELECT * FROM [tblSMSDistributionOptionLanvatiaUser] WHERE " + (m_intID > -1 ? m_eFilterBy + "ID = " + m_intID + " AND " : "") +
                                         string.Join(" AND ", strFilterArray);
             }
             else if (m_intID > -1) //if there was an ID: return based on the field

@@ -184,12 +184,13 @@ namespace IXLEVEX
 		/// </summary>
 		private void SetSelectSQL()
 		{
-			// Precedence: filters first, then the constructor ID, then the whole table.
+			// Precedence: filters first, then the constructor ID, then the whole table. An ID
+			// filter is joined with AND to any added filters.
 			if (m_strFilters.Count > 0)
 			{
 				string[] str = new string[m_strFilters.Count];
 				m_strFilters.CopyTo(str);
-				m_objAccess.SelectSQL = "SELECT * FROM [tblSMSGroupLanvatiaUser] WHERE " +
+				m_objAccess.SelectSQL = "SELECT * FROM [tblSMSGroupLanvatiaUser] WHERE " + (m_intID > -1 ? m_eFilterBy + "ID = " + m_intID + " AND " : "") +
                     string.Join(" AND ", str);
 			}
 			else if (m_intID > -1)

@@ -136,8 +136,8 @@ namespace IXLEVEX
             }
         }
         /// <summary>
-        /// Precedence is added filters first, then the FilterBy id, then all rows. When any filter
-        /// is present the id condition is left out.
+        /// Added filters are joined with AND, together with the FilterBy id when one is set;
+        /// with neither, all rows.
         /// </summary>
         private void SetSelectSQL()
         {
@@ -145,7 +145,7 @@ namespace IXLEVEX
             {
                 string[] strTemp = new string[m_strFilters.Count];
                 m_strFilters.CopyTo(strTemp);
-                m_objAccess.SelectSQL = "SELECT * FROM [tblSMSGroupSMSContact] WHERE " + string.Join(" AND ", strTemp);
+                m_objAccess.SelectSQL = "SELECT * FROM [tblSMSGroupSMSContact] WHERE " + (m_intID > -1 ? m_eFilterBy + "ID = " + m_intID + " AND " : "") + string.Join(" AND ", strTemp);
             }
             else if (m_intID > -1)
             {

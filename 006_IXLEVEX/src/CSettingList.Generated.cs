@@ -159,12 +159,12 @@ namespace IXLEVEX
 
         private void SetSelectSQL()
         {
-            // When any filter exists, the ID filter is ignored.
+            // Added filters are joined with AND, together with the ID filter when one is set.
             if (m_strFilters.Count > 0)
             {
                 string[] strFilters = new string[m_strFilters.Count];
                 m_strFilters.CopyTo(strFilters);
-                m_objAccess.SelectSQL = "SELECT * FROM [tblSetting] WHERE " + String.Join(" AND ", strFilters);
+                m_objAccess.SelectSQL = "SELECT * FROM [tblSetting] WHERE " + (m_intID > -1 ? m_eFilterBy + "ID = " + m_intID + " AND " : "") + String.Join(" AND ", strFilters);
             }
             else if (m_intID > -1)
             {

@@ -186,12 +186,12 @@ namespace IXLEVEX
 
         private void SetSelectSQL()
         {
-            // Explicit filters take precedence over the ID filter, which is then ignored.
+            // Explicit filters are joined with AND, together with the ID filter when one is set.
             if (m_strFilters.Count > 0)
             {
                 string[] result = new string[m_strFilters.Count];
                 m_strFilters.CopyTo(result);
-                m_objAccess.SelectSQL = "SELECT * FROM [tblUserReportShare] WHERE " + string.Join(" AND ", result);
+                m_objAccess.SelectSQL = "SELECT * FROM [tblUserReportShare] WHERE " + (m_intID > -1 ? m_eFilterBy + "ID = " + m_intID + " AND " : "") + string.Join(" AND ", result);
             }
             else if (m_intID > -1)
             {

@@ -144,8 +144,8 @@ namespace IXLEVEX
         }
 
         /// <summary>
-        /// Filters added with AddFilter take priority over the ID scope. Once any filter exists,
-        /// the ID condition is dropped rather than combined with the filters.
+        /// Filters added with AddFilter are joined with AND, together with the ID scope when one
+        /// is set.
         /// </summary>
         private void SetSelectSQL()
         {
@@ -153,7 +153,7 @@ namespace IXLEVEX
             {
                 string[] strPassArray = new string[m_strFilters.Count];
                 m_strFilters.CopyTo(strPassArray);
-                m_objAccess.SelectSQL = "SELECT * FROM [tblUserReportStandardColumn] WHERE " + String.Join(" AND ", strPassArray);
+                m_objAccess.SelectSQL = "SELECT * FROM [tblUserReportStandardColumn] WHERE " + (m_intID > -1 ? m_eFilterBy + "ID = " + m_intID + " AND " : "") + String.Join(" AND ", strPassArray);
             }
             else if (m_intID > -1)
             {
