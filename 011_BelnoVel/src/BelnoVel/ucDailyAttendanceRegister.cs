@@ -123,6 +123,12 @@ namespace BelnoVel
         private void bwBuildReport_RunWorkerCompletedForPrintingPreview(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             bwBuildReport.RunWorkerCompleted -= new System.ComponentModel.RunWorkerCompletedEventHandler(bwBuildReport_RunWorkerCompletedForPrintingPreview);
+            if (e.Error != null)
+            {
+                printReport.BusyShow = false;
+                MessageBox.Show(e.Error.Message, "Daily Attendance Register", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             this.dgvExportView.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(dgvExportView_DataBindingComplete);
             this.dgvExportView.DataBindings.Clear();
             this.dgvExportView.DataBindings.Add(new Binding("DataSource", this, "ReportDatatable"));
@@ -137,6 +143,12 @@ namespace BelnoVel
             this.dgvExportView.DataBindings.Add(new Binding("DataSource", this, "ReportDatatable"));
             this.gbProgress.Visible = false;
             bwBuildReport.RunWorkerCompleted -= new System.ComponentModel.RunWorkerCompletedEventHandler(bwBuildReport_RunWorkerCompletedForPrinting);
+            if (e.Error != null)
+            {
+                printReport.BusyShow = false;
+                MessageBox.Show(e.Error.Message, "Daily Attendance Register", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             SetPrinterValues();
             printReport.PrintCurrentDocument("Daily Attendance Register", dictUserDataTables, dictUserDataKeyValues, null, null, null, null);
         }
