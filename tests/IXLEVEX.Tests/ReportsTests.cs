@@ -197,6 +197,37 @@ namespace IXLEVEX.Tests
             }
         }
 
+        // Department mode without a department list: the register is built from the chosen
+        // employees and its header says "Multiple".
+        [Fact]
+        public void AttendanceRegisterInDepartmentModeWithoutDepartmentsUsesTheEmployees()
+        {
+            using (ucAttendanceRegister uc = new ucAttendanceRegister())
+            {
+                SelectDepartmentMondayToWednesday(ActiveScreens.ucReportData);
+                ActiveScreens.ucReportData.SelectedLanvatiaDepartmentList = null;
+                ActiveScreens.ucReportData.SelectedLanvatiaEmployeeList = new CLanvatiaEmployeeList(false) { m_Employee };
+
+                Call(uc, "BuildReport");
+
+                Assert.Single(uc.ReportDatatable.Rows.Cast<DataRow>());
+                Assert.Equal("Multiple", Field<Dictionary<int, Dictionary<string, string>>>(uc, "dictUserDataKeyValues")[0]["Department:"]);
+            }
+        }
+
+        // Next page before any report was previewed moves the preview on and shows the page
+        // number alone.
+        [Fact]
+        public void PrintingNextPageBeforeAnyPreviewShowsThePage()
+        {
+            using (ucPrinting uc = new ucPrinting())
+            {
+                Call(uc, "btnPageNext_Click_1");
+
+                Assert.Equal("2", Field<Label>(uc, "lblCurrentPage").Text);
+            }
+        }
+
         // Departmental attendance register at Monday 10:00: totals and the present and absent
         // employees of the department, from Preview as the screen runs it.
         [Fact]

@@ -123,6 +123,29 @@ namespace IXLEVEX.Tests
             Assert.Contains("999999, 2024/03/04 09:00, IN", Field<string>(ucImport, "sFailedImports"));
         }
 
+        // A second import of a file with a line naming no employee lists that line once, not the
+        // failures of the first import again.
+        [Fact]
+        public void SecondImportListsOnlyItsOwnFailures()
+        {
+            string sFile = Path.GetTempFileName();
+            File.WriteAllLines(sFile, new[] { "888888,2024/03/05,09-00,IN" });
+
+            ucSyncExportTimeEntries ucImport = new ucSyncExportTimeEntries();
+            Type t = typeof(ucSyncExportTimeEntries);
+            BindingFlags eFlags = BindingFlags.NonPublic | BindingFlags.Instance;
+            Field<RadioButton>(ucImport, "rdbBasic").Checked = true;
+            t.GetField("iSelectedIndex", eFlags).SetValue(ucImport, 1);
+            t.GetField("dtImport", eFlags).SetValue(ucImport, ucImport.BuildImportTable(ucImport.ParseCSV(sFile)));
+            Call(ucImport, "StartImport");
+            Call(ucImport, "StartImport");
+            File.Delete(sFile);
+
+            Assert.Equal(1, Field<int>(ucImport, "iFailedImportCount"));
+            string sFailed = Field<string>(ucImport, "sFailedImports");
+            Assert.Equal(sFailed.IndexOf("888888"), sFailed.LastIndexOf("888888"));
+        }
+
         // Two consecutive sick-leave days of a BioStar user (TB_TA_RESULT) show as one period; once
         // it has a reason code, Import saves it as one tblLeave row of the employee and marks both
         // BioStar days as synced.
