@@ -277,7 +277,7 @@ namespace IXLEVEX
                    "[ExportBatchColumnID], [Date_LastCalculated], [Total], [IsLocked], " +
                    "[DateStart], [DateEnd], [TextValue]) VALUES (" +
                     m_intExportBatchRunExportBatchColumnID + ", " + m_objAccess.GetForeignKeyString(m_intExportBatchRunID) + ", " + m_objAccess.GetForeignKeyString(m_intLanvatiaEmployeeID) + ", " + 
-                    m_objAccess.GetForeignKeyString(m_intExportBatchColumnID) + ", " + "'" + m_objAccess.GetValidDateTimeString(m_dtDate_LastCalculated) + "', " + m_dblTotal + ", " + CAccess.GetBooleanString(m_blnIsLocked) + ", " + 
+                    m_objAccess.GetForeignKeyString(m_intExportBatchColumnID) + ", " + "'" + m_objAccess.GetValidDateTimeString(m_dtDate_LastCalculated) + "', " + m_dblTotal.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + CAccess.GetBooleanString(m_blnIsLocked) + ", " + 
                     "'" + m_objAccess.GetValidDateTimeString(m_dtDateStart) + "', " + "'" + m_objAccess.GetValidDateTimeString(m_dtDateEnd) + "', " + "'" + ENCD.Encode(m_strTextValue) + "')"
 ;
         }
@@ -290,7 +290,7 @@ namespace IXLEVEX
         {
             return "UPDATE tblExportBatchRunExportBatchColumn " +
                    "SET [ExportBatchRunID] = " + m_objAccess.GetForeignKeyString(m_intExportBatchRunID) + ", " + "[LanvatiaEmployeeID] = " + m_objAccess.GetForeignKeyString(m_intLanvatiaEmployeeID) + ", " + 
-                   "[ExportBatchColumnID] = " + m_objAccess.GetForeignKeyString(m_intExportBatchColumnID) + ", " + "[Date_LastCalculated] = '" + m_objAccess.GetValidDateTimeString(m_dtDate_LastCalculated) + "', " + "[Total] = " + m_dblTotal + ", " + "[IsLocked] = " + CAccess.GetBooleanString(m_blnIsLocked) + ", " + 
+                   "[ExportBatchColumnID] = " + m_objAccess.GetForeignKeyString(m_intExportBatchColumnID) + ", " + "[Date_LastCalculated] = '" + m_objAccess.GetValidDateTimeString(m_dtDate_LastCalculated) + "', " + "[Total] = " + m_dblTotal.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + "[IsLocked] = " + CAccess.GetBooleanString(m_blnIsLocked) + ", " + 
                    "[DateStart] = '" + m_objAccess.GetValidDateTimeString(m_dtDateStart) + "', " + "[DateEnd] = '" + m_objAccess.GetValidDateTimeString(m_dtDateEnd) + "', " + "[TextValue] = '" + ENCD.Encode(m_strTextValue) + "' " + 
                    "WHERE ([ExportBatchRunExportBatchColumnID] = " + ExportBatchRunExportBatchColumnID + ")"   
 ;
