@@ -255,7 +255,7 @@ namespace IXLEVEX
         protected override string QueryForUpdate()
         {
             return "UPDATE tblGroupAllocationSubtractRate SET [GroupAllocationID] = " + m_objAccess.GetForeignKeyString(m_intGroupAllocationID) + ", " +
-                                          "[Rate] = " + m_decRate + ", " +
+                                          "[Rate] = " + m_decRate.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " +
                                           "[LastDateModified] = '" + m_objAccess.GetValidDateTimeString(m_dtLastDateModified) + "', " +
                                           "[LastDateSynchronised] = '" + m_objAccess.GetValidDateTimeString(m_dtLastDateSynchronised) + "' " +
                     "WHERE ([GroupAllocationSubtractRateID] = " + GroupAllocationSubtractRateID + ")";
