@@ -128,7 +128,7 @@ namespace IXLEVEX {
         /// </returns>
         protected override string QueryForInsert() {
             return "INSERT INTO tblLanvatiaFile ([LanvatiaFileID], [Name], [Description], [FileName], [EncryptedFileName], [ZipFileName], [IsLocked], [IsUploaded], [DateAdded], [DateLastModified], [FileVersion], [LanvatiaFileTypeID])" +
-                " VALUES (" + m_intLanvatiaFileID + ", '" + ENCD.Encode(m_strName) + "', '" + ENCD.Encode(m_strDescription) + "', '" + ENCD.Encode(m_strFileName) + "', '" + ENCD.Encode(m_strEncryptedFileName) + "', '" + ENCD.Encode(m_strZipFileName) + "', " + CAccess.GetBooleanString(m_blnIsLocked) + ", " + CAccess.GetBooleanString(m_blnIsUploaded) + ", '" + m_objAccess.GetValidDateTimeString(m_dtDateAdded) + "', '" + m_objAccess.GetValidDateTimeString(m_dtDateLastModified) + "', " + m_dblFileVersion + ", " + m_objAccess.GetForeignKeyString(m_intLanvatiaFileTypeID) + ")";
+                " VALUES (" + m_intLanvatiaFileID + ", '" + ENCD.Encode(m_strName) + "', '" + ENCD.Encode(m_strDescription) + "', '" + ENCD.Encode(m_strFileName) + "', '" + ENCD.Encode(m_strEncryptedFileName) + "', '" + ENCD.Encode(m_strZipFileName) + "', " + CAccess.GetBooleanString(m_blnIsLocked) + ", " + CAccess.GetBooleanString(m_blnIsUploaded) + ", '" + m_objAccess.GetValidDateTimeString(m_dtDateAdded) + "', '" + m_objAccess.GetValidDateTimeString(m_dtDateLastModified) + "', " + m_dblFileVersion.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + m_objAccess.GetForeignKeyString(m_intLanvatiaFileTypeID) + ")";
         }
 
         /// <summary>
@@ -138,7 +138,7 @@ namespace IXLEVEX {
         /// Returns the SQL command used to update the current record in the database.
         /// </returns>
         protected override string QueryForUpdate() {
-            return "UPDATE tblLanvatiaFile SET [Name] = '" + ENCD.Encode(m_strName) + "', [Description] = '" + ENCD.Encode(m_strDescription) + "', [FileName] = '" + ENCD.Encode(m_strFileName) + "', [EncryptedFileName] = '" + ENCD.Encode(m_strEncryptedFileName) + "', [ZipFileName] = '" + ENCD.Encode(m_strZipFileName) + "', [IsLocked] = " + CAccess.GetBooleanString(m_blnIsLocked) + ", [IsUploaded] = " + CAccess.GetBooleanString(m_blnIsUploaded) + ", [DateAdded] = '" + m_objAccess.GetValidDateTimeString(m_dtDateAdded) + "', [DateLastModified] = '" + m_objAccess.GetValidDateTimeString(m_dtDateLastModified) + "', [FileVersion] = " + m_dblFileVersion + ", [LanvatiaFileTypeID] = " + m_objAccess.GetForeignKeyString(m_intLanvatiaFileTypeID) + " WHERE ([LanvatiaFileID] = " + LanvatiaFileID + ")";
+            return "UPDATE tblLanvatiaFile SET [Name] = '" + ENCD.Encode(m_strName) + "', [Description] = '" + ENCD.Encode(m_strDescription) + "', [FileName] = '" + ENCD.Encode(m_strFileName) + "', [EncryptedFileName] = '" + ENCD.Encode(m_strEncryptedFileName) + "', [ZipFileName] = '" + ENCD.Encode(m_strZipFileName) + "', [IsLocked] = " + CAccess.GetBooleanString(m_blnIsLocked) + ", [IsUploaded] = " + CAccess.GetBooleanString(m_blnIsUploaded) + ", [DateAdded] = '" + m_objAccess.GetValidDateTimeString(m_dtDateAdded) + "', [DateLastModified] = '" + m_objAccess.GetValidDateTimeString(m_dtDateLastModified) + "', [FileVersion] = " + m_dblFileVersion.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", [LanvatiaFileTypeID] = " + m_objAccess.GetForeignKeyString(m_intLanvatiaFileTypeID) + " WHERE ([LanvatiaFileID] = " + LanvatiaFileID + ")";
         }
 
         /// <summary>
