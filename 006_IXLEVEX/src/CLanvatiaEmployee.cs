@@ -202,7 +202,7 @@ inner join tblExportBatch on tblExportBatchRun.ExportBatchID = tblExportBatch.Ex
 where exists 
 (select ExportBatchID from tblExportBatchLanvatiaDepartment 
 where LanvatiaDepartmentID = " + objDepartment.LanvatiaDepartmentID + @" and tblExportBatchRun.ExportBatchID = tblExportBatchLanvatiaDepartment.ExportBatchID)
-and DateFrom >= '" + dtFrom.ToShortDateString() + @" 00:00:00' and DateTo <= '" + dtTo.ToShortDateString() + @" 23:59:59' 
+and DateFrom >= '" + IXLEVEX.Class.Global.g_GlobalData.CorrectDateTime(dtFrom) + @" 00:00:00' and DateTo <= '" + IXLEVEX.Class.Global.g_GlobalData.CorrectDateTime(dtTo) + @" 23:59:59' 
 and CompanyNo = '" + VIPCompanyID.Replace("'", "''") + @"'
 order by DateTo Desc");
                     }
@@ -1007,8 +1007,8 @@ where LanvatiaEmployeeID = " + LanvatiaEmployeeID + @"
                 // are dropped.
                 return new CLogEntryInstanceList(@"
 select * from tblLogEntryInstance 
-Where EndTime >= '" + dtStart.ToShortDateString() + " " + dtStart.Hour + ":" + dtStart.Minute + @":00'
-and StartTime <= '" + dtEnd.ToShortDateString() + " " + dtEnd.Hour + ":" + dtEnd.Minute + @":00' and LanvatiaEmployeeID = " + this.LanvatiaEmployeeID);
+Where EndTime >= '" + IXLEVEX.Class.Global.g_GlobalData.CorrectDateTime(dtStart) + " " + dtStart.Hour + ":" + dtStart.Minute + @":00'
+and StartTime <= '" + IXLEVEX.Class.Global.g_GlobalData.CorrectDateTime(dtEnd) + " " + dtEnd.Hour + ":" + dtEnd.Minute + @":00' and LanvatiaEmployeeID = " + this.LanvatiaEmployeeID);
             }
 
             /// <summary>
@@ -1033,8 +1033,8 @@ and StartTime <= '" + dtEnd.ToShortDateString() + " " + dtEnd.Hour + ":" + dtEnd
             {
                 return new CLogEntryList(@"
 select * from tblLogEntry
-Where EndTime >= '" + dtStart.ToShortDateString() + " " + dtStart.Hour + ":" + dtStart.Minute + @":00'
-and StartTime <= '" + dtEnd.ToShortDateString() + " " + dtEnd.Hour + ":" + dtEnd.Minute + @":00' and LanvatiaEmployeeID = " + this.LanvatiaEmployeeID);
+Where EndTime >= '" + IXLEVEX.Class.Global.g_GlobalData.CorrectDateTime(dtStart) + " " + dtStart.Hour + ":" + dtStart.Minute + @":00'
+and StartTime <= '" + IXLEVEX.Class.Global.g_GlobalData.CorrectDateTime(dtEnd) + " " + dtEnd.Hour + ":" + dtEnd.Minute + @":00' and LanvatiaEmployeeID = " + this.LanvatiaEmployeeID);
             }
 
 			/// <summary>
