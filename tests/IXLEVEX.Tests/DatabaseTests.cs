@@ -65,6 +65,18 @@ create table tmpShape
             Assert.Equal("2011/05/18 x", objBioStar.GetCellValueObject(0, "Day"));
         }
 
+        // An ALTER closes its connection again, so the same CAccess runs the next statement.
+        [Fact]
+        public void AnAlterTableLeavesTheConnectionFreeForTheNextStatement()
+        {
+            CAccess objAccess = new CAccess();
+            objAccess.ExecuteUpdate("create table tmpAlter ([AlterID] [int] PRIMARY KEY)");
+            objAccess.ExecuteAlterTable("alter table tmpAlter add [Name] [nvarchar](50) null");
+            objAccess.ExecuteInsert("insert into tmpAlter ([AlterID], [Name]) values (1, 'one')");
+            objAccess.ExecuteSelect("select [Name] from tmpAlter");
+            Assert.Equal("one", objAccess.GetCellValue(0, "Name"));
+        }
+
         [Fact]
         public void AWrongPasswordMakesCAccessThrow()
         {
