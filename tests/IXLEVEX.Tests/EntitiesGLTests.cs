@@ -145,5 +145,46 @@ namespace IXLEVEX.Tests
             Assert.NotEmpty(lstEvents);
             Assert.Equal(new CLogEntryEventList("SELECT * FROM [tblLogEntryEvent]").Count, lstEvents.Count);
         }
+
+        // A fraction is written with a point whatever the culture: under a comma culture the
+        // reader's minute limit is saved and read back.
+        [Fact]
+        public void AFractionIsSavedUnderACommaCulture()
+        {
+            System.Globalization.CultureInfo objCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("fr-FR");
+            try
+            {
+                CLanvatiaReader objReader = new CLanvatiaReader();
+                objReader.Name = "Gate";
+                objReader.AutoSetMinuteLimit = 2.5;
+                objReader.Save();
+                Assert.Equal(2.5, new CLanvatiaReader(objReader.LanvatiaReaderID).AutoSetMinuteLimit);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = objCulture;
+            }
+        }
+
+        // A stored leave with an empty line number is passed over: the next number follows the
+        // numbered ones.
+        [Fact]
+        public void AnEmptyLineNumberIsPassedOverWhenNumberingLeave()
+        {
+            CLeaveType objType = new CLeaveType();
+            objType.Save();
+            CReasonCode objReason = new CReasonCode();
+            objReason.Save();
+            CLanvatiaEmployee objEmployee = new CLanvatiaEmployee();
+            objEmployee.Save();
+            CLeave objLeave = new CLeave();
+            objLeave.LeaveTypeID = objType.LeaveTypeID;
+            objLeave.ReasonCodeID = objReason.ReasonCodeID;
+            objLeave.LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID;
+            objLeave.LeaveLineNr = "";
+            objLeave.Save();
+            Assert.Equal("0001", CLeave.GenerateLineNr());
+        }
     }
 }
