@@ -620,8 +620,8 @@ order by loggedtime
             {
                 // This selects instances that overlap the window bounded by the chosen hours and
                 // minutes, not only those lying wholly inside it.
-                logEntryInstanceInstanceList = new CLogEntryInstanceList("select * from tblLogEntryInstance where EndTime >= '" + ucReportData.DateStart.ToShortDateString() + " " + ucReportData.StartHour + ":" + ucReportData.StartMinute + ":00'\r\n" +
-                                                "and StartTime <= '" + ucReportData.DateEnd.ToShortDateString() + " " + ucReportData.EndHour + ":" + ucReportData.EndMinute + ":00' and LanvatiaEmployeeID = " + objLanvatiaEmployee.LanvatiaEmployeeID);
+                logEntryInstanceInstanceList = new CLogEntryInstanceList("select * from tblLogEntryInstance where EndTime >= '" + g_GlobalData.CorrectDateTime(ucReportData.DateStart) + " " + ucReportData.StartHour + ":" + ucReportData.StartMinute + ":00'\r\n" +
+                                                "and StartTime <= '" + g_GlobalData.CorrectDateTime(ucReportData.DateEnd) + " " + ucReportData.EndHour + ":" + ucReportData.EndMinute + ":00' and LanvatiaEmployeeID = " + objLanvatiaEmployee.LanvatiaEmployeeID);
             }
             else
             {
@@ -629,7 +629,7 @@ order by loggedtime
                 // effect here.
                 logEntryDailySummaryList = new CLogEntryDailySummaryList("select * from tblLogEntryDailySummary\r\n" +
                                                 "Where LanvatiaEmployeeID = " + objLanvatiaEmployee.LanvatiaEmployeeID + "\r\n" + 
-                                                "and RegistryDate >= '" + ucReportData.DateStart.ToShortDateString() + " 00:00:00' and RegistryDate <= '" + ucReportData.DateEnd.ToShortDateString() + " 23:59:59'");
+                                                "and RegistryDate >= '" + g_GlobalData.CorrectDateTime(ucReportData.DateStart) + " 00:00:00' and RegistryDate <= '" + g_GlobalData.CorrectDateTime(ucReportData.DateEnd) + " 23:59:59'");
             }
 
             //Progress for individual records
@@ -655,7 +655,7 @@ order by loggedtime
             CLogEntryDailySummaryLeaveList logListLeaveTotal = new CLogEntryDailySummaryLeaveList("\r\nselect * from tblLogEntryDailySummaryLeave\r\n" +
                                                                 "Inner join tblLeave on tblLeave.LeaveID = tblLogEntryDailySummaryLeave.LeaveID\r\n" +
                                                                 "Where LanvatiaEmployeeID = " + objLanvatiaEmployee.LanvatiaEmployeeID + "\r\n" +
-                                                                "and LeaveTakenTo >= '" + ucReportData.DateStart.ToShortDateString() + " 00:00:00' and LeaveTakenFrom <= '" + ucReportData.DateEnd.ToShortDateString() + " 23:59:59'\r\n");
+                                                                "and LeaveTakenTo >= '" + g_GlobalData.CorrectDateTime(ucReportData.DateStart) + " 00:00:00' and LeaveTakenFrom <= '" + g_GlobalData.CorrectDateTime(ucReportData.DateEnd) + " 23:59:59'\r\n");
 
             while (dtCurrent <= ucReportData.DateEnd)
             {
