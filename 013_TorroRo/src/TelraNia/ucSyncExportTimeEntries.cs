@@ -314,7 +314,7 @@ select
 from tblLogEntry
 inner join tblLanvatiaEmployee 
 on tblLogEntry.LanvatiaEmployeeID = tblLanvatiaEmployee.LanvatiaEmployeeID
-where LoggedTime between '" + dtpFrom.Value.ToShortDateString() + " 00:00:00' and '" + dtpTO.Value.ToShortDateString() + " 23:59:59'";
+where LoggedTime between '" + IXLEVEX.Class.Global.g_GlobalData.CorrectDateTime(dtpFrom.Value) + " 00:00:00' and '" + IXLEVEX.Class.Global.g_GlobalData.CorrectDateTime(dtpTO.Value) + " 23:59:59'";
 
             objAccess.ExecuteSelect(strSql);
             return objAccess.GetDataTable();
