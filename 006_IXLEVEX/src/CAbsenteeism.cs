@@ -151,6 +151,12 @@ namespace IXLEVEX
                 // returns null.
                 if (m_objLanvatiaEmployee == null || m_objLanvatiaEmployee.LanvatiaEmployeeID != LanvatiaEmployeeID)
 				{
+                    if (m_objLanvatiaEmployee != null)
+                    {
+                            m_objLanvatiaEmployee.DatabaseLoaded -= new EntityEventHandler(m_objLanvatiaEmployee_DatabaseCommit);
+                            m_objLanvatiaEmployee.DatabaseSaved -= new EntityEventHandler(m_objLanvatiaEmployee_DatabaseCommit);
+                            m_objLanvatiaEmployee.DatabaseDeleted -= new EntityEventHandler(m_objLanvatiaEmployee_DatabaseDeleted);
+                    }
                     if (LanvatiaEmployeeID > 0) m_objLanvatiaEmployee = new CLanvatiaEmployee(LanvatiaEmployeeID);
                     else m_objLanvatiaEmployee = new CLanvatiaEmployee();
                     // While the object is cached, these subscriptions copy its ID back after a
@@ -198,6 +204,12 @@ namespace IXLEVEX
                 // object for an ID of 0 or less.
                 if (m_objAbsenteeismReason == null || m_objAbsenteeismReason.AbsenteeismReasonid != AbsenteeismReasonID)
 				{
+                    if (m_objAbsenteeismReason != null)
+                    {
+                            m_objAbsenteeismReason.DatabaseLoaded -= new EntityEventHandler(m_objAbsenteeismReason_DatabaseCommit);
+                            m_objAbsenteeismReason.DatabaseSaved -= new EntityEventHandler(m_objAbsenteeismReason_DatabaseCommit);
+                            m_objAbsenteeismReason.DatabaseDeleted -= new EntityEventHandler(m_objAbsenteeismReason_DatabaseDeleted);
+                    }
                     if (AbsenteeismReasonID > 0) m_objAbsenteeismReason = new CAbsenteeismReason(AbsenteeismReasonID);
                     else m_objAbsenteeismReason = new CAbsenteeismReason();
                     m_objAbsenteeismReason.DatabaseLoaded += new EntityEventHandler(m_objAbsenteeismReason_DatabaseCommit);
@@ -240,6 +252,12 @@ namespace IXLEVEX
                 // object for an ID of 0 or less.
                 if (m_objShift == null || m_objShift.ShiftID != ShiftID)
 				{
+                    if (m_objShift != null)
+                    {
+                            m_objShift.DatabaseLoaded -= new EntityEventHandler(m_objShift_DatabaseCommit);
+                            m_objShift.DatabaseSaved -= new EntityEventHandler(m_objShift_DatabaseCommit);
+                            m_objShift.DatabaseDeleted -= new EntityEventHandler(m_objShift_DatabaseDeleted);
+                    }
                     if (ShiftID > 0) m_objShift = new CShift(ShiftID);
                     else m_objShift = new CShift();
                     m_objShift.DatabaseLoaded += new EntityEventHandler(m_objShift_DatabaseCommit);
@@ -282,6 +300,12 @@ namespace IXLEVEX
                 // object for an ID of 0 or less.
                 if (m_objLeave == null || m_objLeave.LeaveID != LeaveID)
 				{
+                    if (m_objLeave != null)
+                    {
+                            m_objLeave.DatabaseLoaded -= new EntityEventHandler(m_objLeave_DatabaseCommit);
+                            m_objLeave.DatabaseSaved -= new EntityEventHandler(m_objLeave_DatabaseCommit);
+                            m_objLeave.DatabaseDeleted -= new EntityEventHandler(m_objLeave_DatabaseDeleted);
+                    }
                     if (LeaveID > 0) m_objLeave = new CLeave(LeaveID);
                     else m_objLeave = new CLeave();
                     m_objLeave.DatabaseLoaded += new EntityEventHandler(m_objLeave_DatabaseCommit);
@@ -324,6 +348,12 @@ namespace IXLEVEX
                 // CLogEntry, so each keeps its own ID in sync.
                 if (m_objStartLogEntry == null || m_objStartLogEntry.LogEntryID != StartLogEntryID)
 				{
+                    if (m_objStartLogEntry != null)
+                    {
+                            m_objStartLogEntry.DatabaseLoaded -= new EntityEventHandler(m_objStartLogEntry_DatabaseCommit);
+                            m_objStartLogEntry.DatabaseSaved -= new EntityEventHandler(m_objStartLogEntry_DatabaseCommit);
+                            m_objStartLogEntry.DatabaseDeleted -= new EntityEventHandler(m_objStartLogEntry_DatabaseDeleted);
+                    }
                     if (StartLogEntryID > 0) m_objStartLogEntry = new CLogEntry(StartLogEntryID);
                     else m_objStartLogEntry = new CLogEntry();
                     m_objStartLogEntry.DatabaseLoaded += new EntityEventHandler(m_objStartLogEntry_DatabaseCommit);
@@ -364,6 +394,12 @@ namespace IXLEVEX
 			{
                 if (m_objEndLogEntry == null || m_objEndLogEntry.LogEntryID != EndLogEntryID)
 				{
+                    if (m_objEndLogEntry != null)
+                    {
+                            m_objEndLogEntry.DatabaseLoaded -= new EntityEventHandler(m_objEndLogEntry_DatabaseCommit);
+                            m_objEndLogEntry.DatabaseSaved -= new EntityEventHandler(m_objEndLogEntry_DatabaseCommit);
+                            m_objEndLogEntry.DatabaseDeleted -= new EntityEventHandler(m_objEndLogEntry_DatabaseDeleted);
+                    }
                     if (EndLogEntryID > 0) m_objEndLogEntry = new CLogEntry(EndLogEntryID);
                     else m_objEndLogEntry = new CLogEntry();
                     m_objEndLogEntry.DatabaseLoaded += new EntityEventHandler(m_objEndLogEntry_DatabaseCommit);

@@ -22,6 +22,12 @@ namespace IXLEVEX
                 // the LanvatiaUserID setter runs. An ID of 0 gives a new unsaved user.
                 if (m_objLanvatiaUser == null || m_objLanvatiaUser.LanvatiaUserID != LanvatiaUserID)
                 {
+                    if (m_objLanvatiaUser != null)
+                    {
+                        m_objLanvatiaUser.DatabaseLoaded -= new EntityEventHandler(m_objLanvatiaUser_DatabaseCommit);
+                        m_objLanvatiaUser.DatabaseSaved -= new EntityEventHandler(m_objLanvatiaUser_DatabaseCommit);
+                        m_objLanvatiaUser.DatabaseDeleted -= new EntityEventHandler(m_objLanvatiaUser_DatabaseDeleted);
+                    }
                     if (LanvatiaUserID > 0)
                     {
                         m_objLanvatiaUser = new CLanvatiaUser(LanvatiaUserID);

@@ -38,8 +38,8 @@ namespace IXLEVEX
 
         /// <summary>
         /// Lazily loads the parent list and reloads it whenever DayListID has changed. An ID of 0
-        /// or less gives a new, unsaved list. Handlers are attached to the new instance, but the
-        /// old instance's handlers are not detached here.
+        /// or less gives a new, unsaved list. Handlers are moved from the old instance to the new
+        /// one.
         /// </summary>
         public CDayList DayList
         {
@@ -47,6 +47,12 @@ namespace IXLEVEX
             {
                 if (m_objDayList == null || m_objDayList.DayListID != this.DayListID)
                 {
+                    if (m_objDayList != null)
+                    {
+                        m_objDayList.DatabaseLoaded -= new EntityEventHandler(m_objDayList_DatabaseCommit);
+                        m_objDayList.DatabaseSaved -= new EntityEventHandler(m_objDayList_DatabaseCommit);
+                        m_objDayList.DatabaseDeleted -= new EntityEventHandler(m_objDayList_DatabaseDeleted);
+                    }
                     if (this.DayListID > 0)
                     {
                         m_objDayList = new CDayList(this.DayListID);

@@ -43,6 +43,12 @@ namespace IXLEVEX
                 // LanvatiaUserID.
                 if (m_objLanvatiaUser == null || m_objLanvatiaUser .LanvatiaUserID != LanvatiaUserID)
                 {
+                    if (m_objLanvatiaUser  != null)
+                    {
+                        m_objLanvatiaUser.DatabaseLoaded -= new EntityEventHandler(m_objLanvatiaUser_DatabaseCommit);
+                        m_objLanvatiaUser.DatabaseSaved -= new EntityEventHandler(m_objLanvatiaUser_DatabaseCommit);
+                        m_objLanvatiaUser.DatabaseDeleted -= new EntityEventHandler(m_objLanvatiaUser_DatabaseDeleted);
+                    }
                     if (LanvatiaUserID > 0)
                     {
                         m_objLanvatiaUser = new CLanvatiaUser(LanvatiaUserID);
@@ -93,6 +99,12 @@ namespace IXLEVEX
                 // Same cache-and-reload rule as LanvatiaUser, keyed on LanvatiaCustomFieldID.
                 if (m_objLanvatiaCustomField == null || m_objLanvatiaCustomField .LanvatiaCustomFieldID != LanvatiaCustomFieldID)
                 {
+                    if (m_objLanvatiaCustomField  != null)
+                    {
+                        m_objLanvatiaCustomField.DatabaseLoaded -= new EntityEventHandler(m_objLanvatiaCustomField_DatabaseCommit);
+                        m_objLanvatiaCustomField.DatabaseSaved -= new EntityEventHandler(m_objLanvatiaCustomField_DatabaseCommit);
+                        m_objLanvatiaCustomField.DatabaseDeleted -= new EntityEventHandler(m_objLanvatiaCustomField_DatabaseDeleted);
+                    }
                     
                     if (LanvatiaCustomFieldID > 0)
                     {

@@ -58,6 +58,12 @@ namespace IXLEVEX
 				// gives an empty type.
 				if ((this.m_objExportBatchType == null) || (this.m_objExportBatchType.ExportBatchTypeID != ExportBatchTypeID))
 				{
+					if (this.m_objExportBatchType != null)
+					{
+						this.m_objExportBatchType.DatabaseLoaded -= new EntityEventHandler(m_objExportBatchType_DatabaseCommit);
+						this.m_objExportBatchType.DatabaseSaved -= new EntityEventHandler(m_objExportBatchType_DatabaseCommit);
+						this.m_objExportBatchType.DatabaseDeleted -= new EntityEventHandler(m_objExportBatchType_DatabaseDeleted);
+					}
 					if (ExportBatchTypeID > 0)
 						this.m_objExportBatchType = new CExportBatchType(ExportBatchTypeID);
 					else

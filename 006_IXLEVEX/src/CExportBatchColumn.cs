@@ -74,6 +74,12 @@ namespace IXLEVEX
 				// zero, a new blank CExportBatch is created and returned instead of null.
 				if (m_objExportBatch == null || m_objExportBatch.ExportBatchID != ExportBatchID)
 				{
+					if (m_objExportBatch != null)
+					{
+						m_objExportBatch.DatabaseLoaded -= new EntityEventHandler(m_objExportBatch_DatabaseCommit);
+						m_objExportBatch.DatabaseSaved -= new EntityEventHandler(m_objExportBatch_DatabaseCommit);
+						m_objExportBatch.DatabaseDeleted -= new EntityEventHandler(m_objExportBatch_DatabaseDeleted);
+					}
 					// Load the foreign entity from the database
 					if (ExportBatchID > 0)
 					{
@@ -142,6 +148,12 @@ namespace IXLEVEX
 				// blank object.
 				if (m_objExportDataType == null || m_objExportDataType.ExportDataTypeID != ExportDataTypeID)
 				{
+					if (m_objExportDataType != null)
+					{
+						m_objExportDataType.DatabaseLoaded -= new EntityEventHandler(m_objExportDataType_DatabaseCommit);
+						m_objExportDataType.DatabaseSaved -= new EntityEventHandler(m_objExportDataType_DatabaseCommit);
+						m_objExportDataType.DatabaseDeleted -= new EntityEventHandler(m_objExportDataType_DatabaseDeleted);
+					}
 					// Load the foreign entity from the database
 					if (ExportDataTypeID > 0)
 					{
@@ -202,6 +214,12 @@ namespace IXLEVEX
 				// ID of zero yields a blank CExportRounding.
 				if (m_objExportRounding == null || m_objExportRounding.ExportRoundingID != ExportRoundingID)
 				{
+					if (m_objExportRounding != null)
+					{
+						m_objExportRounding.DatabaseLoaded -= new EntityEventHandler(m_objExportRounding_DatabaseCommit);
+						m_objExportRounding.DatabaseSaved -= new EntityEventHandler(m_objExportRounding_DatabaseCommit);
+						m_objExportRounding.DatabaseDeleted -= new EntityEventHandler(m_objExportRounding_DatabaseDeleted);
+					}
 					// Load the foreign entity from the database
 					if (ExportRoundingID > 0)
 					{
@@ -261,6 +279,12 @@ namespace IXLEVEX
 				// ID of zero yields a blank object.
 				if (m_objExportRoundingValue == null || m_objExportRoundingValue.ExportRoundingValueID != ExportRoundingValueID)
 				{
+					if (m_objExportRoundingValue != null)
+					{
+						m_objExportRoundingValue.DatabaseLoaded -= new EntityEventHandler(m_objExportRoundingValue_DatabaseCommit);
+						m_objExportRoundingValue.DatabaseSaved -= new EntityEventHandler(m_objExportRoundingValue_DatabaseCommit);
+						m_objExportRoundingValue.DatabaseDeleted -= new EntityEventHandler(m_objExportRoundingValue_DatabaseDeleted);
+					}
 					// Load the foreign entity from the database
 					if (ExportRoundingValueID > 0)
 					{
@@ -320,6 +344,12 @@ namespace IXLEVEX
 				// mismatch reloads it, and an ID of zero gives a blank CDayList.
 				if (m_objBonusTimeDayList == null || m_objBonusTimeDayList.DayListID != BonusTimeDayListID)
 				{
+					if (m_objBonusTimeDayList != null)
+					{
+						m_objBonusTimeDayList.DatabaseLoaded -= new EntityEventHandler(m_objBonusTimeDayList_DatabaseCommit);
+						m_objBonusTimeDayList.DatabaseSaved -= new EntityEventHandler(m_objBonusTimeDayList_DatabaseCommit);
+						m_objBonusTimeDayList.DatabaseDeleted -= new EntityEventHandler(m_objBonusTimeDayList_DatabaseDeleted);
+					}
 					// Load the foreign entity from the database
 					if (BonusTimeDayListID > 0)
 					{

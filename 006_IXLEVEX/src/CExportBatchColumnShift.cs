@@ -31,6 +31,11 @@ namespace IXLEVEX {
             get {
                 /* Load the parent record when requested and if it hasn't been loaded already */
                 if (m_objExportBatchColumn == null || m_objExportBatchColumn.ExportBatchColumnID != ExportBatchColumnID) {
+                    if (m_objExportBatchColumn != null) {
+                        m_objExportBatchColumn.DatabaseLoaded -= m_objExportBatchColumn_DatabaseCommit;
+                        m_objExportBatchColumn.DatabaseSaved -= m_objExportBatchColumn_DatabaseCommit;
+                        m_objExportBatchColumn.DatabaseDeleted -= m_objExportBatchColumn_DatabaseDeleted;
+                    }
                     // An ID of zero or less gets an empty parent instead of null, so this getter
                     // never returns null.
                     if (ExportBatchColumnID > 0) {
@@ -79,6 +84,11 @@ namespace IXLEVEX {
             get {
                 /* Load the parent record when requested and if it hasn't been loaded already */
                 if (m_objShift == null || m_objShift.ShiftID != ShiftID) {
+                    if (m_objShift != null) {
+                        m_objShift.DatabaseLoaded -= m_objShift_DatabaseCommit;
+                        m_objShift.DatabaseSaved -= m_objShift_DatabaseCommit;
+                        m_objShift.DatabaseDeleted -= m_objShift_DatabaseDeleted;
+                    }
                     // A ShiftID of zero or less gives an empty CShift, never null.
                     if (ShiftID > 0) {
                         m_objShift = new CShift(ShiftID);
@@ -121,6 +131,11 @@ namespace IXLEVEX {
             get {
                 /* Load the parent record when requested and if it hasn't been loaded already */
                 if (m_objExportBatchColumnShiftType == null || m_objExportBatchColumnShiftType.ExportBatchColumnShiftTypeID != ExportBatchColumnShiftTypeID) {
+                    if (m_objExportBatchColumnShiftType != null) {
+                        m_objExportBatchColumnShiftType.DatabaseLoaded -= m_objExportBatchColumnShiftType_DatabaseCommit;
+                        m_objExportBatchColumnShiftType.DatabaseSaved -= m_objExportBatchColumnShiftType_DatabaseCommit;
+                        m_objExportBatchColumnShiftType.DatabaseDeleted -= m_objExportBatchColumnShiftType_DatabaseDeleted;
+                    }
                     // An ID of zero or less gives an empty parent, never null.
                     if (ExportBatchColumnShiftTypeID > 0) {
                         m_objExportBatchColumnShiftType = new CExportBatchColumnShiftType(ExportBatchColumnShiftTypeID);
@@ -163,6 +178,11 @@ namespace IXLEVEX {
             get {
                 /* Load the parent record when requested and if it hasn't been loaded already */
                 if (m_objLeaveType == null || m_objLeaveType.LeaveTypeID != LeaveTypeID) {
+                    if (m_objLeaveType != null) {
+                        m_objLeaveType.DatabaseLoaded -= m_objLeaveType_DatabaseCommit;
+                        m_objLeaveType.DatabaseSaved -= m_objLeaveType_DatabaseCommit;
+                        m_objLeaveType.DatabaseDeleted -= m_objLeaveType_DatabaseDeleted;
+                    }
                     // A LeaveTypeID of zero or less gives an empty CLeaveType, never null.
                     if (LeaveTypeID > 0) {
                         m_objLeaveType = new CLeaveType(LeaveTypeID);

@@ -28,6 +28,12 @@ namespace IXLEVEX
 				// the object never disagrees with the stored ID.
 				if ((this.m_objExportBatch == null) || (this.m_objExportBatch.ExportBatchID != ExportBatchID))
 				{
+					if (this.m_objExportBatch != null)
+					{
+						this.m_objExportBatch.DatabaseLoaded -= new EntityEventHandler(m_objExportBatch_DatabaseCommit);
+						this.m_objExportBatch.DatabaseSaved -= new EntityEventHandler(m_objExportBatch_DatabaseCommit);
+						this.m_objExportBatch.DatabaseDeleted -= new EntityEventHandler(m_objExportBatch_DatabaseDeleted);
+					}
 					// An ID of zero or less means no batch is linked, so an empty batch is created
 					// instead of a database load.
 					if (ExportBatchID > 0)
@@ -77,6 +83,12 @@ namespace IXLEVEX
 				// LanvatiaDepartmentID forces a fresh object.
 				if ((this.m_objLanvatiaDepartment == null) || (this.m_objLanvatiaDepartment.LanvatiaDepartmentID != LanvatiaDepartmentID))
 				{
+					if (this.m_objLanvatiaDepartment != null)
+					{
+						this.m_objLanvatiaDepartment.DatabaseLoaded -= new EntityEventHandler(m_objLanvatiaDepartment_DatabaseCommit);
+						this.m_objLanvatiaDepartment.DatabaseSaved -= new EntityEventHandler(m_objLanvatiaDepartment_DatabaseCommit);
+						this.m_objLanvatiaDepartment.DatabaseDeleted -= new EntityEventHandler(m_objLanvatiaDepartment_DatabaseDeleted);
+					}
 					if (LanvatiaDepartmentID > 0)
 						this.m_objLanvatiaDepartment = new CLanvatiaDepartment(LanvatiaDepartmentID);
 					else

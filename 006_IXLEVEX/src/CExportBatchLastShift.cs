@@ -30,6 +30,12 @@ namespace IXLEVEX
 				// ID of zero or less gives an empty batch.
 				if ((this.m_objExportBatch == null) || (this.m_objExportBatch.ExportBatchID != ExportBatchID))
 				{
+					if (this.m_objExportBatch != null)
+					{
+						this.m_objExportBatch.DatabaseLoaded -= new EntityEventHandler(m_objExportBatch_DatabaseCommit);
+						this.m_objExportBatch.DatabaseSaved -= new EntityEventHandler(m_objExportBatch_DatabaseCommit);
+						this.m_objExportBatch.DatabaseDeleted -= new EntityEventHandler(m_objExportBatch_DatabaseDeleted);
+					}
 					if (ExportBatchID > 0)
 						this.m_objExportBatch = new CExportBatch(ExportBatchID);
 					else
@@ -73,6 +79,12 @@ namespace IXLEVEX
 				// object creates a new one.
 				if ((this.m_objExportBatchColumn == null) || (this.m_objExportBatchColumn.ExportBatchColumnID != ExportBatchColumnID))
 				{
+					if (this.m_objExportBatchColumn != null)
+					{
+						this.m_objExportBatchColumn.DatabaseLoaded -= new EntityEventHandler(m_objExportBatchColumn_DatabaseCommit);
+						this.m_objExportBatchColumn.DatabaseSaved -= new EntityEventHandler(m_objExportBatchColumn_DatabaseCommit);
+						this.m_objExportBatchColumn.DatabaseDeleted -= new EntityEventHandler(m_objExportBatchColumn_DatabaseDeleted);
+					}
 					if (ExportBatchColumnID > 0)
 						this.m_objExportBatchColumn = new CExportBatchColumn(ExportBatchColumnID);
 					else

@@ -48,6 +48,12 @@ namespace IXLEVEX
 				// an empty batch.
 				if ((this.m_objExportBatch == null) || (this.m_objExportBatch.ExportBatchID != ExportBatchID))
 				{
+					if (this.m_objExportBatch != null)
+					{
+						this.m_objExportBatch.DatabaseLoaded -= new EntityEventHandler(m_objExportBatch_DatabaseCommit);
+						this.m_objExportBatch.DatabaseSaved -= new EntityEventHandler(m_objExportBatch_DatabaseCommit);
+						this.m_objExportBatch.DatabaseDeleted -= new EntityEventHandler(m_objExportBatch_DatabaseDeleted);
+					}
 					if (ExportBatchID > 0)
 						this.m_objExportBatch = new CExportBatch(ExportBatchID);
 					else

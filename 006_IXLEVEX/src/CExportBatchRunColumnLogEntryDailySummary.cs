@@ -24,6 +24,12 @@ namespace IXLEVEX
                 // object.
                 if ((m_objExportBatchRunExportBatchColumn == null || m_objExportBatchRunExportBatchColumn.ExportBatchRunExportBatchColumnID != this.ExportBatchRunExportBatchColumnID))
                 {
+                    if ((this.m_objExportBatchRunExportBatchColumn != null))
+                    {
+                        this.m_objExportBatchRunExportBatchColumn.DatabaseLoaded -= new EntityEventHandler(m_objExportBatchRunExportBatchColumn_DatabaseCommit);
+                        this.m_objExportBatchRunExportBatchColumn.DatabaseSaved -= new EntityEventHandler(m_objExportBatchRunExportBatchColumn_DatabaseCommit);
+                        this.m_objExportBatchRunExportBatchColumn.DatabaseDeleted -= new EntityEventHandler(m_objExportBatchRunExportBatchColumn_DatabaseDeleted);
+                    }
                     // An id of zero or less means no link, so an empty unsaved object is returned
                     // instead of a null. Callers can therefore always dereference this property.
                     if ((this.ExportBatchRunExportBatchColumnID > 0))
@@ -82,6 +88,12 @@ namespace IXLEVEX
             {
                 if ((m_objLogEntryDailySummary == null || m_objLogEntryDailySummary.LogEntryDailySummaryID != this.LogEntryDailySummaryID))
                 {
+                    if ((this.m_objLogEntryDailySummary != null))
+                    {
+                        this.m_objLogEntryDailySummary.DatabaseLoaded -= new EntityEventHandler(m_objLogEntryDailySummary_DatabaseCommit);
+                        this.m_objLogEntryDailySummary.DatabaseSaved -= new EntityEventHandler(m_objLogEntryDailySummary_DatabaseCommit);
+                        this.m_objLogEntryDailySummary.DatabaseDeleted -= new EntityEventHandler(m_objLogEntryDailySummary_DatabaseDeleted);
+                    }
                     // A non-positive id yields an empty summary rather than null.
                     if ((this.LogEntryDailySummaryID > 0))
                     {

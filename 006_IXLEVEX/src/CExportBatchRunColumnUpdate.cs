@@ -156,6 +156,12 @@ namespace IXLEVEX
 				// read.
 				if (m_objExportBatchRunExportBatchColumn == null || m_objExportBatchRunExportBatchColumn.ExportBatchRunExportBatchColumnID != this.ExportBatchRunExportBatchColumnID)
 				{
+					if (m_objExportBatchRunExportBatchColumn != null)
+					{
+						m_objExportBatchRunExportBatchColumn.DatabaseLoaded -= new EntityEventHandler(this.m_objExportBatchRunExportBatchColumn_DatabaseCommit);
+						m_objExportBatchRunExportBatchColumn.DatabaseSaved -= new EntityEventHandler(this.m_objExportBatchRunExportBatchColumn_DatabaseCommit);
+						m_objExportBatchRunExportBatchColumn.DatabaseDeleted -= new EntityEventHandler(this.m_objExportBatchRunExportBatchColumn_DatabaseDeleted);
+					}
 					// An ID of zero or less yields an empty, unloaded object rather than null, so
 					// callers can always dereference the result.
 					if (this.ExportBatchRunExportBatchColumnID > 0)
@@ -206,6 +212,12 @@ namespace IXLEVEX
 			{
 				if (m_objLanvatiaUser == null || m_objLanvatiaUser.LanvatiaUserID != this.LanvatiaUserID)
 				{
+					if (m_objLanvatiaUser != null)
+					{
+						m_objLanvatiaUser.DatabaseLoaded -= new EntityEventHandler(this.m_objLanvatiaUser_DatabaseCommit);
+						m_objLanvatiaUser.DatabaseSaved -= new EntityEventHandler(this.m_objLanvatiaUser_DatabaseCommit);
+						m_objLanvatiaUser.DatabaseDeleted -= new EntityEventHandler(this.m_objLanvatiaUser_DatabaseDeleted);
+					}
 					if (this.LanvatiaUserID > 0)
 						m_objLanvatiaUser = new CLanvatiaUser(this.LanvatiaUserID);
 					else

@@ -197,6 +197,12 @@ namespace IXLEVEX
                 // run 7 and drops the link to run 5.
                 if (m_objExportBatchRun == null || m_objExportBatchRun.ExportBatchRunID != this.ExportBatchRunID)
                 {
+                    if (m_objExportBatchRun != null)
+                    {
+                        m_objExportBatchRun.DatabaseLoaded -= new EntityEventHandler(m_objExportBatchRun_DatabaseCommit);
+                        m_objExportBatchRun.DatabaseSaved -= new EntityEventHandler(m_objExportBatchRun_DatabaseCommit);
+                        m_objExportBatchRun.DatabaseDeleted -= new EntityEventHandler(m_objExportBatchRun_DatabaseDeleted);
+                    }
                     if (this.ExportBatchRunID > 0)
                     {
                         m_objExportBatchRun = new CExportBatchRun(this.ExportBatchRunID);
@@ -252,6 +258,12 @@ namespace IXLEVEX
                 // use a new unsaved department when the ID is 0.
                 if (m_objLanvatiaDepartment == null || m_objLanvatiaDepartment.LanvatiaDepartmentID != this.LanvatiaDepartmentID)
                 {
+                    if (m_objLanvatiaDepartment != null)
+                    {
+                        m_objLanvatiaDepartment.DatabaseLoaded -= new EntityEventHandler(m_objLanvatiaDepartment_DatabaseCommit);
+                        m_objLanvatiaDepartment.DatabaseSaved -= new EntityEventHandler(m_objLanvatiaDepartment_DatabaseCommit);
+                        m_objLanvatiaDepartment.DatabaseDeleted -= new EntityEventHandler(m_objLanvatiaDepartment_DatabaseDeleted);
+                    }
                     if (this.LanvatiaDepartmentID > 0)
                     {
                         m_objLanvatiaDepartment = new CLanvatiaDepartment(this.LanvatiaDepartmentID);
@@ -300,6 +312,12 @@ namespace IXLEVEX
                 // use a new unsaved user when the ID is 0.
                 if (m_objLanvatiaUser == null || m_objLanvatiaUser.LanvatiaUserID != this.LanvatiaUserID)
                 {
+                    if (m_objLanvatiaUser != null)
+                    {
+                        m_objLanvatiaUser.DatabaseLoaded -= new EntityEventHandler(m_objLanvatiaUser_DatabaseCommit);
+                        m_objLanvatiaUser.DatabaseSaved -= new EntityEventHandler(m_objLanvatiaUser_DatabaseCommit);
+                        m_objLanvatiaUser.DatabaseDeleted -= new EntityEventHandler(m_objLanvatiaUser_DatabaseDeleted);
+                    }
                     if (this.LanvatiaUserID > 0)
                     {
                         m_objLanvatiaUser = new CLanvatiaUser(this.LanvatiaUserID);

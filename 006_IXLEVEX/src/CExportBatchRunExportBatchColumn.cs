@@ -315,6 +315,12 @@ namespace IXLEVEX
             {
                 if (m_objExportBatchRun == null || m_objExportBatchRun.ExportBatchRunID != ExportBatchRunID)
                 {
+                    if (m_objExportBatchRun != null)
+                    {
+                        m_objExportBatchRun.DatabaseLoaded -= m_objExportBatchRun_DatabaseCommit;
+                        m_objExportBatchRun.DatabaseSaved -= m_objExportBatchRun_DatabaseCommit;
+                        m_objExportBatchRun.DatabaseDeleted -= m_objExportBatchRun_DatabaseDeleted;
+                    }
                     if (ExportBatchRunID > 0)
                     {
                         m_objExportBatchRun = new CExportBatchRun(ExportBatchRunID);
@@ -362,6 +368,12 @@ namespace IXLEVEX
             {
                 if (m_objLanvatiaEmployee == null || m_objLanvatiaEmployee.LanvatiaEmployeeID != LanvatiaEmployeeID)
                 {
+                    if (m_objLanvatiaEmployee != null)
+                    {
+                        m_objLanvatiaEmployee.DatabaseLoaded -= m_objLanvatiaEmployee_DatabaseCommit;
+                        m_objLanvatiaEmployee.DatabaseSaved -= m_objLanvatiaEmployee_DatabaseCommit;
+                        m_objLanvatiaEmployee.DatabaseDeleted -= m_objLanvatiaEmployee_DatabaseDeleted;
+                    }
                     if (LanvatiaEmployeeID > 0)
                     {
                         m_objLanvatiaEmployee = new CLanvatiaEmployee(LanvatiaEmployeeID);
@@ -406,6 +418,12 @@ namespace IXLEVEX
             {
                 if (m_objExportBatchColumn == null || m_objExportBatchColumn.ExportBatchColumnID != ExportBatchColumnID)
                 {
+                    if (m_objExportBatchColumn != null)
+                    {
+                        m_objExportBatchColumn.DatabaseLoaded -= m_objExportBatchColumn_DatabaseCommit;
+                        m_objExportBatchColumn.DatabaseSaved -= m_objExportBatchColumn_DatabaseCommit;
+                        m_objExportBatchColumn.DatabaseDeleted -= m_objExportBatchColumn_DatabaseDeleted;
+                    }
                     if (ExportBatchColumnID > 0)
                     {
                         m_objExportBatchColumn = new CExportBatchColumn(ExportBatchColumnID);

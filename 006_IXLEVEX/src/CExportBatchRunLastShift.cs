@@ -64,6 +64,11 @@ namespace IXLEVEX
 				// The ID check catches a direct write to ExportBatchRunID after the object was
 				// cached.
 				if (m_objExportBatchRun == null || m_objExportBatchRun.ExportBatchRunID != ExportBatchRunID) {
+					if (m_objExportBatchRun != null) {
+						m_objExportBatchRun.DatabaseLoaded -= this.m_objExportBatchRun_DatabaseCommit;
+						m_objExportBatchRun.DatabaseSaved -= this.m_objExportBatchRun_DatabaseCommit;
+						m_objExportBatchRun.DatabaseDeleted -= this.m_objExportBatchRun_DatabaseDeleted;
+					}
 					if (ExportBatchRunID > 0) {
 						m_objExportBatchRun = new CExportBatchRun(ExportBatchRunID);
 					} else {
@@ -107,6 +112,11 @@ namespace IXLEVEX
 			{
 				// Same lazy rebuild as ExportBatchRun, keyed on ExportBatchColumnID.
 				if (m_objExportBatchColumn == null || m_objExportBatchColumn.ExportBatchColumnID != ExportBatchColumnID) {
+					if (m_objExportBatchColumn != null) {
+						m_objExportBatchColumn.DatabaseLoaded -= this.m_objExportBatchColumn_DatabaseCommit;
+						m_objExportBatchColumn.DatabaseSaved -= this.m_objExportBatchColumn_DatabaseCommit;
+						m_objExportBatchColumn.DatabaseDeleted -= this.m_objExportBatchColumn_DatabaseDeleted;
+					}
 					if (ExportBatchColumnID > 0) {
 						m_objExportBatchColumn = new CExportBatchColumn(ExportBatchColumnID);
 					} else {

@@ -38,6 +38,12 @@ namespace IXLEVEX
                 // returning run 7.
                 if ((m_objExportBatchRun == null) || (m_objExportBatchRun.ExportBatchRunID != ExportBatchRunID))
                 {
+                    if (m_objExportBatchRun != null)
+                    {
+                        m_objExportBatchRun.DatabaseLoaded -= new EntityEventHandler(m_objExportBatchRun_DatabaseCommit);
+                        m_objExportBatchRun.DatabaseSaved -= new EntityEventHandler(m_objExportBatchRun_DatabaseCommit);
+                        m_objExportBatchRun.DatabaseDeleted -= new EntityEventHandler(m_objExportBatchRun_DatabaseDeleted);
+                    }
                     // An ID of zero or less means no run, so a blank unsaved run is returned
                     // instead of a database load.
                     if (ExportBatchRunID > 0)
@@ -87,6 +93,12 @@ namespace IXLEVEX
                 // BatchRunStatusID is replaced.
                 if ((m_objBatchRunStatus == null) || (m_objBatchRunStatus.BatchRunStatusID != BatchRunStatusID))
                 {
+                    if (m_objBatchRunStatus != null)
+                    {
+                        m_objBatchRunStatus.DatabaseLoaded -= new EntityEventHandler(m_objBatchRunStatus_DatabaseCommit);
+                        m_objBatchRunStatus.DatabaseSaved -= new EntityEventHandler(m_objBatchRunStatus_DatabaseCommit);
+                        m_objBatchRunStatus.DatabaseDeleted -= new EntityEventHandler(m_objBatchRunStatus_DatabaseDeleted);
+                    }
                     if (BatchRunStatusID > 0)
                     {
                         m_objBatchRunStatus = new CBatchRunStatus(BatchRunStatusID);
@@ -133,6 +145,12 @@ namespace IXLEVEX
                 // zero or less gives a blank unsaved user.
                 if ((m_objLoggedByLanvatiaUser == null) || (m_objLoggedByLanvatiaUser.LanvatiaUserID != LoggedByLanvatiaUserID))
                 {
+                    if (m_objLoggedByLanvatiaUser != null)
+                    {
+                        m_objLoggedByLanvatiaUser.DatabaseLoaded -= new EntityEventHandler(m_objLoggedByLanvatiaUser_DatabaseCommit);
+                        m_objLoggedByLanvatiaUser.DatabaseSaved -= new EntityEventHandler(m_objLoggedByLanvatiaUser_DatabaseCommit);
+                        m_objLoggedByLanvatiaUser.DatabaseDeleted -= new EntityEventHandler(m_objLoggedByLanvatiaUser_DatabaseDeleted);
+                    }
                     if (LoggedByLanvatiaUserID > 0)
                     {
                         m_objLoggedByLanvatiaUser = new CLanvatiaUser(LoggedByLanvatiaUserID);

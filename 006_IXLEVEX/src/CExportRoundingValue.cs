@@ -36,6 +36,12 @@ namespace IXLEVEX
                 // from 3 to 5, the next read drops the cached type 3 and loads type 5.
                 if ((m_objExportDataType == null) || (m_objExportDataType.ExportDataTypeID != ExportDataTypeID))
                 {
+                    if (m_objExportDataType != null)
+                    {
+                        m_objExportDataType.DatabaseLoaded -= new EntityEventHandler(m_objExportDataType_DatabaseCommit);
+                        m_objExportDataType.DatabaseSaved -= new EntityEventHandler(m_objExportDataType_DatabaseCommit);
+                        m_objExportDataType.DatabaseDeleted -= new EntityEventHandler(m_objExportDataType_DatabaseDeleted);
+                    }
                     // An ID of zero or less means no linked type, so a blank unsaved type is
                     // returned instead of a database load.
                     if (ExportDataTypeID > 0)

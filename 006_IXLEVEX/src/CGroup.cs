@@ -21,6 +21,12 @@ namespace IXLEVEX
 				// the ID property and this object never stay out of step once the getter is read.
 				if (m_objSpecialDayList == null || m_objSpecialDayList.DayListID != this.SpecialDayListID)
 				{
+					if (m_objSpecialDayList != null)
+					{
+						m_objSpecialDayList.DatabaseLoaded -= new EntityEventHandler(m_objSpecialDayList_DatabaseCommit);
+						m_objSpecialDayList.DatabaseSaved -= new EntityEventHandler(m_objSpecialDayList_DatabaseCommit);
+						m_objSpecialDayList.DatabaseDeleted -= new EntityEventHandler(m_objSpecialDayList_DatabaseDeleted);
+					}
 					// An ID of 0 or below means no linked list, so a new unsaved CDayList is made
 					// instead of loading one.
 					if (SpecialDayListID > 0)
@@ -67,6 +73,12 @@ namespace IXLEVEX
 				// the next read load the matching list.
 				if (m_objExceptionDayList == null || m_objExceptionDayList.DayListID != this.ExceptionDayListID)
 				{
+					if (m_objExceptionDayList != null)
+					{
+						m_objExceptionDayList.DatabaseLoaded -= new EntityEventHandler(m_objExceptionDayList_DatabaseCommit);
+						m_objExceptionDayList.DatabaseSaved -= new EntityEventHandler(m_objExceptionDayList_DatabaseCommit);
+						m_objExceptionDayList.DatabaseDeleted -= new EntityEventHandler(m_objExceptionDayList_DatabaseDeleted);
+					}
 					if (ExceptionDayListID > 0)
 						m_objExceptionDayList = new CDayList(this.ExceptionDayListID);
 					else

@@ -54,6 +54,12 @@ namespace IXLEVEX {
                 // HoursRequiredIntervalID. Assigning the ID property directly therefore takes
                 // effect on the next read, which loads a fresh object for the new ID.
                 if (this.m_objHoursRequiredInterval == null || this.m_objHoursRequiredInterval.HoursRequiredIntervalID != this.HoursRequiredIntervalID) {
+                    if (this.m_objHoursRequiredInterval != null) {
+                        this.m_objHoursRequiredInterval.DatabaseLoaded -= this.m_objHoursRequiredInterval_DatabaseCommit;
+                        this.m_objHoursRequiredInterval.DatabaseSaved -= this.m_objHoursRequiredInterval_DatabaseCommit;
+                        this.m_objHoursRequiredInterval.DatabaseDeleted -= this.m_objHoursRequiredInterval_DatabaseDeleted;
+
+                    }
                     // An ID of 0 or below gets an empty, unsaved interval rather than a database
                     // load. If that object is later saved, the commit handler copies its new ID
                     // back into this record.
@@ -101,6 +107,12 @@ namespace IXLEVEX {
                 // when LanvatiaDepartmentID has changed since it was cached, and an ID of 0 or
                 // below yields a new, empty department.
                 if (this.m_objLanvatiaDepartment == null || this.m_objLanvatiaDepartment.LanvatiaDepartmentID != this.LanvatiaDepartmentID) {
+                    if (this.m_objLanvatiaDepartment != null) {
+                        this.m_objLanvatiaDepartment.DatabaseLoaded -= this.m_objLanvatiaDepartment_DatabaseCommit;
+                        this.m_objLanvatiaDepartment.DatabaseSaved -= this.m_objLanvatiaDepartment_DatabaseCommit;
+                        this.m_objLanvatiaDepartment.DatabaseDeleted -= this.m_objLanvatiaDepartment_DatabaseDeleted;
+
+                    }
                     if (this.LanvatiaDepartmentID > 0) {
                         this.m_objLanvatiaDepartment = new CLanvatiaDepartment(this.LanvatiaDepartmentID);
                     }

@@ -35,6 +35,12 @@ namespace IXLEVEX
                 // stale key.
                 if (m_objGroupAllocation == null || m_objGroupAllocation.GroupAllocationID != GroupAllocationID)
                 {
+                    if (m_objGroupAllocation != null)
+                    {
+                        m_objGroupAllocation.DatabaseLoaded -= this.m_objGroupAllocation_DatabaseCommit;
+                        m_objGroupAllocation.DatabaseSaved -= this.m_objGroupAllocation_DatabaseCommit;
+                        m_objGroupAllocation.DatabaseDeleted -= this.m_objGroupAllocation_DatabaseDeleted;
+                    }
                     // An ID of zero or below means no allocation is set, so an empty unsaved
                     // object is created instead of loading.
                     if (GroupAllocationID > 0)

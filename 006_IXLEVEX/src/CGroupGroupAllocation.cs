@@ -291,6 +291,14 @@ namespace IXLEVEX
 				// GroupAllocationID.
 				if (m_objGroupAllocation == null || m_objGroupAllocation.GroupAllocationID != GroupAllocationID)
 				{
+					if ((m_objGroupAllocation != null))
+					{
+						m_objGroupAllocation.DatabaseLoaded -= m_objGroupAllocation_DatabaseCommit;
+
+						m_objGroupAllocation.DatabaseSaved -= m_objGroupAllocation_DatabaseCommit;
+
+						m_objGroupAllocation.DatabaseDeleted -= m_objGroupAllocation_DatabaseDeleted;
+					}
 					// A non-positive ID yields a fresh unsaved parent rather than null.
 					if (GroupAllocationID > 0)
 					{
@@ -348,6 +356,14 @@ namespace IXLEVEX
 				// The Group cache follows the same rule: rebuilt whenever GroupID changes.
 				if (m_objGroup == null || m_objGroup.GroupID != GroupID)
 				{
+					if ((m_objGroup != null))
+					{
+						m_objGroup.DatabaseLoaded -= m_objGroup_DatabaseCommit;
+
+						m_objGroup.DatabaseSaved -= m_objGroup_DatabaseCommit;
+
+						m_objGroup.DatabaseDeleted -= m_objGroup_DatabaseDeleted;
+					}
 					if (GroupID > 0)
 					{
 						m_objGroup = new CGroup(GroupID);

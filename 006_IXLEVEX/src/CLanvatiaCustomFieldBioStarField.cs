@@ -274,6 +274,14 @@ namespace IXLEVEX
 				// a key changed by a commit or delete handler is picked up on the next read.
 				if (m_objLanvatiaCustomField == null || m_objLanvatiaCustomField.LanvatiaCustomFieldID != LanvatiaCustomFieldID)
 				{
+					if ((m_objLanvatiaCustomField != null))
+					{
+						m_objLanvatiaCustomField.DatabaseLoaded -= m_objLanvatiaCustomField_DatabaseCommit;
+
+						m_objLanvatiaCustomField.DatabaseSaved -= m_objLanvatiaCustomField_DatabaseCommit;
+
+						m_objLanvatiaCustomField.DatabaseDeleted -= m_objLanvatiaCustomField_DatabaseDeleted;
+					}
 					// With no valid key an unsaved empty parent is returned instead of null, so
 					// callers can always dereference this property.
 					if (LanvatiaCustomFieldID > 0)
@@ -337,6 +345,14 @@ namespace IXLEVEX
 				// from BioStarFieldID.
 				if (m_objBioStarField == null || m_objBioStarField.BioStarFieldID != BioStarFieldID)
 				{
+					if ((m_objBioStarField != null))
+					{
+						m_objBioStarField.DatabaseLoaded -= m_objBioStarField_DatabaseCommit;
+
+						m_objBioStarField.DatabaseSaved -= m_objBioStarField_DatabaseCommit;
+
+						m_objBioStarField.DatabaseDeleted -= m_objBioStarField_DatabaseDeleted;
+					}
 					if (BioStarFieldID > 0)
 					{
 						m_objBioStarField = new CBioStarField(BioStarFieldID);

@@ -138,6 +138,12 @@ namespace IXLEVEX
 			{
 				if (m_objVIPPayrolCompany == null || m_objVIPPayrolCompany.VIPPayrolCompanyID != VIPPayrolCompanyID)
 				{
+					if (m_objVIPPayrolCompany != null)
+					{
+						m_objVIPPayrolCompany.DatabaseLoaded -= new EntityEventHandler(this.m_objVIPPayrolCompany_DatabaseCommit);
+						m_objVIPPayrolCompany.DatabaseSaved -= new EntityEventHandler(this.m_objVIPPayrolCompany_DatabaseCommit);
+						m_objVIPPayrolCompany.DatabaseDeleted -= new EntityEventHandler(this.m_objVIPPayrolCompany_DatabaseDeleted);
+					}
 					if (VIPPayrolCompanyID > 0)
 					{
 						m_objVIPPayrolCompany = new CVIPPayrolCompany(VIPPayrolCompanyID);
@@ -181,6 +187,12 @@ namespace IXLEVEX
 			{
 				if (m_objVIPColumn == null || m_objVIPColumn.VIPColumnID != VIPColumnID)
 				{
+					if (m_objVIPColumn != null)
+					{
+						m_objVIPColumn.DatabaseLoaded -= new EntityEventHandler(this.m_objVIPColumn_DatabaseCommit);
+						m_objVIPColumn.DatabaseSaved -= new EntityEventHandler(this.m_objVIPColumn_DatabaseCommit);
+						m_objVIPColumn.DatabaseDeleted -= new EntityEventHandler(this.m_objVIPColumn_DatabaseDeleted);
+					}
 					if (VIPColumnID > 0)
 					{
 						m_objVIPColumn = new CVIPColumn(VIPColumnID);
@@ -224,6 +236,12 @@ namespace IXLEVEX
 			{
 				if (m_objLanvatiaCustomField == null || m_objLanvatiaCustomField.LanvatiaCustomFieldID != LanvatiaCustomFieldID)
 				{
+					if (m_objLanvatiaCustomField != null)
+					{
+						m_objLanvatiaCustomField.DatabaseLoaded -= new EntityEventHandler(this.m_objLanvatiaCustomField_DatabaseCommit);
+						m_objLanvatiaCustomField.DatabaseSaved -= new EntityEventHandler(this.m_objLanvatiaCustomField_DatabaseCommit);
+						m_objLanvatiaCustomField.DatabaseDeleted -= new EntityEventHandler(this.m_objLanvatiaCustomField_DatabaseDeleted);
+					}
 					if (LanvatiaCustomFieldID > 0)
 					{
 						m_objLanvatiaCustomField = new CLanvatiaCustomField(LanvatiaCustomFieldID);

@@ -291,6 +291,12 @@ namespace IXLEVEX
 			{
 				if(m_objParentLanvatiaDepartment == null || m_objParentLanvatiaDepartment.LanvatiaDepartmentID != ParentLanvatiaDepartmentID)
 				{
+					if(m_objParentLanvatiaDepartment != null)
+					{
+						m_objParentLanvatiaDepartment.DatabaseLoaded -= new EntityEventHandler(m_objParentLanvatiaDepartment_DatabaseCommit);
+						m_objParentLanvatiaDepartment.DatabaseSaved -= new EntityEventHandler(m_objParentLanvatiaDepartment_DatabaseCommit);
+						m_objParentLanvatiaDepartment.DatabaseDeleted -= new EntityEventHandler(m_objParentLanvatiaDepartment_DatabaseDeleted);
+					}
 					if (ParentLanvatiaDepartmentID > 0)
 					{
 						m_objParentLanvatiaDepartment = new CLanvatiaDepartment(ParentLanvatiaDepartmentID);

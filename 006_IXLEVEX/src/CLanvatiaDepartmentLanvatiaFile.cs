@@ -24,6 +24,12 @@ namespace IXLEVEX
                 // read. An ID of 0 or less gives a new unsaved object instead of a lookup.
                 if (m_objLanvatiaDepartment == null || m_objLanvatiaDepartment.LanvatiaDepartmentID != LanvatiaDepartmentID)
                 {
+                    if (m_objLanvatiaDepartment != null)
+                    {
+                        m_objLanvatiaDepartment.DatabaseLoaded -= new EntityEventHandler(m_objLanvatiaDepartment_DatabaseCommit);
+                        m_objLanvatiaDepartment.DatabaseSaved -= new EntityEventHandler(m_objLanvatiaDepartment_DatabaseCommit);
+                        m_objLanvatiaDepartment.DatabaseDeleted -= new EntityEventHandler(m_objLanvatiaDepartment_DatabaseDeleted);
+                    }
                     if (LanvatiaDepartmentID > 0)
                     {
                         m_objLanvatiaDepartment = new CLanvatiaDepartment(LanvatiaDepartmentID);
@@ -71,6 +77,12 @@ namespace IXLEVEX
             {
                 if (m_objLanvatiaFile == null || m_objLanvatiaFile.LanvatiaFileID != LanvatiaFileID)
                 {
+                    if (m_objLanvatiaFile != null)
+                    {
+                        m_objLanvatiaFile.DatabaseLoaded -= new EntityEventHandler(m_objLanvatiaFile_DatabaseCommit);
+                        m_objLanvatiaFile.DatabaseSaved -= new EntityEventHandler(m_objLanvatiaFile_DatabaseCommit);
+                        m_objLanvatiaFile.DatabaseDeleted -= new EntityEventHandler(m_objLanvatiaFile_DatabaseDeleted);
+                    }
                     if (LanvatiaFileID > 0)
                     {
                         m_objLanvatiaFile = new CLanvatiaFile(LanvatiaFileID);

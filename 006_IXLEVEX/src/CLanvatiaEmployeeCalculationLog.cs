@@ -40,6 +40,12 @@ public class CLanvatiaEmployeeCalculationLog : CEntityBase {
 			// LanvatiaEmployeeID, so setting the ID property alone is enough to switch employees
 			// on the next read.
 			if ((m_objLanvatiaEmployee == null || m_objLanvatiaEmployee.LanvatiaEmployeeID != LanvatiaEmployeeID)) {
+				if ((m_objLanvatiaEmployee != null)) {
+					m_objLanvatiaEmployee.DatabaseLoaded -= new EntityEventHandler(m_objLanvatiaEmployee_DatabaseCommit);
+					m_objLanvatiaEmployee.DatabaseSaved -= new EntityEventHandler(m_objLanvatiaEmployee_DatabaseCommit);
+					m_objLanvatiaEmployee.DatabaseDeleted -= new EntityEventHandler(m_objLanvatiaEmployee_DatabaseDeleted);
+
+				}
 				// Then
 				if (LanvatiaEmployeeID > 0) {
 					// An ID of zero or below gets a blank employee instead of a load, so this

@@ -193,6 +193,11 @@ namespace IXLEVEX {
                 // key, so a key changed by a commit or delete handler causes a fresh load on the
                 // next read.
                 if (m_objLanvatiaEmployee == null || m_objLanvatiaEmployee.LanvatiaEmployeeID != this.LanvatiaEmployeeID) {
+                    if (m_objLanvatiaEmployee != null) {
+                        m_objLanvatiaEmployee.DatabaseLoaded -= m_objLanvatiaEmployee_DatabaseCommit;
+                        m_objLanvatiaEmployee.DatabaseSaved -= m_objLanvatiaEmployee_DatabaseCommit;
+                        m_objLanvatiaEmployee.DatabaseDeleted -= m_objLanvatiaEmployee_DatabaseDeleted;
+                    }
                     // A key of 0 or less yields an unloaded default employee rather than a
                     // database lookup, so this getter never returns null.
                     if (this.LanvatiaEmployeeID > 0) {
@@ -242,6 +247,11 @@ namespace IXLEVEX {
                 // definition is reloaded by its current key, or replaced by a default instance
                 // when the key is 0 or less.
                 if (m_objLanvatiaCustomField == null || m_objLanvatiaCustomField.LanvatiaCustomFieldID != this.LanvatiaCustomFieldID) {
+                    if (m_objLanvatiaCustomField != null) {
+                        m_objLanvatiaCustomField.DatabaseLoaded -= m_objLanvatiaCustomField_DatabaseCommit;
+                        m_objLanvatiaCustomField.DatabaseSaved -= m_objLanvatiaCustomField_DatabaseCommit;
+                        m_objLanvatiaCustomField.DatabaseDeleted -= m_objLanvatiaCustomField_DatabaseDeleted;
+                    }
                     if (this.LanvatiaCustomFieldID > 0) {
                         m_objLanvatiaCustomField = new CLanvatiaCustomField(this.LanvatiaCustomFieldID);
                     }

@@ -26,8 +26,13 @@ namespace IXLEVEX
 			{
 				// The cached employee is rebuilt whenever its ID no longer matches
 				// LanvatiaEmployeeID, so setting LanvatiaEmployeeID directly makes the next read
-				// return a different object, and handlers on the old one stay attached.
+				// return a different object, and handlers on the old one are detached.
 				if (this.m_objLanvatiaEmployee == null || this.m_objLanvatiaEmployee.LanvatiaEmployeeID != LanvatiaEmployeeID) {
+					if ((m_objLanvatiaEmployee != null)) {
+						this.m_objLanvatiaEmployee.DatabaseLoaded -= new EntityEventHandler(m_objLanvatiaEmployee_DatabaseCommit);
+						this.m_objLanvatiaEmployee.DatabaseSaved -= new EntityEventHandler(m_objLanvatiaEmployee_DatabaseCommit);
+						this.m_objLanvatiaEmployee.DatabaseDeleted -= new EntityEventHandler(m_objLanvatiaEmployee_DatabaseDeleted);
+					}
 					// An ID of zero or less means no linked employee yet, so a blank
 					// CLanvatiaEmployee is returned instead of loading from the database.
 					if (LanvatiaEmployeeID > 0) {

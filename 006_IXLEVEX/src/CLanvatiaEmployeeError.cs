@@ -55,6 +55,12 @@ namespace IXLEVEX
                 // changed directly and no longer matches the cached object's ID.
                 if (m_objLanvatiaEmployee == null || m_objLanvatiaEmployee .LanvatiaEmployeeID != LanvatiaEmployeeID)
                 {
+                    if (m_objLanvatiaEmployee  != null)
+                    {
+                        m_objLanvatiaEmployee.DatabaseLoaded -= new EntityEventHandler(m_objLanvatiaEmployee_DatabaseCommit);
+                        m_objLanvatiaEmployee.DatabaseSaved -= new EntityEventHandler(m_objLanvatiaEmployee_DatabaseCommit);
+                        m_objLanvatiaEmployee.DatabaseDeleted -= new EntityEventHandler(m_objLanvatiaEmployee_DatabaseDeleted);
+                    }
                     // An ID of zero or less means no link, so an empty unsaved employee is
                     // returned instead of a database load.
                     if (LanvatiaEmployeeID > 0)
@@ -109,6 +115,12 @@ namespace IXLEVEX
                 // Same cache-and-reload rule as LanvatiaEmployee, keyed on ErrorTypeID.
                 if (m_objErrorType == null || m_objErrorType .ErrorTypeID != ErrorTypeID)
                 {
+                    if (m_objErrorType  != null)
+                    {
+                        m_objErrorType.DatabaseLoaded -= new EntityEventHandler(m_objErrorType_DatabaseCommit);
+                        m_objErrorType.DatabaseSaved -= new EntityEventHandler(m_objErrorType_DatabaseCommit);
+                        m_objErrorType.DatabaseDeleted -= new EntityEventHandler(m_objErrorType_DatabaseDeleted);
+                    }
                     
                     if (ErrorTypeID > 0)
                     {

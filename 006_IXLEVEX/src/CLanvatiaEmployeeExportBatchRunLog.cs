@@ -22,6 +22,12 @@ namespace IXLEVEX
             {
                 if (m_objLanvatiaEmployee == null || m_objLanvatiaEmployee.LanvatiaEmployeeID != LanvatiaEmployeeID)
                 {
+                    if (m_objLanvatiaEmployee != null)
+                    {
+                        m_objLanvatiaEmployee.DatabaseLoaded -= m_objLanvatiaEmployee_DatabaseCommit;
+                        m_objLanvatiaEmployee.DatabaseSaved -= m_objLanvatiaEmployee_DatabaseCommit;
+                        m_objLanvatiaEmployee.DatabaseDeleted -= m_objLanvatiaEmployee_DatabaseDeleted;
+                    }
                     if (LanvatiaEmployeeID > 0)
                     {
                         // A positive ID loads the stored employee; otherwise a new unsaved one is
@@ -75,6 +81,12 @@ namespace IXLEVEX
             {
                 if (m_objExportBatchRun == null || m_objExportBatchRun.ExportBatchRunID != ExportBatchRunID)
                 {
+                    if (m_objExportBatchRun != null)
+                    {
+                        m_objExportBatchRun.DatabaseLoaded -= m_objExportBatchRun_DatabaseCommit;
+                        m_objExportBatchRun.DatabaseSaved -= m_objExportBatchRun_DatabaseCommit;
+                        m_objExportBatchRun.DatabaseDeleted -= m_objExportBatchRun_DatabaseDeleted;
+                    }
                     if (ExportBatchRunID > 0)
                     {
                         m_objExportBatchRun = new CExportBatchRun(ExportBatchRunID);

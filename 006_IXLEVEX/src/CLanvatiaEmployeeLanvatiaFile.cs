@@ -21,6 +21,12 @@ namespace IXLEVEX
             {
                 if (m_objLanvatiaEmployee == null || m_objLanvatiaEmployee.LanvatiaEmployeeID != LanvatiaEmployeeID)
                 {
+                    if (m_objLanvatiaEmployee != null)
+                    {
+                        m_objLanvatiaEmployee.DatabaseLoaded -= new EntityEventHandler(m_objLanvatiaEmployee_DatabaseCommit);
+                        m_objLanvatiaEmployee.DatabaseSaved -= new EntityEventHandler(m_objLanvatiaEmployee_DatabaseCommit);
+                        m_objLanvatiaEmployee.DatabaseDeleted -= new EntityEventHandler(m_objLanvatiaEmployee_DatabaseDeleted);
+                    }
                     if (LanvatiaEmployeeID > 0)
                         m_objLanvatiaEmployee = new CLanvatiaEmployee(this.LanvatiaEmployeeID);
                     else
@@ -60,6 +66,12 @@ namespace IXLEVEX
             {
                 if (m_objLanvatiaFile == null || m_objLanvatiaFile.LanvatiaFileID != LanvatiaFileID)
                 {
+                    if (m_objLanvatiaFile != null)
+                    {
+                        m_objLanvatiaFile.DatabaseLoaded -= new EntityEventHandler(m_objLanvatiaFile_DatabaseCommit);
+                        m_objLanvatiaFile.DatabaseSaved -= new EntityEventHandler(m_objLanvatiaFile_DatabaseCommit);
+                        m_objLanvatiaFile.DatabaseDeleted -= new EntityEventHandler(m_objLanvatiaFile_DatabaseDeleted);
+                    }
                     if (LanvatiaFileID > 0)
                         m_objLanvatiaFile = new CLanvatiaFile(this.LanvatiaFileID);
                     else

@@ -545,6 +545,11 @@ namespace IXLEVEX {
 				// of 0 or less produces an empty, unsaved type object instead of a database
 				// lookup.
 				if (m_objLanvatiaFileType == null || m_objLanvatiaFileType.LanvatiaFileTypeID != LanvatiaFileTypeID) {
+					if (m_objLanvatiaFileType != null) {
+						m_objLanvatiaFileType.DatabaseLoaded -= new EntityEventHandler(m_objLanvatiaFileType_DatabaseCommit);
+						m_objLanvatiaFileType.DatabaseSaved -= new EntityEventHandler(m_objLanvatiaFileType_DatabaseCommit);
+						m_objLanvatiaFileType.DatabaseDeleted -= new EntityEventHandler(m_objLanvatiaFileType_DatabaseDeleted);
+					}
 					if (LanvatiaFileTypeID > 0) {
 						m_objLanvatiaFileType = new CLanvatiaFileType(LanvatiaFileTypeID);
 					} else {

@@ -21,6 +21,12 @@ namespace IXLEVEX
             {
                 if (m_objLanvatiaFile == null || m_objLanvatiaFile.LanvatiaFileID != LanvatiaFileID)
                 {
+                    if (m_objLanvatiaFile != null)
+                    {
+                        m_objLanvatiaFile.DatabaseLoaded -= m_objLanvatiaFile_DatabaseCommit;
+                        m_objLanvatiaFile.DatabaseSaved -= m_objLanvatiaFile_DatabaseCommit;
+                        m_objLanvatiaFile.DatabaseDeleted -= m_objLanvatiaFile_DatabaseDeleted;
+                    }
                     if (LanvatiaFileID > 0)
                     {
                         // A positive ID loads the stored file; otherwise a new unsaved file is
@@ -75,6 +81,12 @@ namespace IXLEVEX
             {
                 if (m_objLanvatiaUser == null || m_objLanvatiaUser.LanvatiaUserID != LanvatiaUserID)
                 {
+                    if (m_objLanvatiaUser != null)
+                    {
+                        m_objLanvatiaUser.DatabaseLoaded -= m_objLanvatiaUser_DatabaseCommit;
+                        m_objLanvatiaUser.DatabaseSaved -= m_objLanvatiaUser_DatabaseCommit;
+                        m_objLanvatiaUser.DatabaseDeleted -= m_objLanvatiaUser_DatabaseDeleted;
+                    }
                     if (LanvatiaUserID > 0)
                     {
                         m_objLanvatiaUser = new CLanvatiaUser(LanvatiaUserID);

@@ -121,6 +121,12 @@ namespace IXLEVEX
                 // if not loaded and foreign key is greater than zero lets load
                 if (m_objLanvatiaFile == null || (m_objLanvatiaFile.LanvatiaFileID != LanvatiaFileID))
                 {
+                    if (m_objLanvatiaFile != null)
+                    {
+                        m_objLanvatiaFile.DatabaseLoaded -= new EntityEventHandler(m_objLanvatiaFile_DatabaseCommit);
+                        m_objLanvatiaFile.DatabaseSaved -= new EntityEventHandler(m_objLanvatiaFile_DatabaseCommit);
+                        m_objLanvatiaFile.DatabaseDeleted -= new EntityEventHandler(m_objLanvatiaFile_DatabaseDeleted);
+                    }
                     if (LanvatiaFileID > 0)
                     {
                         m_objLanvatiaFile = new CLanvatiaFile(LanvatiaFileID);
@@ -176,6 +182,12 @@ namespace IXLEVEX
                 // if not loaded and foreign key is greater than zero lets load
                 if (m_objLanvatiaUser == null || (m_objLanvatiaUser.LanvatiaUserID != LanvatiaUserID))
                 {
+                    if (m_objLanvatiaUser != null)
+                    {
+                        m_objLanvatiaUser.DatabaseLoaded -= new EntityEventHandler(m_objLanvatiaUser_DatabaseCommit);
+                        m_objLanvatiaUser.DatabaseSaved -= new EntityEventHandler(m_objLanvatiaUser_DatabaseCommit);
+                        m_objLanvatiaUser.DatabaseDeleted -= new EntityEventHandler(m_objLanvatiaUser_DatabaseDeleted);
+                    }
                     if (LanvatiaUserID > 0)
                     {
                         m_objLanvatiaUser = new CLanvatiaUser(LanvatiaUserID);

@@ -41,6 +41,12 @@ namespace IXLEVEX
 				// fetched, so setting the ID alone is enough to retarget it.
 				if (m_objLanvatiaUser == null || m_objLanvatiaUser.LanvatiaUserID != LanvatiaUserID)
 				{
+					if (m_objLanvatiaUser != null)
+					{
+						m_objLanvatiaUser.DatabaseLoaded -=new EntityEventHandler(m_objLanvatiaUser_DatabaseCommit);
+						m_objLanvatiaUser.DatabaseSaved -=new EntityEventHandler(m_objLanvatiaUser_DatabaseCommit);
+						m_objLanvatiaUser.DatabaseDeleted -=new EntityEventHandler(m_objLanvatiaUser_DatabaseDeleted);
+					}
 					if (LanvatiaUserID > 0)
 					{
 						m_objLanvatiaUser = new CLanvatiaUser(LanvatiaUserID);
@@ -98,6 +104,12 @@ namespace IXLEVEX
 				// ID of zero or less gives a blank department.
 				if (m_objLanvatiaDepartment == null || m_objLanvatiaDepartment.LanvatiaDepartmentID != LanvatiaDepartmentID)
 				{
+					if (m_objLanvatiaDepartment != null)
+					{
+						m_objLanvatiaDepartment.DatabaseLoaded -=new EntityEventHandler(m_objLanvatiaDepartment_DatabaseCommit);
+						m_objLanvatiaDepartment.DatabaseSaved -=new EntityEventHandler(m_objLanvatiaDepartment_DatabaseCommit);
+						m_objLanvatiaDepartment.DatabaseDeleted -=new EntityEventHandler(m_objLanvatiaDepartment_DatabaseDeleted);
+					}
 					if (LanvatiaDepartmentID > 0)
 					{
 						m_objLanvatiaDepartment = new CLanvatiaDepartment(LanvatiaDepartmentID);

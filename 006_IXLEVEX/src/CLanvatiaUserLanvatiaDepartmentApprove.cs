@@ -14,8 +14,13 @@ namespace IXLEVEX {
 			get {
 				// Cached user is rebuilt whenever its ID no longer matches LanvatiaUserID, so
 				// setting the ID property swaps the loaded object on next read. The previous
-				// object keeps its handlers attached, so its later events still reach this record.
+				// object loses its handlers, so its later events no longer reach this record.
 				if(m_objLanvatiaUser == null || m_objLanvatiaUser.LanvatiaUserID != this.LanvatiaUserID) {
+					if(m_objLanvatiaUser != null) {
+						m_objLanvatiaUser.DatabaseLoaded -= new EntityEventHandler(m_objLanvatiaUser_DatabaseCommit);
+						m_objLanvatiaUser.DatabaseSaved -= new EntityEventHandler(m_objLanvatiaUser_DatabaseCommit);
+						m_objLanvatiaUser.DatabaseDeleted -= new EntityEventHandler(m_objLanvatiaUser_DatabaseDeleted);
+					}
 					// An ID of zero or less yields a fresh, unloaded user instead of a database
 					// load.
 					if (LanvatiaUserID > 0) {
@@ -56,6 +61,11 @@ namespace IXLEVEX {
 				// Same rule as LanvatiaUser: a mismatched or missing cached department is replaced
 				// on read, and an ID of zero or less gives a blank one.
 				if(m_objLanvatiaDepartment == null || m_objLanvatiaDepartment.LanvatiaDepartmentID != this.LanvatiaDepartmentID) {
+					if(m_objLanvatiaDepartment != null) {
+						m_objLanvatiaDepartment.DatabaseLoaded -= new EntityEventHandler(m_objLanvatiaDepartment_DatabaseCommit);
+						m_objLanvatiaDepartment.DatabaseSaved -= new EntityEventHandler(m_objLanvatiaDepartment_DatabaseCommit);
+						m_objLanvatiaDepartment.DatabaseDeleted -= new EntityEventHandler(m_objLanvatiaDepartment_DatabaseDeleted);
+					}
 					if (LanvatiaDepartmentID > 0) {
 						m_objLanvatiaDepartment = new CLanvatiaDepartment(LanvatiaDepartmentID);
 					} else {

@@ -94,9 +94,15 @@ namespace IXLEVEX {
 			get
 			{
 				// The cached user is reloaded whenever its ID no longer matches the stored key.
-				// Handlers are attached to the new object, while the old object keeps its own.
+				// Handlers are attached to the new object, after the old object loses its own.
 				if (m_objLanvatiaUser == null || m_objLanvatiaUser.LanvatiaUserID != LanvatiaUserID)
 				{
+					if (m_objLanvatiaUser != null)
+					{
+						m_objLanvatiaUser.DatabaseLoaded -= this.m_objLanvatiaUser_DatabaseCommit;
+						m_objLanvatiaUser.DatabaseSaved -= this.m_objLanvatiaUser_DatabaseCommit;
+						m_objLanvatiaUser.DatabaseDeleted -= this.m_objLanvatiaUser_DatabaseDeleted;
+					}
 					m_objLanvatiaUser = (LanvatiaUserID > 0 ? new CLanvatiaUser(LanvatiaUserID) : new CLanvatiaUser());
 					m_objLanvatiaUser.DatabaseLoaded += this.m_objLanvatiaUser_DatabaseCommit;
 					m_objLanvatiaUser.DatabaseSaved += this.m_objLanvatiaUser_DatabaseCommit;
@@ -137,6 +143,12 @@ namespace IXLEVEX {
 				// Same ID-mismatch reload rule as for LanvatiaUser.
 				if (m_objLanvatiaFile == null || m_objLanvatiaFile.LanvatiaFileID != LanvatiaFileID)
 				{
+					if (m_objLanvatiaFile != null)
+					{
+						m_objLanvatiaFile.DatabaseLoaded -= this.m_objLanvatiaFile_DatabaseCommit;
+						m_objLanvatiaFile.DatabaseSaved -= this.m_objLanvatiaFile_DatabaseCommit;
+						m_objLanvatiaFile.DatabaseDeleted -= this.m_objLanvatiaFile_DatabaseDeleted;
+					}
 					m_objLanvatiaFile = (LanvatiaFileID > 0 ? new CLanvatiaFile(LanvatiaFileID) : new CLanvatiaFile());
 					m_objLanvatiaFile.DatabaseLoaded += this.m_objLanvatiaFile_DatabaseCommit;
 					m_objLanvatiaFile.DatabaseSaved += this.m_objLanvatiaFile_DatabaseCommit;

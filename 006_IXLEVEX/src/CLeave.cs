@@ -594,6 +594,12 @@ namespace IXLEVEX
                 // CLeaveType that is not loaded.
                 if (m_objLeaveType == null || m_objLeaveType.LeaveTypeID != this.LeaveTypeID)
                 {
+                    if (m_objLeaveType != null)
+                    {
+                        m_objLeaveType.DatabaseLoaded -= new EntityEventHandler(m_objLeaveType_DatabaseCommit);
+                        m_objLeaveType.DatabaseSaved -= new EntityEventHandler(m_objLeaveType_DatabaseCommit);
+                        m_objLeaveType.DatabaseDeleted -= new EntityEventHandler(m_objLeaveType_DatabaseDeleted);
+                    }
                     if (LeaveTypeID > 0)
                     {
                         m_objLeaveType = new CLeaveType(this.LeaveTypeID);
@@ -643,6 +649,12 @@ namespace IXLEVEX
                 // longer matches it, and an ID of 0 or less gives an empty object.
                 if (m_objReasonCode == null || m_objReasonCode.ReasonCodeID != this.ReasonCodeID)
                 {
+                    if (m_objReasonCode != null)
+                    {
+                        m_objReasonCode.DatabaseLoaded -= new EntityEventHandler(m_objReasonCode_DatabaseCommit);
+                        m_objReasonCode.DatabaseSaved -= new EntityEventHandler(m_objReasonCode_DatabaseCommit);
+                        m_objReasonCode.DatabaseDeleted -= new EntityEventHandler(m_objReasonCode_DatabaseDeleted);
+                    }
                     if (ReasonCodeID > 0)
                     {
                         m_objReasonCode = new CReasonCode(this.ReasonCodeID);
@@ -687,6 +699,12 @@ namespace IXLEVEX
                 // an unloaded CLanvatiaEmployee.
                 if (m_objLanvatiaEmployee == null || m_objLanvatiaEmployee.LanvatiaEmployeeID != this.LanvatiaEmployeeID)
                 {
+                    if (m_objLanvatiaEmployee != null)
+                    {
+                        m_objLanvatiaEmployee.DatabaseLoaded -= new EntityEventHandler(m_objLanvatiaEmployee_DatabaseCommit);
+                        m_objLanvatiaEmployee.DatabaseSaved -= new EntityEventHandler(m_objLanvatiaEmployee_DatabaseCommit);
+                        m_objLanvatiaEmployee.DatabaseDeleted -= new EntityEventHandler(m_objLanvatiaEmployee_DatabaseDeleted);
+                    }
                     if (LanvatiaEmployeeID > 0)
                     {
                         m_objLanvatiaEmployee = new CLanvatiaEmployee(this.LanvatiaEmployeeID);

@@ -114,6 +114,12 @@ namespace IXLEVEX
                 // The cached leave is reloaded when LeaveID no longer matches it.
                 if (m_objLeave == null || m_objLeave.LeaveID != LeaveID)
                 {
+                    if (m_objLeave != null)
+                    {
+                        m_objLeave.DatabaseLoaded -= m_objLeave_DatabaseCommit;
+                        m_objLeave.DatabaseSaved -= m_objLeave_DatabaseCommit;
+                        m_objLeave.DatabaseDeleted -= m_objLeave_DatabaseDeleted;
+                    }
                     if (LeaveID > 0)
                     {
                         m_objLeave = new CLeave(LeaveID);
@@ -159,6 +165,12 @@ namespace IXLEVEX
                 // Same caching rule as for the leave: reload when the ID differs.
                 if (m_objLanvatiaFile == null || m_objLanvatiaFile.LanvatiaFileID != LanvatiaFileID)
                 {
+                    if (m_objLanvatiaFile != null)
+                    {
+                        m_objLanvatiaFile.DatabaseLoaded -= m_objLanvatiaFile_DatabaseCommit;
+                        m_objLanvatiaFile.DatabaseSaved -= m_objLanvatiaFile_DatabaseCommit;
+                        m_objLanvatiaFile.DatabaseDeleted -= m_objLanvatiaFile_DatabaseDeleted;
+                    }
                     if (LanvatiaFileID > 0)
                     {
                         m_objLanvatiaFile = new CLanvatiaFile(LanvatiaFileID);

@@ -112,6 +112,12 @@ namespace IXLEVEX
             	// read builds a new event for 5.
             	if(m_objLogEntryEvent == null || m_objLogEntryEvent.LogEntryEventID != LogEntryEventID)
                 {
+                	if(m_objLogEntryEvent != null)
+                	{
+                		m_objLogEntryEvent.DatabaseLoaded -= new EntityEventHandler(m_objLogEntryEvent_DatabaseCommit);
+                		m_objLogEntryEvent.DatabaseSaved -= new EntityEventHandler(m_objLogEntryEvent_DatabaseCommit);
+                		m_objLogEntryEvent.DatabaseDeleted -= new EntityEventHandler(m_objLogEntryEvent_DatabaseDeleted);
+                	}
                 	// An ID of zero or less gives a blank, unsaved object instead of null, so this
                 	// getter never returns null.
                 	if(LogEntryEventID > 0)
@@ -163,6 +169,12 @@ namespace IXLEVEX
             	// setting ChildLogEntryID directly makes the next read load that entry.
             	if(m_objChildLogEntry == null || m_objChildLogEntry.LogEntryID != ChildLogEntryID)
                 {
+                	if(m_objChildLogEntry != null)
+                	{
+                		m_objChildLogEntry.DatabaseLoaded -= new EntityEventHandler(m_objChildLogEntry_DatabaseCommit);
+                		m_objChildLogEntry.DatabaseSaved -= new EntityEventHandler(m_objChildLogEntry_DatabaseCommit);
+                		m_objChildLogEntry.DatabaseDeleted -= new EntityEventHandler(m_objChildLogEntry_DatabaseDeleted);
+                	}
                 	if(ChildLogEntryID > 0)
                         m_objChildLogEntry = new CLogEntry(ChildLogEntryID);
                 	else
@@ -206,6 +218,12 @@ namespace IXLEVEX
             	// object's ID.
             	if(m_objLanvatiaEmployee == null || m_objLanvatiaEmployee.LanvatiaEmployeeID != LanvatiaEmployeeID)
                 {
+                	if(m_objLanvatiaEmployee != null)
+                	{
+                		m_objLanvatiaEmployee.DatabaseLoaded -= new EntityEventHandler(m_objLanvatiaEmployee_DatabaseCommit);
+                		m_objLanvatiaEmployee.DatabaseSaved -= new EntityEventHandler(m_objLanvatiaEmployee_DatabaseCommit);
+                		m_objLanvatiaEmployee.DatabaseDeleted -= new EntityEventHandler(m_objLanvatiaEmployee_DatabaseDeleted);
+                	}
                 	if(LanvatiaEmployeeID > 0)
                         m_objLanvatiaEmployee = new CLanvatiaEmployee(LanvatiaEmployeeID);
                 	else
@@ -248,6 +266,12 @@ namespace IXLEVEX
             	// and ID-sync rules.
             	if(m_objPairedLogEntry == null || m_objPairedLogEntry.LogEntryID != PairedLogEntryID)
                 {
+                	if(m_objPairedLogEntry != null)
+                	{
+                		m_objPairedLogEntry.DatabaseLoaded -= new EntityEventHandler(m_objPairedLogEntry_DatabaseCommit);
+                		m_objPairedLogEntry.DatabaseSaved -= new EntityEventHandler(m_objPairedLogEntry_DatabaseCommit);
+                		m_objPairedLogEntry.DatabaseDeleted -= new EntityEventHandler(m_objPairedLogEntry_DatabaseDeleted);
+                	}
                 	if(PairedLogEntryID > 0)
                         m_objPairedLogEntry = new CLogEntry(PairedLogEntryID);
                 	else
@@ -291,6 +315,12 @@ namespace IXLEVEX
             	// ID.
             	if(m_objErrorType == null || m_objErrorType.ErrorTypeID != ErrorTypeID)
                 {
+                	if(m_objErrorType != null)
+                	{
+                		m_objErrorType.DatabaseLoaded -= new EntityEventHandler(m_objErrorType_DatabaseCommit);
+                		m_objErrorType.DatabaseSaved -= new EntityEventHandler(m_objErrorType_DatabaseCommit);
+                		m_objErrorType.DatabaseDeleted -= new EntityEventHandler(m_objErrorType_DatabaseDeleted);
+                	}
                 	if(ErrorTypeID > 0)
                         m_objErrorType = new CErrorType(ErrorTypeID);
                 	else
@@ -332,6 +362,12 @@ namespace IXLEVEX
             	// The fixed shift is compared by its ShiftID against FixedShiftID.
             	if(m_objFixedShift == null || m_objFixedShift.ShiftID != FixedShiftID)
                 {
+                	if(m_objFixedShift != null)
+                	{
+                		m_objFixedShift.DatabaseLoaded -= new EntityEventHandler(m_objFixedShift_DatabaseCommit);
+                		m_objFixedShift.DatabaseSaved -= new EntityEventHandler(m_objFixedShift_DatabaseCommit);
+                		m_objFixedShift.DatabaseDeleted -= new EntityEventHandler(m_objFixedShift_DatabaseDeleted);
+                	}
                 	if(FixedShiftID > 0)
                         m_objFixedShift = new CShift(FixedShiftID);
                 	else

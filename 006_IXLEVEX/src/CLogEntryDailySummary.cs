@@ -82,6 +82,12 @@ namespace IXLEVEX
                 // CLanvatiaEmployee rather than null.
                 if (m_objLanvatiaEmployee == null || m_objLanvatiaEmployee.LanvatiaEmployeeID != this.LanvatiaEmployeeID)
                 {
+                    if (m_objLanvatiaEmployee != null)
+                    {
+                        m_objLanvatiaEmployee.DatabaseLoaded -= m_objLanvatiaEmployee_DatabaseCommit;
+                        m_objLanvatiaEmployee.DatabaseSaved -= m_objLanvatiaEmployee_DatabaseCommit;
+                        m_objLanvatiaEmployee.DatabaseDeleted -= m_objLanvatiaEmployee_DatabaseDeleted;
+                    }
                     if (this.LanvatiaEmployeeID > 0)
                     {
                         m_objLanvatiaEmployee = new CLanvatiaEmployee(this.LanvatiaEmployeeID);
@@ -134,6 +140,12 @@ namespace IXLEVEX
                 // from ShiftID is replaced, and an ID of 0 or less gives an empty CShift.
                 if (m_objShift == null || m_objShift.ShiftID != this.ShiftID)
                 {
+                    if (m_objShift != null)
+                    {
+                        m_objShift.DatabaseLoaded -= m_objShift_DatabaseCommit;
+                        m_objShift.DatabaseSaved -= m_objShift_DatabaseCommit;
+                        m_objShift.DatabaseDeleted -= m_objShift_DatabaseDeleted;
+                    }
                     if (this.ShiftID > 0)
                     {
                         m_objShift = new CShift(this.ShiftID);

@@ -30,6 +30,12 @@ namespace IXLEVEX
                 // into this link.
                 if (m_objLogEntryDailySummary == null || m_objLogEntryDailySummary.LogEntryDailySummaryID != LogEntryDailySummaryID)
                 {
+                    if (m_objLogEntryDailySummary != null)
+                    {
+                        m_objLogEntryDailySummary.DatabaseLoaded -= new EntityEventHandler(m_objLogEntryDailySummary_DatabaseCommit);
+                        m_objLogEntryDailySummary.DatabaseSaved -= new EntityEventHandler(m_objLogEntryDailySummary_DatabaseCommit);
+                        m_objLogEntryDailySummary.DatabaseDeleted -= new EntityEventHandler(m_objLogEntryDailySummary_DatabaseDeleted);
+                    }
                     if (LogEntryDailySummaryID > 0)
                     {
                         m_objLogEntryDailySummary = new CLogEntryDailySummary(LogEntryDailySummaryID);
@@ -76,6 +82,12 @@ namespace IXLEVEX
                 // reports its ID back here once it is saved.
                 if (m_objLogEntryInstnace == null || m_objLogEntryInstnace.LogEntryInstanceID != LogEntryInstnaceID)
                 {
+                    if (m_objLogEntryInstnace != null)
+                    {
+                        m_objLogEntryInstnace.DatabaseLoaded -= new EntityEventHandler(m_objLogEntryInstnace_DatabaseCommit);
+                        m_objLogEntryInstnace.DatabaseSaved -= new EntityEventHandler(m_objLogEntryInstnace_DatabaseCommit);
+                        m_objLogEntryInstnace.DatabaseDeleted -= new EntityEventHandler(m_objLogEntryInstnace_DatabaseDeleted);
+                    }
                     if (LogEntryInstnaceID > 0)
                     {
                         m_objLogEntryInstnace = new CLogEntryInstance(LogEntryInstnaceID);

@@ -28,6 +28,12 @@ namespace IXLEVEX
                 // object always reflects the current foreign key.
                 if (m_objLogEntryDailySummary == null || m_objLogEntryDailySummary.LogEntryDailySummaryID != LogEntryDailySummaryID)
                 {
+                    if (m_objLogEntryDailySummary != null)
+                    {
+                        m_objLogEntryDailySummary.DatabaseLoaded -= new EntityEventHandler(m_objLogEntryDailySummary_DatabaseCommit);
+                        m_objLogEntryDailySummary.DatabaseSaved -= new EntityEventHandler(m_objLogEntryDailySummary_DatabaseCommit);
+                        m_objLogEntryDailySummary.DatabaseDeleted -= new EntityEventHandler(m_objLogEntryDailySummary_DatabaseDeleted);
+                    }
                     // An ID of 0 or less means no link, so an empty summary is returned instead of
                     // loading one.
                     if (LogEntryDailySummaryID > 0)
@@ -74,6 +80,12 @@ namespace IXLEVEX
                 // underneath the cached object.
                 if (m_objLeave == null || m_objLeave.LeaveID != LeaveID)
                 {
+                    if (m_objLeave != null)
+                    {
+                        m_objLeave.DatabaseLoaded -= new EntityEventHandler(m_objLeave_DatabaseCommit);
+                        m_objLeave.DatabaseSaved -= new EntityEventHandler(m_objLeave_DatabaseCommit);
+                        m_objLeave.DatabaseDeleted -= new EntityEventHandler(m_objLeave_DatabaseDeleted);
+                    }
                     if (LeaveID > 0)
                         m_objLeave = new CLeave(LeaveID);
                     else

@@ -493,6 +493,12 @@ namespace IXLEVEX
         // Instantiate LanvatiaEmployee object if necessary
         if (m_objLanvatiaEmployee == null || m_objLanvatiaEmployee.LanvatiaEmployeeID != LanvatiaEmployeeID)
         {
+          if (m_objLanvatiaEmployee != null)
+          {
+            m_objLanvatiaEmployee.DatabaseLoaded -= new EntityEventHandler(m_objLanvatiaEmployee_DatabaseCommit);
+            m_objLanvatiaEmployee.DatabaseSaved -= new EntityEventHandler(m_objLanvatiaEmployee_DatabaseCommit);
+            m_objLanvatiaEmployee.DatabaseDeleted -= new EntityEventHandler(m_objLanvatiaEmployee_DatabaseDeleted);
+          }
           // If we have a valid key
           if (LanvatiaEmployeeID > 0)
           {
@@ -554,6 +560,12 @@ namespace IXLEVEX
         // Instantiate StartLogEntry object if necessary
         if (m_objStartLogEntry == null || m_objStartLogEntry.LogEntryID != StartLogEntryID)
         {
+          if (m_objStartLogEntry != null)
+          {
+            m_objStartLogEntry.DatabaseLoaded -= new EntityEventHandler(m_objStartLogEntry_DatabaseCommit);
+            m_objStartLogEntry.DatabaseSaved -= new EntityEventHandler(m_objStartLogEntry_DatabaseCommit);
+            m_objStartLogEntry.DatabaseDeleted -= new EntityEventHandler(m_objStartLogEntry_DatabaseDeleted);
+          }
           // If we have a valid key
           if (StartLogEntryID > 0)
           {
@@ -612,6 +624,12 @@ namespace IXLEVEX
         // Instantiate EndLogEntry object if necessary
         if (m_objEndLogEntry == null || m_objEndLogEntry.LogEntryID != EndLogEntryID)
         {
+          if (m_objEndLogEntry != null)
+          {
+            m_objEndLogEntry.DatabaseLoaded -= new EntityEventHandler(m_objEndLogEntry_DatabaseCommit);
+            m_objEndLogEntry.DatabaseSaved -= new EntityEventHandler(m_objEndLogEntry_DatabaseCommit);
+            m_objEndLogEntry.DatabaseDeleted -= new EntityEventHandler(m_objEndLogEntry_DatabaseDeleted);
+          }
           // If we have a valid key
           if (EndLogEntryID > 0)
           {
@@ -670,6 +688,12 @@ namespace IXLEVEX
         // Instantiate Shift object if necessary
         if (m_objShift == null || m_objShift.ShiftID != ShiftID)
         {
+          if (m_objShift != null)
+          {
+            m_objShift.DatabaseLoaded -= new EntityEventHandler(m_objShift_DatabaseCommit);
+            m_objShift.DatabaseSaved -= new EntityEventHandler(m_objShift_DatabaseCommit);
+            m_objShift.DatabaseDeleted -= new EntityEventHandler(m_objShift_DatabaseDeleted);
+          }
           // If we have a valid key
           if (ShiftID > 0)
           {
@@ -729,6 +753,12 @@ namespace IXLEVEX
         // Instantiate SplitLogEntryInstance object if necessary
         if (m_objSplitLogEntryInstance == null || m_objSplitLogEntryInstance.LogEntryInstanceID != SplitLogEntryInstanceID)
         {
+          if (m_objSplitLogEntryInstance != null)
+          {
+            m_objSplitLogEntryInstance.DatabaseLoaded -= new EntityEventHandler(m_objSplitLogEntryInstance_DatabaseCommit);
+            m_objSplitLogEntryInstance.DatabaseSaved -= new EntityEventHandler(m_objSplitLogEntryInstance_DatabaseCommit);
+            m_objSplitLogEntryInstance.DatabaseDeleted -= new EntityEventHandler(m_objSplitLogEntryInstance_DatabaseDeleted);
+          }
           // If we have a valid key
           if (SplitLogEntryInstanceID > 0)
           {
@@ -787,6 +817,12 @@ namespace IXLEVEX
         // Instantiate ErrorType object if necessary
         if (m_objErrorType == null || m_objErrorType.ErrorTypeID != ErrorTypeID)
         {
+          if (m_objErrorType != null)
+          {
+            m_objErrorType.DatabaseLoaded -= new EntityEventHandler(m_objErrorType_DatabaseCommit);
+            m_objErrorType.DatabaseSaved -= new EntityEventHandler(m_objErrorType_DatabaseCommit);
+            m_objErrorType.DatabaseDeleted -= new EntityEventHandler(m_objErrorType_DatabaseDeleted);
+          }
           // If we have a valid key
           if (ErrorTypeID > 0)
           {

@@ -38,6 +38,12 @@ namespace IXLEVEX
 				// matching entry.
 				if (m_objLogEntry == null || m_objLogEntry.LogEntryID != LogEntryID)
 				{
+					if (m_objLogEntry != null)
+					{
+						m_objLogEntry.DatabaseLoaded -= new EntityEventHandler(m_objLogEntry_DatabaseCommit);
+						m_objLogEntry.DatabaseSaved -= new EntityEventHandler(m_objLogEntry_DatabaseCommit);
+						m_objLogEntry.DatabaseDeleted -= new EntityEventHandler(m_objLogEntry_DatabaseDeleted);
+					}
 					// IDs of zero or less mean there is no link; a blank entity is returned
 					// instead, so this getter never returns null.
 					if (LogEntryID > 0)
@@ -91,6 +97,12 @@ namespace IXLEVEX
 				// LanvatiaUserID.
 				if (m_objLanvatiaUser == null || m_objLanvatiaUser.LanvatiaUserID != LanvatiaUserID)
 				{
+					if (m_objLanvatiaUser != null)
+					{
+						m_objLanvatiaUser.DatabaseLoaded -= new EntityEventHandler(m_objLanvatiaUser_DatabaseCommit);
+						m_objLanvatiaUser.DatabaseSaved -= new EntityEventHandler(m_objLanvatiaUser_DatabaseCommit);
+						m_objLanvatiaUser.DatabaseDeleted -= new EntityEventHandler(m_objLanvatiaUser_DatabaseDeleted);
+					}
 					if (LanvatiaUserID > 0)
 					{
 						m_objLanvatiaUser = new CLanvatiaUser(LanvatiaUserID);
@@ -137,6 +149,12 @@ namespace IXLEVEX
 				// LogEntryLogTypeID.
 				if (m_objLogEntryLogType == null || m_objLogEntryLogType.LogEntryLogTypeID != LogEntryLogTypeID)
 				{
+					if (m_objLogEntryLogType != null)
+					{
+						m_objLogEntryLogType.DatabaseLoaded -= new EntityEventHandler(m_objLogEntryLogType_DatabaseCommit);
+						m_objLogEntryLogType.DatabaseSaved -= new EntityEventHandler(m_objLogEntryLogType_DatabaseCommit);
+						m_objLogEntryLogType.DatabaseDeleted -= new EntityEventHandler(m_objLogEntryLogType_DatabaseDeleted);
+					}
 					if (LogEntryLogTypeID > 0)
 					{
 						m_objLogEntryLogType = new CLogEntryLogType(LogEntryLogTypeID);

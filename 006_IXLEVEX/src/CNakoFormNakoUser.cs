@@ -241,6 +241,11 @@ namespace IXLEVEX
                 // changed key never leaves a stale form behind. A key of 0 or below gives an
                 // empty, unloaded form instead of a lookup.
                 if (m_objLanvatiaForm == null || m_objLanvatiaForm.LanvatiaFormID != LanvatiaFormID) {
+                    if (m_objLanvatiaForm != null) {
+                        m_objLanvatiaForm.DatabaseLoaded -= m_objLanvatiaForm_DatabaseCommit;
+                        m_objLanvatiaForm.DatabaseSaved -= m_objLanvatiaForm_DatabaseCommit;
+                        m_objLanvatiaForm.DatabaseDeleted -= m_objLanvatiaForm_DatabaseDeleted;
+                    }
                     if (LanvatiaFormID > 0) {
                         m_objLanvatiaForm = new CLanvatiaForm(LanvatiaFormID);   // may load entity
                     } else {
@@ -286,6 +291,11 @@ namespace IXLEVEX
                 // This follows the same rule as LanvatiaForm. The cached user is rebuilt when its key
                 // differs from LanvatiaUserID, and keys of 0 or below give an empty, unloaded user.
                 if (m_objLanvatiaUser == null || m_objLanvatiaUser.LanvatiaUserID != LanvatiaUserID) {
+                    if (m_objLanvatiaUser != null) {
+                        m_objLanvatiaUser.DatabaseLoaded -= m_objLanvatiaUser_DatabaseCommit;
+                        m_objLanvatiaUser.DatabaseSaved -= m_objLanvatiaUser_DatabaseCommit;
+                        m_objLanvatiaUser.DatabaseDeleted -= m_objLanvatiaUser_DatabaseDeleted;
+                    }
                     if (LanvatiaUserID > 0) {
                         m_objLanvatiaUser = new CLanvatiaUser(LanvatiaUserID);   // may load entity
                     } else {

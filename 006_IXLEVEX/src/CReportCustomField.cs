@@ -209,6 +209,12 @@ namespace IXLEVEX
 			{
 				if ((m_objLanvatiaReportField == null) || (m_objLanvatiaReportField.LanvatiaReportFieldID != this.LanvatiaReportFieldID))
 				{
+					if (m_objLanvatiaReportField != null)
+					{
+						m_objLanvatiaReportField.DatabaseLoaded -= new EntityEventHandler(this.m_objLanvatiaReportField_DatabaseCommit);
+						m_objLanvatiaReportField.DatabaseSaved -= new EntityEventHandler(this.m_objLanvatiaReportField_DatabaseCommit);
+						m_objLanvatiaReportField.DatabaseDeleted -= new EntityEventHandler(this.m_objLanvatiaReportField_DatabaseDeleted);
+					}
 					if (this.LanvatiaReportFieldID > 0)
 					{
 						m_objLanvatiaReportField = new CLanvatiaReportField(this.LanvatiaReportFieldID);
@@ -256,6 +262,12 @@ namespace IXLEVEX
 			{
 				if ((m_objLanvatiaCustomField == null) || (m_objLanvatiaCustomField.LanvatiaCustomFieldID != this.LanvatiaCustomFieldID))
 				{
+					if (m_objLanvatiaCustomField != null)
+					{
+						m_objLanvatiaCustomField.DatabaseLoaded -= new EntityEventHandler(this.m_objLanvatiaCustomField_DatabaseCommit);
+						m_objLanvatiaCustomField.DatabaseSaved -= new EntityEventHandler(this.m_objLanvatiaCustomField_DatabaseCommit);
+						m_objLanvatiaCustomField.DatabaseDeleted -= new EntityEventHandler(this.m_objLanvatiaCustomField_DatabaseDeleted);
+					}
 					if (this.LanvatiaCustomFieldID > 0)
 					{
 						m_objLanvatiaCustomField = new CLanvatiaCustomField(this.LanvatiaCustomFieldID);

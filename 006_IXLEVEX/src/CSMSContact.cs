@@ -48,6 +48,12 @@ namespace IXLEVEX
 				// setting the ID directly is enough to switch users on the next read.
 				if (m_objLanvatiaUser == null || m_objLanvatiaUser.LanvatiaUserID != LanvatiaUserID)
 				{
+					if (m_objLanvatiaUser != null)
+					{
+						m_objLanvatiaUser.DatabaseLoaded -=new EntityEventHandler(m_objLanvatiaUser_DatabaseCommit);
+						m_objLanvatiaUser.DatabaseSaved -=new EntityEventHandler(m_objLanvatiaUser_DatabaseCommit);
+						m_objLanvatiaUser.DatabaseDeleted -=new EntityEventHandler(m_objLanvatiaUser_DatabaseDeleted);
+					}
 					// An ID of zero or less means no owner, so a blank unsaved user is handed out
 					// instead of trying to load one.
 					if (LanvatiaUserID > 0)

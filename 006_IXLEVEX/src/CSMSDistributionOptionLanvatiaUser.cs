@@ -43,6 +43,12 @@ namespace IXLEVEX
             {
                 if (m_objSMSDistributionOption == null || m_objSMSDistributionOption.SMSDistributionOptionID != SMSDistributionOptionID)
                 {
+                    if (m_objSMSDistributionOption != null)
+                    {
+                        m_objSMSDistributionOption.DatabaseLoaded -= new EntityEventHandler(m_objSMSDistributionOption_DatabaseCommit);
+                        m_objSMSDistributionOption.DatabaseSaved -= new EntityEventHandler(m_objSMSDistributionOption_DatabaseCommit);
+                        m_objSMSDistributionOption.DatabaseDeleted -= new EntityEventHandler(m_objSMSDistributionOption_DatabaseDeleted);
+                    }
                     if (SMSDistributionOptionID > 0)
                         m_objSMSDistributionOption = new CSMSDistributionOption(SMSDistributionOptionID);
                     else
@@ -90,6 +96,12 @@ namespace IXLEVEX
             {
                 if (m_objLanvatiaUser == null || m_objLanvatiaUser.LanvatiaUserID != LanvatiaUserID)
                 {
+                    if (m_objLanvatiaUser != null)
+                    {
+                        m_objLanvatiaUser.DatabaseLoaded -= new EntityEventHandler(m_objLanvatiaUser_DatabaseCommit);
+                        m_objLanvatiaUser.DatabaseSaved -= new EntityEventHandler(m_objLanvatiaUser_DatabaseCommit);
+                        m_objLanvatiaUser.DatabaseDeleted -= new EntityEventHandler(m_objLanvatiaUser_DatabaseDeleted);
+                    }
                     if (LanvatiaUserID > 0)
                         m_objLanvatiaUser = new CLanvatiaUser(LanvatiaUserID);
                     else

@@ -28,6 +28,12 @@ namespace IXLEVEX
                 // id of zero or less gives a blank object rather than a database load.
                 if (m_objSMSGroup == null || m_objSMSGroup.SMSGroupID != SMSGroupID)
                 {
+                    if (m_objSMSGroup != null)
+                    {
+                        m_objSMSGroup.DatabaseLoaded -= new EntityEventHandler(m_objSMSGroup_DatabaseCommit);
+                        m_objSMSGroup.DatabaseSaved -= new EntityEventHandler(m_objSMSGroup_DatabaseCommit);
+                        m_objSMSGroup.DatabaseDeleted -= new EntityEventHandler(m_objSMSGroup_DatabaseDeleted);
+                    }
                     if (SMSGroupID > 0)
                         m_objSMSGroup = new CSMSGroup(SMSGroupID);
                     else
@@ -73,6 +79,12 @@ namespace IXLEVEX
             {
                 if (m_objLanvatiaDepartment == null || m_objLanvatiaDepartment.LanvatiaDepartmentID != LanvatiaDepartmentID)
                 {
+                    if (m_objLanvatiaDepartment != null)
+                    {
+                        m_objLanvatiaDepartment.DatabaseLoaded -= new EntityEventHandler(m_objLanvatiaDepartment_DatabaseCommit);
+                        m_objLanvatiaDepartment.DatabaseSaved -= new EntityEventHandler(m_objLanvatiaDepartment_DatabaseCommit);
+                        m_objLanvatiaDepartment.DatabaseDeleted -= new EntityEventHandler(m_objLanvatiaDepartment_DatabaseDeleted);
+                    }
                     if (LanvatiaDepartmentID > 0)
                         m_objLanvatiaDepartment = new CLanvatiaDepartment(LanvatiaDepartmentID);
                     else

@@ -156,6 +156,12 @@ namespace IXLEVEX {
 				if ((m_objSMSGroup == null )
 					|| (m_objSMSGroup.SMSGroupID != SMSGroupID))
 				{
+					if (m_objSMSGroup != null)
+					{
+						m_objSMSGroup.DatabaseLoaded -= new EntityEventHandler(m_objSMSGroup_DatabaseCommit);
+						m_objSMSGroup.DatabaseSaved -= new EntityEventHandler(m_objSMSGroup_DatabaseCommit);
+						m_objSMSGroup.DatabaseDeleted -= new EntityEventHandler(m_objSMSGroup_DatabaseDeleted);
+					}
 					if (SMSGroupID > 0)
 					{
 						m_objSMSGroup = new CSMSGroup(SMSGroupID);					
@@ -202,6 +208,12 @@ namespace IXLEVEX {
 				if ((m_objLanvatiaEmployee == null )
 					|| (m_objLanvatiaEmployee.LanvatiaEmployeeID != LanvatiaEmployeeID))
 				{
+					if (m_objLanvatiaEmployee != null)
+					{
+						m_objLanvatiaEmployee.DatabaseLoaded -= new EntityEventHandler(m_objLanvatiaEmployee_DatabaseCommit);
+						m_objLanvatiaEmployee.DatabaseSaved -= new EntityEventHandler(m_objLanvatiaEmployee_DatabaseCommit);
+						m_objLanvatiaEmployee.DatabaseDeleted -= new EntityEventHandler(m_objLanvatiaEmployee_DatabaseDeleted);
+					}
 					if (LanvatiaEmployeeID > 0)
 					{
 						m_objLanvatiaEmployee = new CLanvatiaEmployee(LanvatiaEmployeeID);					

@@ -21,6 +21,12 @@ namespace IXLEVEX
                 // if not loaded and foreign key is greater than zero lets load
                 if (m_objSMSGroup == null || (m_objSMSGroup.SMSGroupID != SMSGroupID))
                 {
+                    if (m_objSMSGroup != null)
+                    {
+                        m_objSMSGroup.DatabaseLoaded -= new EntityEventHandler(m_objSMSGroup_DatabaseCommit);
+                        m_objSMSGroup.DatabaseSaved -= new EntityEventHandler(m_objSMSGroup_DatabaseCommit);
+                        m_objSMSGroup.DatabaseDeleted -= new EntityEventHandler(m_objSMSGroup_DatabaseDeleted);
+                    }
                     if (SMSGroupID > 0)
                     {
                         m_objSMSGroup = new CSMSGroup(SMSGroupID);
@@ -62,6 +68,12 @@ namespace IXLEVEX
                 // if not loaded and foreign key is greater than zero lets load
                 if (m_objLanvatiaUser == null || (m_objLanvatiaUser.LanvatiaUserID != LanvatiaUserID))
                 {
+                    if (m_objLanvatiaUser != null)
+                    {
+                        m_objLanvatiaUser.DatabaseLoaded -= new EntityEventHandler(m_objLanvatiaUser_DatabaseCommit);
+                        m_objLanvatiaUser.DatabaseSaved -= new EntityEventHandler(m_objLanvatiaUser_DatabaseCommit);
+                        m_objLanvatiaUser.DatabaseDeleted -= new EntityEventHandler(m_objLanvatiaUser_DatabaseDeleted);
+                    }
                     if (LanvatiaUserID > 0)
                     {
                         m_objLanvatiaUser = new CLanvatiaUser(LanvatiaUserID);

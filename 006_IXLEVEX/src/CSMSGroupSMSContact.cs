@@ -108,6 +108,12 @@ namespace IXLEVEX
             // The cached group is rebuilt whenever its ID no longer matches the stored key, so
             // changing the key directly never leaves a stale object.
             get {if (m_objSMSGroup == null || m_objSMSGroup.SMSGroupID != SMSGroupID)
+				if (m_objSMSGroup != null)
+				{
+					m_objSMSGroup.DatabaseLoaded -= m_objSMSGroup_DatabaseCommit;
+					m_objSMSGroup.DatabaseSaved -= m_objSMSGroup_DatabaseCommit;
+					m_objSMSGroup.DatabaseDeleted -= m_objSMSGroup_DatabaseDeleted;
+				}
 				{
 					// With no key yet, an empty group is created so callers always get a non-null
 					// object.
@@ -152,6 +158,12 @@ namespace IXLEVEX
             // Same rule as the group: rebuild whenever the cached contact's ID differs from the
             // stored key.
             get {if (m_objSMSContact == null || m_objSMSContact.SMSContactID != SMSContactID)
+				if (m_objSMSContact != null)
+				{
+					m_objSMSContact.DatabaseLoaded -= m_objSMSContact_DatabaseCommit;
+					m_objSMSContact.DatabaseSaved -= m_objSMSContact_DatabaseCommit;
+					m_objSMSContact.DatabaseDeleted -= m_objSMSContact_DatabaseDeleted;
+				}
 				{
 					if (SMSContactID > 0) { m_objSMSContact = new CSMSContact(SMSContactID); }
 					else { m_objSMSContact = new CSMSContact(); }

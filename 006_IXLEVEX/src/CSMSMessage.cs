@@ -382,6 +382,12 @@ namespace IXLEVEX
                 // of truth and the object follows it.
                 if ((this.m_objSMSMessageStatus == null) || (this.m_objSMSMessageStatus.SMSMessageStatusID != this.SMSMessageStatusID))
                 {
+                    if (this.m_objSMSMessageStatus != null)
+                    {
+                        this.m_objSMSMessageStatus.DatabaseLoaded -= new EntityEventHandler(this.m_objSMSMessageStatus_DatabaseCommit);
+                        this.m_objSMSMessageStatus.DatabaseSaved -= new EntityEventHandler(this.m_objSMSMessageStatus_DatabaseCommit);
+                        this.m_objSMSMessageStatus.DatabaseDeleted -= new EntityEventHandler(this.m_objSMSMessageStatus_DatabaseDeleted);
+                    }
                     // IDs of zero or below mean "no link", so an empty, unsaved status is handed
                     // out instead of null. Callers can always dereference the result.
                     if (this.SMSMessageStatusID > 0)
@@ -438,6 +444,12 @@ namespace IXLEVEX
             {
                 if ((this.m_objFrom_LanvatiaUser == null) || (this.m_objFrom_LanvatiaUser.LanvatiaUserID != this.From_LanvatiaUserID))
                 {
+                    if (this.m_objFrom_LanvatiaUser != null)
+                    {
+                        this.m_objFrom_LanvatiaUser.DatabaseLoaded -= new EntityEventHandler(this.m_objFrom_LanvatiaUser_DatabaseCommit);
+                        this.m_objFrom_LanvatiaUser.DatabaseSaved -= new EntityEventHandler(this.m_objFrom_LanvatiaUser_DatabaseCommit);
+                        this.m_objFrom_LanvatiaUser.DatabaseDeleted -= new EntityEventHandler(this.m_objFrom_LanvatiaUser_DatabaseDeleted);
+                    }
                     if (this.From_LanvatiaUserID > 0)
                     {
                         this.m_objFrom_LanvatiaUser = new CLanvatiaUser(this.From_LanvatiaUserID);
@@ -483,6 +495,12 @@ namespace IXLEVEX
             {
                 if ((this.m_objTo_SMSContact == null) || (this.m_objTo_SMSContact.SMSContactID != this.To_SMSContactID))
                 {
+                    if (this.m_objTo_SMSContact != null)
+                    {
+                        this.m_objTo_SMSContact.DatabaseLoaded -= new EntityEventHandler(this.m_objTo_SMSContact_DatabaseCommit);
+                        this.m_objTo_SMSContact.DatabaseSaved -= new EntityEventHandler(this.m_objTo_SMSContact_DatabaseCommit);
+                        this.m_objTo_SMSContact.DatabaseDeleted -= new EntityEventHandler(this.m_objTo_SMSContact_DatabaseDeleted);
+                    }
                     if (this.To_SMSContactID > 0)
                     {
                         this.m_objTo_SMSContact = new CSMSContact(this.To_SMSContactID);
@@ -527,6 +545,12 @@ namespace IXLEVEX
             {
                 if ((this.m_objTo_LanvatiaUser == null) || (this.m_objTo_LanvatiaUser.LanvatiaUserID != this.To_LanvatiaUserID))
                 {
+                    if (this.m_objTo_LanvatiaUser != null)
+                    {
+                        this.m_objTo_LanvatiaUser.DatabaseLoaded -= new EntityEventHandler(this.m_objTo_LanvatiaUser_DatabaseCommit);
+                        this.m_objTo_LanvatiaUser.DatabaseSaved -= new EntityEventHandler(this.m_objTo_LanvatiaUser_DatabaseCommit);
+                        this.m_objTo_LanvatiaUser.DatabaseDeleted -= new EntityEventHandler(this.m_objTo_LanvatiaUser_DatabaseDeleted);
+                    }
                     if (this.To_LanvatiaUserID > 0)
                     {
                         this.m_objTo_LanvatiaUser = new CLanvatiaUser(this.To_LanvatiaUserID);
@@ -571,6 +595,12 @@ namespace IXLEVEX
             {
                 if ((this.m_objTo_LanvatiaEmployee == null) || (this.m_objTo_LanvatiaEmployee.LanvatiaEmployeeID != this.To_LanvatiaEmployeeID))
                 {
+                    if (this.m_objTo_LanvatiaEmployee != null)
+                    {
+                        this.m_objTo_LanvatiaEmployee.DatabaseLoaded -= new EntityEventHandler(this.m_objTo_LanvatiaEmployee_DatabaseCommit);
+                        this.m_objTo_LanvatiaEmployee.DatabaseSaved -= new EntityEventHandler(this.m_objTo_LanvatiaEmployee_DatabaseCommit);
+                        this.m_objTo_LanvatiaEmployee.DatabaseDeleted -= new EntityEventHandler(this.m_objTo_LanvatiaEmployee_DatabaseDeleted);
+                    }
                     if (this.To_LanvatiaEmployeeID > 0)
                     {
                         this.m_objTo_LanvatiaEmployee = new CLanvatiaEmployee(this.To_LanvatiaEmployeeID);
@@ -615,6 +645,12 @@ namespace IXLEVEX
             {
                 if ((this.m_objTo_SMSGroup == null) || (this.m_objTo_SMSGroup.SMSGroupID != this.To_SMSGroupID))
                 {
+                    if (this.m_objTo_SMSGroup != null)
+                    {
+                        this.m_objTo_SMSGroup.DatabaseLoaded -= new EntityEventHandler(this.m_objTo_SMSGroup_DatabaseCommit);
+                        this.m_objTo_SMSGroup.DatabaseSaved -= new EntityEventHandler(this.m_objTo_SMSGroup_DatabaseCommit);
+                        this.m_objTo_SMSGroup.DatabaseDeleted -= new EntityEventHandler(this.m_objTo_SMSGroup_DatabaseDeleted);
+                    }
                     if (this.To_SMSGroupID > 0)
                     {
                         this.m_objTo_SMSGroup = new CSMSGroup(this.To_SMSGroupID);
@@ -659,6 +695,12 @@ namespace IXLEVEX
             {
                 if ((this.m_objTo_LanvatiaDepartment == null) || (this.m_objTo_LanvatiaDepartment.LanvatiaDepartmentID != this.To_LanvatiaDepartmentID))
                 {
+                    if (this.m_objTo_LanvatiaDepartment != null)
+                    {
+                        this.m_objTo_LanvatiaDepartment.DatabaseLoaded -= new EntityEventHandler(this.m_objTo_LanvatiaDepartment_DatabaseCommit);
+                        this.m_objTo_LanvatiaDepartment.DatabaseSaved -= new EntityEventHandler(this.m_objTo_LanvatiaDepartment_DatabaseCommit);
+                        this.m_objTo_LanvatiaDepartment.DatabaseDeleted -= new EntityEventHandler(this.m_objTo_LanvatiaDepartment_DatabaseDeleted);
+                    }
                     if (this.To_LanvatiaDepartmentID > 0)
                     {
                         this.m_objTo_LanvatiaDepartment = new CLanvatiaDepartment(this.To_LanvatiaDepartmentID);

@@ -41,6 +41,11 @@ public class CSetting:CEntityBase
 	{
 		get{
 			if (m_objLanvatiaUser == null || m_objLanvatiaUser.LanvatiaUserID != LanvatiaUserID){
+				if (m_objLanvatiaUser != null){
+					m_objLanvatiaUser.DatabaseLoaded -= new EntityEventHandler(m_objLanvatiaUser_DatabaseCommit);
+					m_objLanvatiaUser.DatabaseSaved -= new EntityEventHandler(m_objLanvatiaUser_DatabaseCommit);
+					m_objLanvatiaUser.DatabaseDeleted -= new EntityEventHandler(m_objLanvatiaUser_DatabaseDeleted);
+				}
 				if (LanvatiaUserID > 0)
 					m_objLanvatiaUser = new CLanvatiaUser(LanvatiaUserID);
 				else

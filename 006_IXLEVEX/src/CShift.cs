@@ -429,6 +429,12 @@ namespace IXLEVEX
 			{
 				if(m_objFrom_ShiftRounding == null || m_objFrom_ShiftRounding.ShiftRoundingID != From_ShiftRoundingID)
 				{
+					if (m_objFrom_ShiftRounding != null)
+					{
+						m_objFrom_ShiftRounding.DatabaseLoaded -= new EntityEventHandler(m_objFrom_ShiftRounding_DatabaseCommit);
+						m_objFrom_ShiftRounding.DatabaseSaved -= new EntityEventHandler(m_objFrom_ShiftRounding_DatabaseCommit);
+						m_objFrom_ShiftRounding.DatabaseDeleted -= new EntityEventHandler(m_objFrom_ShiftRounding_DatabaseDeleted);
+					}
 					if (From_ShiftRoundingID > 0)
 						m_objFrom_ShiftRounding = new CShiftRounding(From_ShiftRoundingID);
 					else
@@ -478,6 +484,12 @@ namespace IXLEVEX
 			{
 				if(m_objTo_ShiftRounding == null || m_objTo_ShiftRounding.ShiftRoundingID != To_ShiftRoundingID)
 				{
+					if (m_objTo_ShiftRounding != null)
+					{
+						m_objTo_ShiftRounding.DatabaseLoaded -= new EntityEventHandler(m_objTo_ShiftRounding_DatabaseCommit);
+						m_objTo_ShiftRounding.DatabaseSaved -= new EntityEventHandler(m_objTo_ShiftRounding_DatabaseCommit);
+						m_objTo_ShiftRounding.DatabaseDeleted -= new EntityEventHandler(m_objTo_ShiftRounding_DatabaseDeleted);
+					}
 					if (To_ShiftRoundingID > 0)
 						m_objTo_ShiftRounding = new CShiftRounding(To_ShiftRoundingID);
 					else
@@ -520,6 +532,12 @@ namespace IXLEVEX
 			{
 				if(m_objFrom_LunchRounding == null || m_objFrom_LunchRounding.ShiftRoundingID != From_LunchRoundingID)
 				{
+					if (m_objFrom_LunchRounding != null)
+					{
+						m_objFrom_LunchRounding.DatabaseLoaded -= new EntityEventHandler(m_objFrom_LunchRounding_DatabaseCommit);
+						m_objFrom_LunchRounding.DatabaseSaved -= new EntityEventHandler(m_objFrom_LunchRounding_DatabaseCommit);
+						m_objFrom_LunchRounding.DatabaseDeleted -= new EntityEventHandler(m_objFrom_LunchRounding_DatabaseDeleted);
+					}
 					if (From_LunchRoundingID > 0)
 						m_objFrom_LunchRounding = new CShiftRounding(From_LunchRoundingID);
 					else
@@ -562,6 +580,12 @@ namespace IXLEVEX
 			{
 				if(m_objTo_LunchRounding == null || m_objTo_LunchRounding.ShiftRoundingID != To_LunchRoundingID)
 				{
+					if (m_objTo_LunchRounding != null)
+					{
+						m_objTo_LunchRounding.DatabaseLoaded -= new EntityEventHandler(m_objTo_LunchRounding_DatabaseCommit);
+						m_objTo_LunchRounding.DatabaseSaved -= new EntityEventHandler(m_objTo_LunchRounding_DatabaseCommit);
+						m_objTo_LunchRounding.DatabaseDeleted -= new EntityEventHandler(m_objTo_LunchRounding_DatabaseDeleted);
+					}
 					if (To_LunchRoundingID > 0)
 						m_objTo_LunchRounding = new CShiftRounding(To_LunchRoundingID);
 					else
@@ -604,6 +628,12 @@ namespace IXLEVEX
 			{
 				if(m_objSplitLunch_Option == null || m_objSplitLunch_Option.SplitLunch_OptionID != SplitLunch_OptionID)
 				{
+					if (m_objSplitLunch_Option != null)
+					{
+						m_objSplitLunch_Option.DatabaseLoaded -= new EntityEventHandler(m_objSplitLunch_Option_DatabaseCommit);
+						m_objSplitLunch_Option.DatabaseSaved -= new EntityEventHandler(m_objSplitLunch_Option_DatabaseCommit);
+						m_objSplitLunch_Option.DatabaseDeleted -= new EntityEventHandler(m_objSplitLunch_Option_DatabaseDeleted);
+					}
 					if (SplitLunch_OptionID > 0)
 						m_objSplitLunch_Option = new CSplitLunch_Option(SplitLunch_OptionID);
 					else
@@ -647,6 +677,12 @@ namespace IXLEVEX
 			{
 				if(m_objMoveFixedHolidayHoursToShift == null || m_objMoveFixedHolidayHoursToShift.ShiftID != MoveFixedHolidayHoursToShiftID)
 				{
+					if (m_objMoveFixedHolidayHoursToShift != null)
+					{
+						m_objMoveFixedHolidayHoursToShift.DatabaseLoaded -= new EntityEventHandler(m_objMoveFixedHolidayHoursToShift_DatabaseCommit);
+						m_objMoveFixedHolidayHoursToShift.DatabaseSaved -= new EntityEventHandler(m_objMoveFixedHolidayHoursToShift_DatabaseCommit);
+						m_objMoveFixedHolidayHoursToShift.DatabaseDeleted -= new EntityEventHandler(m_objMoveFixedHolidayHoursToShift_DatabaseDeleted);
+					}
 					if (MoveFixedHolidayHoursToShiftID > 0)
 						m_objMoveFixedHolidayHoursToShift = new CShift(MoveFixedHolidayHoursToShiftID);
 					else
@@ -689,6 +725,12 @@ namespace IXLEVEX
 			{
 				if(m_objFrom_Late_ShiftRounding == null || m_objFrom_Late_ShiftRounding.ShiftRoundingID != From_Late_ShiftRoundingID)
 				{
+					if (m_objFrom_Late_ShiftRounding != null)
+					{
+						m_objFrom_Late_ShiftRounding.DatabaseLoaded -= new EntityEventHandler(m_objFrom_Late_ShiftRounding_DatabaseCommit);
+						m_objFrom_Late_ShiftRounding.DatabaseSaved -= new EntityEventHandler(m_objFrom_Late_ShiftRounding_DatabaseCommit);
+						m_objFrom_Late_ShiftRounding.DatabaseDeleted -= new EntityEventHandler(m_objFrom_Late_ShiftRounding_DatabaseDeleted);
+					}
 					if (From_Late_ShiftRoundingID > 0)
 						m_objFrom_Late_ShiftRounding = new CShiftRounding(From_Late_ShiftRoundingID);
 					else
@@ -731,6 +773,12 @@ namespace IXLEVEX
 			{
 				if(m_objTo_Late_ShiftRounding == null || m_objTo_Late_ShiftRounding.ShiftRoundingID != To_Late_ShiftRoundingID)
 				{
+					if (m_objTo_Late_ShiftRounding != null)
+					{
+						m_objTo_Late_ShiftRounding.DatabaseLoaded -= new EntityEventHandler(m_objTo_Late_ShiftRounding_DatabaseCommit);
+						m_objTo_Late_ShiftRounding.DatabaseSaved -= new EntityEventHandler(m_objTo_Late_ShiftRounding_DatabaseCommit);
+						m_objTo_Late_ShiftRounding.DatabaseDeleted -= new EntityEventHandler(m_objTo_Late_ShiftRounding_DatabaseDeleted);
+					}
 					if (To_Late_ShiftRoundingID > 0)
 						m_objTo_Late_ShiftRounding = new CShiftRounding(To_Late_ShiftRoundingID);
 					else
@@ -773,6 +821,12 @@ namespace IXLEVEX
 			{
 				if(m_objNormalTotalRounding == null || m_objNormalTotalRounding.ShiftRoundingID != NormalTotalRoundingID)
 				{
+					if (m_objNormalTotalRounding != null)
+					{
+						m_objNormalTotalRounding.DatabaseLoaded -= new EntityEventHandler(m_objNormalTotalRounding_DatabaseCommit);
+						m_objNormalTotalRounding.DatabaseSaved -= new EntityEventHandler(m_objNormalTotalRounding_DatabaseCommit);
+						m_objNormalTotalRounding.DatabaseDeleted -= new EntityEventHandler(m_objNormalTotalRounding_DatabaseDeleted);
+					}
 					if (NormalTotalRoundingID > 0)
 						m_objNormalTotalRounding = new CShiftRounding(NormalTotalRoundingID);
 					else
@@ -815,6 +869,12 @@ namespace IXLEVEX
 			{
 				if(m_objOvertimeTotalRounding == null || m_objOvertimeTotalRounding.ShiftRoundingID != OvertimeTotalRoundingID)
 				{
+					if (m_objOvertimeTotalRounding != null)
+					{
+						m_objOvertimeTotalRounding.DatabaseLoaded -= new EntityEventHandler(m_objOvertimeTotalRounding_DatabaseCommit);
+						m_objOvertimeTotalRounding.DatabaseSaved -= new EntityEventHandler(m_objOvertimeTotalRounding_DatabaseCommit);
+						m_objOvertimeTotalRounding.DatabaseDeleted -= new EntityEventHandler(m_objOvertimeTotalRounding_DatabaseDeleted);
+					}
 					if (OvertimeTotalRoundingID > 0)
 						m_objOvertimeTotalRounding = new CShiftRounding(OvertimeTotalRoundingID);
 					else
@@ -857,6 +917,12 @@ namespace IXLEVEX
 			{
 				if(m_objSplitHolidayDayList == null || m_objSplitHolidayDayList.DayListID != SplitHolidayDayListID)
 				{
+					if (m_objSplitHolidayDayList != null)
+					{
+						m_objSplitHolidayDayList.DatabaseLoaded -= new EntityEventHandler(m_objSplitHolidayDayList_DatabaseCommit);
+						m_objSplitHolidayDayList.DatabaseSaved -= new EntityEventHandler(m_objSplitHolidayDayList_DatabaseCommit);
+						m_objSplitHolidayDayList.DatabaseDeleted -= new EntityEventHandler(m_objSplitHolidayDayList_DatabaseDeleted);
+					}
 					if (SplitHolidayDayListID > 0)
 						m_objSplitHolidayDayList = new CDayList(SplitHolidayDayListID);
 					else

@@ -31,6 +31,12 @@ namespace IXLEVEX
                 // An id of zero or less gives a blank shift instead of a database load.
                 if (m_objShift == null || m_objShift.ShiftID != ShiftID)
                 {
+                    if (m_objShift != null)
+                    {
+                        m_objShift.DatabaseLoaded -= new EntityEventHandler(m_objShift_DatabaseCommit);
+                        m_objShift.DatabaseSaved -= new EntityEventHandler(m_objShift_DatabaseCommit);
+                        m_objShift.DatabaseDeleted -= new EntityEventHandler(m_objShift_DatabaseDeleted);
+                    }
                     if (ShiftID > 0)
                         m_objShift = new CShift(ShiftID);
                     else
@@ -77,6 +83,12 @@ namespace IXLEVEX
                 // cached group.
                 if (m_objGroup == null || m_objGroup.GroupID != GroupID)
                 {
+                    if (m_objGroup != null)
+                    {
+                        m_objGroup.DatabaseLoaded -= new EntityEventHandler(m_objGroup_DatabaseCommit);
+                        m_objGroup.DatabaseSaved -= new EntityEventHandler(m_objGroup_DatabaseCommit);
+                        m_objGroup.DatabaseDeleted -= new EntityEventHandler(m_objGroup_DatabaseDeleted);
+                    }
                     if (GroupID > 0)
                         m_objGroup = new CGroup(GroupID);
                     else

@@ -41,6 +41,12 @@ public class CUserReportColumn : CEntityBase
 			// the object never disagrees with UserReportSetupID.
 			if (m_objUserReportSetup == null || m_objUserReportSetup.UserReportSetupID != UserReportSetupID)
 			{               
+				if (m_objUserReportSetup != null)
+				{
+					m_objUserReportSetup.DatabaseLoaded -= new EntityEventHandler(this.m_objUserReportSetup_DatabaseCommit);
+					m_objUserReportSetup.DatabaseSaved -= new EntityEventHandler(this.m_objUserReportSetup_DatabaseCommit);
+					m_objUserReportSetup.DatabaseDeleted -= new EntityEventHandler(this.m_objUserReportSetup_DatabaseDeleted);
+				}
 				//create new object and pass it the UserReportSetupID.
 				if(UserReportSetupID > 0) {
 					m_objUserReportSetup = new CUserReportSetup(UserReportSetupID);

@@ -130,6 +130,12 @@ namespace IXLEVEX
 			{
 				if ((m_objUserReportColumn == null) || (m_objUserReportColumn.UserReportColumnID != this.UserReportColumnID))
 				{
+					if (m_objUserReportColumn != null)
+					{
+						m_objUserReportColumn.DatabaseLoaded -= new EntityEventHandler(this.m_objUserReportColumn_DatabaseCommit);
+						m_objUserReportColumn.DatabaseSaved -= new EntityEventHandler(this.m_objUserReportColumn_DatabaseCommit);
+						m_objUserReportColumn.DatabaseDeleted -= new EntityEventHandler(this.m_objUserReportColumn_DatabaseDeleted);
+					}
 					if (this.UserReportColumnID > 0)
 					{
 						m_objUserReportColumn = new CUserReportColumn(this.UserReportColumnID);
@@ -177,6 +183,12 @@ namespace IXLEVEX
 			{
 				if ((m_objCustomReportColumn == null) || (m_objCustomReportColumn.CustomReportColumnID != this.CustomReportColumnID))
 				{
+					if (m_objCustomReportColumn != null)
+					{
+						m_objCustomReportColumn.DatabaseLoaded -= new EntityEventHandler(this.m_objCustomReportColumn_DatabaseCommit);
+						m_objCustomReportColumn.DatabaseSaved -= new EntityEventHandler(this.m_objCustomReportColumn_DatabaseCommit);
+						m_objCustomReportColumn.DatabaseDeleted -= new EntityEventHandler(this.m_objCustomReportColumn_DatabaseDeleted);
+					}
 					if (this.CustomReportColumnID > 0)
 					{
 						m_objCustomReportColumn = new CCustomReportColumn(this.CustomReportColumnID);

@@ -95,6 +95,12 @@ namespace IXLEVEX
 				// the ID elsewhere makes the next read load the matching column.
 				if (m_objUserReportColumn == null || m_objUserReportColumn.UserReportColumnID != UserReportColumnID)
 				{
+					if (m_objUserReportColumn != null)
+					{
+						m_objUserReportColumn.DatabaseLoaded -= new EntityEventHandler(m_objUserReportColumn_DatabaseCommit);
+						m_objUserReportColumn.DatabaseSaved -= new EntityEventHandler(m_objUserReportColumn_DatabaseCommit);
+						m_objUserReportColumn.DatabaseDeleted -= new EntityEventHandler(m_objUserReportColumn_DatabaseDeleted);
+					}
 					if (UserReportColumnID > 0)
 					{
 						m_objUserReportColumn = new CUserReportColumn(UserReportColumnID);
@@ -145,6 +151,12 @@ namespace IXLEVEX
 				// matches the cached object.
 				if (m_objLeaveType == null || m_objLeaveType.LeaveTypeID != LeaveTypeID)
 				{
+					if (m_objLeaveType != null)
+					{
+						m_objLeaveType.DatabaseLoaded -= new EntityEventHandler(m_objLeaveType_DatabaseCommit);
+						m_objLeaveType.DatabaseSaved -= new EntityEventHandler(m_objLeaveType_DatabaseCommit);
+						m_objLeaveType.DatabaseDeleted -= new EntityEventHandler(m_objLeaveType_DatabaseDeleted);
+					}
 					if (LeaveTypeID > 0)
 					{
 						m_objLeaveType = new CLeaveType(LeaveTypeID);

@@ -301,6 +301,12 @@ namespace IXLEVEX
                 // Create User Object if does not exist
                 if (m_objLanvatiaUser == null || m_objLanvatiaUser.LanvatiaUserID != LanvatiaUserID)
                 {
+                    if (m_objLanvatiaUser != null)
+                    {
+                        m_objLanvatiaUser.DatabaseLoaded -= new EntityEventHandler(m_objLanvatiaUser_DatabaseCommit);
+                        m_objLanvatiaUser.DatabaseSaved -= new EntityEventHandler(m_objLanvatiaUser_DatabaseCommit);
+                        m_objLanvatiaUser.DatabaseDeleted -= new EntityEventHandler(m_objLanvatiaUser_DatabaseDeleted);
+                    }
                     // An ID of zero or less gives an empty user object instead of a database load.
                     if (LanvatiaUserID > 0)
                         m_objLanvatiaUser = new CLanvatiaUser(LanvatiaUserID);

@@ -115,6 +115,12 @@ namespace IXLEVEX
                 // loaded.
                 if (m_objUserReportSetup == null || m_objUserReportSetup.UserReportSetupID != UserReportSetupID)
                 {
+                    if (m_objUserReportSetup != null)
+                    {
+                        m_objUserReportSetup.DatabaseLoaded -= m_objUserReportSetup_DatabaseCommit;
+                        m_objUserReportSetup.DatabaseSaved -= m_objUserReportSetup_DatabaseCommit;
+                        m_objUserReportSetup.DatabaseDeleted -= m_objUserReportSetup_DatabaseDeleted;
+                    }
                     if (UserReportSetupID > 0)
                     {
                         m_objUserReportSetup = new CUserReportSetup(UserReportSetupID);
@@ -164,6 +170,12 @@ namespace IXLEVEX
             {
                 if (m_objLanvatiaUser == null || m_objLanvatiaUser.LanvatiaUserID != LanvatiaUserID)
                 {
+                    if (m_objLanvatiaUser != null)
+                    {
+                        m_objLanvatiaUser.DatabaseLoaded -= m_objLanvatiaUser_DatabaseCommit;
+                        m_objLanvatiaUser.DatabaseSaved -= m_objLanvatiaUser_DatabaseCommit;
+                        m_objLanvatiaUser.DatabaseDeleted -= m_objLanvatiaUser_DatabaseDeleted;
+                    }
                     if (LanvatiaUserID > 0)
                     {
                         m_objLanvatiaUser = new CLanvatiaUser(LanvatiaUserID);

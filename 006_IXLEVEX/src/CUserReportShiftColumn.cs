@@ -203,6 +203,12 @@ namespace IXLEVEX {
 				if ((m_objUserReportColumn == null )
 					|| (m_objUserReportColumn.UserReportColumnID != UserReportColumnID))
 				{
+					if (m_objUserReportColumn != null)
+					{
+						m_objUserReportColumn.DatabaseLoaded -= new EntityEventHandler(m_objUserReportColumn_DatabaseCommit);
+						m_objUserReportColumn.DatabaseSaved -= new EntityEventHandler(m_objUserReportColumn_DatabaseCommit);
+						m_objUserReportColumn.DatabaseDeleted -= new EntityEventHandler(m_objUserReportColumn_DatabaseDeleted);
+					}
 					if (UserReportColumnID > 0)
 					{
 						m_objUserReportColumn = new CUserReportColumn(UserReportColumnID);					
@@ -252,6 +258,12 @@ namespace IXLEVEX {
 				if ((m_objShift == null )
 					|| (m_objShift.ShiftID != ShiftID))
 				{
+					if (m_objShift != null)
+					{
+						m_objShift.DatabaseLoaded -= new EntityEventHandler(m_objShift_DatabaseCommit);
+						m_objShift.DatabaseSaved -= new EntityEventHandler(m_objShift_DatabaseCommit);
+						m_objShift.DatabaseDeleted -= new EntityEventHandler(m_objShift_DatabaseDeleted);
+					}
 					if (ShiftID > 0)
 					{
 						m_objShift = new CShift(ShiftID);					

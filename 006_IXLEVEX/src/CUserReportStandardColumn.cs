@@ -151,6 +151,12 @@ namespace IXLEVEX
 			{
 				if ((m_objUserReportColumn == null) || (m_objUserReportColumn.UserReportColumnID != this.UserReportColumnID))
 				{
+					if (m_objUserReportColumn != null)
+					{
+						m_objUserReportColumn.DatabaseLoaded -= new EntityEventHandler(this.m_objUserReportColumn_DatabaseCommit);
+						m_objUserReportColumn.DatabaseSaved -= new EntityEventHandler(this.m_objUserReportColumn_DatabaseCommit);
+						m_objUserReportColumn.DatabaseDeleted -= new EntityEventHandler(this.m_objUserReportColumn_DatabaseDeleted);
+					}
 					if (this.UserReportColumnID > 0)
 					{
 						m_objUserReportColumn = new CUserReportColumn(this.UserReportColumnID);
@@ -198,6 +204,12 @@ namespace IXLEVEX
 			{
 				if ((m_objStandardReportColumn == null) || (m_objStandardReportColumn.StandardReportColumnID != this.StandardReportColumnID))
 				{
+					if (m_objStandardReportColumn != null)
+					{
+						m_objStandardReportColumn.DatabaseLoaded -= new EntityEventHandler(this.m_objStandardReportColumn_DatabaseCommit);
+						m_objStandardReportColumn.DatabaseSaved -= new EntityEventHandler(this.m_objStandardReportColumn_DatabaseCommit);
+						m_objStandardReportColumn.DatabaseDeleted -= new EntityEventHandler(this.m_objStandardReportColumn_DatabaseDeleted);
+					}
 					if (this.StandardReportColumnID > 0)
 					{
 						m_objStandardReportColumn = new CStandardReportColumn(this.StandardReportColumnID);

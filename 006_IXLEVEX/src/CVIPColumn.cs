@@ -184,6 +184,11 @@ namespace IXLEVEX {
         // The cached type is reloaded whenever VIPColumnTypeID has changed since it was fetched. A
         // new handler set is attached each time it is reloaded.
         if ((m_objVIPColumnType == null) || (m_objVIPColumnType.VIPColumnTypeID != VIPColumnTypeID)) {
+          if (m_objVIPColumnType != null) {
+            m_objVIPColumnType.DatabaseLoaded -= m_objVIPColumnType_DatabaseCommit;
+            m_objVIPColumnType.DatabaseSaved -= m_objVIPColumnType_DatabaseCommit;
+            m_objVIPColumnType.DatabaseDeleted -= m_objVIPColumnType_DatabaseDeleted;
+          }
           if (VIPColumnTypeID > 0) {
             m_objVIPColumnType = new CVIPColumnType(VIPColumnTypeID);
           } else {

@@ -21,6 +21,12 @@ namespace IXLEVEX
                 // An ID of 0 or less gives a new, unsaved section instead.
                 if (m_objLanvatiaFileTypeSection == null || m_objLanvatiaFileTypeSection.LanvatiaFileTypeSectionID != LanvatiaFileTypeSectionID)
                 {
+                    if (m_objLanvatiaFileTypeSection != null)
+                    {
+                        m_objLanvatiaFileTypeSection.DatabaseLoaded -= new EntityEventHandler(m_objLanvatiaFileTypeSection_DatabaseCommit);
+                        m_objLanvatiaFileTypeSection.DatabaseSaved -= new EntityEventHandler(m_objLanvatiaFileTypeSection_DatabaseCommit);
+                        m_objLanvatiaFileTypeSection.DatabaseDeleted -= new EntityEventHandler(m_objLanvatiaFileTypeSection_DatabaseDeleted);
+                    }
                     if (LanvatiaFileTypeSectionID > 0)
                     {
                         m_objLanvatiaFileTypeSection = new CLanvatiaFileTypeSection(LanvatiaFileTypeSectionID);
