@@ -23,7 +23,7 @@ namespace IXLEVEX
         }
 
         /// <summary>
-        /// The IDs of the seed rows of tblExportBatchColumnShiftType (General/Updates/vs1231.5.cs).
+        /// The IDs of the seed rows of tblExportBatchColumnShiftType (General/Updates/vs1231.InsertStatements.cs).
         /// </summary>
         public enum ExportBatchColumnShiftTypeEnum
         {

@@ -75,7 +75,7 @@ namespace IXLEVEX
 		// Fields Enumeration for Quick Field-Name only Search
 		public enum Fields { None, LogEntryLogTypeID, Description }
 
-		// The rows of tblLogEntryLogType (seeded in vs1231.5.cs) by LogEntryLogTypeID.
+		// The rows of tblLogEntryLogType (seeded in vs1231.InsertStatements.cs) by LogEntryLogTypeID.
 		public enum Types { Added = 1, TypeChanged = 2, Deleted = 3, SyncedFromBioStar = 4, Merged = 5, DuplicateRemoved = 6, Modified = 7, SetActive = 8, SetInactive = 9 }
 
 		#region Variables

@@ -24,7 +24,7 @@ namespace IXLEVEX
 		}
 
 		/// <summary>
-		/// The tblStandardReportColumn ids as seeded by the database update (vs1231.5).
+		/// The tblStandardReportColumn ids as seeded by the database update (vs1231.InsertStatements.cs).
 		/// </summary>
 		public enum StandardReportColumnType
 		{

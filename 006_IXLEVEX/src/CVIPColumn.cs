@@ -159,7 +159,7 @@ namespace IXLEVEX {
     }
 
 		/// <summary>
-		/// The tblVIPColumnType ids as seeded by the database update (vs1231.5): type 1 is the
+		/// The tblVIPColumnType ids as seeded by the database update (vs1231.InsertStatements.cs): type 1 is the
 		/// "Select One" row, which has no VIP column behind it; type 2 is "Ignore".
 		/// </summary>
 		public enum ColumnType {

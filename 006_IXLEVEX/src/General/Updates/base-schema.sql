@@ -1,6 +1,6 @@
 -- Tables that the update scripts (vs1231*.cs) and the entity classes expect to exist already and that
 -- no script creates: the older base schema, in its plainest working form. Columns that the scripts
--- add themselves (vs1231.cs, vs1231.3.cs, and LastDateModified/LastDateSynchronised on every table)
+-- add themselves (vs1231.cs, vs1231.AddColumns.cs, and LastDateModified/LastDateSynchronised on every table)
 -- are left to them. Written for the SQL Server stand-in (MariaDB): TINYINT(1) is SQL Server's bit,
 -- DATETIME(3) its datetime, and each table's COMMENT keeps its name as written (stubs/SqlServer).
 -- Applied by stubs/start-hosts.sh when it creates the database.
