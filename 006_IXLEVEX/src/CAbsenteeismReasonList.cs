@@ -134,11 +134,11 @@ namespace IXLEVEX
                 m_objAccess.SelectSQL = "SELECT * FROM [tblAbsenteeismReason]";
             }
 			// Order field 0 means no ORDER BY clause. The enum name is used as the column name.
-			if (m_eOrderBy != 0)
+			if (m_eOrderBy != CAbsenteeismReason.Fields.None)
 			{
 				m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
 			}
-            if (m_blnOrderDesc && m_eOrderBy != 0)
+            if (m_blnOrderDesc && m_eOrderBy != CAbsenteeismReason.Fields.None)
             {
                 m_objAccess.SelectSQL += " DESC";
             }

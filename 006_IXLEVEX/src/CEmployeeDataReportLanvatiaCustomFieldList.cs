@@ -192,11 +192,11 @@ namespace IXLEVEX
             }
 
             // An order value of 0 adds no ORDER BY clause.
-            if (m_eOrderBy != 0)
+            if (m_eOrderBy != CEmployeeDataReportLanvatiaCustomField.Fields.None)
             {
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy.ToString() + "]";
             }
-            if (m_blnOrderDesc && m_eOrderBy != 0)
+            if (m_blnOrderDesc && m_eOrderBy != CEmployeeDataReportLanvatiaCustomField.Fields.None)
             {
                 m_objAccess.SelectSQL += " DESC";
             }        

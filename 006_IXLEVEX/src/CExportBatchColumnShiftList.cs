@@ -150,8 +150,8 @@ namespace IXLEVEX
 
             // Zero is the first Fields member, which leaves the rows in the order the database
             // returns them; DESC is then left out too.
-            if (m_eOrderBy != 0) m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
-            if (m_blnOrderDesc && m_eOrderBy != 0) m_objAccess.SelectSQL += " DESC";
+            if (m_eOrderBy != CExportBatchColumnShift.Fields.None) m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
+            if (m_blnOrderDesc && m_eOrderBy != CExportBatchColumnShift.Fields.None) m_objAccess.SelectSQL += " DESC";
         }
 
         /// <summary>

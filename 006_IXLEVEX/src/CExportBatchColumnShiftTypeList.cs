@@ -120,12 +120,12 @@ namespace IXLEVEX
             }
 
             // Value 0 means no ORDER BY, but DESC is still added on its own when set.
-            if (m_eOrderBy != 0)
+            if (m_eOrderBy != CExportBatchColumnShiftType.Fields.None)
             {
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
             }
 
-            if (m_blnOrderDesc && m_eOrderBy != 0)
+            if (m_blnOrderDesc && m_eOrderBy != CExportBatchColumnShiftType.Fields.None)
             {
                 m_objAccess.SelectSQL += " DESC";
             }

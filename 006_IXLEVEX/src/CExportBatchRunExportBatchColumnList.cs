@@ -184,11 +184,11 @@ namespace IXLEVEX
                 m_objAccess.SelectSQL = "SELECT * FROM [tblExportBatchRunExportBatchColumn]";
             }
 			// Order field 0 means no ORDER BY clause. The Fields member name must match a column.
-			if (m_eOrderBy != 0)
+			if (m_eOrderBy != CExportBatchRunExportBatchColumn.Fields.None)
 			{
 				m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
 			}
-            if (m_blnOrderDesc && m_eOrderBy != 0)
+            if (m_blnOrderDesc && m_eOrderBy != CExportBatchRunExportBatchColumn.Fields.None)
             {
                 m_objAccess.SelectSQL += " DESC";
             }

@@ -233,13 +233,13 @@ namespace IXLEVEX
             }
 
             //'Depending on the selected ordening, set a specific field by which the recordset has to be ordered.
-            if (m_eOrderBy != 0)
+            if (m_eOrderBy != CExportBatchRunLastShift.Fields.None)
             {
                 m_objAccess.SelectSQL = m_objAccess.SelectSQL + " ORDER BY [" + m_eOrderBy + "]";
             }
 
             //'if the we want to order the recordset in a descending way, set the 'descending' statement.
-            if (m_blnOrderDesc && m_eOrderBy != 0)
+            if (m_blnOrderDesc && m_eOrderBy != CExportBatchRunLastShift.Fields.None)
             {
                 m_objAccess.SelectSQL = m_objAccess.SelectSQL + " DESC";
             }

@@ -143,11 +143,11 @@ namespace IXLEVEX
             }
 			// Order field 0 means no ORDER BY clause. The enum name is used as the column name, so
 			// each Fields member must match a column.
-			if (m_eOrderBy != 0)
+			if (m_eOrderBy != CExportBatchType.Fields.None)
 			{
 				m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
 			}
-            if (m_blnOrderDesc && m_eOrderBy != 0)
+            if (m_blnOrderDesc && m_eOrderBy != CExportBatchType.Fields.None)
             {
                 m_objAccess.SelectSQL += " DESC";
             }

@@ -156,10 +156,10 @@ namespace IXLEVEX
 		}
 		// The enum name is used as the column name; 0 means no ORDER BY, yet DESC is still
 		// appended when set.
-		if(m_eOrderBy != 0) {
+		if(m_eOrderBy != CLanvatiaEmployeeEmployementHistory.Fields.None) {
 			m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
 		}
-		if(m_blnOrderDesc && m_eOrderBy != 0) m_objAccess.SelectSQL += " DESC";
+		if(m_blnOrderDesc && m_eOrderBy != CLanvatiaEmployeeEmployementHistory.Fields.None) m_objAccess.SelectSQL += " DESC";
 	}
 	[System.Diagnostics.DebuggerNonUserCode()]
 	public void AddFilter(CLanvatiaEmployeeEmployementHistory.Fields objField,FieldComparer objCompareMethod)

@@ -186,14 +186,14 @@ namespace IXLEVEX
 			
 			// The first Fields member (value 0) means "no ordering", so it never produces an ORDER
 			// BY clause.
-			if (m_eOrderBy != 0)
+			if (m_eOrderBy != CLanvatiaEmployeeExportBatchRunLog.Fields.None)
 			{
 			    m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
 			}
 			
 			// DESC is added only when an ORDER BY was written. OrderByDescending = true with
 			// OrderBy left at 0 leaves the statement unordered.
-			if (m_blnOrderDesc && m_eOrderBy != 0)
+			if (m_blnOrderDesc && m_eOrderBy != CLanvatiaEmployeeExportBatchRunLog.Fields.None)
 			{
 				m_objAccess.SelectSQL += " DESC";
 			}

@@ -130,10 +130,10 @@ namespace IXLEVEX {
             } else {
                 this.m_objAccess.SelectSQL = "SELECT * FROM [tblLanvatiaEmployee]";
             }
-            if (m_eOrderBy != 0) {
+            if (m_eOrderBy != CLanvatiaEmployee.Fields.None) {
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
             }
-            if (m_blnOrderDesc && m_eOrderBy != 0) {
+            if (m_blnOrderDesc && m_eOrderBy != CLanvatiaEmployee.Fields.None) {
                 m_objAccess.SelectSQL += " DESC";
             }
         }

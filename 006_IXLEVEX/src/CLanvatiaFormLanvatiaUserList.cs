@@ -175,10 +175,10 @@ namespace IXLEVEX {
             } else {
                 this.m_objAccess.SelectSQL = "SELECT * FROM [tblLanvatiaFormLanvatiaUser]";
             }
-            if (m_eOrderBy != 0) {
+            if (m_eOrderBy != CLanvatiaFormLanvatiaUser.Fields.None) {
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
             }
-            if (m_blnOrderDesc && m_eOrderBy != 0) {
+            if (m_blnOrderDesc && m_eOrderBy != CLanvatiaFormLanvatiaUser.Fields.None) {
                 m_objAccess.SelectSQL += " DESC";
             }
         }

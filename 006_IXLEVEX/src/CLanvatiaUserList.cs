@@ -130,10 +130,10 @@ namespace IXLEVEX {
             } else {
                 this.m_objAccess.SelectSQL = "SELECT * FROM [tblLanvatiaUser]";
             }
-            if (m_eOrderBy != 0) {
+            if (m_eOrderBy != CLanvatiaUser.Fields.None) {
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
             }
-            if (m_blnOrderDesc && m_eOrderBy != 0) {
+            if (m_blnOrderDesc && m_eOrderBy != CLanvatiaUser.Fields.None) {
                 m_objAccess.SelectSQL += " DESC";
             }
         }

@@ -153,10 +153,10 @@ namespace IXLEVEX
 			m_objAccess.SelectSQL = "SELECT * FROM [tblLeave]";
 		}
 		// Enum names double as column names; DESC is appended only after an ORDER BY.
-		if(m_eOrderBy != 0) {
+		if(m_eOrderBy != CLeave.Fields.None) {
 			m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
 		}
-		if(m_blnOrderDesc && m_eOrderBy != 0) m_objAccess.SelectSQL += " DESC";
+		if(m_blnOrderDesc && m_eOrderBy != CLeave.Fields.None) m_objAccess.SelectSQL += " DESC";
 	}
 	[System.Diagnostics.DebuggerNonUserCode()]
 	public void AddFilter(CLeave.Fields objField,FieldComparer objCompareMethod)

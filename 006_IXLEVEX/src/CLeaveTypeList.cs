@@ -108,7 +108,7 @@ namespace IXLEVEX
                 m_objAccess.SelectSQL = "SELECT * FROM [tblLeaveType]";
             }
             // An OrderBy value of 0 means no ORDER BY clause.
-            if (m_eOrderBy != 0)
+            if (m_eOrderBy != CLeaveType.Fields.None)
             {
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
                 if (m_blnOrderDesc) { m_objAccess.SelectSQL += " DESC"; }

@@ -116,8 +116,8 @@ namespace IXLEVEX
             else m_objAccess.SelectSQL = "SELECT * FROM [tblLogEntry]";
 
             // Zero is the first Fields member and adds no ORDER BY.
-            if (m_eOrderBy != 0) m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
-            if (m_blnOrderDesc && m_eOrderBy != 0) m_objAccess.SelectSQL += " DESC";
+            if (m_eOrderBy != CLogEntry.Fields.None) m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
+            if (m_blnOrderDesc && m_eOrderBy != CLogEntry.Fields.None) m_objAccess.SelectSQL += " DESC";
         }
 
         /// <summary>

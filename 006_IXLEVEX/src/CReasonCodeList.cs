@@ -115,10 +115,10 @@ namespace IXLEVEX
 		}
 		// The enum name is used as the column name, so enum members must match column names
 		// exactly.
-		if(m_eOrderBy != 0) {
+		if(m_eOrderBy != CReasonCode.Fields.None) {
 			m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
 		}
-		if(m_blnOrderDesc && m_eOrderBy != 0) m_objAccess.SelectSQL += " DESC";
+		if(m_blnOrderDesc && m_eOrderBy != CReasonCode.Fields.None) m_objAccess.SelectSQL += " DESC";
 	}
 	[System.Diagnostics.DebuggerNonUserCode()]
 	public void AddFilter(CReasonCode.Fields objField,FieldComparer objCompareMethod)

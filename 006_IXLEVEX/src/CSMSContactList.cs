@@ -212,12 +212,12 @@ namespace IXLEVEX
 			
 			// The Fields member with value 0 means "no ordering"; other members are put in
 			// brackets as the column name.
-			if (m_eOrderBy != 0)
+			if (m_eOrderBy != CSMSContact.Fields.None)
 			{
 				m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
 			}
 			
-			if (m_blnOrderDesc && m_eOrderBy != 0)
+			if (m_blnOrderDesc && m_eOrderBy != CSMSContact.Fields.None)
 			{
 				m_objAccess.SelectSQL += " DESC";
 			}

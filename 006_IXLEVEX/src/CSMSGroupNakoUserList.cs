@@ -206,12 +206,12 @@ namespace IXLEVEX
 			}
 			
 			// The Fields member with value 0 means "no ordering".
-			if (m_eOrderBy != 0)
+			if (m_eOrderBy != CSMSGroupLanvatiaUser.Fields.None)
 			{
 				m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
 			}
 			
-			if (m_blnOrderDesc && m_eOrderBy != 0)
+			if (m_blnOrderDesc && m_eOrderBy != CSMSGroupLanvatiaUser.Fields.None)
 			{
 				m_objAccess.SelectSQL += " DESC";
 			}

@@ -101,10 +101,10 @@ namespace IXLEVEX {
 				m_objAccess.SelectSQL = @"SELECT * FROM [tblSMSMessageStatus]";
 			}
 			// Enum value 0 means unordered; DESC is appended only with ORDER BY.
-			if ((int)m_eOrderBy != 0) {
+			if (m_eOrderBy != CSMSMessageStatus.Fields.None) {
 				m_objAccess.SelectSQL += @" ORDER BY [" + m_eOrderBy + @"]";
 			}
-			if (m_blnOrderDesc == true && (int)m_eOrderBy != 0) {
+			if (m_blnOrderDesc == true && m_eOrderBy != CSMSMessageStatus.Fields.None) {
 				m_objAccess.SelectSQL += @" DESC";
 			}
 		}

@@ -213,11 +213,11 @@ namespace IXLEVEX
 
             // An order value of 0 adds no ORDER BY, so the field with value 0 can never be used
             // for ordering.
-            if (m_eOrderBy != 0)
+            if (m_eOrderBy != CShift.Fields.None)
             {
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy.ToString() + "]";
             }
-            if (m_eOrderBy != 0 && m_blnOrderDesc)
+            if (m_eOrderBy != CShift.Fields.None && m_blnOrderDesc)
             {
                 m_objAccess.SelectSQL += " DESC";
             }        

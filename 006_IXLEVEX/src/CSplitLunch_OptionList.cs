@@ -102,10 +102,10 @@ namespace IXLEVEX {
 				m_objAccess.SelectSQL = @"SELECT * FROM [tblSplitLunch_Option]";
 			}
 			// Enum value 0 means no ordering, and DESC below is appended only after an ORDER BY.
-			if ((int)m_eOrderBy != 0) {
+			if (m_eOrderBy != CSplitLunch_Option.Fields.None) {
 				m_objAccess.SelectSQL += @" ORDER BY [" + m_eOrderBy + @"]";
 			}
-			if (m_blnOrderDesc == true && (int)m_eOrderBy != 0) {
+			if (m_blnOrderDesc == true && m_eOrderBy != CSplitLunch_Option.Fields.None) {
 				m_objAccess.SelectSQL += @" DESC";
 			}
 		}

@@ -144,10 +144,10 @@ namespace IXLEVEX
             }
 
             // A zero Fields value means no sort column, so no ORDER BY is added.
-            if (m_eOrderBy != 0)
+            if (m_eOrderBy != CStandardReportColumn.Fields.None)
                 m_objAccess.SelectSQL = m_objAccess.SelectSQL + " ORDER BY [" + m_eOrderBy + "]";
 
-            if (m_eOrderBy != 0 && m_blnOrderDesc)
+            if (m_eOrderBy != CStandardReportColumn.Fields.None && m_blnOrderDesc)
                 m_objAccess.SelectSQL = m_objAccess.SelectSQL + " DESC";
         }
         /// <summary>

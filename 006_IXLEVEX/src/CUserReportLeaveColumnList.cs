@@ -135,11 +135,11 @@ namespace IXLEVEX {
 			}
 			// Enum value 0 means no ordering, so the first Fields member can never be used as a
 			// sort column.
-			if ((int)m_eOrderBy != 0) {
+			if (m_eOrderBy != CUserReportLeaveColumn.Fields.None) {
 				m_objAccess.SelectSQL += @" ORDER BY [" + m_eOrderBy + @"]";
 			}
 			// DESC is appended only when an ORDER BY was added.
-			if (m_blnOrderDesc == true && (int)m_eOrderBy != 0) {
+			if (m_blnOrderDesc == true && m_eOrderBy != CUserReportLeaveColumn.Fields.None) {
 				m_objAccess.SelectSQL += @" DESC";
 			}
 		}

@@ -205,14 +205,14 @@ namespace IXLEVEX
             }
 
             // The first Fields value (0) means no ordering, so that field can never be ordered by.
-            if (m_eOrderBy != 0)
+            if (m_eOrderBy != CUserReportShare.Fields.None)
             {
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
             }
 
             // DESC is only meaningful after an ORDER BY; without one it is appended to the WHERE
             // or table clause.
-            if (m_blnOrderDesc && m_eOrderBy != 0)
+            if (m_blnOrderDesc && m_eOrderBy != CUserReportShare.Fields.None)
             {
                 m_objAccess.SelectSQL += " DESC";
             }

@@ -228,12 +228,12 @@ namespace IXLEVEX
 			
 			// The Fields member with value 0 means "no ordering"; any other member's name is put
 			// in brackets as the column name.
-			if (m_eOrderBy != 0)
+			if (m_eOrderBy != CUserReportShiftColumn.Fields.None)
 			{
 				m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
 			}
 			
-			if (m_eOrderBy != 0 && m_blnOrderDesc)
+			if (m_eOrderBy != CUserReportShiftColumn.Fields.None && m_blnOrderDesc)
 			{
 				m_objAccess.SelectSQL += " DESC";
 			}

@@ -166,12 +166,12 @@ namespace IXLEVEX
 
             // Fields value 0 leaves the query unordered. DESC is still appended when there is no
             // ORDER BY, which only makes sense together with an order field.
-            if (m_eOrderBy != 0)
+            if (m_eOrderBy != CUserReportStandardColumn.Fields.None)
             {
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
             }
 
-            if (m_blnOrderDesc && m_eOrderBy != 0)
+            if (m_blnOrderDesc && m_eOrderBy != CUserReportStandardColumn.Fields.None)
             {
                 m_objAccess.SelectSQL += " DESC";
             }

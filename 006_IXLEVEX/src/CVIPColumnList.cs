@@ -192,10 +192,10 @@ namespace IXLEVEX
 
             // A zero Fields value means no sort column. For example, with a field chosen and
             // OrderByDescending set, the query ends in "ORDER BY [<field>] DESC".
-            if (m_eOrderBy != 0)
+            if (m_eOrderBy != CVIPColumn.Fields.None)
                 m_objAccess.SelectSQL = m_objAccess.SelectSQL + " ORDER BY [" + m_eOrderBy + "]";
 
-            if (m_eOrderBy != 0 && m_blnOrderDesc)
+            if (m_eOrderBy != CVIPColumn.Fields.None && m_blnOrderDesc)
                 m_objAccess.SelectSQL = m_objAccess.SelectSQL + " DESC";
         }
         /// <summary>
