@@ -402,10 +402,10 @@ namespace TelraNia
             // UpdateLastShiftRules deletes the stored slots before it reads the checked ones, so an
             // incomplete checked slot is refused here, before anything is written.
             if ((m_objExportBatchRun == null || cbActivateLastShiftRule.Checked) && (
-                (cbLastShift1.Checked && !IsLastShiftSlotComplete(cbHourFrom1.SelectedItem, cbMinuteFrom1.SelectedItem, cbHourTo1.SelectedItem, cbMinuteTo1.SelectedItem, cbLastShiftMoveTo1.SelectedItem as CExportBatchColumn)) ||
-                (cbLastShift2.Checked && !IsLastShiftSlotComplete(cbHourFrom2.SelectedItem, cbMinuteFrom2.SelectedItem, cbHourTo2.SelectedItem, cbMinuteTo2.SelectedItem, cbLastShiftMoveTo2.SelectedItem as CExportBatchColumn)) ||
-                (cbLastShift3.Checked && !IsLastShiftSlotComplete(cbHourFrom3.SelectedItem, cbMinuteFrom3.SelectedItem, cbHourTo3.SelectedItem, cbMinuteTo3.SelectedItem, cbLastShiftMoveTo3.SelectedItem as CExportBatchColumn)) ||
-                (cbLastShift4.Checked && !IsLastShiftSlotComplete(cbHourFrom4.SelectedItem, cbMinuteFrom4.SelectedItem, cbHourTo4.SelectedItem, cbMinuteTo4.SelectedItem, cbLastShiftMoveTo4.SelectedItem as CExportBatchColumn))))
+                (cbLastShift1.Checked && !ucExportBatches.IsLastShiftSlotComplete(cbHourFrom1.SelectedItem, cbMinuteFrom1.SelectedItem, cbHourTo1.SelectedItem, cbMinuteTo1.SelectedItem, cbLastShiftMoveTo1.SelectedItem as CExportBatchColumn)) ||
+                (cbLastShift2.Checked && !ucExportBatches.IsLastShiftSlotComplete(cbHourFrom2.SelectedItem, cbMinuteFrom2.SelectedItem, cbHourTo2.SelectedItem, cbMinuteTo2.SelectedItem, cbLastShiftMoveTo2.SelectedItem as CExportBatchColumn)) ||
+                (cbLastShift3.Checked && !ucExportBatches.IsLastShiftSlotComplete(cbHourFrom3.SelectedItem, cbMinuteFrom3.SelectedItem, cbHourTo3.SelectedItem, cbMinuteTo3.SelectedItem, cbLastShiftMoveTo3.SelectedItem as CExportBatchColumn)) ||
+                (cbLastShift4.Checked && !ucExportBatches.IsLastShiftSlotComplete(cbHourFrom4.SelectedItem, cbMinuteFrom4.SelectedItem, cbHourTo4.SelectedItem, cbMinuteTo4.SelectedItem, cbLastShiftMoveTo4.SelectedItem as CExportBatchColumn))))
             {
                 IXLEVEX.Class.Global.g_GlobalData.ShowMessageBox("Last Shift Rule", "Please select the hours, minutes and target column for every checked last shift slot.");
                 return;
@@ -578,11 +578,6 @@ namespace TelraNia
             // Only the column's ID is stored, so a null column here throws.
             objLastShift.ExportBatchColumnID = objExportBatchColumn.ExportBatchColumnID;
             objLastShift.Save();
-        }
-
-        private static bool IsLastShiftSlotComplete(object hourFrom, object minuteFrom, object hourTo, object minuteTo, CExportBatchColumn target)
-        {
-            return hourFrom != null && minuteFrom != null && hourTo != null && minuteTo != null && target != null;
         }
 
         /// <summary>

@@ -231,7 +231,7 @@ namespace TelraNia
             this.tcExportBatch.SelectedTabPageIndex = 2;
         }
 
-        private static bool IsLastShiftSlotComplete(object hourFrom, object minuteFrom, object hourTo, object minuteTo, CExportBatchColumn target)
+        internal static bool IsLastShiftSlotComplete(object hourFrom, object minuteFrom, object hourTo, object minuteTo, CExportBatchColumn target)
         {
             // The hour and minute lists hold only two-digit numbers, so a selection always parses.
             return hourFrom != null && minuteFrom != null && hourTo != null && minuteTo != null && target != null;
