@@ -203,13 +203,7 @@ namespace IXLEVEX.Tests
                 Call(ucEmployees, "btnAddEmpHistory_Click");
                 Field<DateTimePicker>(ucEmployees, "dtEmployeeFrom").Value = new DateTime(2024, 3, 1);
                 CloseMessageBoxes(() => Call(ucEmployees, "btnSaveHistory_Click"));
-                ListView lsvEmpHistory = Field<ListView>(ucEmployees, "lsvEmpHistory");
-                IntPtr hHistory = lsvEmpHistory.Handle;
-                lsvEmpHistory.Items[0].Selected = true;
-                Call(ucEmployees, "lsvEmpHistory_SelectedIndexChanged");
-                Field<CheckBox>(ucEmployees, "chbEmpEndDate").Checked = true;
-                Field<DateTimePicker>(ucEmployees, "dtEmployeeTo").Value = new DateTime(2024, 1, 31);
-                CloseMessageBoxes(() => Call(ucEmployees, "btnSaveHistory_Click"));
+                EndFirstEmploymentPeriod(ucEmployees, new DateTime(2024, 1, 31));
                 Call(ucEmployees, "btnAddEmpHistory_Click");
                 Field<DateTimePicker>(ucEmployees, "dtEmployeeFrom").Value = new DateTime(2024, 3, 1);
                 CloseMessageBoxes(() => Call(ucEmployees, "btnSaveHistory_Click"));
@@ -232,13 +226,7 @@ namespace IXLEVEX.Tests
             using (Form frmHost = new Form())
             {
                 ucEmployeeManagement ucEmployees = OpenEmployee(frmHost, objEmployee);
-                ListView lsvEmpHistory = Field<ListView>(ucEmployees, "lsvEmpHistory");
-                IntPtr hHistory = lsvEmpHistory.Handle;
-                lsvEmpHistory.Items[0].Selected = true;
-                Call(ucEmployees, "lsvEmpHistory_SelectedIndexChanged");
-                Field<CheckBox>(ucEmployees, "chbEmpEndDate").Checked = true;
-                Field<DateTimePicker>(ucEmployees, "dtEmployeeTo").Value = new DateTime(2024, 1, 31);
-                CloseMessageBoxes(() => Call(ucEmployees, "btnSaveHistory_Click"));
+                EndFirstEmploymentPeriod(ucEmployees, new DateTime(2024, 1, 31));
             }
 
             Assert.Equal(new DateTime(2023, 6, 30), new CLanvatiaDepartmentLanvatiaEmployee(objEnded.LanvatiaDepartmentLanvatiaEmployeeID).Date_To.Date);
@@ -278,6 +266,18 @@ namespace IXLEVEX.Tests
             lvEmployees.Items.Cast<ListViewItem>().Single(x => (x.Tag as CLanvatiaEmployee).LanvatiaEmployeeID == objEmployee.LanvatiaEmployeeID).Selected = true;
             Call(ucEmployees, "lstvEmployee_SelectedIndexChanged");
             return ucEmployees;
+        }
+
+        // Selects the first employment period in the Employees screen, ends it on dtTo and saves.
+        private static void EndFirstEmploymentPeriod(ucEmployeeManagement ucEmployees, DateTime dtTo)
+        {
+            ListView lsvEmpHistory = Field<ListView>(ucEmployees, "lsvEmpHistory");
+            IntPtr hHistory = lsvEmpHistory.Handle;
+            lsvEmpHistory.Items[0].Selected = true;
+            Call(ucEmployees, "lsvEmpHistory_SelectedIndexChanged");
+            Field<CheckBox>(ucEmployees, "chbEmpEndDate").Checked = true;
+            Field<DateTimePicker>(ucEmployees, "dtEmployeeTo").Value = dtTo;
+            CloseMessageBoxes(() => Call(ucEmployees, "btnSaveHistory_Click"));
         }
 
         private static CShift NewShift(string sName)

@@ -107,12 +107,7 @@ namespace IXLEVEX.Tests
                 "1077,2024/03/04,17-00,OUT"
             });
 
-            ucSyncExportTimeEntries ucImport = new ucSyncExportTimeEntries();
-            Type t = typeof(ucSyncExportTimeEntries);
-            BindingFlags eFlags = BindingFlags.NonPublic | BindingFlags.Instance;
-            Field<RadioButton>(ucImport, "rdbBasic").Checked = true;
-            t.GetField("iSelectedIndex", eFlags).SetValue(ucImport, 1);
-            t.GetField("dtImport", eFlags).SetValue(ucImport, ucImport.BuildImportTable(ucImport.ParseCSV(sFile)));
+            ucSyncExportTimeEntries ucImport = BasicImportOf(sFile);
             Call(ucImport, "StartImport");
             File.Delete(sFile);
 
@@ -131,12 +126,7 @@ namespace IXLEVEX.Tests
             string sFile = Path.GetTempFileName();
             File.WriteAllLines(sFile, new[] { "888888,2024/03/05,09-00,IN" });
 
-            ucSyncExportTimeEntries ucImport = new ucSyncExportTimeEntries();
-            Type t = typeof(ucSyncExportTimeEntries);
-            BindingFlags eFlags = BindingFlags.NonPublic | BindingFlags.Instance;
-            Field<RadioButton>(ucImport, "rdbBasic").Checked = true;
-            t.GetField("iSelectedIndex", eFlags).SetValue(ucImport, 1);
-            t.GetField("dtImport", eFlags).SetValue(ucImport, ucImport.BuildImportTable(ucImport.ParseCSV(sFile)));
+            ucSyncExportTimeEntries ucImport = BasicImportOf(sFile);
             Call(ucImport, "StartImport");
             Call(ucImport, "StartImport");
             File.Delete(sFile);
@@ -144,6 +134,18 @@ namespace IXLEVEX.Tests
             Assert.Equal(1, Field<int>(ucImport, "iFailedImportCount"));
             string sFailed = Field<string>(ucImport, "sFailedImports");
             Assert.Equal(sFailed.IndexOf("888888"), sFailed.LastIndexOf("888888"));
+        }
+
+        // The time entry import screen in basic mode, holding the rows of the CSV file sFile.
+        private static ucSyncExportTimeEntries BasicImportOf(string sFile)
+        {
+            ucSyncExportTimeEntries ucImport = new ucSyncExportTimeEntries();
+            Type t = typeof(ucSyncExportTimeEntries);
+            BindingFlags eFlags = BindingFlags.NonPublic | BindingFlags.Instance;
+            Field<RadioButton>(ucImport, "rdbBasic").Checked = true;
+            t.GetField("iSelectedIndex", eFlags).SetValue(ucImport, 1);
+            t.GetField("dtImport", eFlags).SetValue(ucImport, ucImport.BuildImportTable(ucImport.ParseCSV(sFile)));
+            return ucImport;
         }
 
         // Two consecutive sick-leave days of a BioStar user (TB_TA_RESULT) show as one period; once
