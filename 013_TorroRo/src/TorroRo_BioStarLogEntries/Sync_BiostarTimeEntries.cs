@@ -337,11 +337,11 @@ namespace TorroRo_BioStarLogEntries
 
                 if (bwMain.CancellationPending) { CompleteProcess(); return false; }
 
-                // totalRun is at most RowCount, so this always holds and every pass starts another
-                // one. The chain ends only when a reload finds no rows and returns through the
-                // empty branch. Each level then goes on to the calculation step below with its own
-                // date range.
-                if (totalRun <= objAccess.RowCount)
+                // Another pass starts only when this one left rows beyond iTotalRun, so a row that
+                // fails in the per-row catch waits for the next sync instead of being read again
+                // here. Each level then goes on to the calculation step below with its own date
+                // range.
+                if (totalRun < objAccess.RowCount)
                 {
                     objAccess = null;
                     dtMain.Clear();
