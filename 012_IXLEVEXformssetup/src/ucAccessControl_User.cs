@@ -492,7 +492,8 @@ namespace IXLEVEX.forms_setup
 
         private void ChangeChildrenSelection(Control ctrlParent, bool Status)
         {
-            if (ctrlParent is CheckBox)
+            // A disabled box, such as master admin for a user who is not one, is left as it is.
+            if (ctrlParent is CheckBox && ctrlParent.Enabled)
             {
                 ((CheckBox)ctrlParent).Checked = Status;
             }
