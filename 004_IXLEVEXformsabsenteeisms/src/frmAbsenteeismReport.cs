@@ -203,6 +203,7 @@ namespace IXLEVEX.forms_absenteeisms
         private void bwBuildReport_DoWork(object sender, DoWorkEventArgs e)
         {
             LoadData();
+            e.Cancel = bwBuildReport.CancellationPending;
         }
 
         /// <summary>
@@ -236,6 +237,13 @@ namespace IXLEVEX.forms_absenteeisms
 		
         void bwBuildReport_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            // A cancelled build has no report of its own to show, print or export.
+            if (e.Cancelled)
+            {
+                frmBusy.Close();
+                return;
+            }
+
             PrintDocument pdReport = new PrintDocument();
             pdReport.PrintPage += new PrintPageEventHandler(pd_PrintPage);
             pdReport.DefaultPageSettings.Landscape = ucPrintArea1.IsLandscape;
