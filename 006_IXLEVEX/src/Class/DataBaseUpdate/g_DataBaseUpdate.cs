@@ -676,8 +676,8 @@ where " + sIDField + " " + sWhere);
         #region xml
 
         /// <summary>
-        /// Marks the update done when it is queued, not when it runs, so a failed run is not
-        /// retried.
+        /// Runs the update and marks it done only once it has run, so a failed run is retried at
+        /// the next start.
         /// </summary>
         public static void AddUpdateValues(string sQuery, string sVersion, string sID)
         {
@@ -686,6 +686,7 @@ where " + sIDField + " " + sWhere);
                 if (!g_GlobalData.HasBeenUpdated("Update_" + sVersion + "_" + sID))
                 {
                     Queries.Add(sQuery);
+                    new CAccess().ExecuteUpdate(sQuery);
                     CSetting.SetValue("Update_" + sVersion + "_" + sID, "1");
                 }
             }
@@ -707,11 +708,6 @@ where " + sIDField + " " + sWhere);
             AddUpdateValues("0214", new IXLEVEX.General.Updates.vs0214().Queries);
             AddUpdateValues("0221", new IXLEVEX.General.Updates.vs0221().Queries);
             AddUpdateValues("0228", new IXLEVEX.General.Updates.vs0228().Queries);
-            foreach (string sQuery in Queries)
-            {
-                CAccess objDataAccess = new CAccess();
-                objDataAccess.ExecuteUpdate(sQuery);
-            }
         }
 
         private static void AddUpdateValues(string sVersion, List<string> lstQueries)
