@@ -221,7 +221,7 @@ namespace IXLEVEX
 
         public void Remove(int intLogEntryID)
         {
-            foreach (var LogEntry in this)
+            foreach (var LogEntry in this.ToArray())
             {
                 if (LogEntry.LogEntryID == intLogEntryID)
                 {
@@ -231,12 +231,23 @@ namespace IXLEVEX
         }
 
         /// <summary>
-        /// This only drops the ID from the index. The list item and the database row are left as
-        /// they are.
+        /// Takes the item out of the list, rebuilds the index and deletes the database row, as
+        /// the other list classes do.
         /// </summary>
-        public void Remove(CLogEntry objLogEntry)
+        public new void Remove(CLogEntry objLogEntry)
         {
-            m_dicIndex.Remove(objLogEntry.LogEntryID);
+            if (base.Remove(objLogEntry))
+            {
+                m_dicIndex.Clear();
+                for (int i = 0; i < this.Count; i++)
+                {
+                    if (!m_dicIndex.ContainsKey(this[i].LogEntryID))
+                    {
+                        m_dicIndex.Add(this[i].LogEntryID, i);
+                    }
+                }
+                objLogEntry.Delete();
+            }
         }
 
         #region "FilterBy Enum"
