@@ -62,8 +62,8 @@ namespace IXLEVEX.Class.Printing
         private int m_iCurrentY;
         private int m_iCurrentX;
         /// <summary>
-        /// Index of the record the next page resumes from; advanced only when a record finished
-        /// printing.
+        /// Index of the record the next page resumes from: the record after the last one that
+        /// finished printing, or a table that spilled over.
         /// </summary>
         private int m_iCurrentRecord;
         public int Pages = 0;
@@ -143,8 +143,8 @@ namespace IXLEVEX.Class.Printing
                             break;
 
                         case CPrintController.eRecordType.DataTable:
-                            // A table returns false while rows remain; the record index then stays
-                            // put and the next page continues the same table.
+                            // A table returns false while rows remain; the record index then points
+                            // at it and the next page continues the same table.
                             blnRecordPrinted = this.DrawDatatable(objPrintRecord, e);
                             if (blnRecordPrinted == true)
                             {
@@ -153,10 +153,7 @@ namespace IXLEVEX.Class.Printing
                             break;
                     }
 
-                    if (blnRecordPrinted == true)
-                    {
-                        m_iCurrentRecord = i;
-                    }
+                    m_iCurrentRecord = i;
                     // near end of page , dont print anymore.
                     if (m_iCurrentY >= e.MarginBounds.Bottom - 50)
                     {
