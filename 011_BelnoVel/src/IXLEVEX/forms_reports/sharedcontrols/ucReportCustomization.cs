@@ -109,9 +109,10 @@ Order By [Index]
 
             obj.UserReportColumn.Delete();
 
-            // The setup's cached column list is read after the delete. The lowest-indexed column
-            // left is passed to UpdateIndex with 1, and the setup is reloaded so the rebuild sees
-            // the new order.
+            // The setup's column list is reloaded after the delete, so it no longer holds the
+            // deleted column. The lowest-indexed column left is passed to UpdateIndex with 1, and
+            // the setup is reloaded so the rebuild sees the new order.
+            (cbReportSetupSelection.SelectedItem as CUserReportSetup).UserReportColumns.Reload();
             CUserReportColumn firstreportcol = (cbReportSetupSelection.SelectedItem as CUserReportSetup).UserReportColumns.OrderBy(x => x.Index).FirstOrDefault();
 
             if (firstreportcol != null)
