@@ -30,9 +30,11 @@ namespace TorroRo
             VIPCompany = company;
             lanvatiaFields = new CLanvatiaCustomFieldList("select * from tblLanvatiaCustomField order by isFixed, DisplayIndex ");
 
-            // The company name must be integer text, or int.Parse throws; the parsed number is
-            // reported as the progress value.
-            bwLoad.ReportProgress(int.Parse(VIPCompany.Name));
+            // A company code that is integer text is reported as the progress value; any other
+            // code reports 0.
+            int iCompany;
+            int.TryParse(VIPCompany.Name, out iCompany);
+            bwLoad.ReportProgress(iCompany);
             
             LoadData();
         }
