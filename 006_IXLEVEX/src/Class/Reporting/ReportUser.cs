@@ -261,6 +261,8 @@ namespace IXLEVEX.Class.Reporting
                     useMainValue = false;
                 }
 
+                // The split part gets its shift from the split period, as in the time engine.
+                splitShift = Global.g_ShiftFunctions.DetermineShift(LanvatiaEmployee, dtSplitStart, dtSplitEnd, null);
                 if (splitShift != null)
                 {
                     ValidateShiftAdded(splitShift);
