@@ -49,10 +49,7 @@ namespace PictureButton
 
 			button.Text = "Export CSV";
 
-			// add Click eventhandler
-			button.Click += new System.EventHandler( this.button_Click );
-			// Both Click and ControlClicked raise MousePressed, so one press and release can fire
-			// MousePressed twice.
+			// ControlClicked alone raises MousePressed, once for each press.
 			button.ControlClicked += button_ControlClicked;
 		}
 
