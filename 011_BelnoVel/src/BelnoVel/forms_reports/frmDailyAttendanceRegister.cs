@@ -51,7 +51,7 @@ namespace BelnoVel.forms_reports
         }
 
         public string StartMinute {
-            get { return this.printReport.EndHour; }
+            get { return this.printReport.StartMinute; }
         }
 
         
