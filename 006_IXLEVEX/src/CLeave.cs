@@ -581,7 +581,7 @@ namespace IXLEVEX
 		#region Related Tables
         public double GetTotalLeave {
             get {
-                return this.DaysTaken * this.HoursTaken;
+                return this.HoursTaken;
             }
         }
 
