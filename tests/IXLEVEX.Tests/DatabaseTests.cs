@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using IXLEVEX.Class.DataBaseUpdate;
+using IXLEVEX.Class.Global;
 using MySqlConnector;
 using Xunit;
 
@@ -106,6 +107,24 @@ create table tmpShape
             g_DataBaseUpdate.RunUpdates();
 
             Assert.Equal(dctBefore, Snapshot());
+        }
+
+        // A version update that fails (its table is not there yet) is not marked done, so the next
+        // start runs it again; once it has run it is marked done.
+        [Fact]
+        public void AVersionUpdateThatFailsIsNotMarkedDoneAndRunsAgain()
+        {
+            g_DataBaseUpdate.LoadTableLists();
+            string sQuery = "insert into tmpRetry ([RetryID]) values (1)";
+            g_DataBaseUpdate.AddUpdateValues(sQuery, "9999", "0");
+            Assert.False(g_GlobalData.HasBeenUpdated("Update_9999_0"));
+
+            CAccess objAccess = new CAccess();
+            objAccess.ExecuteUpdate("create table tmpRetry ([RetryID] [int] PRIMARY KEY)");
+            g_DataBaseUpdate.AddUpdateValues(sQuery, "9999", "0");
+            Assert.True(g_GlobalData.HasBeenUpdated("Update_9999_0"));
+            objAccess.ExecuteSelect("select count(RetryID) As MyCount from tmpRetry");
+            Assert.Equal("1", objAccess.GetCellValue(0, "MyCount"));
         }
 
         /// <summary>Tables, columns, keys, triggers and the rows of every table.</summary>

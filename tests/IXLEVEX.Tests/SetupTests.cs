@@ -94,6 +94,33 @@ namespace IXLEVEX.Tests
             }
         }
 
+        // A user who is not master admin presses "select all" on another user's rights and saves:
+        // every right is given, but the master-admin box, which such a user cannot change, is not.
+        [Fact]
+        public void SelectAllByAUserWhoIsNotMasterAdminDoesNotMakeMasterAdmin()
+        {
+            CLanvatiaUser objManager = new CLanvatiaUser();
+            objManager.Username = "manager";
+            objManager.Access_Setup_Users_Edit = true;
+            objManager.Save();
+            g_Login.Login(new CLanvatiaUser(objManager.LanvatiaUserID));
+
+            CLanvatiaUser objUser = new CLanvatiaUser();
+            using (ucAccessControl_User uc = new ucAccessControl_User(objUser))
+            {
+                Field<TextBox>(uc, "txtFirstname").Text = "Sipho";
+                Field<TextBox>(uc, "txtLastname").Text = "Dlamini";
+                Field<TextBox>(uc, "txtUsername").Text = "sipho";
+                Field<TextBox>(uc, "txtPassword").Text = "s3cret";
+                Call(uc, "btnAccessSelectAll_Click");
+                Call(uc, "btnSave_Click_1");
+            }
+
+            CLanvatiaUser objLoaded = new CLanvatiaUser(objUser.LanvatiaUserID);
+            Assert.True(objLoaded.Access_MyData_Employees_Edit);
+            Assert.False(objLoaded.IsMasterAdmin);
+        }
+
         // Settings typed into the settings screen are stored at once and shown by the next one;
         // the portrait FTP address lands under the key the employee screens read.
         [Fact]

@@ -74,6 +74,18 @@ namespace IXLEVEX.Tests
             Assert.True(Field<Button>(new ucVIPSync(), "btnVIPSyncNow").Enabled);
         }
 
+        // A VIP company whose code is letters, as VIP Classic allows ("AB"), still gets its Field
+        // Allocations control.
+        [Fact]
+        public void AFieldAllocationControlIsBuiltForACompanyCodeOfLetters()
+        {
+            CVIPPayrolCompany objCompany = new CVIPPayrolCompany();
+            objCompany.Name = "AB";
+            objCompany.Save();
+            ucVIPSyncFieldAllocation ucAllocations = new ucVIPSyncFieldAllocation(new CVIPPayrolCompanyList().Single(x => x.Name == "AB"), new BackgroundWorker { WorkerReportsProgress = true });
+            Assert.Equal("Current Company: AB", Field<Label>(ucAllocations, "lblHeading").Text);
+        }
+
         // An employee equal to its VIP row is not changed; once VIP has another first name the row
         // is seen as changed, and the sync saves the new name on the same employee.
         [Fact]
