@@ -186,5 +186,24 @@ namespace IXLEVEX.Tests
             objLeave.Save();
             Assert.Equal("0001", CLeave.GenerateLineNr());
         }
+
+        // Deleting a clocking through the time page list takes it out of the list and deletes
+        // its row.
+        [Fact]
+        public void DeletingFromTheTimePageListRemovesTheEntryAndItsRow()
+        {
+            CLanvatiaEmployee objEmployee = new CLanvatiaEmployee();
+            objEmployee.Save();
+            CLogEntry objEntry = objEmployee.CreateLogEntry(new DateTime(2024, 4, 1, 8, 0, 0), 1);
+            CLogEntryTimePageList lstEntries = new CLogEntryTimePageList(false);
+            lstEntries.AddFilter(CLogEntry.Fields.LanvatiaEmployeeID, FieldComparer.Equal, objEmployee.LanvatiaEmployeeID);
+            lstEntries.Reload();
+            Assert.Single(lstEntries);
+
+            lstEntries.Delete(objEntry.LogEntryID);
+
+            Assert.Empty(lstEntries);
+            Assert.False(new CLogEntry(objEntry.LogEntryID).FnExists);
+        }
     }
 }

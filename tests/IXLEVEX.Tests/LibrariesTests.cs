@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using Pelravel;
 using Xunit;
@@ -70,6 +71,28 @@ namespace IXLEVEX.Tests
                 Assert.Equal(new Size(100, 50), resized.Size);
                 Assert.Equal(Color.Red.ToArgb(), resized.GetPixel(20, 25).ToArgb());
                 Assert.Equal(Color.Blue.ToArgb(), resized.GetPixel(80, 25).ToArgb());
+            }
+        }
+
+        // One left-button press and release on the picture button raises MousePressed once.
+        [Fact]
+        public void PictureButtonPressRaisesMousePressedOnce()
+        {
+            using (Bitmap bmp = new Bitmap(20, 20))
+            using (PictureButton.PictureButtonDemo demo = new PictureButton.PictureButtonDemo(100, 30, 20, bmp))
+            {
+                int iPressed = 0;
+                demo.MousePressed += () => iPressed++;
+                Control button = demo.Controls[0];
+                MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+
+                // In the order WinForms raises them: the press, then on release Click, MouseClick
+                // and MouseUp.
+                foreach (string sHandler in new[] { "OnMouseDown", "OnClick", "OnMouseClick", "OnMouseUp" })
+                    typeof(Control).GetMethod(sHandler, BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(button, new object[] { sHandler == "OnClick" ? System.EventArgs.Empty : e });
+
+                Assert.Equal(1, iPressed);
             }
         }
 

@@ -112,6 +112,24 @@ namespace IXLEVEX.Tests
 
             Assert.True(iPages > 1, "pages: " + iPages);
         }
+
+        // A text record before a table that spills over is printed once: the next pages go on
+        // with the table, so the report takes at most one page more than the table alone.
+        [Fact]
+        public void TableAfterATextSpillsOverWithoutTheText()
+        {
+            CPrintController objTableAlone = NewController();
+            objTableAlone.AddDatatable(Table("Col", 3, 200), CPrintController.eFontType.ds7p, CPrintController.eFontType.ds8p, 0, 0);
+            int iTablePages = PrintAll(objTableAlone);
+
+            CPrintController objPrintController = NewController();
+            objPrintController.AddString("Department: Packing", CPrintController.eFontType.H3, 0, 0, 500);
+            objPrintController.AddDatatable(Table("Col", 3, 200), CPrintController.eFontType.ds7p, CPrintController.eFontType.ds8p, 0, 0);
+
+            int iPages = PrintAll(objPrintController);
+
+            Assert.True(iPages <= iTablePages + 1, "pages: " + iPages + ", the table alone: " + iTablePages);
+        }
     }
 
     // On the database: the report header's logo, and a frmBase screen as the main window hosts

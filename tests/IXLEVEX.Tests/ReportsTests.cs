@@ -334,6 +334,31 @@ namespace IXLEVEX.Tests
                 objLogEntries.GetDataTable.Rows.Cast<DataRow>().Select(x => Convert.ToInt32(x["LanvatiaEmployeeID"])).OrderBy(x => x));
         }
 
+        // Report customization: deleting the first of columns 1, 2, 3 while the setup's column
+        // list is held (as copying the setup reads it) renumbers the two left 1, 2.
+        [Fact]
+        public void DeletingTheFirstReportColumnRenumbersTheOthers()
+        {
+            CUserReportSetup objSetup = new CUserReportSetup();
+            objSetup.Name = "Columns";
+            objSetup.LanvatiaUserID = g_Login.CurrentUser.LanvatiaUserID;
+            objSetup.Save();
+            CUserReportColumn[] arrColumns = Enumerable.Range(1, 3).Select(i => NewColumn(objSetup, i, "Column " + i)).ToArray();
+
+            using (ucReportCustomization uc = new ucReportCustomization())
+            {
+                ComboBox cbSetups = Field<ComboBox>(uc, "cbReportSetupSelection");
+                cbSetups.SelectedIndex = 1;
+                Assert.Equal(3, (cbSetups.SelectedItem as CUserReportSetup).UserReportColumns.Count);
+
+                Call(uc, "ucUserReportColumn_DeleteClicked", Field<TableLayoutPanel>(uc, "tlpColumns").Controls[0]);
+            }
+
+            Assert.Equal(new[] { arrColumns[1].UserReportColumnID + ":1", arrColumns[2].UserReportColumnID + ":2" },
+                new CUserReportColumnList(CUserReportColumnList.FilterBy.UserReportSetup, objSetup.UserReportSetupID)
+                    .OrderBy(x => x.Index).Select(x => x.UserReportColumnID + ":" + x.Index));
+        }
+
         /// <summary>
         /// Clicks Preview on a report form's print area: the report builds behind the busy dialog,
         /// which closes when it is done. Returns the text lines of the built report.
