@@ -89,6 +89,41 @@ namespace IXLEVEX.Tests
             Assert.Equal(2, new CLogEntryList().Count(x => x.LanvatiaEmployeeID == objEmployee.LanvatiaEmployeeID));
         }
 
+        // An event that fails in the row loop (a clocking with no reader) is reported in a message
+        // box once and left for the next sync; the run does not read it again and again. A timer
+        // answers the message boxes and, from the second one on, cancels the run so that it ends.
+        [Fact]
+        public void AnEventThatFailsIsReportedOnceAndTheRunEnds()
+        {
+            Execute("INSERT INTO TB_USER (nUserIdn, sUserID, sUserName, nDepartmentIdn) VALUES (6, '1006', 'John Roe', 0)");
+            Execute("INSERT INTO TB_EVENT_LOG (nEventLogIdn, nDateTime, nReaderIdn, nEventIdn, nUserID, nTNAEvent, nIsUseTA) VALUES (201, "
+                + Unix(DateTime.Today.AddDays(-1).AddHours(8)) + ", NULL, 55, 1006, 0, 1)");
+            BackgroundWorker bwMain = new BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
+            int iMessages = 0;
+            try
+            {
+                using (Timer objTimer = new Timer { Interval = 100 })
+                {
+                    objTimer.Tick += delegate
+                    {
+                        foreach (Form frm in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name.Contains("MessageBox")).ToList())
+                        {
+                            frm.Close();
+                            if (++iMessages > 1)
+                                bwMain.CancelAsync();
+                        }
+                    };
+                    objTimer.Start();
+                    new Sync_BiostarTimeEntries().SyncBiostar(bwMain);
+                }
+            }
+            finally
+            {
+                Execute("DELETE FROM TB_EVENT_LOG WHERE nEventLogIdn = 201");
+            }
+            Assert.Equal(1, iMessages);
+        }
+
         // A basic-format CSV (BioStar user ID, date, time, IN/OUT) adds one clocking per
         // good line; a line naming no employee is not imported but listed as failed.
         [Fact]
