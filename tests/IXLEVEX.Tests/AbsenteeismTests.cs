@@ -2,9 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Windows.Forms;
 using IXLEVEX.Class.CustomEntities;
 using IXLEVEX.forms_absenteeisms;
 using IXLEVEX.forms_reports.sharedcontrols;
+using IXLEVEX.General;
 using Xunit;
 using static IXLEVEX.Tests.TestScreens;
 
@@ -30,17 +32,7 @@ namespace IXLEVEX.Tests
         [Fact]
         public void ReportListsAbsentDaysWithReasonsAndLeavesOutEmployeesWithoutDepartment()
         {
-            CLanvatiaUser objUser = new CLanvatiaUser();
-            objUser.Username = "absent" + Guid.NewGuid().ToString("N").Substring(0, 6);
-            objUser.Save();
-            CLanvatiaDepartment objDepartment = new CLanvatiaDepartment();
-            objDepartment.Name = objDepartment.DisplayName = "Dept " + objUser.Username;
-            objDepartment.Save();
-            CLanvatiaUserLanvatiaDepartment objAccess = new CLanvatiaUserLanvatiaDepartment();
-            objAccess.LanvatiaUserID = objUser.LanvatiaUserID;
-            objAccess.LanvatiaDepartmentID = objDepartment.LanvatiaDepartmentID;
-            objAccess.Save();
-            g_Login.Login(new CLanvatiaUser(objUser.LanvatiaUserID));
+            CLanvatiaDepartment objDepartment = SignInWithNewDepartment();
 
             CLanvatiaEmployee objThabo = CreateEmployee(objDepartment, "Thabo Nkosi", "301", null);
             CLanvatiaEmployee objNaledi = CreateEmployee(objDepartment, "Naledi Mokoena", "302", null);
@@ -76,6 +68,47 @@ namespace IXLEVEX.Tests
                 Assert.Equal("Naledi Mokoena: Absent; Thabo Nkosi: Absent", Rows(2));
                 Assert.Equal(new[] { objDepartment.LanvatiaDepartmentID }, Field<CLanvatiaDepartmentList>(frm, "lstLanvatiaDepartments").Select(x => x.LanvatiaDepartmentID));
             }
+        }
+
+        // Preview is clicked and the build is cancelled from the busy form while it runs (a year
+        // of days): the busy form closes and the print area shows no report.
+        [Fact]
+        public void CancelledBuildShowsNoPreview()
+        {
+            CLanvatiaDepartment objDepartment = SignInWithNewDepartment();
+            CreateEmployee(objDepartment, "Sipho Khumalo", "304", null);
+
+            using (frmAbsenteeismReport frm = new frmAbsenteeismReport())
+            {
+                ucAbsenteeismReportSelection objSelection = Field<ucAbsenteeismReportSelection>(frm, "ucAbsenteeismReportSelection");
+                Field<DevExpress.XtraEditors.DateEdit>(objSelection, "deStart").DateTime = MONDAY;
+                Field<DevExpress.XtraEditors.DateEdit>(objSelection, "deEnd").DateTime = MONDAY.AddYears(1);
+                objSelection.SelectedLanvatiaDepartmentList = new CLanvatiaDepartmentList(false) { objDepartment };
+                frmBusy frmWait = Field<frmBusy>(frm, "frmBusy");
+                frmWait.Shown += delegate { Call(frmWait, "btnCancel_Click"); };
+                ucPrintArea ucPrint = Field<ucPrintArea>(frm, "ucPrintArea1");
+
+                Call(ucPrint, "btnPreview_Click");
+
+                Assert.Null(Field<PrintPreviewControl>(ucPrint, "ppcPreview").Document);
+            }
+        }
+
+        // A new user with access to a new department, signed in; returns the department.
+        private static CLanvatiaDepartment SignInWithNewDepartment()
+        {
+            CLanvatiaUser objUser = new CLanvatiaUser();
+            objUser.Username = "absent" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            objUser.Save();
+            CLanvatiaDepartment objDepartment = new CLanvatiaDepartment();
+            objDepartment.Name = objDepartment.DisplayName = "Dept " + objUser.Username;
+            objDepartment.Save();
+            CLanvatiaUserLanvatiaDepartment objAccess = new CLanvatiaUserLanvatiaDepartment();
+            objAccess.LanvatiaUserID = objUser.LanvatiaUserID;
+            objAccess.LanvatiaDepartmentID = objDepartment.LanvatiaDepartmentID;
+            objAccess.Save();
+            g_Login.Login(new CLanvatiaUser(objUser.LanvatiaUserID));
+            return objDepartment;
         }
 
         private static CLanvatiaEmployee CreateEmployee(CLanvatiaDepartment objDepartment, string sName, string sCode, DateTime? dtLeftDepartment)
