@@ -32,7 +32,7 @@ namespace IXLEVEX.Tests
         [Fact]
         public void ReportListsAbsentDaysWithReasonsAndLeavesOutEmployeesWithoutDepartment()
         {
-            CLanvatiaDepartment objDepartment = SignInWithNewDepartment();
+            CLanvatiaDepartment objDepartment = SignInWithNewDepartment("absent");
 
             CLanvatiaEmployee objThabo = CreateEmployee(objDepartment, "Thabo Nkosi", "301", null);
             CLanvatiaEmployee objNaledi = CreateEmployee(objDepartment, "Naledi Mokoena", "302", null);
@@ -75,7 +75,7 @@ namespace IXLEVEX.Tests
         [Fact]
         public void CancelledBuildShowsNoPreview()
         {
-            CLanvatiaDepartment objDepartment = SignInWithNewDepartment();
+            CLanvatiaDepartment objDepartment = SignInWithNewDepartment("absent");
             CreateEmployee(objDepartment, "Sipho Khumalo", "304", null);
 
             using (frmAbsenteeismReport frm = new frmAbsenteeismReport())
@@ -92,23 +92,6 @@ namespace IXLEVEX.Tests
 
                 Assert.Null(Field<PrintPreviewControl>(ucPrint, "ppcPreview").Document);
             }
-        }
-
-        // A new user with access to a new department, signed in; returns the department.
-        private static CLanvatiaDepartment SignInWithNewDepartment()
-        {
-            CLanvatiaUser objUser = new CLanvatiaUser();
-            objUser.Username = "absent" + Guid.NewGuid().ToString("N").Substring(0, 6);
-            objUser.Save();
-            CLanvatiaDepartment objDepartment = new CLanvatiaDepartment();
-            objDepartment.Name = objDepartment.DisplayName = "Dept " + objUser.Username;
-            objDepartment.Save();
-            CLanvatiaUserLanvatiaDepartment objAccess = new CLanvatiaUserLanvatiaDepartment();
-            objAccess.LanvatiaUserID = objUser.LanvatiaUserID;
-            objAccess.LanvatiaDepartmentID = objDepartment.LanvatiaDepartmentID;
-            objAccess.Save();
-            g_Login.Login(new CLanvatiaUser(objUser.LanvatiaUserID));
-            return objDepartment;
         }
 
         private static CLanvatiaEmployee CreateEmployee(CLanvatiaDepartment objDepartment, string sName, string sCode, DateTime? dtLeftDepartment)

@@ -5,6 +5,7 @@ using BelnoVel;
 using IXLEVEX.Class.CustomEntities;
 using IXLEVEX.Class.Global;
 using Xunit;
+using static IXLEVEX.Tests.TestScreens;
 
 namespace IXLEVEX.Tests
 {
@@ -16,17 +17,7 @@ namespace IXLEVEX.Tests
         public void SelectListsTheClockingsAndTheMissingClockOutWarning()
         {
             DateTime dtMonday = new DateTime(2024, 3, 4);
-            CLanvatiaUser objUser = new CLanvatiaUser();
-            objUser.Username = "reportdata";
-            objUser.Save();
-            CLanvatiaDepartment objDepartment = new CLanvatiaDepartment();
-            objDepartment.Name = objDepartment.DisplayName = "Dept RD";
-            objDepartment.Save();
-            CLanvatiaUserLanvatiaDepartment objAccess = new CLanvatiaUserLanvatiaDepartment();
-            objAccess.LanvatiaUserID = objUser.LanvatiaUserID;
-            objAccess.LanvatiaDepartmentID = objDepartment.LanvatiaDepartmentID;
-            objAccess.Save();
-            g_Login.Login(new CLanvatiaUser(objUser.LanvatiaUserID));
+            CLanvatiaDepartment objDepartment = SignInWithNewDepartment("reportdata");
 
             CLanvatiaEmployee objEmployee = new CLanvatiaEmployee();
             objEmployee.Firstname = "Sipho";

@@ -30,17 +30,7 @@ namespace IXLEVEX.Tests
 
         public ReportsTests(TestDatabase database)
         {
-            CLanvatiaUser objUser = new CLanvatiaUser();
-            objUser.Username = "reports" + Guid.NewGuid().ToString("N").Substring(0, 6);
-            objUser.Save();
-            m_Department = new CLanvatiaDepartment();
-            m_Department.Name = m_Department.DisplayName = "Dept " + objUser.Username;
-            m_Department.Save();
-            CLanvatiaUserLanvatiaDepartment objAccess = new CLanvatiaUserLanvatiaDepartment();
-            objAccess.LanvatiaUserID = objUser.LanvatiaUserID;
-            objAccess.LanvatiaDepartmentID = m_Department.LanvatiaDepartmentID;
-            objAccess.Save();
-            g_Login.Login(new CLanvatiaUser(objUser.LanvatiaUserID));
+            m_Department = SignInWithNewDepartment("reports");
             // The register screens take the one shared report data screen and dispose it with
             // themselves: each test starts on a fresh one.
             ActiveScreens.ucReportData = null;
