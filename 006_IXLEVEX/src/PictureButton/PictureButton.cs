@@ -77,12 +77,6 @@ namespace PictureButton
 			this.Text = "Picture Button Demo";
 		}
 		#endregion
-		
-		private void button_Click( object sender, System.EventArgs e )
-		{
-			if (MousePressed != null)
-				MousePressed();
-		}
 	}
 
 	/// <summary>
