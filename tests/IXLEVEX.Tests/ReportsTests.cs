@@ -115,10 +115,7 @@ namespace IXLEVEX.Tests
         [Fact]
         public void EmployeeReportTableSumsLinkedColumnsPerDayAndInTotal()
         {
-            CUserReportSetup objSetup = new CUserReportSetup();
-            objSetup.Name = "Totals";
-            objSetup.LanvatiaUserID = g_Login.CurrentUser.LanvatiaUserID;
-            objSetup.Save();
+            CUserReportSetup objSetup = NewSetup("Totals");
             CUserReportColumn colTime = NewColumn(objSetup, 1, "Total Time");
             new CUserReportStandardColumn(colTime.UserReportColumnID, (int)CUserReportStandardColumn.StandardReportColumnType.HoursTotal).Save();
             CLeaveType objLeaveType = new CLeaveTypeList(true).First();
@@ -329,10 +326,7 @@ namespace IXLEVEX.Tests
         [Fact]
         public void DeletingTheFirstReportColumnRenumbersTheOthers()
         {
-            CUserReportSetup objSetup = new CUserReportSetup();
-            objSetup.Name = "Columns";
-            objSetup.LanvatiaUserID = g_Login.CurrentUser.LanvatiaUserID;
-            objSetup.Save();
+            CUserReportSetup objSetup = NewSetup("Columns");
             CUserReportColumn[] arrColumns = Enumerable.Range(1, 3).Select(i => NewColumn(objSetup, i, "Column " + i)).ToArray();
 
             using (ucReportCustomization uc = new ucReportCustomization())
@@ -387,6 +381,16 @@ namespace IXLEVEX.Tests
             objLeave.ReasonCodeID = new CReasonCodeList(true).First().ReasonCodeID;
             objLeave.Save();
             return objLeaveType;
+        }
+
+        /// <summary>A saved report setup of the signed-in user.</summary>
+        private static CUserReportSetup NewSetup(string sName)
+        {
+            CUserReportSetup objSetup = new CUserReportSetup();
+            objSetup.Name = sName;
+            objSetup.LanvatiaUserID = g_Login.CurrentUser.LanvatiaUserID;
+            objSetup.Save();
+            return objSetup;
         }
 
         private static CUserReportColumn NewColumn(CUserReportSetup objSetup, int iIndex, string sHeading)
