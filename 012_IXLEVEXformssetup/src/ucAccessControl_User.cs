@@ -189,7 +189,7 @@ namespace IXLEVEX.forms_setup
         {
             for (int i = 0; i < this.clbDepartmentList.Items.Count; i++)
             {
-                if (this.clbDepartmentList.Items[i] is CLanvatiaDepartment &&
+                if (department != null && this.clbDepartmentList.Items[i] is CLanvatiaDepartment &&
                     (this.clbDepartmentList.Items[i] as CLanvatiaDepartment).LanvatiaDepartmentID ==
                     department.LanvatiaDepartmentID)
                 {
@@ -210,7 +210,7 @@ namespace IXLEVEX.forms_setup
         {
             for (int i = 0; i < this.cbDepartmentsApprove.Items.Count; i++)
             {
-                if (this.cbDepartmentsApprove.Items[i] is CLanvatiaDepartment &&
+                if (department != null && this.cbDepartmentsApprove.Items[i] is CLanvatiaDepartment &&
                     (this.cbDepartmentsApprove.Items[i] as CLanvatiaDepartment).LanvatiaDepartmentID == department.LanvatiaDepartmentID)
                 {
                     this.cbDepartmentsApprove.SetItemChecked(i, true);

@@ -121,6 +121,27 @@ namespace IXLEVEX.Tests
             Assert.False(objLoaded.IsMasterAdmin);
         }
 
+        // A user whose department and approval links name no department (ID 0) opens in the
+        // screen with no department ticked.
+        [Fact]
+        public void LinksToNoDepartmentOpenWithNothingTicked()
+        {
+            CLanvatiaDepartment objDepartment = new CLanvatiaDepartment();
+            objDepartment.Name = objDepartment.DisplayName = "Dispatch";
+            objDepartment.Save();
+            CLanvatiaUser objUser = new CLanvatiaUser();
+            objUser.Username = "nodepartment";
+            objUser.Save();
+            new CLanvatiaUserLanvatiaDepartment { LanvatiaUserID = objUser.LanvatiaUserID }.Save();
+            new CLanvatiaUserLanvatiaDepartmentApprove { LanvatiaUserID = objUser.LanvatiaUserID }.Save();
+
+            using (ucAccessControl_User uc = new ucAccessControl_User(new CLanvatiaUser(objUser.LanvatiaUserID)))
+            {
+                Assert.Empty(Field<CheckedListBox>(uc, "clbDepartmentList").CheckedItems);
+                Assert.Empty(Field<CheckedListBox>(uc, "cbDepartmentsApprove").CheckedItems);
+            }
+        }
+
         // Settings typed into the settings screen are stored at once and shown by the next one;
         // the portrait FTP address lands under the key the employee screens read.
         [Fact]
