@@ -17,8 +17,8 @@ namespace IXLEVEX.TimeEntryFactory
         /// <summary>
         /// Creates fixed-hour holiday instances on special days for holiday shifts of the
         /// employee's groups. Groups are tried in order of salary multiplier, and only one instance
-        /// is made per date. Error 6 is then recorded on working days for the employee's department
-        /// shifts.
+        /// is made per date. Error 6 is then recorded on working days without entries for the
+        /// employee's department shifts.
         /// </summary>
         private void PerformCreateCustomEntries(FENTEVEX.TimeFactory.CCalculationThreads objCalculationThread, CLanvatiaEmployee objLanvatiaEmployee, DateTime dtFrom, DateTime dtTo)
         {
@@ -110,10 +110,10 @@ namespace IXLEVEX.TimeEntryFactory
                         CGroup objGroup = new CGroup(int.Parse(objAccess.GetCellValue(j, "GroupID")));
                         if (Class.Global.g_GlobalData.DayFallsinWorkingGroup(dtUse.Date, objGroup, objGroup.SpecialDays, false))
                         {
-                            // Error 6 is added to every qualifying working day, whether or not the
-                            // day has entries. The check only stops a second error for the same
-                            // date.
-                            if (objCalculationThread.LanvatiaEmployeeErrorList.FirstOrDefault(x => x.ErrorTypeID == 6 && x.ErrorDate.Date == dtUse.Date) == null)
+                            // Error 6 is added to a qualifying working day that has no entries, and
+                            // only once for the same date.
+                            if (objCalculationThread.LogEntryInstanceList.FirstOrDefault(x => x.InstanceDate.Date == dtUse.Date) == null
+                                && objCalculationThread.LanvatiaEmployeeErrorList.FirstOrDefault(x => x.ErrorTypeID == 6 && x.ErrorDate.Date == dtUse.Date) == null)
                             {
                                 CLanvatiaEmployeeError objError = new CLanvatiaEmployeeError();
                                 objError.LanvatiaEmployeeID = objLanvatiaEmployee.LanvatiaEmployeeID;
