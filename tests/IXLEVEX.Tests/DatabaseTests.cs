@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using IXLEVEX.Class.DataBaseUpdate;
 using IXLEVEX.Class.Global;
 using MySqlConnector;
@@ -107,6 +108,19 @@ create table tmpShape
             g_DataBaseUpdate.RunUpdates();
 
             Assert.Equal(dctBefore, Snapshot());
+        }
+
+        // The seeded lists file each row under its own list: the e-mail column under the e-mail
+        // list type, and each country's national day (Lesotho's 11 March, Namibia's 21 March)
+        // under that country's day list only.
+        [Fact]
+        public void SeededRowsStandInTheirOwnLists()
+        {
+            Assert.Equal("Email List", new CVIPColumnType(new CVIPColumnList().Single(x => x.VIPColumnName == "EMailAddress").VIPColumnTypeID).Name);
+            CDayListList lstDayLists = new CDayListList();
+            Func<string, int, bool> HasMarchDay = (sName, iDay) => lstDayLists.Single(x => x.Name == sName).DayListDaies.Any(x => x.Month == 3 && x.Day == iDay);
+            Assert.True(HasMarchDay("Lesotho", 11) && !HasMarchDay("Lesotho", 21));
+            Assert.True(HasMarchDay("Namibia", 21) && !HasMarchDay("Namibia", 11));
         }
 
         // A version update that fails (its table is not there yet) is not marked done, so the next

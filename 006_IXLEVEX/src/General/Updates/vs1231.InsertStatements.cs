@@ -300,7 +300,7 @@ namespace IXLEVEX.General.Updates
             AddFieldsToDictionary(dcttblVIPColumn, 22, new string[] { "4", "VIP Employee Cellphone Number", "CellPhoneNo", "null", "null" });
 
             // Id 23 is not used in this table.
-            AddFieldsToDictionary(dcttblVIPColumn, 24, new string[] { "4", "VIP Employee E-Mail", "EMailAddress", "null", "null" });
+            AddFieldsToDictionary(dcttblVIPColumn, 24, new string[] { "5", "VIP Employee E-Mail", "EMailAddress", "null", "null" });
 
             // "EmployeeCode" appears twice, under type 3 (id 2) and type 5 (id 25), so the column
             // name by itself does not identify a row.
@@ -410,10 +410,10 @@ values (3, 'Family Leave', 'Standard Family Leave', '0', '0', '', '0', '', '0', 
             AddFieldsToDictionary(dctHoliday, 1, new string[] { "South Africa", "South Africa full holiday list", 
                 g_GlobalData.CorrectDateTime(DateTime.Now), "1", "null", "null", "null" });
 
-            AddFieldsToDictionary(dctHoliday, 2, new string[] { "Lesotho", "Lesotho full holiday list", 
+            AddFieldsToDictionary(dctHoliday, 2, new string[] { "Namibia", "Namibia full holiday list", 
                 g_GlobalData.CorrectDateTime(DateTime.Now), "1", "null", "null", "null" });
 
-            AddFieldsToDictionary(dctHoliday, 3, new string[] { "Namibia", "Namibia full holiday list",
+            AddFieldsToDictionary(dctHoliday, 3, new string[] { "Lesotho", "Lesotho full holiday list",
                 g_GlobalData.CorrectDateTime(DateTime.Now) , "1", "null", "null", "null" });
 
 
@@ -438,7 +438,7 @@ values (3, 'Family Leave', 'Standard Family Leave', '0', '0', '', '0', '', '0', 
             AddFieldsToDictionary(dctHolidayDates, 12, new string[] { "1", "2011", "12", "25", "null", "null" });
             AddFieldsToDictionary(dctHolidayDates, 13, new string[] { "1", "2011", "12", "26", "null", "null" });
             
-            //lesotho
+            //namibia
             AddFieldsToDictionary(dctHolidayDates, 14, new string[] { "2", "2011", "01", "01", "null", "null" });
             AddFieldsToDictionary(dctHolidayDates, 15, new string[] { "2", "2011", "03", "21", "null", "null" });
             AddFieldsToDictionary(dctHolidayDates, 16, new string[] { "2", "2011", "04", "22", "null", "null" });
@@ -453,7 +453,7 @@ values (3, 'Family Leave', 'Standard Family Leave', '0', '0', '', '0', '', '0', 
             AddFieldsToDictionary(dctHolidayDates, 25, new string[] { "2", "2011", "12", "25", "null", "null" });  
             AddFieldsToDictionary(dctHolidayDates, 26, new string[] { "2", "2011", "12", "26", "null", "null" });
 
-            //namibia
+            //lesotho
             AddFieldsToDictionary(dctHolidayDates, 27, new string[] { "3", "2011", "01", "01", "null", "null" });
             AddFieldsToDictionary(dctHolidayDates, 28, new string[] { "3", "2011", "03", "11", "null", "null" });
             AddFieldsToDictionary(dctHolidayDates, 29, new string[] { "3", "2011", "04", "22", "null", "null" });
