@@ -124,6 +124,25 @@ namespace IXLEVEX.Tests
             Assert.Equal(1, iMessages);
         }
 
+        // A department whose parent sorts after it (22 under 21, which sits under 30) is made without
+        // a parent instead of stopping the sync, and the users are synced after it; a user's end
+        // date becomes the end of the user's department link.
+        [Fact]
+        public void DepartmentWhoseParentSortsAfterItAndAUsersEndDateAreSynced()
+        {
+            Execute("INSERT INTO TB_USER_DEPT (nDepartmentIdn, sName, sDepartment, nParentIdn) VALUES (30, 'Head', 'Head Office', 0), (21, 'Branch', 'Branch', 30), (22, 'Desk', 'Desk', 21)");
+            Execute("INSERT INTO TB_USER (nUserIdn, sUserID, sUserName, nDepartmentIdn, nStartDate, nEndDate) VALUES (7, '1007', 'Ann Lee', 22, "
+                + Unix(new DateTime(2020, 1, 1)) + ", " + Unix(new DateTime(2024, 6, 30)) + ")");
+
+            RunSync();
+
+            CLanvatiaDepartment objDepartment = new CLanvatiaDepartmentList().Single(x => x.ClockSystemID == "22");
+            CLanvatiaDepartmentLanvatiaEmployee objLink = new CLanvatiaEmployeeList().Single(x => x.ClockSystemID == "7").LanvatiaDepartmentLanvatiaEmployees.Single();
+            Assert.Equal(objDepartment.LanvatiaDepartmentID, objLink.LanvatiaDepartmentID);
+            Assert.Equal(new DateTime(2020, 1, 1), objLink.Date_From.Date);
+            Assert.Equal(new DateTime(2024, 6, 30), objLink.Date_To.Date);
+        }
+
         // A basic-format CSV (BioStar user ID, date, time, IN/OUT) adds one clocking per
         // good line; a line naming no employee is not imported but listed as failed.
         [Fact]

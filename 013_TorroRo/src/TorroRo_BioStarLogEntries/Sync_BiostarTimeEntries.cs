@@ -533,9 +533,10 @@ namespace TorroRo_BioStarLogEntries
                     objNakoDepartmentList.Add(objNakoDepartment);
                     if (objBiostarDepartments.GetCellValue(i, "nParentIdn") != "0")
                     {
-                        // Precondition: the parent was created earlier in this same call, since
-                        // the lookup searches only objNakoDepartmentList.
-                        objNakoDepartment.ParentLanvatiaDepartmentID = objNakoDepartmentList.FirstOrDefault(x => x.ClockSystemID == objBiostarDepartments.GetCellValue(i, "nParentIdn")).LanvatiaDepartmentID;
+                        // objNakoDepartmentList holds the departments stored before this call and
+                        // those created earlier in it. A parent not among them (one that sorts
+                        // after this department, or is not synced) leaves it without a parent.
+                        objNakoDepartment.ParentLanvatiaDepartmentID = objNakoDepartmentList.FirstOrDefault(x => x.ClockSystemID == objBiostarDepartments.GetCellValue(i, "nParentIdn"))?.LanvatiaDepartmentID ?? 0;
                     }
                     // Saved again so the parent id set after the first save is stored.
                     objNakoDepartment.Save();
@@ -642,10 +643,10 @@ namespace TorroRo_BioStarLogEntries
                             {
                                 objNDNE = new CLanvatiaDepartmentLanvatiaEmployee();
                                 objNDNE.Date_From = new DateTime(int.Parse(objBiostarEmployees.GetCellValue(i, "StartYear")), int.Parse(objBiostarEmployees.GetCellValue(i, "StartMonth")), int.Parse(objBiostarEmployees.GetCellValue(i, "StartDay")));
-                                string DateFrom = objBiostarEmployees.GetCellValue(i, "StartYear") + "/" + objBiostarEmployees.GetCellValue(i, "StartMonth") + "/" + objBiostarEmployees.GetCellValue(i, "StartDay");
-                                if (DateTime.Parse(DateFrom).Date != new DateTime(2030, 12, 31))
+                                string DateTo = objBiostarEmployees.GetCellValue(i, "EndYear") + "/" + objBiostarEmployees.GetCellValue(i, "EndMonth") + "/" + objBiostarEmployees.GetCellValue(i, "EndDay");
+                                if (DateTime.Parse(DateTo).Date != new DateTime(2030, 12, 31))
                                 {
-                                    objNDNE.Date_To = DateTime.Parse(DateFrom);
+                                    objNDNE.Date_To = DateTime.Parse(DateTo);
                                 }
                                 objNDNE.LanvatiaDepartmentID = objNakoDepartment.LanvatiaDepartmentID;
                                 objNDNE.LanvatiaEmployeeID = objNakoEmployee.LanvatiaEmployeeID;
