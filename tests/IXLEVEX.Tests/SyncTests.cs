@@ -143,6 +143,56 @@ namespace IXLEVEX.Tests
             Assert.Equal(new DateTime(2024, 6, 30), objLink.Date_To.Date);
         }
 
+        // An event of a BioStar user with no employee (user 60, whose employee BioStar user 61 takes
+        // over by its clock code) is reported and skipped; the next user's clocking is still
+        // imported. The timer cancels the run from a second message on.
+        [Fact]
+        public void EventOfAUserWithNoEmployeeDoesNotStopTheNextUsersClocking()
+        {
+            CLanvatiaEmployee objEmployee = new CLanvatiaEmployee();
+            objEmployee.FirstnameAndSurname = "Taken Over";
+            objEmployee.ClockSystemID = "60";
+            objEmployee.ClockSystemCode = "1061";
+            objEmployee.Save();
+            DateTime dtIn = DateTime.Today.AddDays(-1).AddHours(8);
+            Execute("INSERT INTO TB_USER (nUserIdn, sUserID, sUserName, nDepartmentIdn) VALUES (60, '1060', 'Old User', 0), (61, '1061', 'New User', 0)");
+            Execute("INSERT INTO TB_EVENT_LOG (nEventLogIdn, nDateTime, nReaderIdn, nEventIdn, nUserID, nTNAEvent, nIsUseTA) VALUES (301, "
+                + Unix(dtIn) + ", 1, 55, 1060, 0, 1), (302, " + Unix(dtIn) + ", 1, 55, 1061, 0, 1)");
+            BackgroundWorker bwMain = new BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
+            try
+            {
+                Assert.Single(CloseMessageBoxes(() => new Sync_BiostarTimeEntries().SyncBiostar(bwMain), bwMain));
+            }
+            finally
+            {
+                Execute("DELETE FROM TB_EVENT_LOG WHERE nEventLogIdn = 301");
+            }
+            Assert.Equal(302, new CLogEntryList().Single(x => x.LanvatiaEmployeeID == objEmployee.LanvatiaEmployeeID).ClockSystemID);
+        }
+
+        // Runs objAction while a timer on the UI thread closes each message box that it shows, and
+        // returns their captions; from the second box on it cancels bwCancel, if given.
+        private static List<string> CloseMessageBoxes(Action objAction, BackgroundWorker bwCancel = null)
+        {
+            List<string> lstCaptions = new List<string>();
+            using (Timer objTimer = new Timer { Interval = 100 })
+            {
+                objTimer.Tick += delegate
+                {
+                    foreach (Form frm in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name.Contains("MessageBox")).ToList())
+                    {
+                        lstCaptions.Add(frm.Text);
+                        frm.Close();
+                        if (lstCaptions.Count > 1 && bwCancel != null)
+                            bwCancel.CancelAsync();
+                    }
+                };
+                objTimer.Start();
+                objAction();
+            }
+            return lstCaptions;
+        }
+
         // A basic-format CSV (BioStar user ID, date, time, IN/OUT) adds one clocking per
         // good line; a line naming no employee is not imported but listed as failed.
         [Fact]

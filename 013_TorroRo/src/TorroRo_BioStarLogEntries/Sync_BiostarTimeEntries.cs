@@ -171,7 +171,7 @@ namespace TorroRo_BioStarLogEntries
                                 objNakoEmployee = objNakoEmployeeList.FirstOrDefault(x => x.ClockSystemID == dtMain.Rows[i]["nUserIdn"].ToString());
                             }
 
-                            if (!objNakoEmployeeList.Contains(objNakoEmployee))
+                            if (objNakoEmployee != null && !objNakoEmployeeList.Contains(objNakoEmployee))
                             {
                                 objNakoEmployeeList.Add(objNakoEmployee);
                             }
