@@ -254,7 +254,8 @@ namespace IXLEVEX.Tests
 
         // Two consecutive sick-leave days of a BioStar user (TB_TA_RESULT) show as one period; once
         // it has a reason code, Import saves it as one tblLeave row of the employee and marks both
-        // BioStar days as synced.
+        // BioStar days as synced. Ticking auto-calculate on a row with no From date asks for the
+        // empty cells, and the reload after the import keeps the grid's columns.
         [Fact]
         public void BioStarLeaveDaysBecomeOneLeavePeriod()
         {
@@ -282,6 +283,13 @@ namespace IXLEVEX.Tests
             Assert.Equal(2, objLeave.ReasonCodeID);
             using (MySqlConnection objConnection = m_objDatabase.Open())
                 Assert.Equal(2L, Convert.ToInt64(new MySqlCommand("SELECT COUNT(*) FROM TB_TA_RESULT WHERE nUserIdn = 88 AND isSyncToNAKO = 1", objConnection).ExecuteScalar()));
+
+            dgvLeave["LeaveTakenFrom", 0].Value = "";
+            int iAutoCalculate = dgvLeave.Columns["AutoCalculateDays"].Index;
+            Assert.Equal(new[] { "Empty Cells" }, CloseMessageBoxes(() => Call(ucLeave, "dgvLeaveSync_CellEndEdit", null, new DataGridViewCellEventArgs(iAutoCalculate, 0))));
+            int iColumns = dgvLeave.ColumnCount;
+            Call(ucLeave, "BuildDataTable");
+            Assert.Equal(iColumns, dgvLeave.ColumnCount);
         }
     }
 }

@@ -184,6 +184,7 @@ namespace TelraNia
             if (this.dtBuild != null)
             {
                 this.dgvLeaveSync.Rows.Clear();
+                this.dgvLeaveSync.Columns.Clear();
                 this.dtBuild.Clear();
             }
             this.dtBuild = this.GetLeaveToSync();
@@ -246,19 +247,19 @@ namespace TelraNia
                     {
                         break;
                     }
-                    bool missingValues = false;
+                    bool missingValues = true;
                     string str = row.Cells[ColumnName.LeaveTakenFrom.ToString()].Value.ToString();
-                    if (!(str != ""))
+                    if (str != "")
                     {
                         DateTime.Parse(row.Cells[ColumnName.LeaveTakenFrom.ToString()].Value.ToString());
                         str = row.Cells[ColumnName.LeaveTakenTo.ToString()].Value.ToString();
-                        if (!(str != ""))
+                        if (str != "")
                         {
                             DateTime.Parse(row.Cells[ColumnName.LeaveTakenTo.ToString()].Value.ToString());
                             str = row.Cells[ColumnName.EmployeeID.ToString()].Value.ToString();
-                            if (!(str != "") && (int.Parse(row.Cells[ColumnName.EmployeeID.ToString()].Value.ToString()) == 0))
+                            if ((str != "") && (int.Parse(row.Cells[ColumnName.EmployeeID.ToString()].Value.ToString()) != 0))
                             {
-                                missingValues = true;
+                                missingValues = false;
                             }
                         }
                     }
