@@ -110,6 +110,41 @@ namespace IXLEVEX.Tests
             }
         }
 
+        // Daily attendance register on a shown screen, built by its worker with Mono's cross-thread
+        // checks on, the printing tab giving no department list: the build ends without an error
+        // and the preview's header says "N/A" for the department.
+        [Fact]
+        public void DailyAttendanceRegisterBuildsOnItsWorkerWithoutPrintingDepartments()
+        {
+            using (Form frm = new Form())
+            using (ucDailyAttendanceRegister uc = new ucDailyAttendanceRegister())
+            {
+                frm.Controls.Add(uc);
+                frm.Show();
+                uc.LanvatiaDepartments = DepartmentList();
+                Field<ucPrinting>(uc, "printReport").SelectedLanvatiaDepartmentList = null;
+                System.ComponentModel.BackgroundWorker bwBuild = Field<System.ComponentModel.BackgroundWorker>(uc, "bwBuildReport");
+                System.ComponentModel.RunWorkerCompletedEventArgs objDone = null;
+                bwBuild.RunWorkerCompleted += (s, e) => objDone = e;
+                Control.CheckForIllegalCrossThreadCalls = true;
+                try
+                {
+                    bwBuild.RunWorkerAsync();
+                    for (DateTime dtGiveUp = DateTime.Now.AddMinutes(1); objDone == null && DateTime.Now < dtGiveUp; Thread.Sleep(20))
+                        Application.DoEvents();
+                }
+                finally
+                {
+                    Control.CheckForIllegalCrossThreadCalls = false;
+                }
+                Assert.Null(objDone.Error);
+
+                Call(uc, "bwBuildReport_RunWorkerCompletedForPrintingPreview", null, objDone);
+
+                Assert.Equal("N/A", Field<Dictionary<int, Dictionary<string, string>>>(uc, "dictUserDataKeyValues")[0]["Department"]);
+            }
+        }
+
         // Employee report rows: a column linked to Total Time and one linked to a leave type sum
         // what each row adds, per day and over the whole report.
         [Fact]

@@ -192,7 +192,7 @@ namespace BelnoVel
             dictUserDataKeyValues.Clear();
             dictUserDataTables.Add(0, ReportDataTable);
             dictUserDataKeyValues.Add(0, new Dictionary<string, string>());
-            if (printReport.SelectedLanvatiaDepartmentList.Count == 1) {
+            if (printReport.SelectedLanvatiaDepartmentList != null && printReport.SelectedLanvatiaDepartmentList.Count == 1) {
                 dictUserDataKeyValues[0].Add("Department", printReport.SelectedLanvatiaDepartmentList.FirstOrDefault(). DisplayName);
             } else {
                 dictUserDataKeyValues[0].Add("Department", "N/A");
@@ -231,8 +231,12 @@ namespace BelnoVel
         public void BuildReport()
         {
             iCount = 0;
-            gbProgress.Visible = true;
-            dgvExportView.DataBindings.Clear();
+            // The worker runs this off the screen's thread, so the controls are changed on theirs.
+            this.Invoke((MethodInvoker)delegate
+            {
+                gbProgress.Visible = true;
+                dgvExportView.DataBindings.Clear();
+            });
 
             // Saved per user so the next session can restore the picked date.
             CSetting.SetValue("DateFrom", CustomEntities.g_Login.CurrentUser.LanvatiaUserID, Convert.ToString(DateStart));
