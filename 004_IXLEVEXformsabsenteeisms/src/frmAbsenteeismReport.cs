@@ -237,10 +237,14 @@ namespace IXLEVEX.forms_absenteeisms
 		
         void bwBuildReport_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // A cancelled build has no report of its own to show, print or export.
-            if (e.Cancelled)
+            // A failed or cancelled build has no report of its own to show, print or export.
+            if (e.Error != null || e.Cancelled)
             {
                 frmBusy.Close();
+                if (e.Error != null)
+                {
+                    MessageBox.Show(e.Error.Message, "Absenteeism Report", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
                 return;
             }
 

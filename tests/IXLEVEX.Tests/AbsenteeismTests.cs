@@ -7,6 +7,7 @@ using IXLEVEX.Class.CustomEntities;
 using IXLEVEX.forms_absenteeisms;
 using IXLEVEX.forms_reports.sharedcontrols;
 using IXLEVEX.General;
+using MySqlConnector;
 using Xunit;
 using static IXLEVEX.Tests.TestScreens;
 
@@ -18,8 +19,11 @@ namespace IXLEVEX.Tests
     {
         private static readonly DateTime MONDAY = new DateTime(2024, 3, 4);
 
+        private readonly TestDatabase m_Database;
+
         public AbsenteeismTests(TestDatabase database)
         {
+            m_Database = database;
         }
 
         public void Dispose()
@@ -90,6 +94,48 @@ namespace IXLEVEX.Tests
 
                 Call(ucPrint, "btnPreview_Click");
 
+                Assert.Null(Field<PrintPreviewControl>(ucPrint, "ppcPreview").Document);
+            }
+        }
+
+        // Preview is clicked and the build's query fails (its absenteeism table is gone): the busy
+        // form closes, the error is shown under the report's title and the print area shows no report.
+        [Fact]
+        public void FailedBuildShowsTheErrorAndNoPreview()
+        {
+            CLanvatiaDepartment objDepartment = SignInWithNewDepartment("absent");
+            CreateEmployee(objDepartment, "Lindiwe Ndlovu", "305", null);
+            List<string> lstMessages = new List<string>();
+
+            using (frmAbsenteeismReport frm = new frmAbsenteeismReport())
+            using (MySqlConnection objConnection = m_Database.Open())
+            using (Timer objTimer = new Timer { Interval = 100 })
+            {
+                ucAbsenteeismReportSelection objSelection = Field<ucAbsenteeismReportSelection>(frm, "ucAbsenteeismReportSelection");
+                Field<DevExpress.XtraEditors.DateEdit>(objSelection, "deStart").DateTime = MONDAY;
+                Field<DevExpress.XtraEditors.DateEdit>(objSelection, "deEnd").DateTime = MONDAY;
+                objSelection.SelectedLanvatiaDepartmentList = new CLanvatiaDepartmentList(false) { objDepartment };
+                ucPrintArea ucPrint = Field<ucPrintArea>(frm, "ucPrintArea1");
+                objTimer.Tick += delegate
+                {
+                    foreach (Form frmMessage in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name.Contains("MessageBox")).ToList())
+                    {
+                        lstMessages.Add(frmMessage.Text);
+                        frmMessage.Close();
+                    }
+                };
+                objTimer.Start();
+                new MySqlCommand("RENAME TABLE tblAbsenteeism TO tblAbsenteeismGone", objConnection).ExecuteNonQuery();
+                try
+                {
+                    Call(ucPrint, "btnPreview_Click");
+                }
+                finally
+                {
+                    new MySqlCommand("RENAME TABLE tblAbsenteeismGone TO tblAbsenteeism", objConnection).ExecuteNonQuery();
+                }
+
+                Assert.Equal(new[] { "Absenteeism Report" }, lstMessages);
                 Assert.Null(Field<PrintPreviewControl>(ucPrint, "ppcPreview").Document);
             }
         }
