@@ -378,6 +378,49 @@ namespace IXLEVEX.Tests
                     .OrderBy(x => x.Index).Select(x => x.UserReportColumnID + ":" + x.Index));
         }
 
+        // Report customization: copying to another user a setup grouped by employee and department,
+        // one employee per page, and one listing records individually, printed in sequence, gives
+        // that user copies with the same grouping and print choices.
+        [Fact]
+        public void CopyingReportSetupsToAUserKeepsTheirGroupingAndPrintChoices()
+        {
+            CUserReportSetup objGrouped = NewSetup("Grouped");
+            objGrouped.GroupRecordsByEmployee = objGrouped.GroupRecordsByDepartment = objGrouped.PrintEmployeePerPage = true;
+            objGrouped.Save();
+            CUserReportSetup objListed = NewSetup("Listed");
+            objListed.ListRecordsIndividually = objListed.PrintSequentially = true;
+            objListed.Save();
+            CLanvatiaUser objUser = new CLanvatiaUser();
+            objUser.Username = "copyto" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            objUser.Save();
+            Func<CUserReportSetup, string> Choices = x => x.ListRecordsIndividually + " " + x.GroupRecordsByEmployee + " " + x.GroupRecordsByDepartment + " " + x.PrintEmployeePerPage + " " + x.PrintSequentially;
+
+            using (ucReportCustomization uc = new ucReportCustomization())
+            using (System.Windows.Forms.Timer objTimer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                objTimer.Tick += delegate
+                {
+                    foreach (frmSelectUserTo frm in Application.OpenForms.OfType<frmSelectUserTo>().ToList())
+                    {
+                        ComboBox cbUser = Field<ComboBox>(frm, "cbUser");
+                        cbUser.SelectedItem = cbUser.Items.Cast<CLanvatiaUser>().Single(x => x.LanvatiaUserID == objUser.LanvatiaUserID);
+                        Call(frm, "btnOK_Click");
+                    }
+                };
+                objTimer.Start();
+                ComboBox cbSetups = Field<ComboBox>(uc, "cbReportSetupSelection");
+                foreach (string sName in new[] { "Grouped", "Listed" })
+                {
+                    cbSetups.SelectedItem = cbSetups.Items.OfType<CUserReportSetup>().Single(x => x.Name == sName);
+                    Call(uc, "btnCopySetupToUser_Click");
+                }
+            }
+
+            CUserReportSetupList lstCopies = new CUserReportSetupList(CUserReportSetupList.FilterBy.LanvatiaUser, objUser.LanvatiaUserID);
+            Assert.Equal(Choices(objGrouped), Choices(lstCopies.Single(x => x.Name == "Grouped (copy)")));
+            Assert.Equal(Choices(objListed), Choices(lstCopies.Single(x => x.Name == "Listed (copy)")));
+        }
+
         /// <summary>
         /// Clicks Preview on a report form's print area: the report builds behind the busy dialog,
         /// which closes when it is done. Returns the text lines of the built report.

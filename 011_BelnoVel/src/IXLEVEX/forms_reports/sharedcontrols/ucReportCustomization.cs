@@ -302,6 +302,11 @@ select * from tbLLanvatiaUser where LanvatiauserID <> " + IXLEVEX.Class.CustomEn
                     CUserReportSetup newuserreportsetup = new CUserReportSetup();
                     newuserreportsetup.Name = objUserReportSetup.Name + " (copy)";
                     newuserreportsetup.Description = objUserReportSetup.Description;
+                    newuserreportsetup.ListRecordsIndividually = objUserReportSetup.ListRecordsIndividually;
+                    newuserreportsetup.GroupRecordsByEmployee = objUserReportSetup.GroupRecordsByEmployee;
+                    newuserreportsetup.GroupRecordsByDepartment = objUserReportSetup.GroupRecordsByDepartment;
+                    newuserreportsetup.PrintEmployeePerPage = objUserReportSetup.PrintEmployeePerPage;
+                    newuserreportsetup.PrintSequentially = objUserReportSetup.PrintSequentially;
                     newuserreportsetup.LanvatiaUserID = user.LanvatiaUserID;
                     newuserreportsetup.Save();
 
