@@ -123,6 +123,27 @@ namespace IXLEVEX.Tests
             }
         }
 
+        // A Total column (normal time, overtime and leave that counts towards normal hours) takes
+        // Wednesday's 8 hours of unpaid leave that counts towards normal hours once, and not
+        // Thursday's 8 hours of other unpaid leave; the Unpaid column takes both.
+        [Fact]
+        public void TotalColumnCountsOnlyUnpaidLeaveThatCountsTowardsNormalHoursAndOnlyOnce()
+        {
+            CLeaveType objCounted = NewUnpaidLeaveType("Study", true);
+            CLeaveType objOther = NewUnpaidLeaveType("Unpaid", false);
+            CExportBatchRun objRun = NewBatchRunForMarchOfWork("Workshop", objCounted, objOther);
+            foreach (CLeaveType objType in new[] { objCounted, objOther })
+            {
+                DateTime dtDay = new DateTime(2024, 3, objType == objCounted ? 6 : 7);
+                new CLeave { LanvatiaEmployeeID = m_Employee.LanvatiaEmployeeID, LeaveTypeID = objType.LeaveTypeID, LeaveTakenFrom = dtDay, LeaveTakenTo = dtDay, ReasonCodeID = 1, HoursTaken = 8 }.Save();
+            }
+            using (frmApproveExportValues frm = OpenAndRecalculate(objRun))
+            {
+                DataRow objRow = Assert.Single((Field<DataGridView>(frm, "dgvData").DataSource as DataTable).Rows.Cast<DataRow>());
+                Assert.Equal(new object[] { "1", "ESipho", "Sipho Test", "16.00", "1.57", "25.57", "16.00" }, objRow.ItemArray);
+            }
+        }
+
         // Approve records the department as approved, locks the run, its values and the daily
         // summaries and clockings behind them, and mails the approver the values as a CSV file
         // through the SMTP stand-in (stubs/.data/mail).
@@ -204,9 +225,10 @@ namespace IXLEVEX.Tests
         // from Monday to Friday; its employee of company 1 clocks Monday 4 March 2024 07:58-17:32
         // and Tuesday 08:00-18:00, and the time engine makes the daily summaries. Export Setup makes
         // a batch for company 1 and the department with a Normal and an Overtime column, ticking
-        // the shift at its normal and at its overtime rate; the signed-in user approves the
-        // department. The batch gets a run for March.
-        private CExportBatchRun NewBatchRunForMarchOfWork(string sDepartment)
+        // the shift at its normal and at its overtime rate (and, given unpaid leave types, a Total
+        // column and an Unpaid column ticking them); the signed-in user approves the department.
+        // The batch gets a run for March.
+        private CExportBatchRun NewBatchRunForMarchOfWork(string sDepartment, params CLeaveType[] arrUnpaidLeaveTypes)
         {
             CLanvatiaDepartment objDepartment = NewDepartment(sDepartment);
             CShift objShift = TestShifts.NewShift("Day shift");
@@ -245,20 +267,33 @@ namespace IXLEVEX.Tests
                 clbDepartments.SetItemChecked(clbDepartments.Items.IndexOf(objDepartment), true);
                 Call(ucSetup, "btnSaveDepartments_Click");
                 foreach (decimal dRate in new[] { 1m, 1.5m })
+                    AddBatchColumn(ucSetup, dRate == 1 ? "Normal" : "Overtime", dRate, x => x.Tag is CShift && ((CShift)x.Tag).ShiftID == objShift.ShiftID);
+                if (arrUnpaidLeaveTypes.Length > 0)
                 {
-                    Call(ucSetup, "btnNewBatchColumn_Click");
-                    foreach (string sTextBox in new[] { "txtColumnName", "txtColumnHeading" })
-                    {
-                        // Typed text reaches the column when the box is left (validated).
-                        Field<TextBox>(ucSetup, sTextBox).Text = dRate == 1 ? "Normal" : "Overtime";
-                        Field<TextBox>(ucSetup, sTextBox).DataBindings["Text"].WriteValue();
-                    }
-                    TabPage tpRate = Field<TabControl>(ucSetup, "tcColumnShifts").TabPages.Cast<TabPage>().Single(x => decimal.Parse(x.Tag.ToString()) == dRate);
-                    tpRate.Controls[0].Controls.OfType<CheckBox>().Single(x => x.Tag is CShift && ((CShift)x.Tag).ShiftID == objShift.ShiftID).Checked = true;
-                    Call(ucSetup, "btnSaveBatchColumn_Click");
+                    AddBatchColumn(ucSetup, "Total", 0, x => x.Text == "Total");
+                    AddBatchColumn(ucSetup, "Unpaid", 1, x => x.Tag is CLeaveType && arrUnpaidLeaveTypes.Any(y => y.LeaveTypeID == ((CLeaveType)x.Tag).LeaveTypeID));
                 }
             }
             return new CExportBatch(objBatch.ExportBatchID).CreateNewExportBatchRun(new DateTime(2024, 3, 1), new DateTime(2024, 3, 31, 23, 59, 59), objDepartment, false, false, true, false, 160, 0);
+        }
+
+        // Export Setup's New Column, named and headed sName, with the boxes that fnTick picks
+        // ticked on the tab of the rate (0 is the Other tab), saved.
+        private static void AddBatchColumn(ucExportBatches ucSetup, string sName, decimal dRate, Func<CheckBox, bool> fnTick)
+        {
+            Call(ucSetup, "btnNewBatchColumn_Click");
+            foreach (string sTextBox in new[] { "txtColumnName", "txtColumnHeading" })
+            {
+                // Typed text reaches the column when the box is left (validated).
+                Field<TextBox>(ucSetup, sTextBox).Text = sName;
+                Field<TextBox>(ucSetup, sTextBox).DataBindings["Text"].WriteValue();
+            }
+            TabPage tpRate = Field<TabControl>(ucSetup, "tcColumnShifts").TabPages.Cast<TabPage>().Single(x => decimal.Parse(x.Tag.ToString()) == dRate);
+            CheckBox[] arrTick = tpRate.Controls[0].Controls.OfType<CheckBox>().Where(fnTick).ToArray();
+            Assert.NotEmpty(arrTick);
+            foreach (CheckBox cbTick in arrTick)
+                cbTick.Checked = true;
+            Call(ucSetup, "btnSaveBatchColumn_Click");
         }
 
         // Opens the approval screen on the run and recalculates it, as Approve and Save need.
@@ -305,6 +340,13 @@ namespace IXLEVEX.Tests
                 tmr.Start();
                 objAction();
             }
+        }
+
+        private static CLeaveType NewUnpaidLeaveType(string sName, bool blnCountsTowardsNormalHours)
+        {
+            CLeaveType objType = new CLeaveType { Name = sName, Description = sName, UnpaidLeave = true, IsIncludeForNormalHourCalculation = blnCountsTowardsNormalHours };
+            objType.Save();
+            return objType;
         }
 
         private static CLanvatiaDepartment NewDepartment(string sName)

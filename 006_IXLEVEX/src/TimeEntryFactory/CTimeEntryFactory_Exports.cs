@@ -355,8 +355,9 @@ namespace IXLEVEX.TimeEntryFactory
             }
         }
         /// <summary>
-        /// Adds unpaid leave hours to type 11 columns, and also to every type 9 column. Days are
-        /// counted only when CalculateDaysFromShifts finds hours on that day.
+        /// Adds unpaid leave hours to type 11 columns. Type 9 columns already took the unpaid leave
+        /// that counts towards normal hours in the paid leave rule. Days are counted only when
+        /// CalculateDaysFromShifts finds hours on that day.
         /// </summary>
         private void CheckAndApplyUnpaidLeaveRules(FENTEVEX.TimeFactory.CCalculationThreads objCalculationThread, CExportBatchRun objExportBatchRun, CLanvatiaEmployee objLanvatiaEmployee, CLanvatiaDepartment objLanvatiaDepartment, List<CExportBatchRunExportBatchColumn> lstEmployeeBatchColumns)
         {
@@ -390,11 +391,6 @@ namespace IXLEVEX.TimeEntryFactory
                                     if (dHours > 0)
                                     {
                                         objColumn.Total += objLeave.HoursTaken;
-                                        /// ExportBatchColumnShiftTypeID = 9 ("Normal Time Includes Paid Leave") ///
-                                        foreach (CExportBatchRunExportBatchColumn objNormalTimeInclClmn in GetListColumnOfShiftType(9, lstEmployeeBatchColumns))
-                                        {
-                                            objNormalTimeInclClmn.Total += objLeave.HoursTaken;
-                                        }
 
                                         if (objCalculationThread.Log_ExportActive == true)
                                         {
