@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -197,7 +198,8 @@ namespace IXLEVEX.Tests
 
         // The BioStar export lists the employees whose clock code is not in BioStar's TB_USER, and
         // Export builds the BioStar user CSV of the ticked ones, giving a blank clock code the next
-        // free number at once. (The file itself is written by the Save dialog, closed here.)
+        // free number at once. (The file itself is written by the Save dialog, closed here.) A
+        // Refresh after it only reloads the lists and exports nothing again.
         [Fact]
         public void BioStarExportListsEmployeesMissingInBioStarAndBuildsTheirUserFile()
         {
@@ -217,6 +219,10 @@ namespace IXLEVEX.Tests
                 Assert.Equal("UserID,Name,Department,Email,Telephone,Start Date,Expire Date,Auth Mode,Section,Gender,VIP Co No,VIP Emp Code", arrLines[0]);
                 Assert.StartsWith(iNext + ",\"Test,Lerato\",Gate,,,", Assert.Single(arrLines.Skip(1)));
                 Assert.EndsWith(",,,,1,ELerato", arrLines[1]);
+
+                uc.DataString = null;
+                Assert.Empty(AnswerDialogs(() => Call(uc, "btnRefresh_Click")));
+                Assert.Null(uc.DataString);
             }
             Assert.Equal(iNext.ToString(), new CLanvatiaEmployee(objNew.LanvatiaEmployeeID).ClockSystemCode);
         }
@@ -321,15 +327,18 @@ namespace IXLEVEX.Tests
         }
 
         // Answers the message boxes with Yes (or OK) and cancels a Save dialog, from a timer on the
-        // UI thread while the action waits for them.
-        private static void AnswerDialogs(Action objAction)
+        // UI thread while the action waits for them; returns the message boxes' titles and texts.
+        private static List<string> AnswerDialogs(Action objAction)
         {
+            List<string> lstMessages = new List<string>();
             using (System.Windows.Forms.Timer tmr = new System.Windows.Forms.Timer { Interval = 100 })
             {
                 tmr.Tick += delegate
                 {
                     foreach (Form frm in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm" || x.GetType().Name == "DialogForm").ToList())
                     {
+                        if (frm.GetType().Name == "MessageBoxForm")
+                            lstMessages.Add(frm.Text + ": " + Field<string>(frm, "msgbox_text"));
                         Button btnYes = frm.Controls.OfType<Button>().FirstOrDefault(x => x.Text == "Yes");
                         if (btnYes != null)
                             btnYes.PerformClick();
@@ -340,6 +349,7 @@ namespace IXLEVEX.Tests
                 tmr.Start();
                 objAction();
             }
+            return lstMessages;
         }
 
         private static CLeaveType NewUnpaidLeaveType(string sName, bool blnCountsTowardsNormalHours)

@@ -581,8 +581,10 @@ namespace TelraNia
         private void btnExport_Click(object sender, EventArgs e)
         {
             isExporting = true;
-            // Export runs here on the UI thread, where the save dialog has to be shown.
+            // Export runs here on the UI thread, where the save dialog has to be shown. The flag
+            // is cleared after it, so the next Refresh's worker does not export again.
             StartExport();
+            isExporting = false;
         }
 
         private void btnClose_Click(object sender, EventArgs e)
