@@ -227,6 +227,27 @@ namespace IXLEVEX.Tests
             Assert.Equal(iNext.ToString(), new CLanvatiaEmployee(objNew.LanvatiaEmployeeID).ClockSystemCode);
         }
 
+        // A failing query in the BioStar export's worker (BioStar's TB_USER is missing) is shown in
+        // a message box.
+        [Fact]
+        public void BioStarExportShowsAWorkerErrorInAMessageBox()
+        {
+            using (MySqlConnection objConnection = m_Database.Open())
+            {
+                new MySqlCommand("rename table TB_USER to TB_USER_AWAY", objConnection).ExecuteNonQuery();
+                try
+                {
+                    string sMessage = Assert.Single(AnswerDialogs(() => new ucBioStarExport().Dispose()));
+                    Assert.StartsWith("BioStar Export: ", sMessage);
+                    Assert.Contains("tb_user", sMessage.ToLower());
+                }
+                finally
+                {
+                    new MySqlCommand("rename table TB_USER_AWAY to TB_USER", objConnection).ExecuteNonQuery();
+                }
+            }
+        }
+
         // A department on an 08:00-17:00 day shift (rate 1, overtime 1.5, an hour's fixed lunch)
         // from Monday to Friday; its employee of company 1 clocks Monday 4 March 2024 07:58-17:32
         // and Tuesday 08:00-18:00, and the time engine makes the daily summaries. Export Setup makes

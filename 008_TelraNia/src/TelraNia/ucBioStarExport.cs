@@ -325,16 +325,25 @@ namespace TelraNia
 
         /// <summary>
         /// Runs on the UI thread inside the busy dialog's message loop. Closing busy ends that
-        /// dialog's ShowDialog call, which unblocks the constructor or the refresh handler.
+        /// dialog's ShowDialog call, which unblocks the constructor or the refresh handler. An
+        /// error in the worker is shown, and the list views are then left as they were.
         /// </summary>
         private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             busy.Close();
             busy = null;
+
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, "BioStar Export", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             
             if (isLoading)
             {
-                LoadListViewItems();
+                if (e.Error == null)
+                {
+                    LoadListViewItems();
+                }
                 isLoading = false;
             }
 
