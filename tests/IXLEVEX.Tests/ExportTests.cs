@@ -248,6 +248,18 @@ namespace IXLEVEX.Tests
             }
         }
 
+        // The shift selection made for a Total column (type 9) comes up with its Total entry
+        // selected.
+        [Fact]
+        public void ShiftSelectionForATotalColumnSelectsTotal()
+        {
+            using (ucShiftSelection uc = new ucShiftSelection(new List<int>(), loadType: 9))
+            {
+                Assert.Equal("Total", uc.SelectedExportBatchColumn?.DisplayName);
+                Assert.Equal(9, uc.SelectedExportBatchColumn.ExportBatchColumnShiftTypeID);
+            }
+        }
+
         // A department on an 08:00-17:00 day shift (rate 1, overtime 1.5, an hour's fixed lunch)
         // from Monday to Friday; its employee of company 1 clocks Monday 4 March 2024 07:58-17:32
         // and Tuesday 08:00-18:00, and the time engine makes the daily summaries. Export Setup makes

@@ -41,8 +41,8 @@ namespace TelraNia
             // than raising ShiftSelected.
             m_ShiftList.Add(new ExportBatchColumnShiftItem(null, null, true, 1, "Select One/None", ExportBatchColumnShiftItem.ItemType.SelectOneNone));
             m_ShiftList.Add(new ExportBatchColumnShiftItem(null, null, true, -1, "---------------", ExportBatchColumnShiftItem.ItemType.SelectOneNone));
-            // The two file entries and the short and bonus entries exist only when dSelectedValue
-            // is 0, so a preselect by name finds nothing otherwise.
+            // The two file entries and the short, bonus and total entries exist only when
+            // dSelectedValue is 0, so a preselect by name finds nothing otherwise.
             if (dSelectedValue == 0)
             {
                 m_ShiftList.Add(new ExportBatchColumnShiftItem(null, null, true, -1, "Biostar Company", ExportBatchColumnShiftItem.ItemType.CompanyFile));
@@ -57,6 +57,7 @@ namespace TelraNia
             {
                 m_ShiftList.Add(new ExportBatchColumnShiftItem(null, null, true, -1, "Short Time", ExportBatchColumnShiftItem.ItemType.ShortTime));
                 m_ShiftList.Add(new ExportBatchColumnShiftItem(null, null, true, -1, "Bonus Time", ExportBatchColumnShiftItem.ItemType.Bonus));
+                m_ShiftList.Add(new ExportBatchColumnShiftItem(null, null, true, -1, "Total", ExportBatchColumnShiftItem.ItemType.Total));
                 m_ShiftList.Add(new ExportBatchColumnShiftItem(null, null, true, -1, "---------------", ExportBatchColumnShiftItem.ItemType.SelectOneNone));
             }
             
