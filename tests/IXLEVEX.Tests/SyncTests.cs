@@ -99,29 +99,14 @@ namespace IXLEVEX.Tests
             Execute("INSERT INTO TB_EVENT_LOG (nEventLogIdn, nDateTime, nReaderIdn, nEventIdn, nUserID, nTNAEvent, nIsUseTA) VALUES (201, "
                 + Unix(DateTime.Today.AddDays(-1).AddHours(8)) + ", NULL, 55, 1006, 0, 1)");
             BackgroundWorker bwMain = new BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
-            int iMessages = 0;
             try
             {
-                using (Timer objTimer = new Timer { Interval = 100 })
-                {
-                    objTimer.Tick += delegate
-                    {
-                        foreach (Form frm in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name.Contains("MessageBox")).ToList())
-                        {
-                            frm.Close();
-                            if (++iMessages > 1)
-                                bwMain.CancelAsync();
-                        }
-                    };
-                    objTimer.Start();
-                    new Sync_BiostarTimeEntries().SyncBiostar(bwMain);
-                }
+                Assert.Single(CloseMessageBoxes(() => new Sync_BiostarTimeEntries().SyncBiostar(bwMain), bwMain));
             }
             finally
             {
                 Execute("DELETE FROM TB_EVENT_LOG WHERE nEventLogIdn = 201");
             }
-            Assert.Equal(1, iMessages);
         }
 
         // A department whose parent sorts after it (22 under 21, which sits under 30) is made without
