@@ -317,7 +317,7 @@ namespace TelraNia
         private int GetEmployee(string sUserID)
         {
             CLanvatiaEmployeeList source = new CLanvatiaEmployeeList();
-            return source.FirstOrDefault<CLanvatiaEmployee>(x => (x.ClockSystemID == sUserID)).LanvatiaEmployeeID;
+            return source.FirstOrDefault<CLanvatiaEmployee>(x => (x.ClockSystemID == sUserID))?.LanvatiaEmployeeID ?? 0;
         }
 
         private int GetLeaveTypeID(int iTAResult)
@@ -852,13 +852,12 @@ namespace TelraNia
                     // Called once per saved row, so each Save raises the maximum that the next
                     // call reads.
                     leave.LeaveLineNr = this.GenerateLineNr();
-                    bool flag = true;
+                    // A row whose EmployeeID matches no employee's ClockSystemID is skipped.
+                    bool flag = this.GetEmployee(row.Cells[ColumnName.EmployeeID.ToString()].Value.ToString()) != 0;
                     CLeaveType type = new CLeaveType(int.Parse(row.Cells[ColumnName.LeaveType.ToString()].Value.ToString()));
                     if (flag && (type != null))
                     {
                         leave.LeaveType = type;
-                        // The row's EmployeeID must match some employee's ClockSystemID, since
-                        // GetEmployee reads LanvatiaEmployeeID straight from the match.
                         leave.LanvatiaEmployeeID = this.GetEmployee(row.Cells[ColumnName.EmployeeID.ToString()].Value.ToString());
                         leave.LeaveTakenFrom = this.objAccess.GetValidDateTime(DateTime.Parse(row.Cells[ColumnName.LeaveTakenFrom.ToString()].Value.ToString()));
                         leave.LeaveTakenTo = this.objAccess.GetValidDateTime(DateTime.Parse(row.Cells[ColumnName.LeaveTakenTo.ToString()].Value.ToString()));
@@ -879,14 +878,18 @@ namespace TelraNia
                     }
                 }
             }
-            // Loops over every dtBuild row, not only the ticked grid rows. Each loaded entry,
-            // including those merged into one range, is marked synced.
+            // Loops over every dtBuild row, not only the ticked grid rows. Each loaded entry of a
+            // user with an employee, including those merged into one range, is marked synced;
+            // the others stay to be imported once the employee exists.
             for (int j = 0; j < this.dtBuild.Rows.Count; j++)
             {
                 int iDateTime = int.Parse(this.dtBuild.Rows[j]["nDateTime"].ToString());
                 int iUserIdn = int.Parse(this.dtBuild.Rows[j]["nUserIdn"].ToString());
                 int iShiftIdn = int.Parse(this.dtBuild.Rows[j]["nShiftIdn"].ToString());
-                this.UpdateTB_TA_RESULT(iDateTime, iUserIdn, iShiftIdn);
+                if (this.GetEmployee(iUserIdn.ToString()) != 0)
+                {
+                    this.UpdateTB_TA_RESULT(iDateTime, iUserIdn, iShiftIdn);
+                }
             }
         }
 
