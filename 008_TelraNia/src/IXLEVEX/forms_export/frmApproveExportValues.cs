@@ -263,8 +263,9 @@ order by DateFrom Desc
                             CExportBatchRunExportBatchColumn objExportBatchRunExportBatchColumn = m_SelectedExportBatchRun.ExportBatchRunExportBatchColumns.FirstOrDefault(x => x.LanvatiaEmployeeID == objLanvatiaEmployee.LanvatiaEmployeeID && x.ExportBatchColumnID == lstExportBatchColumnIndex[j - 1].ExportBatchColumnID);
                             double newTotal = 0;
                             // A value containing ":" is read as hours and converted to a decimal.
-                            // Anything else goes through double.Parse, and text that fails to
-                            // parse is saved as 0.
+                            // Anything else goes through double.Parse. Text that fails to parse
+                            // in a numeric cell is not saved: the user is told and the stored
+                            // total stays.
                             if (newValue.Contains(":"))
                             {
                                 // time entry
@@ -276,7 +277,14 @@ order by DateFrom Desc
                                 {
                                     newTotal = double.Parse(newValue);
                                 }
-                                catch { }
+                                catch
+                                {
+                                    if (objExportBatchRunExportBatchColumn != null && objExportBatchRunExportBatchColumn.TextValue == "")
+                                    {
+                                        Class.Global.g_GlobalData.ShowMessageBox("Value not saved", "\"" + newValue + "\" is not a number, so " + objLanvatiaEmployee.FirstnameAndSurname + "'s " + lstExportBatchColumnIndex[j - 1].ColumnHeading + " was not saved.");
+                                        continue;
+                                    }
+                                }
                             }
 
                             // A units column is compared against its display value, while data
