@@ -585,6 +585,16 @@ namespace IXLEVEX
             }
         }
 
+        /// <summary>
+        /// The hours of one day of the leave: HoursTaken shared over DaysTaken, or all of
+        /// HoursTaken when no days are given.
+        /// </summary>
+        public double HoursPerDay {
+            get {
+                return this.DaysTaken > 0 ? this.HoursTaken / this.DaysTaken : this.HoursTaken;
+            }
+        }
+
 		public CLeaveType LeaveType
 		{
             get

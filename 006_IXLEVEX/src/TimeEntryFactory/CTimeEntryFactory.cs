@@ -872,11 +872,11 @@ namespace IXLEVEX.TimeEntryFactory
 
                     //// Calculation Hours
                     double dHours = objLeave.HoursTaken;
-                    // Both branches give HoursTaken, so each day gets the full HoursTaken value
-                    // whatever DaysTaken is.
+                    // HoursTaken covers the whole leave, so with DaysTaken set each day gets its
+                    // share: 16 hours over 2 days gives 8 a day.
                     if (objLeave.DaysTaken > 0)
                     {
-                        dHours = objLeave.HoursTaken;
+                        dHours = objLeave.HoursTaken / objLeave.DaysTaken;
                     }
 
 

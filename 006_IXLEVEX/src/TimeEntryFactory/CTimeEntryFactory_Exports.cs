@@ -279,10 +279,10 @@ namespace IXLEVEX.TimeEntryFactory
             }
         }
         /// <summary>
-        /// Adds HoursTaken for every paid leave day that is also a working day. Holidays count only
-        /// when the leave includes them. Type 10 columns take only their matching leave types. Type
-        /// 9 columns take all paid leave and any unpaid leave marked as counting towards normal
-        /// hours.
+        /// Adds the leave's hours of one day (HoursPerDay) for every paid leave day that is also a
+        /// working day. Holidays count only when the leave includes them. Type 10 columns take only
+        /// their matching leave types. Type 9 columns take all paid leave and any unpaid leave
+        /// marked as counting towards normal hours.
         /// </summary>
         private void CheckAndApplyPaidLeaveRules(FENTEVEX.TimeFactory.CCalculationThreads objCalculationThread, CExportBatchRun objExportBatchRun, CLanvatiaEmployee objLanvatiaEmployee, CLanvatiaDepartment objLanvatiaDepartment, List<CExportBatchRunExportBatchColumn> lstEmployeeBatchColumns)
         {
@@ -319,12 +319,11 @@ namespace IXLEVEX.TimeEntryFactory
                                 {
                                     if (Class.Global.g_GlobalData.IsDayFallsinWorkingGroupNormal(objLanvatiaEmployee, dtCurrent, true) == true)
                                     {
-                                        // Adds the leave's full HoursTaken for each day it covers,
-                                        // not a per-day share.
-                                        objColumn.Total = objColumn.Total + objLeave.HoursTaken;
+                                        // Adds the leave's share of hours for each day it covers.
+                                        objColumn.Total = objColumn.Total + objLeave.HoursPerDay;
                                         if (objCalculationThread.Log_ExportActive == true)
                                         {
-                                            objCalculationThread.Log_ExportAddColumnTotal("Paid leave rules: ", objColumn, objLeave.HoursTaken);
+                                            objCalculationThread.Log_ExportAddColumnTotal("Paid leave rules: ", objColumn, objLeave.HoursPerDay);
                                         }
                                     }
                                 }
@@ -347,7 +346,7 @@ namespace IXLEVEX.TimeEntryFactory
                         {
                             if (Class.Global.g_GlobalData.IsDayFallsinWorkingGroupNormal(objLanvatiaEmployee, dtCurrent, true) == true)
                             {
-                                objColumn.Total = objColumn.Total + objLeave.HoursTaken;
+                                objColumn.Total = objColumn.Total + objLeave.HoursPerDay;
                             }
                         }
                     }
@@ -390,11 +389,11 @@ namespace IXLEVEX.TimeEntryFactory
 
                                     if (dHours > 0)
                                     {
-                                        objColumn.Total += objLeave.HoursTaken;
+                                        objColumn.Total += objLeave.HoursPerDay;
 
                                         if (objCalculationThread.Log_ExportActive == true)
                                         {
-                                            objCalculationThread.Log_ExportAddColumnTotal("Unpaid leave rules: ", objColumn, objLeave.HoursTaken);
+                                            objCalculationThread.Log_ExportAddColumnTotal("Unpaid leave rules: ", objColumn, objLeave.HoursPerDay);
                                         }
                                     }
                                 }
