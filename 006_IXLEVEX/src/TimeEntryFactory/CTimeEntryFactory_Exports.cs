@@ -439,12 +439,13 @@ namespace IXLEVEX.TimeEntryFactory
                 CExportBatchColumn objBatchColumn = objColumn.ExportBatchColumn;
                 double dTotalBonus = 0;
                 List<String> lstDatesProcessed = new List<string>();
-                // Without time rules this pass has no instances in memory, so they are loaded from
-                // the stored daily summaries. This replaces the thread's LogEntryInstanceList,
-                // which SaveCalculationObject saves later.
+                // Without time rules the instances are loaded from the stored daily summaries into
+                // the thread's LogEntryInstanceList, which SaveCalculationObject saves later. One
+                // already held keeps the bonus this calculation gave it; one newly loaded starts
+                // from no bonus, since its stored bonus came from the last calculation.
                 if (objCalculationThread.IncludeTimeRuleCalculation == false)
                 {
-                    objCalculationThread.LogEntryInstanceList = new CLogEntryInstanceList("" + Environment.NewLine +
+                    foreach (CLogEntryInstance objStored in new CLogEntryInstanceList("" + Environment.NewLine +
                                                                                           "select * from tblLogentryinstance" + Environment.NewLine +
                                                                                           "where LogEntryInstanceID in" + Environment.NewLine + "(" +
                                                                                           Environment.NewLine +
@@ -457,7 +458,11 @@ namespace IXLEVEX.TimeEntryFactory
                                                                                           " " + Date.GetSQLTime(objExportBatchRun.DateFrom) + "' " + Environment.NewLine +
                                                                                           "and RegistryDate <= '" + Date.GetSQLDate(objExportBatchRun.DateTo) + " " +
                                                                                           Date.GetSQLTime(objExportBatchRun.DateTo) + "' " + Environment.NewLine +
-                                                                                          ")" + Environment.NewLine);
+                                                                                          ")" + Environment.NewLine).Where(x => !objCalculationThread.LogEntryInstanceList.Any(y => y.LogEntryInstanceID == x.LogEntryInstanceID)))
+                    {
+                        objStored.BonusTime = 0;
+                        objCalculationThread.LogEntryInstanceList.Add(objStored);
+                    }
                 }
 
                 foreach (CLogEntryInstance objInstance in objCalculationThread.LogEntryInstanceList.Where(x => x.InstanceDate >= objExportBatchRun.DateFrom && x.InstanceDate <= objExportBatchRun.DateTo))
