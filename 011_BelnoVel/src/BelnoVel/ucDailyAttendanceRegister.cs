@@ -46,10 +46,11 @@ namespace BelnoVel
             // this control before the worker starts.
             printReport.ExecutePreviewReport += () =>
             {
-                SetReportDataToPrinting();
                 // The completion handler is attached for each run and detaches itself when it
-                // fires, so only the path that started the build reacts. RunWorkerAsync throws if
-                // a build is still running.
+                // fires, so only the path that started the build reacts. A preview, print or
+                // build asked for while a build is still running is ignored.
+                if (bwBuildReport.IsBusy) return;
+                SetReportDataToPrinting();
                 bwBuildReport.RunWorkerCompleted+=new System.ComponentModel.RunWorkerCompletedEventHandler(bwBuildReport_RunWorkerCompletedForPrintingPreview);
                 bwBuildReport.RunWorkerAsync();
                 printReport.BusyShowCancel = true;
@@ -57,6 +58,7 @@ namespace BelnoVel
             };
             printReport.ExecutePrint += () =>
             {
+                if (bwBuildReport.IsBusy) return;
                 SetReportDataToPrinting();
                 bwBuildReport.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(bwBuildReport_RunWorkerCompletedForPrinting);
                 bwBuildReport.RunWorkerAsync();
@@ -109,6 +111,7 @@ namespace BelnoVel
         }
         private void btnBuildReport_Click(object sender, EventArgs e)
         {
+            if (bwBuildReport.IsBusy) return;
             SetReportDataToPrinting();
             bwBuildReport.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(bwBuildReport_RunWorkerCompletedForPrintingPreview);
             bwBuildReport.RunWorkerAsync();
