@@ -433,11 +433,11 @@ namespace TelraNia
                     }
                     // Each row must give the header's 12 fields in the same order. The name is
                     // quoted because "Lastname,Firstname" holds a comma and must stay one CSV
-                    // field.
+                    // field; so is a department, e-mail or custom value that holds one.
                     DataString += "\n" + cEMP.ClockSystemCode + ","
                         + "\"" + cEMP.Lastname + "," + cEMP.Firstname + "\"," 
-                        + (departmentEmp == null ? "" : departmentEmp.LanvatiaDepartment.Name) + "," 
-                        + cEMP.Email + "," 
+                        + CsvField(departmentEmp == null ? "" : departmentEmp.LanvatiaDepartment.Name) + "," 
+                        + CsvField(cEMP.Email) + "," 
                         + cEMP.CellNumber + "," 
                         + (history == null ? "" : history.Date_FromEmployed.ToString()) + "," 
                         + (history == null ? "" : history.Date_ToEmployed.ToString()) + ","
@@ -456,7 +456,14 @@ namespace TelraNia
             // Matches on the exact field name and takes the first match. A missing field gives an
             // empty value, which leaves an empty CSV cell.
             CLanvatiaEmployeeCustomField field = cFieldList.FirstOrDefault(x => x.LanvatiaCustomField.Name == name);
-            return field == null ? "" : Convert.ToString(field.Value);
+            return field == null ? "" : CsvField(Convert.ToString(field.Value));
+        }
+
+        private static string CsvField(string value)
+        {
+            // A value holding a comma or a quote is quoted, with its quotes doubled, so it stays
+            // one CSV field. Other values are written as they are.
+            return string.IsNullOrEmpty(value) || value.IndexOfAny(new[] { ',', '"' }) < 0 ? value : "\"" + value.Replace("\"", "\"\"") + "\"";
         }
 
 
