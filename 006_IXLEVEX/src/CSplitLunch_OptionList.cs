@@ -10,8 +10,8 @@ namespace IXLEVEX {
 		CSplitLunch_Option.Fields m_eOrderBy;
 		bool m_blnOrderDesc;
 		/// <summary>
-		/// Maps an ID to the index of the first item added with that ID; Clear leaves it unchanged,
-		/// so only Reload, Add and Remove keep it in step.
+		/// Maps an ID to the index of the first item added with that ID; Clear, Reload, Add and
+		/// Remove keep it in step.
 		/// </summary>
 		System.Collections.Generic.Dictionary<int, int> m_dicIndex;
 
@@ -208,6 +208,14 @@ namespace IXLEVEX {
 				obj.Load(dt, i);
 				this.Add(obj);
 			}
+		}
+
+		/// <summary>
+		/// Clears the index with the list, so no old position is looked up.
+		/// </summary>
+		public new void Clear() {
+			base.Clear();
+			m_dicIndex.Clear();
 		}
 
 		/// <summary>
