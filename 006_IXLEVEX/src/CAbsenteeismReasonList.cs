@@ -253,6 +253,15 @@ namespace IXLEVEX
 		}
 
 		/// <summary>
+		/// Clears the index with the list, so no old position is looked up.
+		/// </summary>
+		public new void Clear()
+		{
+			base.Clear();
+			m_dicIndex.Clear();
+		}
+
+		/// <summary>
 		/// Returns a new, empty reason instead of null when the id is unknown.
 		/// </summary>
 		public CAbsenteeismReason Lookup(int iID)

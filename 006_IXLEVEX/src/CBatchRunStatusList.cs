@@ -292,6 +292,15 @@ namespace IXLEVEX
         }
 
         /// <summary>
+        /// Clears the index with the list, so no old position is looked up.
+        /// </summary>
+        public new void Clear()
+        {
+            base.Clear();
+            m_dicIndex.Clear();
+        }
+
+        /// <summary>
         /// A miss returns a new empty CBatchRunStatus rather than null.
         /// </summary>
         public CBatchRunStatus Lookup(int iID)

@@ -291,6 +291,15 @@ namespace IXLEVEX
         }
 
         /// <summary>
+        /// Clears the index with the list, so no old position is looked up.
+        /// </summary>
+        public new void Clear()
+        {
+            base.Clear();
+            m_dicIndex.Clear();
+        }
+
+        /// <summary>
         /// Returns a new, empty field rather than null for an unknown ID.
         /// </summary>
         public CBioStarField Lookup(Int32 iID)

@@ -318,6 +318,15 @@ namespace IXLEVEX
 		}
 		
         /// <summary>
+        /// Clears the index with the list, so no old position is looked up.
+        /// </summary>
+        public new void Clear()
+        {
+            base.Clear();
+            m_dicIndex.Clear();
+        }
+
+        /// <summary>
         /// A missing ID gives a new empty object, never null.
         /// </summary>
         public CDayListDay Lookup(Int32 iID)

@@ -369,6 +369,15 @@ namespace IXLEVEX
 		}
 
 		/// <summary>
+		/// Clears the index with the list, so no old position is looked up.
+		/// </summary>
+		public new void Clear()
+		{
+			base.Clear();
+			m_dicIndex.Clear();
+		}
+
+		/// <summary>
 		/// An unknown id gives a new empty record, never null.
 		/// </summary>
 		public CDayList Lookup(int iID)

@@ -471,6 +471,15 @@ namespace IXLEVEX
         }
         
         /// <summary>
+        /// Clears the index with the list, so no old position is looked up.
+        /// </summary>
+        public new void Clear()
+        {
+            base.Clear();
+            m_dicIndex.Clear();
+        }
+
+        /// <summary>
         /// 查詢批次資料表欄位集合ID模型
         /// </summary>
         /// <param name="iID">批次資料表欄位集合ID</param>

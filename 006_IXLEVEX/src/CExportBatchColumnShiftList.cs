@@ -239,6 +239,15 @@ namespace IXLEVEX
         }
 
         /// <summary>
+        /// Clears the index with the list, so no old position is looked up.
+        /// </summary>
+        public new void Clear()
+        {
+            base.Clear();
+            m_dicIndex.Clear();
+        }
+
+        /// <summary>
         /// An ID that is not in the index gives a new empty object, never null.
         /// </summary>
         public CExportBatchColumnShift Lookup(int iID)

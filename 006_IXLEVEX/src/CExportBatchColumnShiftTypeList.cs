@@ -248,6 +248,15 @@ namespace IXLEVEX
         }
 
         /// <summary>
+        /// Clears the index with the list, so no old position is looked up.
+        /// </summary>
+        public new void Clear()
+        {
+            base.Clear();
+            m_dicIndex.Clear();
+        }
+
+        /// <summary>
         /// Returns a new empty entity, not null, for an unknown ID, so callers cannot tell a miss
         /// from a blank row without checking its ID.
         /// </summary>

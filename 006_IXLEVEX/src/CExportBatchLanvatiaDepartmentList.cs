@@ -377,6 +377,15 @@ namespace IXLEVEX
         }
 
         /// <summary>
+        /// Clears the index with the list, so no old position is looked up.
+        /// </summary>
+        public new void Clear()
+        {
+            base.Clear();
+            m_dicIndex.Clear();
+        }
+
+        /// <summary>
         /// An unknown ID returns a new empty object instead of null, so callers cannot use null to
         /// tell a miss from a hit.
         /// </summary>

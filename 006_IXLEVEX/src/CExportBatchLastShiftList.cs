@@ -300,6 +300,15 @@ namespace IXLEVEX
     }
 
     /// <summary>
+    /// Clears the index with the list, so no old position is looked up.
+    /// </summary>
+    public new void Clear()
+    {
+        base.Clear();
+        m_dicIndex.Clear();
+    }
+
+    /// <summary>
     /// An unknown ID yields a new empty record instead of null, so callers cannot detect a miss by
     /// a null check.
     /// </summary>

@@ -341,6 +341,15 @@ namespace IXLEVEX
         }
 
         /// <summary>
+        /// Clears the index with the list, so no old position is looked up.
+        /// </summary>
+        public new void Clear()
+        {
+            base.Clear();
+            m_dicIndex.Clear();
+        }
+
+        /// <summary>
         /// A missing ID yields a new empty CExportBatch, never null.
         /// </summary>
         public CExportBatch Lookup(int iID)

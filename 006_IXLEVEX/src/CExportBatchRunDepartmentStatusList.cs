@@ -341,6 +341,15 @@ namespace IXLEVEX
         }
 
         /// <summary>
+        /// Clears the index with the list, so no old position is looked up.
+        /// </summary>
+        public new void Clear()
+        {
+            base.Clear();
+            m_dicIndex.Clear();
+        }
+
+        /// <summary>
         /// A missing ID yields a new empty CExportBatchRunDepartmentStatus, never null.
         /// </summary>
         public CExportBatchRunDepartmentStatus Lookup(int iID)

@@ -305,6 +305,15 @@ namespace IXLEVEX
 		}
 
 		/// <summary>
+		/// Clears the index with the list, so no old position is looked up.
+		/// </summary>
+		public new void Clear()
+		{
+			base.Clear();
+			m_dicIndex.Clear();
+		}
+
+		/// <summary>
 		/// Returns a new, empty item instead of null when the id is not indexed.
 		/// </summary>
 		public CExportBatchRunExportBatchColumn Lookup(int iID)

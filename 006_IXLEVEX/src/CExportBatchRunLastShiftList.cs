@@ -395,6 +395,15 @@ namespace IXLEVEX
         }
 
         /// <summary>
+        /// Clears the index with the list, so no old position is looked up.
+        /// </summary>
+        public new void Clear()
+        {
+            base.Clear();
+            m_dicIndex.Clear();
+        }
+
+        /// <summary>
         /// Returns a new empty record, never null, when the ID is not indexed.
         /// </summary>
         public CExportBatchRunLastShift Lookup (int iID)

@@ -297,6 +297,15 @@ namespace IXLEVEX
         }
 
         /// <summary>
+        /// Clears the index with the list, so no old position is looked up.
+        /// </summary>
+        public new void Clear()
+        {
+            base.Clear();
+            m_dicIndex.Clear();
+        }
+
+        /// <summary>
         /// Gets the object based on the ID.
         /// </summary>
         /// <param name="iID">The id to search for.</param>

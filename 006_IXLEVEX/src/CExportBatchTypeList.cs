@@ -263,6 +263,15 @@ namespace IXLEVEX
 		}
 
 		/// <summary>
+		/// Clears the index with the list, so no old position is looked up.
+		/// </summary>
+		public new void Clear()
+		{
+			base.Clear();
+			m_dicIndex.Clear();
+		}
+
+		/// <summary>
 		/// Returns a new, empty item instead of null when the id is not in the index.
 		/// </summary>
 		public CExportBatchType Lookup(int iID)

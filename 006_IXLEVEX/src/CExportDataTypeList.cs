@@ -291,6 +291,15 @@ namespace IXLEVEX
         }
 
         /// <summary>
+        /// Clears the index with the list, so no old position is looked up.
+        /// </summary>
+        public new void Clear()
+        {
+            base.Clear();
+            m_dicIndex.Clear();
+        }
+
+        /// <summary>
         /// Returns a new, empty object rather than null when the ID is not in the index.
         /// </summary>
         public CExportDataType Lookup(int iID)

@@ -294,6 +294,15 @@ namespace IXLEVEX
         }
 
         /// <summary>
+        /// Clears the index with the list, so no old position is looked up.
+        /// </summary>
+        public new void Clear()
+        {
+            base.Clear();
+            m_dicIndex.Clear();
+        }
+
+        /// <summary>
         /// An unknown ID returns a new empty allocation rather than null.
         /// </summary>
         public CGroupAllocation Lookup(int iID)

@@ -459,6 +459,15 @@ namespace IXLEVEX
         }
         
         /// <summary>
+        /// Clears the index with the list, so no old position is looked up.
+        /// </summary>
+        public new void Clear()
+        {
+            base.Clear();
+            m_dicIndex.Clear();
+        }
+
+        /// <summary>
         /// 查詢上稿計算集合ID模型
         /// </summary>
         /// <param name="iID">上稿計算集合ID</param>

@@ -323,6 +323,15 @@ namespace IXLEVEX
 		
 		
 		/// <summary>
+		/// Clears the index with the list, so no old position is looked up.
+		/// </summary>
+		public new void Clear()
+		{
+			base.Clear();
+			m_dicIndex.Clear();
+		}
+
+		/// <summary>
 		/// Returns a new, unsaved CGroup rather than null when the ID is not indexed, so callers
 		/// must check its ID to detect a miss.
 		/// </summary>

@@ -279,6 +279,15 @@ namespace IXLEVEX
         }
 
         /// <summary>
+        /// Clears the index with the list, so no old position is looked up.
+        /// </summary>
+        public new void Clear()
+        {
+            base.Clear();
+            m_dicIndex.Clear();
+        }
+
+        /// <summary>
         /// Returns a new, unsaved interval, never null, when the ID is not in the index.
         /// </summary>
         public CHoursRequiredInterval Lookup(Int32 iID)

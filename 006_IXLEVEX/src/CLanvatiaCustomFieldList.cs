@@ -394,6 +394,15 @@ namespace IXLEVEX
         }
         
         /// <summary>
+        /// Clears the index with the list, so no old position is looked up.
+        /// </summary>
+        public new void Clear()
+        {
+            base.Clear();
+            m_dicIndex.Clear();
+        }
+
+        /// <summary>
         /// 查詢自定義欄位集合ID模型
         /// </summary>
         /// <param name="iID">自定義欄位集合ID</param>

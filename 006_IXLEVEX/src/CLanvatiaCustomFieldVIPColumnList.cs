@@ -341,6 +341,15 @@ namespace IXLEVEX
         }
 
         /// <summary>
+        /// Clears the index with the list, so no old position is looked up.
+        /// </summary>
+        public new void Clear()
+        {
+            base.Clear();
+            m_dicIndex.Clear();
+        }
+
+        /// <summary>
         /// Returns an empty new link instead of null when the ID has not been indexed.
         /// </summary>
         public CLanvatiaCustomFieldVIPColumn Lookup(Int32 iID)

@@ -431,6 +431,15 @@ namespace IXLEVEX
         }
 
         /// <summary>
+        /// Clears the index with the list, so no old position is looked up.
+        /// </summary>
+        public new void Clear()
+        {
+            base.Clear();
+            m_dicIndex.Clear();
+        }
+
+        /// <summary>
         ///     Returns a instance of the CLanvatiaDepartmentLanvatiaEmployee whose LanvatiaDepartmentLanvatiaEmployeeID equals iID. If iID is not found, a new instance of a CLanvatiaDepartmentLanvatiaEmployee object is returned.
         /// </summary>
         public CLanvatiaDepartmentLanvatiaEmployee Lookup(int iID)

@@ -288,6 +288,15 @@ namespace IXLEVEX
 
 
 		#region "List Functions"
+		/// <summary>
+		/// Clears the index with the list, so no old position is looked up.
+		/// </summary>
+		public new void Clear()
+		{
+			base.Clear();
+			m_dicIndex.Clear();
+		}
+
 		public CLanvatiaDepartment Lookup(int iID)
 		{
 			if (m_dicIndex.ContainsKey(iID)) {

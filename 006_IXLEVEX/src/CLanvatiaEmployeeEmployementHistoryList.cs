@@ -273,6 +273,15 @@ namespace IXLEVEX
 		}
 	}
 	/// <summary>
+	/// Clears the index with the list, so no old position is looked up.
+	/// </summary>
+	public new void Clear()
+	{
+		base.Clear();
+		m_dicIndex.Clear();
+	}
+
+	/// <summary>
 	/// Returns a new empty record, not null, for an unknown ID.
 	/// </summary>
 	public CLanvatiaEmployeeEmployementHistory Lookup(int iID)

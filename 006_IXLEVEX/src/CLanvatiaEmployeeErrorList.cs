@@ -378,6 +378,15 @@ namespace IXLEVEX
         }
 
         /// <summary>
+        /// Clears the index with the list, so no old position is looked up.
+        /// </summary>
+        public new void Clear()
+        {
+            base.Clear();
+            m_dicIndex.Clear();
+        }
+
+        /// <summary>
         /// Gets a CLanvatiaEmployeeError object with its give ID if it exists in the list
         /// </summary>
         /// <param name="iID">ID value of the LanvatiaEmployeeError object to retrieve</param>

@@ -278,6 +278,14 @@ namespace IXLEVEX {
         }
 
         /// <summary>
+        /// Clears the index with the list, so no old position is looked up.
+        /// </summary>
+        public new void Clear() {
+            base.Clear();
+            m_dicIndex.Clear();
+        }
+
+        /// <summary>
         /// An unknown ID returns a new empty employee, never null.
         /// </summary>
         public CLanvatiaEmployee Lookup(int iID) {

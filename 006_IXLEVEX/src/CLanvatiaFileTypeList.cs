@@ -327,6 +327,15 @@ namespace IXLEVEX
 		}
 		
         /// <summary>
+        /// Clears the index with the list, so no old position is looked up.
+        /// </summary>
+        public new void Clear()
+        {
+            base.Clear();
+            m_dicIndex.Clear();
+        }
+
+        /// <summary>
         /// An unknown ID returns a new empty object, never null.
         /// </summary>
         public CLanvatiaFileType Lookup(Int32 iID)

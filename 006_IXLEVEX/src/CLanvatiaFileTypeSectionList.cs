@@ -341,6 +341,15 @@ namespace IXLEVEX
         }
 
         /// <summary>
+        /// Clears the index with the list, so no old position is looked up.
+        /// </summary>
+        public new void Clear()
+        {
+            base.Clear();
+            m_dicIndex.Clear();
+        }
+
+        /// <summary>
         /// Lookup from object ID
         /// </summary>
         public CLanvatiaFileTypeSection Lookup(int iID)

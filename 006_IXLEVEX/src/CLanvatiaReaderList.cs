@@ -353,6 +353,15 @@ namespace IXLEVEX
         }
 
         /// <summary>
+        /// Clears the index with the list, so no old position is looked up.
+        /// </summary>
+        public new void Clear()
+        {
+            base.Clear();
+            m_dicIndex.Clear();
+        }
+
+        /// <summary>
         ///     Returns a instance of the CLanvatiaReader whose LanvatiaReaderID equals iID. If iID is not found, a new instance of a CLanvatiaReader object is returned.
         /// </summary>
         public CLanvatiaReader Lookup(int iID)

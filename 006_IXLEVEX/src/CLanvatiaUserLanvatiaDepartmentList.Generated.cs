@@ -335,6 +335,15 @@ namespace IXLEVEX
 
         #region public methods
 
+        /// <summary>
+        /// Clears the index with the list, so no old position is looked up.
+        /// </summary>
+        public new void Clear()
+        {
+            base.Clear();
+            m_dicIndex.Clear();
+        }
+
         public CLanvatiaUserLanvatiaDepartment Lookup(int iID)
         {
             // Returns a new empty object, not null, when the ID is not found in the index.

@@ -278,6 +278,14 @@ namespace IXLEVEX {
         }
 
         /// <summary>
+        /// Clears the index with the list, so no old position is looked up.
+        /// </summary>
+        public new void Clear() {
+            base.Clear();
+            m_dicIndex.Clear();
+        }
+
+        /// <summary>
         /// An unknown ID returns a new empty user, never null.
         /// </summary>
         public CLanvatiaUser Lookup(int iID) {

@@ -237,6 +237,15 @@ namespace IXLEVEX
         }
 
         /// <summary>
+        /// Clears the index with the list, so no old position is looked up.
+        /// </summary>
+        public new void Clear()
+        {
+            base.Clear();
+            m_dicIndex.Clear();
+        }
+
+        /// <summary>
         /// Never returns null. An unknown id gives a fresh CLeaveType, so callers cannot tell "not
         /// found" from an empty record by a null check.
         /// </summary>

@@ -392,6 +392,15 @@ namespace IXLEVEX
 		}
 		
 		/// <summary>
+		/// Clears the index with the list, so no old position is looked up.
+		/// </summary>
+		public new void Clear()
+		{
+			base.Clear();
+			m_dicIndex.Clear();
+		}
+
+		/// <summary>
 		/// Finds an object in the entity list using a quick id dictionary.
 		/// <param name="iID">The id to find.</param>
 		/// </summary>

@@ -326,6 +326,15 @@ namespace IXLEVEX
         }
 
         /// <summary>
+        /// Clears the index with the list, so no old position is looked up.
+        /// </summary>
+        public new void Clear()
+        {
+            base.Clear();
+            m_dicIndex.Clear();
+        }
+
+        /// <summary>
         /// Returns a new, empty item rather than null when the ID is not indexed.
         /// </summary>
         public CLogEntryLog Lookup(int iID)

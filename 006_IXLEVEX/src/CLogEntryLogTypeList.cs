@@ -237,6 +237,15 @@ namespace IXLEVEX
             }
         }
 
+        /// <summary>
+        /// Clears the index with the list, so no old position is looked up.
+        /// </summary>
+        public new void Clear()
+        {
+            base.Clear();
+            m_dicIndex.Clear();
+        }
+
         public CLogEntryLogType Lookup(int iID)
         {
             if (m_dicIndex.ContainsKey(iID))

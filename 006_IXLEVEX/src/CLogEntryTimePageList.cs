@@ -206,6 +206,15 @@ namespace IXLEVEX
         }
 
         /// <summary>
+        /// Clears the index with the list, so no old position is looked up.
+        /// </summary>
+        public new void Clear()
+        {
+            base.Clear();
+            m_dicIndex.Clear();
+        }
+
+        /// <summary>
         /// An unknown ID gives a new empty CLogEntry, never null.
         /// </summary>
         public CLogEntry Lookup(int iID)

@@ -234,6 +234,15 @@ namespace IXLEVEX
 		}
 	}
 	/// <summary>
+	/// Clears the index with the list, so no old position is looked up.
+	/// </summary>
+	public new void Clear()
+	{
+		base.Clear();
+		m_dicIndex.Clear();
+	}
+
+	/// <summary>
 	/// Returns a new empty record, not null, when the ID is not in the index.
 	/// </summary>
 	public CReasonCode Lookup(int iID)

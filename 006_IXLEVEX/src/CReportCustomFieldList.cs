@@ -444,6 +444,15 @@ namespace IXLEVEX
         }
 
         /// <summary>
+        /// Clears the index with the list, so no old position is looked up.
+        /// </summary>
+        public new void Clear()
+        {
+            base.Clear();
+            m_dicIndex.Clear();
+        }
+
+        /// <summary>
         ///     Returns a instance of the CReportCustomField whose ReportCustomFieldID equals iID. If iID is not found, a new instance of a CReportCustomField object is returned.
         /// </summary>
         public CReportCustomField Lookup(int iID)

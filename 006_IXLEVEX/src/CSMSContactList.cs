@@ -356,6 +356,15 @@ namespace IXLEVEX
 		}
 		
 		/// <summary>
+		/// Clears the index with the list, so no old position is looked up.
+		/// </summary>
+		public new void Clear()
+		{
+			base.Clear();
+			m_dicIndex.Clear();
+		}
+
+		/// <summary>
 		/// Searches the collection and returns the CSMSContact with the given ID,
 		/// or a CSMSContact with no data if not found.
 		/// </summary>

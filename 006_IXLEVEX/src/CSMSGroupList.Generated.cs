@@ -330,6 +330,15 @@ namespace IXLEVEX
 
         #region public methods
 
+        /// <summary>
+        /// Clears the index with the list, so no old position is looked up.
+        /// </summary>
+        public new void Clear()
+        {
+            base.Clear();
+            m_dicIndex.Clear();
+        }
+
         public CSMSGroup Lookup(int iID)
         {
             // Returns a new empty object, not null, when the ID is not indexed.

@@ -10,8 +10,8 @@ namespace IXLEVEX {
 		CSMSMessageStatus.Fields m_eOrderBy;
 		bool m_blnOrderDesc;
 		/// <summary>
-		/// Maps an ID to the index of the first item added with it; Clear leaves it
-		/// unchanged, so Reload must clear it.
+		/// Maps an ID to the index of the first item added with it; Clear and Reload clear
+		/// it.
 		/// </summary>
 		System.Collections.Generic.Dictionary<int, int> m_dicIndex;
 
@@ -206,6 +206,14 @@ namespace IXLEVEX {
 				obj.Load(dt, i);
 				this.Add(obj);
 			}
+		}
+
+		/// <summary>
+		/// Clears the index with the list, so no old position is looked up.
+		/// </summary>
+		public new void Clear() {
+			base.Clear();
+			m_dicIndex.Clear();
 		}
 
 		/// <summary>

@@ -327,6 +327,15 @@ namespace IXLEVEX
 
         #region public methods
 
+        /// <summary>
+        /// Clears the index with the list, so no old position is looked up.
+        /// </summary>
+        public new void Clear()
+        {
+            base.Clear();
+            m_dicIndex.Clear();
+        }
+
         public CSetting Lookup(int iID)
         {
             // A missing ID gives a new empty CSetting, never null.

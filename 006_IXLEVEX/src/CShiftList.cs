@@ -347,6 +347,15 @@ namespace IXLEVEX
         }
 
         /// <summary>
+        /// Clears the index with the list, so no old position is looked up.
+        /// </summary>
+        public new void Clear()
+        {
+            base.Clear();
+            m_dicIndex.Clear();
+        }
+
+        /// <summary>
         /// Returns a new, unsaved CShift, never null, when the ID is not in the index.
         /// </summary>
         public CShift Lookup(Int32 iID)

@@ -236,6 +236,15 @@ namespace IXLEVEX
 			get { return m_objAccess.GetDataTable(); }
 		}
 		
+		/// <summary>
+		/// Clears the index with the list, so no old position is looked up.
+		/// </summary>
+		public new void Clear()
+		{
+			base.Clear();
+			m_dicIndex.Clear();
+		}
+
 		public CShiftRounding Lookup(int iID)
 		{
 			if (m_dicIndex.ContainsKey(iID)) {

@@ -297,6 +297,15 @@ namespace IXLEVEX
             }
         }
         // Lookup function with ID filtering
+        /// <summary>
+        /// Clears the index with the list, so no old position is looked up.
+        /// </summary>
+        public new void Clear()
+        {
+            base.Clear();
+            m_dicIndex.Clear();
+        }
+
         public CStandardReportColumn Lookup(int iID)
         {
             if (m_dicIndex.ContainsKey(iID))

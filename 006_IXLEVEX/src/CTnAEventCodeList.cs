@@ -256,6 +256,15 @@ namespace IXLEVEX
         }
 
         /// <summary>
+        /// Clears the index with the list, so no old position is looked up.
+        /// </summary>
+        public new void Clear()
+        {
+            base.Clear();
+            m_dicIndex.Clear();
+        }
+
+        /// <summary>
         /// Keyed by event code, not a record ID; a missing code returns an empty new record, not
         /// null.
         /// </summary>

@@ -332,6 +332,14 @@ namespace IXLEVEX {
         }
 
         /// <summary>
+        /// Clears the index with the list, so no old position is looked up.
+        /// </summary>
+        public new void Clear() {
+            base.Clear();
+            m_dicIndex.Clear();
+        }
+
+        /// <summary>
         /// Performs quicker object lookups within the list using a Dictionary<int,int> object to store the index
         /// relative the the object's primary key. The Add and Reload methods will update the internal
         /// Dictionary<int,int> object automatically.

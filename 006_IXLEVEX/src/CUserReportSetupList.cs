@@ -301,6 +301,15 @@ namespace IXLEVEX
         }
 
         /// <summary>
+        /// Clears the index with the list, so no old position is looked up.
+        /// </summary>
+        public new void Clear()
+        {
+            base.Clear();
+            m_dicIndex.Clear();
+        }
+
+        /// <summary>
         /// Returns an empty new record rather than null when the ID is not indexed.
         /// </summary>
         public CUserReportSetup Lookup(int iID)

@@ -384,6 +384,15 @@ namespace IXLEVEX
 		}
 		
 		/// <summary>
+		/// Clears the index with the list, so no old position is looked up.
+		/// </summary>
+		public new void Clear()
+		{
+			base.Clear();
+			m_dicIndex.Clear();
+		}
+
+		/// <summary>
 		/// Searches the collection and returns the CUserReportShiftColumn with the given ID,
 		/// or a CUserReportShiftColumn with no data if not found.
 		/// </summary>

@@ -347,6 +347,15 @@ namespace IXLEVEX
             }
         }
         // Lookup function with ID filtering
+        /// <summary>
+        /// Clears the index with the list, so no old position is looked up.
+        /// </summary>
+        public new void Clear()
+        {
+            base.Clear();
+            m_dicIndex.Clear();
+        }
+
         public CVIPColumn Lookup(int iID)
         {
             if (m_dicIndex.ContainsKey(iID))

@@ -231,6 +231,15 @@ namespace IXLEVEX
         }
 
          /// <summary>
+         /// Clears the index with the list, so no old position is looked up.
+         /// </summary>
+         public new void Clear()
+         {
+             base.Clear();
+             m_dicIndex.Clear();
+         }
+
+         /// <summary>
          /// An unknown ID returns a new empty object rather than null.
          /// </summary>
          public CVIPColumnType Lookup(int iID)

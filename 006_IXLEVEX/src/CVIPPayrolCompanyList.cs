@@ -244,6 +244,15 @@ namespace IXLEVEX
                 this.Add(objVIPPayrolCompany);
             }
         }
+        /// <summary>
+        /// Clears the index with the list, so no old position is looked up.
+        /// </summary>
+        public new void Clear()
+        {
+            base.Clear();
+            m_dicIndex.Clear();
+        }
+
         public CVIPPayrolCompany Lookup(int iID)
         {
             // An unknown id gives a blank company, never null.

@@ -259,6 +259,15 @@ namespace IXLEVEX
       }
     }
     /// <summary>
+    /// Clears the index with the list, so no old position is looked up.
+    /// </summary>
+    public new void Clear()
+    {
+        base.Clear();
+        m_dicIndex.Clear();
+    }
+
+    /// <summary>
     /// A missing ID gives a new, empty record rather than null, so callers cannot tell a miss by a
     /// null check.
     /// </summary>
