@@ -112,7 +112,8 @@ namespace IXLEVEX.Tests
 
         // The approval screen's Recalculate posts the time engine's daily summaries into the run:
         // 8 hours normal time on each of the two days, and 34 and 60 minutes overtime, each day
-        // rounded to hundredths of an hour.
+        // rounded to hundredths of an hour. Save keeps the stored overtime when its cell holds text
+        // that is not a number, and says so.
         [Fact]
         public void ApprovalScreenShowsTheRunTotalsOfTheDailySummaries()
         {
@@ -121,12 +122,21 @@ namespace IXLEVEX.Tests
             {
                 DataRow objRow = Assert.Single((Field<DataGridView>(frm, "dgvData").DataSource as DataTable).Rows.Cast<DataRow>());
                 Assert.Equal(new object[] { "1", "ESipho", "Sipho Test", "16.00", "1.57" }, objRow.ItemArray);
+
+                // Save finds the row's employee by VIP code, which other tests' Siphos share.
+                m_Employee.VIPEmployeeID = "E" + m_Employee.LanvatiaEmployeeID;
+                m_Employee.Save();
+                objRow[1] = m_Employee.VIPEmployeeID;
+                objRow["Overtime"] = "lots";
+                Assert.Contains(AnswerDialogs(() => Call(frm, "btnSave_Click")), x => x.StartsWith("Value not saved: "));
             }
+            Assert.Equal(1.57, Math.Round(new CExportBatchRun(objRun.ExportBatchRunID).ExportBatchRunExportBatchColumns.Single(x => x.ExportBatchColumn.ColumnHeading == "Overtime").Total, 2));
         }
 
         // A Total column (normal time, overtime and leave that counts towards normal hours) takes
         // Wednesday's 8 hours of unpaid leave that counts towards normal hours once, and not
-        // Thursday's 8 hours of other unpaid leave; the Unpaid column takes both.
+        // Thursday's 8 hours of other unpaid leave; the Unpaid column takes both. A two-day leave of
+        // 16 hours gives each of its days 8 hours in both columns.
         [Fact]
         public void TotalColumnCountsOnlyUnpaidLeaveThatCountsTowardsNormalHoursAndOnlyOnce()
         {
@@ -142,6 +152,33 @@ namespace IXLEVEX.Tests
             {
                 DataRow objRow = Assert.Single((Field<DataGridView>(frm, "dgvData").DataSource as DataTable).Rows.Cast<DataRow>());
                 Assert.Equal(new object[] { "1", "ESipho", "Sipho Test", "16.00", "1.57", "25.57", "16.00" }, objRow.ItemArray);
+            }
+
+            CLeave objTwoDays = new CLeave { LanvatiaEmployeeID = m_Employee.LanvatiaEmployeeID, LeaveTypeID = objCounted.LeaveTypeID, LeaveTakenFrom = new DateTime(2024, 3, 11), LeaveTakenTo = new DateTime(2024, 3, 12), ReasonCodeID = 1, HoursTaken = 16, DaysTaken = 2 };
+            objTwoDays.Save();
+            using (frmApproveExportValues frm = OpenAndRecalculate(objRun))
+            {
+                DataRow objRow = Assert.Single((Field<DataGridView>(frm, "dgvData").DataSource as DataTable).Rows.Cast<DataRow>());
+                Assert.Equal(new object[] { "1", "ESipho", "Sipho Test", "16.00", "1.57", "41.57", "32.00" }, objRow.ItemArray);
+            }
+        }
+
+        // Two Monday bonus columns, 16:00-17:00 and 17:00-18:00, each add their part of Monday's
+        // 07:58-17:32 clocking to it: 60 and 32 minutes, as often as the run is recalculated.
+        [Fact]
+        public void BonusColumnsEachAddTheirTimeToTheClockingOncePerRecalculation()
+        {
+            CExportBatchRun objRun = NewBatchRunForMarchOfWork("Bakery");
+            foreach (int iFromHour in new[] { 16, 17 })
+            {
+                CExportBatchColumn objColumn = new CExportBatchColumn { ExportBatchID = objRun.ExportBatchID, ColumnName = "Bonus " + iFromHour, ColumnHeading = "Bonus " + iFromHour, ColumnIndex = iFromHour, HasBonusTime = true, BonusTime_Monday = true, BonusTime_FromHour = iFromHour, BonusTime_ToHour = iFromHour + 1 };
+                objColumn.Save();
+                new CExportBatchColumnShift { ExportBatchColumnID = objColumn.ExportBatchColumnID, ExportBatchColumnShiftTypeID = 8 }.Save();
+            }
+            for (int i = 0; i < 2; i++)
+            {
+                OpenAndRecalculate(objRun).Dispose();
+                Assert.Equal(92, new CLogEntryInstanceList("select * from tblLogEntryInstance where LanvatiaEmployeeID = " + m_Employee.LanvatiaEmployeeID).Sum(x => x.BonusTime), 3);
             }
         }
 
@@ -198,13 +235,13 @@ namespace IXLEVEX.Tests
 
         // The BioStar export lists the employees whose clock code is not in BioStar's TB_USER, and
         // Export builds the BioStar user CSV of the ticked ones, giving a blank clock code the next
-        // free number at once. (The file itself is written by the Save dialog, closed here.) A
+        // free number at once and quoting a department name that holds a comma. (The file itself is written by the Save dialog, closed here.) A
         // Refresh after it only reloads the lists and exports nothing again.
         [Fact]
         public void BioStarExportListsEmployeesMissingInBioStarAndBuildsTheirUserFile()
         {
             CLanvatiaEmployee objKnown = NewEmployee("Known", NewDepartment("Yard"), "9001");
-            CLanvatiaEmployee objNew = NewEmployee("Lerato", NewDepartment("Gate"), "");
+            CLanvatiaEmployee objNew = NewEmployee("Lerato", NewDepartment("Gate, North"), "");
             using (MySqlConnection objConnection = m_Database.Open())
                 new MySqlCommand("insert into TB_USER (nUserIdn, sUserID, sUserName) values (9001, '9001', 'Known Test')", objConnection).ExecuteNonQuery();
             int iNext = new CLanvatiaEmployeeList().Max(x => { int i; return int.TryParse(x.ClockSystemCode, out i) ? i : 0; }) + 1;
@@ -217,7 +254,7 @@ namespace IXLEVEX.Tests
                 AnswerDialogs(() => Call(uc, "btnExport_Click"));
                 string[] arrLines = uc.DataString.Split('\n');
                 Assert.Equal("UserID,Name,Department,Email,Telephone,Start Date,Expire Date,Auth Mode,Section,Gender,VIP Co No,VIP Emp Code", arrLines[0]);
-                Assert.StartsWith(iNext + ",\"Test,Lerato\",Gate,,,", Assert.Single(arrLines.Skip(1)));
+                Assert.StartsWith(iNext + ",\"Test,Lerato\",\"Gate, North\",,,", Assert.Single(arrLines.Skip(1)));
                 Assert.EndsWith(",,,,1,ELerato", arrLines[1]);
 
                 uc.DataString = null;

@@ -112,7 +112,8 @@ namespace IXLEVEX.Tests
 
         // Daily attendance register on a shown screen, built by its worker with Mono's cross-thread
         // checks on, the printing tab giving no department list: the build ends without an error
-        // and the preview's header says "N/A" for the department.
+        // and the preview's header says "N/A" for the department. Build Report clicked while a
+        // build runs is ignored.
         [Fact]
         public void DailyAttendanceRegisterBuildsOnItsWorkerWithoutPrintingDepartments()
         {
@@ -142,6 +143,14 @@ namespace IXLEVEX.Tests
                 Call(uc, "bwBuildReport_RunWorkerCompletedForPrintingPreview", null, objDone);
 
                 Assert.Equal("N/A", Field<Dictionary<int, Dictionary<string, string>>>(uc, "dictUserDataKeyValues")[0]["Department"]);
+
+                objDone = null;
+                bwBuild.RunWorkerAsync();
+                Exception objSecondClick = Record.Exception(() => Call(uc, "btnBuildReport_Click"));
+                for (DateTime dtGiveUp = DateTime.Now.AddMinutes(1); objDone == null && DateTime.Now < dtGiveUp; Thread.Sleep(20))
+                    Application.DoEvents();
+                Assert.Null(objSecondClick);
+                Assert.Null(objDone.Error);
             }
         }
 

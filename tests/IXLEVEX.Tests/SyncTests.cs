@@ -239,7 +239,8 @@ namespace IXLEVEX.Tests
 
         // Two consecutive sick-leave days of a BioStar user (TB_TA_RESULT) show as one period; once
         // it has a reason code, Import saves it as one tblLeave row of the employee and marks both
-        // BioStar days as synced. Ticking auto-calculate on a row with no From date asks for the
+        // BioStar days as synced; a BioStar user with no employee is skipped and stays unsynced.
+        // Ticking auto-calculate on a row with no From date asks for the
         // empty cells, and the reload after the import keeps the grid's columns.
         [Fact]
         public void BioStarLeaveDaysBecomeOneLeavePeriod()
@@ -252,14 +253,18 @@ namespace IXLEVEX.Tests
             objEmployee.ClockSystemID = "88";
             objEmployee.Save();
             Execute("INSERT INTO TB_USER (nUserIdn, sUserID, sUserName, nDepartmentIdn) VALUES (88, '1088', 'Leave Person', 0)");
+            Execute("INSERT INTO TB_USER (nUserIdn, sUserID, sUserName, nDepartmentIdn) VALUES (89, '1089', 'No Employee', 0)");
             Execute("INSERT INTO TB_TA_RESULT (nUserIdn, nDateTime, nShiftIdn, nTAResult) VALUES (88, " + Unix(new DateTime(2024, 5, 6)) + ", 0, 5), (88, "
-                + Unix(new DateTime(2024, 5, 7)) + ", 0, 5)");
+                + Unix(new DateTime(2024, 5, 7)) + ", 0, 5), (89, " + Unix(new DateTime(2024, 5, 6)) + ", 0, 5)");
 
             ucSyncBiostarLeaveToNako ucLeave = new ucSyncBiostarLeaveToNako();
             DataGridView dgvLeave = Field<DataGridView>(ucLeave, "dgvLeaveSync");
-            Assert.Equal(1, dgvLeave.RowCount);
-            dgvLeave["ReasonCode", 0].Value = "2";
-            dgvLeave["DaysTaken", 0].Value = "2";
+            Assert.Equal(2, dgvLeave.RowCount);
+            for (int i = 0; i < 2; i++)
+            {
+                dgvLeave["ReasonCode", i].Value = "2";
+                dgvLeave["DaysTaken", i].Value = "2";
+            }
             Call(ucLeave, "SyncData");
 
             CLeave objLeave = new CLeaveList().Single(x => x.LanvatiaEmployeeID == objEmployee.LanvatiaEmployeeID);
@@ -267,7 +272,10 @@ namespace IXLEVEX.Tests
             Assert.Equal(new DateTime(2024, 5, 7), objLeave.LeaveTakenTo.Date);
             Assert.Equal(2, objLeave.ReasonCodeID);
             using (MySqlConnection objConnection = m_objDatabase.Open())
+            {
                 Assert.Equal(2L, Convert.ToInt64(new MySqlCommand("SELECT COUNT(*) FROM TB_TA_RESULT WHERE nUserIdn = 88 AND isSyncToNAKO = 1", objConnection).ExecuteScalar()));
+                Assert.Equal(0L, Convert.ToInt64(new MySqlCommand("SELECT COUNT(*) FROM TB_TA_RESULT WHERE nUserIdn = 89 AND isSyncToNAKO = 1", objConnection).ExecuteScalar()));
+            }
 
             dgvLeave["LeaveTakenFrom", 0].Value = "";
             int iAutoCalculate = dgvLeave.Columns["AutoCalculateDays"].Index;

@@ -28,7 +28,8 @@ namespace IXLEVEX.Tests
         }
 
         // Monday 07:58-17:32 is 574 minutes: the fixed lunch takes 60, the 480 required minutes are
-        // normal time and the 34 left over are overtime. Tuesday's clock-in has no clock-out.
+        // normal time and the 34 left over are overtime. Tuesday's clock-in has no clock-out. A
+        // leave of 16 hours over the next Monday and Tuesday gives each of its days 8 hours.
         [Fact]
         public void ClockingsGiveTheDailySummaryOfTheShiftAndAMissingClockOutItsError()
         {
@@ -44,6 +45,11 @@ namespace IXLEVEX.Tests
             Assert.Equal(34, objSummary.Overtime);
             Assert.Equal(60, objSummary.LunchTime);
             Assert.Equal(1, new CLogEntry(objLoneIn.LogEntryID).ErrorTypeID);
+
+            CLeave objLeave = new CLeave { LanvatiaEmployeeID = m_Employee.LanvatiaEmployeeID, LeaveTypeID = new CLeaveTypeList(true).First().LeaveTypeID, LeaveTakenFrom = MONDAY.AddDays(7), LeaveTakenTo = MONDAY.AddDays(8), ReasonCodeID = 1, HoursTaken = 16, DaysTaken = 2 };
+            objLeave.Save();
+            Recalculate(m_Employee, MONDAY.AddDays(7), MONDAY.AddDays(8));
+            Assert.Equal(new[] { 8.0, 8.0 }, new CLogEntryDailySummaryLeaveList().Where(x => x.LeaveID == objLeave.LeaveID).Select(x => x.TotalHours));
         }
 
         // A working weekday requires the shift's minutes; the special day of the holiday group is a
