@@ -853,12 +853,13 @@ namespace TelraNia
                     // call reads.
                     leave.LeaveLineNr = this.GenerateLineNr();
                     // A row whose EmployeeID matches no employee's ClockSystemID is skipped.
-                    bool flag = this.GetEmployee(row.Cells[ColumnName.EmployeeID.ToString()].Value.ToString()) != 0;
+                    int iEmployeeID = this.GetEmployee(row.Cells[ColumnName.EmployeeID.ToString()].Value.ToString());
+                    bool flag = iEmployeeID != 0;
                     CLeaveType type = new CLeaveType(int.Parse(row.Cells[ColumnName.LeaveType.ToString()].Value.ToString()));
                     if (flag && (type != null))
                     {
                         leave.LeaveType = type;
-                        leave.LanvatiaEmployeeID = this.GetEmployee(row.Cells[ColumnName.EmployeeID.ToString()].Value.ToString());
+                        leave.LanvatiaEmployeeID = iEmployeeID;
                         leave.LeaveTakenFrom = this.objAccess.GetValidDateTime(DateTime.Parse(row.Cells[ColumnName.LeaveTakenFrom.ToString()].Value.ToString()));
                         leave.LeaveTakenTo = this.objAccess.GetValidDateTime(DateTime.Parse(row.Cells[ColumnName.LeaveTakenTo.ToString()].Value.ToString()));
                         // DaysTaken may hold a double from RunAutoCalcDays. 5.0 prints as "5", so
