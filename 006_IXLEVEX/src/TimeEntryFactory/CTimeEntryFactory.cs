@@ -876,7 +876,7 @@ namespace IXLEVEX.TimeEntryFactory
                     // share: 16 hours over 2 days gives 8 a day.
                     if (objLeave.DaysTaken > 0)
                     {
-                        dHours = objLeave.HoursTaken / objLeave.DaysTaken;
+                        dHours = objLeave.HoursPerDay;
                     }
 
 
